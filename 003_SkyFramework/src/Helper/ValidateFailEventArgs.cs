@@ -1,0 +1,28 @@
+using System;
+#pragma warning disable 1591
+namespace Sky.Framework.Helper
+{
+	/// <summary>
+	/// 验证失败事件参数
+	/// </summary>
+	public class ValidateFailEventArgs : EventArgs
+	{
+		string _msg;
+
+		/// <summary>
+		/// 获取验证失败信息
+		/// </summary>
+		public string Msg
+		{
+			get { return _msg; }
+			// The setter is private, so the message cannot be changed after the arguments are
+			// created.
+			private set { _msg = value; }
+		}
+
+		static ValidateFailEventArgs()
+		{
+			ElberexCopyRight.Startup();
+		}
+	}
+}

@@ -1,0 +1,30 @@
+using Sky.Catch.Factory;
+using Sky.Catch.Model;
+using Sky.Framework;
+using Sky.Framework.Helper;
+using Sky.Tax.Factory;
+using Sky.Tax.Factory.Collections;
+using Sky.Tax.ImportHandler.Collections;
+using Sky.Tax.Model;
+using System.Windows.Forms;
+using Sky.Platform.Permission;
+using Sky.Tax.ExportHandler;
+using Sky.Tax.ImportHandler;
+using Sky.Framework.UI;
+using Sky.Tax.RunTime;
+using Sky.Tax.ValidateHandler;
+using Sky.Tax.UIControls;
+
+namespace Sky.Tax.Extend.Client {
+	public partial class frmImport_ckbnshsbbSc : frmImport {
+		/// <summary>
+		/// Builds the designer controls and nothing more. The base frmImport constructor runs
+		/// first.
+		/// </summary>
+		public frmImport_ckbnshsbbSc() {
+			InitializeComponent();
+		}
+
+		private System.ComponentModel.IContainer components;
+	}
+}

@@ -1,0 +1,23 @@
+using Sky.Framework;
+using Sky.Framework.Helper;
+using System.Windows.Forms;
+using WeifenLuo.WinFormsUI.Docking;
+using System.ComponentModel;
+
+
+namespace Sky.Tax.Extend.Client
+{
+    public class frmImport_spdmtzWm : frmImport
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Runs once, before the first instance is created.
+        /// </summary>
+        static frmImport_spdmtzWm()
+        {
+            ElberexCopyRight.Startup();
+        }
+
+    }
+}

@@ -1,0 +1,11 @@
+namespace Sky.Catch.Data
+{
+    using System.ComponentModel;
+
+    /// <summary>
+    /// An EnumConverter with no overrides, behaving exactly like the base class.
+    /// </summary>
+    internal class TaskTypeConverter_N : EnumConverter
+    {
+    }
+}

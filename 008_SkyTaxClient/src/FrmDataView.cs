@@ -1,0 +1,396 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Xml;
+
+using Sky.Tax.RunTime;
+using Sky.Tax.RunTime.UI;
+using Sky.Tax.SysPermHelper;
+using Sky.Tax.UIControls;
+using Sky.Tax.Factory;
+using Sky.Tax.ValidateHandler;
+using Sky.Tax.ImportHandler;
+using Sky.Tax.Merchandise;
+using Sky.Tax.SJPrint;
+using Sky.Tax.ExcelPrint;
+
+
+namespace Sky.Tax.Client
+{
+    public class FrmDataView : TaxForm, IFrmDataView
+    {
+        /// <summary>
+        /// Windows message number for WM_COPYDATA, the message another process sends to pass a data
+        /// block to this window.
+        /// </summary>
+        private const int WM_COPYDATA = 74;
+        private const string TEXT_INITIAL_CONTROL = "  正在初始化控件,请稍候...";
+        private const string TEXT_LOAD_DATA = "  正在加载数据,请稍候...";
+        private const string TEXT_LOAD_FAIL = "  数据加载失败，窗体不可用";
+
+        protected System.Windows.Forms.SaveFileDialog saveFileDialog;
+        /// <summary>
+        /// Not read by the shown members; the DataBind property goes straight to PhileCtrl.
+        /// </summary>
+        private bool _dataBind;
+        private string baseWhere;
+        /// <summary>
+        /// Maps names of tables already sent to the report printer to a value, so one print run can
+        /// skip tables it has handled.
+        /// </summary>
+        private System.Collections.Generic.IDictionary<string, string> printedTables;
+        /// <summary>
+        /// Shared by every open data view. It is filled once, by the first RefreshInfo call, and is
+        /// keyed by table name.
+        /// </summary>
+        private static IDictionary<string, TsdzPcprefixAndKey> _dic_tsdz;
+        private System.ComponentModel.IContainer components;
+        protected System.Windows.Forms.ContextMenuStrip CMStrip;
+        private Sky.Tax.UIControls.DataViewControl PhileCtrl;
+           
+        public event EventHandler AfterLoadData;
+
+        /// <summary>
+        /// Gets or sets messages.
+        /// </summary>
+        public string Message { get; set; }
+
+        public bool AutoAddLabel { get; set; }
+
+        public bool AutoAddInput { get; set; }
+
+        #region SkyDataView 数据性属性
+
+        /// <summary>
+        /// 相关的表名
+        /// </summary>
+        public string TableName
+        {
+            get { return PhileCtrl.TableName; }
+        }
+
+        /// <summary>
+        /// 自动绑定数据
+        /// </summary>
+        public bool DataBind
+        {
+            get { return PhileCtrl.DataBind; }
+            set { PhileCtrl.DataBind = value; }
+        }
+
+        protected string BaseWhere
+        {
+            get { return baseWhere; }
+        }
+
+        public ISkyInput this[string fieldName]
+        {
+            // The "frmDataView1" prefix is passed on every lookup, so input names resolve within
+            // this view's own control scope.
+            get { return PhileCtrl["frmDataView1", fieldName]; }
+        }
+        public Control this[string objectName, bool isControlName]
+        {
+            get { return PhileCtrl["frmDataView1", objectName, isControlName]; }
+        }
+
+        public DataStateType DataState
+        {
+            get { return PhileCtrl.DataState; }
+        }
+
+        public string PC
+        {
+            get;
+            private set;
+        }
+
+        private bool _showRightClick;
+
+
+        /// <summary>
+        /// 当前申报数据的数据行只读属性,
+        /// 如果要想从界面设置要使用带输入的界面\
+        /// </summary>
+        public DataRow CurrentRow
+        {
+            get { return PhileCtrl.CurrentRow; }
+        }
+
+        /// <summary>
+        /// 当前申报数据的数据表只读属性,
+        /// </summary>
+        public DataTable DataList
+        {
+            get { return PhileCtrl.DataList; }
+        }
+
+        /// <summary>
+        /// 设置自动入库,
+        /// 此设置不用保存
+        /// 
+        /// </summary>
+        public bool RealTime
+        {
+            get { return PhileCtrl.RealTime; }
+            set
+            {
+                PhileCtrl.RealTime = value;
+            }
+        }
+
+
+        public string Where
+        {
+            get { return PhileCtrl.Where; }
+        }
+
+        public string Filter
+        {
+            get { return PhileCtrl.Filter; }
+            set { PhileCtrl.Filter = value; }
+        }
+
+        #endregion
+
+        /// <summary>
+        /// 是否显示操作按钮
+        /// </summary>
+        public bool CURDBarVisible
+        {
+            get { return PhileCtrl.CURDBarVisible; }
+            set { PhileCtrl.CURDBarVisible = value; }
+        }
+
+        public bool ShowRightClick
+        {
+            get { return _showRightClick; }
+            set { _showRightClick = value; }
+        }
+
+        private void PhileCtrl_InputControlValidateFaile(object sender, DataValidateEventArgs e){
+        }
+
+        public string TsdzOldkey
+        {
+            get { return _tsdzOldkey; }
+        }
+
+        private string _tsdzOldkey;
+
+        public bool TsdzDlzm
+        {
+            get { return _tsdzDlzm; }
+        }
+
+        private bool _tsdzDlzm;
+
+        public string ZfdzdmOld
+        {
+            get { return _zfdzdmOld; }
+        }
+
+        private string _zfdzdmOld;
+
+        /// <summary>
+        /// 最小序号设置
+        /// </summary>
+        public int MinSbxh
+        {
+            get;
+            protected set;
+        }
+
+        #region 事件实现
+        protected virtual void OnInitialingControl(InitialingControlEventArgs e)
+        {
+            
+        }
+        protected virtual void OnBeforeChoiceImportFile(BeforeChoiceFileEventArgs e)
+        {
+ 
+        }
+        protected virtual void OnLoadSourceFile(LoadSourceFileEventArgs e)
+        {
+ 
+        }
+
+        protected virtual void OnAfterChoiceImportFile(AfterChoiceFileEventArgs e)
+        {
+ 
+        }
+
+        protected virtual void OnBeforeImportData(BeforeImportEventArgs e)
+        {
+ 
+        }
+
+        protected virtual void OnPaintBackground(Graphics g)
+        {
+            
+        }
+
+        protected virtual void OnBeforeLoadForm()
+        {
+        }
+
+        protected virtual void OnAfterLoadForm()
+        {
+        }
+
+        protected virtual void OnAfterNewData(DataRowEventArgs e)
+        {
+        }
+
+        protected virtual void OnBeforeUpdateData(DataRowEventArgs e)
+        {
+        }
+
+        protected virtual void OnAfterCancelData(DataRowEventArgs e)
+        {
+        }
+
+        protected virtual void OnAfterDataRowBind(DataRowBindEventArgs e)
+        {
+        }
+
+        protected virtual void OnBeforeShowValidateResult(AfterDataValidateEventArgs e)
+        {
+        }
+
+        protected virtual void OnBeforeAppendColValue(DataRowEventArgs e)
+        {
+        }
+
+        protected virtual void OnCURDBarEndEdit(System.EventArgs e)
+        {
+        }
+
+        protected virtual void OnCURDBarBeginEdit(System.EventArgs e)
+        {
+        }
+
+        #endregion
+
+
+
+        #region 仅用于报表打印数据源的产生
+
+        protected System.Collections.Generic.IDictionary<string, string> PrintedTables
+        {
+            get { return printedTables; }
+            set { printedTables = value; }
+        }
+
+        #endregion
+
+
+        #region 初始化方法
+
+        /// <summary>
+        /// 使用控件自动添加到窗体，并且根据数据表赋值相应控件
+        /// </summary>
+        /// <param name="dt"></param>
+        /// <param name="tableAlias"></param>
+        public void InitInfo(DataTable dt, string tableAlias)
+        {
+        }
+
+        #endregion
+
+        public static IDictionary<string, TsdzPcprefixAndKey> Dic_Tsdz
+        {
+            get { return _dic_tsdz; }
+        }
+
+        /// <summary>
+        /// Only the first call loads the shared mapping table; later calls do nothing, even if the
+        /// tax info file changes.
+        /// </summary>
+        public void RefreshInfo(string sbny, string pc, string sbxh)
+        {
+            if (_dic_tsdz == null)
+            {
+                XmlDocument doc = new XmlDocument();
+                // With no resolver, external DTDs and entities in the tax info file are not
+                // fetched while it loads.
+                doc.XmlResolver = null;
+                doc.Load(SkyTaxConst.GetTaxInfoFullPath());
+                XmlNodeList nodes = doc.GetElementsByTagName("Tsdzs");
+                _dic_tsdz = new Dictionary<string, TsdzPcprefixAndKey>();
+                // Only the first "Tsdzs" element is read; if there is none, nodes[0] is null and
+                // this throws.
+                foreach (XmlNode child in nodes[0].ChildNodes)
+                {
+                                TsdzPcprefixAndKey t = new TsdzPcprefixAndKey();
+                                // Each child needs all four attributes; a missing one gives a null
+                                // Attributes entry and throws NullReferenceException.
+                                t.PcPrefix =  child.Attributes[Tax_Info.Fields.PCPREFIX].Value;
+                                t.Tablename = child.Attributes[Tax_Info.Fields.TABLENAME].Value;
+                                t.KeyName =   child.Attributes[Tax_Info.Fields.KEY_NAME].Value;
+                                t.TargetCol = child.Attributes["targetcol"].Value;
+                                // Add throws on a duplicate Tablename, and the static field is
+                                // then left partly filled but no longer null, so it is never
+                                // reloaded.
+                                _dic_tsdz.Add(t.Tablename, t);
+                }
+            }
+        }
+        
+
+        private static DataRow[] TABLE_MOUSEKEY;
+
+
+
+        public class BeforePrintDataEvenArgs : EventArgs
+        {
+            private Dictionary<string, string> _reportVaraibles;
+        }
+    }
+
+    /// <summary>
+    /// One entry of the "Tsdzs" mapping, built from the attributes of one child element of the tax
+    /// info file.
+    /// </summary>
+    public class TsdzPcprefixAndKey
+    {
+        /// <summary>
+        /// The auto-properties below have their own storage, so these fields are never written or
+        /// read.
+        /// </summary>
+        private string _pcPrefix;
+
+        public string PcPrefix
+        {
+            get;
+            set;
+        }
+
+        private string tablename;
+
+        public string Tablename
+        {
+            get;
+            set;
+        }
+
+        private string _keyname;
+
+        public string KeyName
+        {
+            get;
+            set;
+        }
+
+        private string _targetcol;
+
+        public string TargetCol
+        {
+            get;
+            set;
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using System;
+using System.Windows.Forms;
+using Sky.Tax.Client.SJCJ.Models;
+using Sky.Tax.Client.SJCJ.ViewModels;
+using Sky.Tax.Factory;
+using Sky.Tax.RunTime;
+using Sky.Tax.RunTime.UI;
+using Sky.Tax.UIControls;
+
+namespace Sky.Tax.Client.SJCJ
+{
+    /// <summary>
+    /// Data view form that adds a Load handler only.
+    /// </summary>
+    public class frmDZ_LLJG_SCDJ : FrmDataView
+    {
+        #region 变量
+        private System.ComponentModel.IContainer components;
+        #endregion
+
+        #region 填模块的读取显示
+
+        #endregion
+
+
+        #region 添加自定义事件
+        private void frmDZ_LLJG_SCDJ_Load(object sender, EventArgs e)
+        {
+
+        }
+
+        #endregion
+
+    }
+}

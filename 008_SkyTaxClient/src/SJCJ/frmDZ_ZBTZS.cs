@@ -1,0 +1,114 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Collections;
+using Sky.Framework;
+using Sky.Framework.Logger;
+using Sky.Tax.Client.SJCJ.Models;
+using Sky.Tax.Client.SJCJ.ViewModels;
+using Sky.Tax.Factory;
+using Sky.Tax.RunTime;
+using Sky.Tax.RunTime.UI;
+using Sky.Tax.SBSJSH;
+using Sky.Tax.SysPermHelper;
+using Sky.Tax.UIControls;
+
+namespace Sky.Tax.Client.SJCJ
+{
+    public partial class frmDZ_ZBTZS : TaxForm, IFrmDataView
+    {
+        #region 变量
+        private System.ComponentModel.IContainer components;
+        private System.Windows.Forms.ToolStripComboBox toolStripComboBoxPC;
+        private System.Windows.Forms.ToolStripLabel toolStripLabelZmbh;
+        private System.Windows.Forms.ToolStripComboBox toolStripComboBoxTzsbh;
+        protected Sky.Tax.UIControls.DataViewControl PhileCtrlTZS;
+        private System.Windows.Forms.ToolStrip skyToolStrip;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.ToolStripLabel toolStripLabelPC;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
+        private Sky.Tax.UIControls.DataViewControl PhileCtrlSbqd;
+        private System.Windows.Forms.ToolStripSplitButton Print;
+        private System.Windows.Forms.ToolStripMenuItem PrintTZS;
+        private System.Windows.Forms.ToolStripMenuItem PrintTssb;
+        private System.Windows.Forms.ToolStripMenuItem PrintBntssb;
+        protected SqlHelper sqlHelper = new SqlHelper(DataAccessUtils.ConnectionName);
+        /// <summary>
+        /// Query format for the batch list. It stays null until it is assigned.
+        /// </summary>
+        private string GET_PC_SQL_FORMAT = null;
+        private string GET_TZSBH_SQL_FORMAT = null;
+        //老PC
+        private string oldPC = string.Empty;
+        //主表读模块标志
+        private bool _flag_Sbqd = false;
+        //副表读模块标志
+        private bool _flag_Tzs = false;
+        /// <summary>
+        /// Starts empty, so the first filter text always counts as changed.
+        /// </summary>
+        private string MSG_OLD=string.Empty;
+        /// <summary>
+        /// Previous key value, compared against to detect a key change.
+        /// </summary>
+        private string oldkeyvalue=string.Empty;
+
+        /// <summary>
+        /// key-value
+        /// key-需要查找对应的主表的前一PC批次不重复的关键字段
+        /// value-需要关联到指定主表关键字段的类型 all,history,next,prev
+        /// 
+        /// </summary>
+        private static IDictionary<string, TsdzPcprefixAndKey> _dic_tsdz = null;
+        protected System.Windows.Forms.SaveFileDialog sfg;
+        /// <summary>
+        /// Fields of the notice record, each held as a string.
+        /// </summary>
+        string _zbrq,	zbwjbh,	zbxmmc,	jkgjj,	zbd_tsjgdm,	zbd_tsjgmc,	zbd_shyj,	zbd_shrq;
+
+        #endregion
+        /// <summary>
+        /// Runs before a row in the notice view is updated.
+        /// </summary>
+        private void PhileCtrlTZS_BeforeUpdateData(object sender, DataRowEventArgs e)
+        {
+          
+        }
+        #region 填模块的读取显示
+
+        #endregion
+        /// <summary>
+        /// Virtual here rather than an override, because this form derives from TaxForm instead of
+        /// FrmDataView.
+        /// </summary>
+        protected virtual void OnAfterLoadForm()
+        {
+        }
+    
+        /// <summary>
+        /// 在新建数据
+        /// </summary>
+        /// <param name="e"></param>
+        protected virtual void OnAfterNewData_TZS(DataRowEventArgs e)
+        {
+
+        }
+
+        /// <summary>
+        /// 在新建数据
+        /// </summary>
+        /// <param name="e"></param>
+        protected virtual void OnAfterNewData_Sbqd(DataRowEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// 在窗体数据状态发生改变事件
+        /// </summary>
+        /// <param name="e"></param>
+        protected virtual void OnAfterDataStateChanged_Sbqd(DataStateChangedEventArgs e)
+        {
+        }
+
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Windows.Forms;
+using Sky.Tax.Client.SJCJ.Models;
+using Sky.Tax.Client.SJCJ.ViewModels;
+using Sky.Tax.Factory;
+using Sky.Tax.RunTime;
+using Sky.Tax.RunTime.UI;
+using Sky.Tax.UIControls;
+
+namespace Sky.Tax.Client.SJCJ
+{
+    /// <summary>
+    /// Data view form. Its Load handler keeps the older "LR" name, so the designer wiring must use
+    /// that name.
+    /// </summary>
+    public class frmQYJYQK_CKHWBADZ : FrmDataView
+    {
+        private System.ComponentModel.IContainer components;
+
+        private void frmQYJYQK_CKHWBADZLR_Load(object sender, EventArgs e)
+        {
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System.Windows.Forms;
+using Sky.Framework;
+using Sky.Tax.Business;
+using Sky.Tax.Client.SJCJ.Models;
+using Sky.Tax.Client.SJCJ.ViewModels;
+using Sky.Tax.Factory;
+using Sky.Tax.RunTime;
+using Sky.Tax.RunTime.UI;
+using Sky.Tax.SBSJSH;
+using Sky.Tax.UIControls;
+
+namespace Sky.Tax.Client.SJCJ
+{
+    /// <summary>
+    /// Data view form with its own connection helper, which subclasses can also use.
+    /// </summary>
+    public class frmSC_JLJG_SCDJ : FrmDataView
+    {
+        private System.ComponentModel.IContainer components;
+        protected SqlHelper SqlHelper = new SqlHelper(DataAccessUtils.ConnectionName);
+        /// <summary>
+        /// Runs after the base form has finished loading.
+        /// </summary>
+        protected override void OnAfterLoadForm()
+        {
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+using Sky.Tax.Client.Common;
+using Sky.Tax.RunTime;
+using Sky.Tax.RunTime.UI;
+using Sky.Tax.UIControls;
+
+namespace Sky.Tax.Client.SJCJ {
+	/// <summary>
+	/// 历史录用物流服务跨境运输免税申报
+	/// </summary>
+	/// <version>1.0</version>
+	/// <since>2010-12-20</since>
+	public partial class frmSC_LSLYSFW_GJYS_MSMX : frmSC_LSLYSFW_GJYS_MDTS {
+		private System.ComponentModel.IContainer components = null;
+    }
+}

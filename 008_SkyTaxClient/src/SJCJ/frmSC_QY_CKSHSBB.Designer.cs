@@ -1,0 +1,16 @@
+using System.ComponentModel;
+using Sky.Tax.Factory.SqlExce;
+using Sky.Tax.SysPermHelper;
+using Sky.Tax.UIControls;
+
+namespace Sky.Tax.Client.SJCJ {
+	/// <summary>
+	/// 外贸企业出口收汇情况表
+	/// </summary>
+	/// <version>1.0</version>
+	public partial class frmSC_QY_CKSHSBB : FrmDataView {
+		private System.ComponentModel.IContainer components = null;
+
+		private Sky.Tax.Factory.SqlHelper sqlHelper;
+    }
+}

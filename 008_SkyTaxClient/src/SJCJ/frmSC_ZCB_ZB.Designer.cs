@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+using Sky.Framework.MessageBus;
+using Sky.Tax.RunTime;
+using Sky.Tax.RunTime.UI;
+using Sky.Tax.UIControls;
+
+namespace Sky.Tax.Client.SJCJ {
+	public partial class frmSC_ZCB_ZB : FrmDataView {
+		private System.ComponentModel.IContainer components = null;
+    }
+}

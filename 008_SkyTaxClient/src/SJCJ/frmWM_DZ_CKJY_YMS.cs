@@ -1,0 +1,24 @@
+using System;
+using System.Windows.Forms;
+using Sky.Framework.UI;
+using Sky.Tax.RunTime;
+using Sky.Tax.RunTime.UI;
+using Sky.Tax.UIControls;
+using Sky.Tax.Client.SJCJ.Models;
+using Sky.Tax.Client.SJCJ.ViewModels;
+using Sky.Tax.Client;
+namespace Sky.Tax.Client.SJCJ
+{
+    /// <summary>
+    /// Data view form. Its Load handler is named after an older form name, and the designer wiring
+    /// must match that name.
+    /// </summary>
+    public class frmWM_DZ_CKJY_YMS : FrmDataView
+    {
+        private System.ComponentModel.IContainer components;
+
+        private void frmWM_DZ_CKJYMSHX_Load(object sender, EventArgs e)
+        {
+        }
+    }
+}

@@ -1,0 +1,125 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+using Sky.Tax.Client.Public;
+using Sky.Tax.UIControls;
+using Sky.Framework;
+using Sky.Tax.Factory;
+using Sky.Tax.Client.SysConfigs;
+using Sky.Tax.Model;
+using Sky.Tax.Client.SJCJ;
+using Sky.Tax.Model.Public;
+namespace Sky.Tax.Client.SJCJ
+{
+    /// <summary>
+    /// Form for the monthly export rebate summary. It derives from FrmDataView, which supplies the
+    /// data-state and data-binding behaviour.
+    /// </summary>
+    public class frmWM_TSSB_HZB : FrmDataView
+    {
+        
+        /// <summary>
+        /// Shared helper taken from SqlHelper.Instance() rather than created per form. Its lifetime
+        /// is not owned by this form.
+        /// </summary>
+        SqlHelper SqlHelper;
+        public frmWM_TSSB_HZB()
+        {
+            // Assigned before InitializeComponent so the helper is already set when the controls
+            // are built.
+            SqlHelper = SqlHelper.Instance();
+            // The state is set before InitializeComponent, so the form opens maximized.
+            this.WindowState = FormWindowState.Maximized;
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Only creates the toolbar button and the bound text boxes. It sets no layout, so the base
+        /// view places and binds them.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.buttonCompute = new System.Windows.Forms.ToolStripButton();
+            this.ctr_wm_tssb_hzb__pc = new Sky.Tax.UIControls.TextBox();
+            this.ctr_wm_tssb_hzb__ckmxsbzs = new Sky.Tax.UIControls.TextBox();
+            this.ctr_wm_tssb_hzb__ckmxsbjls = new Sky.Tax.UIControls.TextBox();
+            this.ctr_wm_tssb_hzb__ckxse_my = new Sky.Tax.UIControls.TextBox();
+            this.ctr_wm_tssb_hzb__ckyqshzmzs = new Sky.Tax.UIControls.TextBox();
+            this.ctr_wm_tssb_hzb__ckfpzs = new Sky.Tax.UIControls.TextBox();
+            this.ctr_wm_tssb_hzb__dlckzmzs = new Sky.Tax.UIControls.TextBox();
+            this.ctr_wm_tssb_hzb__ckqtpzzs = new Sky.Tax.UIControls.TextBox();
+            this.ctr_wm_tssb_hzb__zyspzs = new Sky.Tax.UIControls.TextBox();
+            this.ctr_wm_tssb_hzb__qtpzzs = new Sky.Tax.UIControls.TextBox();
+            this.ctr_wm_tssb_hzb__zjhje = new Sky.Tax.UIControls.TextBox();
+            this.ctr_wm_tssb_hzb__zjhse = new Sky.Tax.UIControls.TextBox();
+            this.ctr_wm_tssb_hzb__zjhzzs = new Sky.Tax.UIControls.TextBox();
+            this.ctr_wm_tssb_hzb__zjhxfs = new Sky.Tax.UIControls.TextBox();
+            this.ctr_wm_tssb_hzb__bysbtse = new Sky.Tax.UIControls.TextBox();
+            this.ctr_wm_tssb_hzb__bysbzzs = new Sky.Tax.UIControls.TextBox();
+            this.ctr_wm_tssb_hzb__bcsbzlce = new Sky.Tax.UIControls.TextBox();
+            this.ctr_wm_tssb_hzb__jhmxsbzs = new Sky.Tax.UIControls.TextBox();
+            this.ctr_wm_tssb_hzb__jhmxsbjls = new Sky.Tax.UIControls.TextBox();
+            this.ctr_wm_tssb_hzb__zzsfpzs = new Sky.Tax.UIControls.TextBox();
+            this.ctr_wm_tssb_hzb__bnxfstse = new Sky.Tax.UIControls.TextBox();
+            this.ctr_wm_tssb_hzb__bnzzstse = new Sky.Tax.UIControls.TextBox();
+            this.ctr_wm_tssb_hzb__ckbgdzs = new Sky.Tax.UIControls.TextBox();
+            this.ctr_wm_tssb_hzb__ckhxdzs = new Sky.Tax.UIControls.TextBox();
+            this.ctr_wm_tssb_hzb__bysbxfs = new Sky.Tax.UIControls.TextBox();
+            this.ctr_wm_tssb_hzb__sbny = new Sky.Tax.UIControls.TextBox();
+            this.ctr_wm_tssb_hzb__qymc = new Sky.Tax.UIControls.TextBox();
+            this.ctr_wm_tssb_hzb__nsrsbh = new Sky.Tax.UIControls.TextBox();
+            this.ctr_wm_tssb_hzb__hgqydm = new Sky.Tax.UIControls.TextBox();
+            this.ctr_wm_tssb_hzb__bz = new Sky.Tax.UIControls.TextBox();
+            this.ctr_wm_tssb_hzb__sbbh = new Sky.Tax.UIControls.TextBox();
+            this.ctr_wm_tssb_hzb__blzd3 = new Sky.Tax.UIControls.TextBox();
+            this.ctr_wm_tssb_hzb__blzd4 = new Sky.Tax.UIControls.TextBox();
+        }
+
+        /// <summary>
+        /// Runs once per type, before the first instance or static member access of this form.
+        /// </summary>
+        static frmWM_TSSB_HZB()
+        {
+            ElberexCopyRight.Startup();
+        }
+        /// <summary>
+        /// Each text box is named after its summary table and column: ctr_ followed by the table
+        /// name, two underscores and the field name.
+        /// </summary>
+        private System.Windows.Forms.ToolStripButton buttonCompute;
+        private System.ComponentModel.IContainer components;
+        private Sky.Tax.UIControls.TextBox ctr_wm_tssb_hzb__pc;
+        private Sky.Tax.UIControls.TextBox ctr_wm_tssb_hzb__ckmxsbzs;
+        private Sky.Tax.UIControls.TextBox ctr_wm_tssb_hzb__ckmxsbjls;
+        private Sky.Tax.UIControls.TextBox ctr_wm_tssb_hzb__ckxse_my;
+        private Sky.Tax.UIControls.TextBox ctr_wm_tssb_hzb__ckyqshzmzs;
+        private Sky.Tax.UIControls.TextBox ctr_wm_tssb_hzb__ckfpzs;
+        private Sky.Tax.UIControls.TextBox ctr_wm_tssb_hzb__dlckzmzs;
+        private Sky.Tax.UIControls.TextBox ctr_wm_tssb_hzb__ckqtpzzs;
+        private Sky.Tax.UIControls.TextBox ctr_wm_tssb_hzb__zyspzs;
+        private Sky.Tax.UIControls.TextBox ctr_wm_tssb_hzb__qtpzzs;
+        private Sky.Tax.UIControls.TextBox ctr_wm_tssb_hzb__zjhje;
+        private Sky.Tax.UIControls.TextBox ctr_wm_tssb_hzb__zjhse;
+        private Sky.Tax.UIControls.TextBox ctr_wm_tssb_hzb__zjhzzs;
+        private Sky.Tax.UIControls.TextBox ctr_wm_tssb_hzb__zjhxfs;
+        private Sky.Tax.UIControls.TextBox ctr_wm_tssb_hzb__bysbtse;
+        private Sky.Tax.UIControls.TextBox ctr_wm_tssb_hzb__bysbzzs;
+        private Sky.Tax.UIControls.TextBox ctr_wm_tssb_hzb__bcsbzlce;
+        private Sky.Tax.UIControls.TextBox ctr_wm_tssb_hzb__jhmxsbzs;
+        private Sky.Tax.UIControls.TextBox ctr_wm_tssb_hzb__jhmxsbjls;
+        private Sky.Tax.UIControls.TextBox ctr_wm_tssb_hzb__zzsfpzs;
+        private Sky.Tax.UIControls.TextBox ctr_wm_tssb_hzb__bnxfstse;
+        private Sky.Tax.UIControls.TextBox ctr_wm_tssb_hzb__bnzzstse;
+        private Sky.Tax.UIControls.TextBox ctr_wm_tssb_hzb__ckbgdzs;
+        private Sky.Tax.UIControls.TextBox ctr_wm_tssb_hzb__ckhxdzs;
+        private Sky.Tax.UIControls.TextBox ctr_wm_tssb_hzb__bysbxfs;
+        private Sky.Tax.UIControls.TextBox ctr_wm_tssb_hzb__sbny;
+        private Sky.Tax.UIControls.TextBox ctr_wm_tssb_hzb__qymc;
+        private Sky.Tax.UIControls.TextBox ctr_wm_tssb_hzb__nsrsbh;
+        private Sky.Tax.UIControls.TextBox ctr_wm_tssb_hzb__hgqydm;
+        private Sky.Tax.UIControls.TextBox ctr_wm_tssb_hzb__bz;
+        private Sky.Tax.UIControls.TextBox ctr_wm_tssb_hzb__sbbh;
+        private Sky.Tax.UIControls.TextBox ctr_wm_tssb_hzb__blzd3;
+        private Sky.Tax.UIControls.TextBox ctr_wm_tssb_hzb__blzd4;
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+
+namespace Sky.Tax.Client.Tools
+{
+    /// <summary>
+    /// Event data that carries the PC batch value to subscribers.
+    /// </summary>
+    public  class MoveDataSuccessEventArgs : EventArgs
+    {
+        private string pc;
+
+        /// <summary>
+        /// Read-only; subscribers cannot change the batch value.
+        /// </summary>
+        public string PC
+        {
+            get { return pc; }
+        }
+    }
+}

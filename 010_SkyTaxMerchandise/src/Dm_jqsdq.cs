@@ -1,0 +1,290 @@
+using System;
+using System.Data;
+using Sky.Framework;
+using Sky.Framework.DataMove;
+using Sky.Tax.Factory;
+using Sky.Framework.Helper;
+
+namespace Sky.Tax.Merchandise
+{
+	public class Dm_jqsdq : ObjectBase
+	{
+		/// <summary>
+        /// 数据库操作接口
+        /// </summary>
+        private static IDatabaseAccess iHelper = SqlHelper.Create(); 
+		/// <summary>
+        /// 数据表名称
+        /// </summary>
+        private const string CnstTableName = "dm_jqsdq";
+		/// <summary>
+        /// 签名：是否使用缓存
+        /// </summary>
+        public static bool BoolUseCache {
+			 get {
+				 return false;
+			}
+	    }
+
+		/// <summary>
+        /// 查找指定编号的对象
+        /// </summary>
+        /// <param name="m_id">要查找的对象编号</param>
+        /// <returns>返回要查找的对象，没有找到返回null</returns>
+        public static Dm_jqsdq Object(object m_id)
+        {
+            return Find("id='" + MyString.SqlEncode(m_id.ToString()) + "' or spdm='" + MyString.SqlEncode(m_id.ToString()) + "'");
+        }
+
+		/// <summary>
+        /// 查找指定编号的单个对象
+        /// </summary>
+        /// <param name="m_where">需要查找的对象的编号</param>
+        /// <returns>返回对象，没有返回null</returns>
+        public static Dm_jqsdq Find(string m_where)
+        {
+            return new Dm_jqsdq(iHelper.ExecuteDatarow("select  * from dm_jqsdq where " + m_where));
+        }
+
+		/// <summary>
+        /// 查找全部数据(慎用)
+        /// </summary>
+        /// <returns>返回全部数据</returns>
+        public static DataTable DataTable()
+        {
+            return iHelper.ExecuteDatatable("select * from dm_jqsdq order by tablename,colorder");
+        }
+
+		/// <summary>
+        /// 按条件进行查询，并返回符合条件的数据集
+        /// </summary>
+        /// <param name="m_wheres">查询条件</param>
+        /// <param name="m_orders">排序条件</param>
+        /// <returns>返回数据集合</returns>
+        public static DataTable DataTable(string m_wheres, string m_orders)
+        {
+            string allWheres = ((m_wheres != null && m_wheres.Length > 3) ? m_wheres.Trim() : "1=1");
+            string allOrders = ((m_orders != null && m_orders.Trim().Length != 0) ? m_orders.ToLower().Trim() : "");
+
+            if (allWheres.ToLower().IndexOf("where ") == 0)
+                allWheres = allWheres.Substring(5).Trim();
+
+            if (allOrders.Length > 0)
+            {
+                if (allOrders.IndexOf("order ") != 0)
+                {
+                    allOrders = "order by " + allOrders;
+                }
+            }
+            else
+            {
+                allOrders = "order by spdm";
+            }
+            //改为该表主键,这样速度会快
+            string cmdtext = "select * from dm_jqsdq where " + allWheres + " "+allOrders;
+
+            return iHelper.ExecuteDatatable(cmdtext);
+        }
+		/// <summary>
+		/// 构造函数
+		/// </summary>
+		public Dm_jqsdq()
+		{
+		}
+
+		/// <summary>
+		/// 带有主键参数的构造函数
+		/// </summary>
+		/// <param name="m_id">指定默认该对象</param>
+		public Dm_jqsdq(object m_id)
+		{
+		}
+
+		/// <summary>
+        /// 用给出的数据创建数据对象
+        /// </summary>
+        /// <param name="data"></param>
+        public Dm_jqsdq(DataRow data)
+            : base(data)
+        {
+			Initial();
+        }
+		#region 类属性
+
+		public string Blbz1
+		{
+			get{
+				return  GetString("blbz1");
+			}
+		}
+
+		public string Blbz2
+		{
+			get{
+				return  GetString("blbz2");
+			}
+		}
+
+		public string Blbz3
+		{
+			get{
+				return  GetString("blbz3");
+			}
+		}
+
+		public string Blbz4
+		{
+			get{
+				return  GetString("blbz4");
+			}
+		}
+
+		public string Bz
+		{
+			get{
+				return  GetString("bz");
+			}
+		}
+
+		public string Dwdm
+		{
+			get{
+				return  GetString("dwdm");
+			}
+		}
+
+		public string Dwmc
+		{
+			get{
+				return  GetString("dwmc");
+			}
+		}
+
+		public string Id
+		{
+			get{
+				return  GetString("id");
+			}
+		}
+
+		public string Spdm
+		{
+			get{
+				return  GetString("spdm");
+			}
+		}
+
+		public string Spmc
+		{
+			get{
+				return  GetString("spmc");
+			}
+		}
+
+		public string Sz
+		{
+			get{
+				return  GetString("sz");
+			}
+		}
+
+		public double Tsl
+		{
+			get{
+				return  GetDouble("tsl");
+			}
+		}
+
+        private string[] _zsslSet = null;
+        public string[] ZsslSet
+        {
+            get { return _zsslSet; }
+        }
+
+		public string Zssl
+		{
+			get{
+				return  GetString("zssl");
+			}
+		}
+
+		#endregion 类属性
+
+		#region 父类属性类方法重载
+
+		#region 父类方法重载
+		/// <summary>
+        /// 初始化类属性
+        /// </summary>
+        protected override void Initial()
+        {
+			base.Initial();
+            _zsslSet = this.Zssl.Split(new char[] { ',', '，' }, StringSplitOptions.RemoveEmptyEntries);
+            if (_zsslSet == null || _zsslSet.Length == 0) _zsslSet = new string[] { "0.00" };
+        }
+
+		#endregion 父类方法重载
+
+		#endregion 父类属性类方法重载
+
+		#region 私有成员
+		/// <summary>
+        /// 返回指定列的字符串值
+        /// </summary>
+        /// <param name="colname">要返回的列名</param>
+        /// <returns>字符串形式的列值</returns>
+        protected virtual string GetString(string colname)
+        {
+            try
+            {
+                if (_value == null || _value[colname] == DBNull.Value)
+                    return "";
+                else
+                    return _value[colname].ToString();
+            }
+            catch (Exception ex)
+            {
+                throw new MyException("获取进区水电气代码值失败：" + ex.Message);
+            }
+        }
+		/// <summary>
+        /// 返回指定列的浮点型值
+        /// </summary>
+        /// <param name="colname">要返回的列名</param>
+        /// <returns>浮点型形式的列值</returns>
+        protected virtual double GetDouble(string colname)
+        {
+            try
+            {
+                if (_value == null || _value[colname] == DBNull.Value)
+                    return 0f;
+                else
+                    return (double)double.Parse(_value[colname].ToString());
+            }
+            catch (Exception ex)
+            {
+                throw new MyException("获取进区水电气代码值失败：" + ex.Message);
+            }
+        }
+		/// <summary>
+        /// 返回指定列的整型值
+        /// </summary>
+        /// <param name="colname">要返回的列名</param>
+        /// <returns>整型值形式的列值</returns>
+        protected virtual int GetInt(string colname)
+        {
+            try
+            {
+                if (_value == null || _value[colname] == DBNull.Value)
+                    return 0;
+                else
+                    return (int)int.Parse(_value[colname].ToString());
+            }
+            catch (Exception ex)
+            {
+                throw new MyException("获取进区水电气代码值失败：" + ex.Message);
+            }
+        }
+		#endregion 私有成员
+	}
+}
