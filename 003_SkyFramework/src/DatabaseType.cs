@@ -8,7 +8,7 @@ namespace Sky.Framework
     public enum DatabaseType
     {
         /// <summary>
-        /// None is -1, so the real types number from 0: Sqlite 0 up to VFP 5.
+        /// None is -1, so the real types number from 0: Sqlite 0 up to VFP 5; later types follow VFP.
         /// </summary>
         [Description("")]
         None = -1,
@@ -23,6 +23,12 @@ namespace Sky.Framework
         [Description("MS ACCESS")]
         Access,
         [Description("Visual FoxPro")]
-        VFP
+        VFP,
+        [Description("MS SQL SERVER")]
+        MSSqlServer,
+        [Description("MS SQL SERVER (ODBC)")]
+        SQLServerODBC,
+        [Description("ORACLE (OCI)")]
+        OracleOCI
     }
 }

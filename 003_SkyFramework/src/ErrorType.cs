@@ -12,6 +12,11 @@ namespace Sky.Framework
 
         WRAN = 1,
 
-        NONE = 2
+        NONE = 2,
+
+        /// <summary>
+        /// 输入的值类型正确
+        /// </summary>
+        TypeRight = 3
     }
 }

@@ -62,7 +62,22 @@ namespace Sky.Framework
 			}
 		}
 
-      
+		/// <summary>
+		/// 以错误信息创建异常
+		/// </summary>
+		public MyException(string message)
+			: base(message)
+		{
+		}
+
+		/// <summary>
+		/// 以错误信息和异常类型创建异常
+		/// </summary>
+		public MyException(string message, ExceptionType type)
+			: base(message)
+		{
+			_type = type;
+		}
 		
 		/// <summary>
 		/// Clears the shared log reference, so Log reads null until something assigns it.

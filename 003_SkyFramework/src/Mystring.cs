@@ -27,5 +27,23 @@ namespace Sky.Framework
             ElberexCopyRight.Startup();
             old_acctor_mc();
         }
+
+        /// <summary>
+        /// Resets the static fields, as the relocated static initialisers of the other classes do.
+        /// </summary>
+        [System.Runtime.CompilerServices.SpecialName]
+        private static void old_acctor_mc()
+        {
+            MyString.RetractArr = null;
+            MyString.intRndIndex = 0;
+        }
+
+        /// <summary>
+        /// 把字符串中的单引号写成两个，以便放进 SQL 的字符串常量
+        /// </summary>
+        public static string SqlEncode(string str)
+        {
+            return str.Replace("'", "''");
+        }
     }
 }

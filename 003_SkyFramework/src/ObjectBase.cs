@@ -90,6 +90,32 @@ namespace Sky.Framework
 			
 		}
 
+		/// <summary>
+		/// 用数据行创建实体；data 为 null 时 Exist 为 false
+		/// </summary>
+		protected ObjectBase(DataRow data = null)
+		{
+			_value = data;
+			Exist = data != null;
+		}
+
+		/// <summary>
+		/// 初始化类属性：把数据行中的列值赋给带 Column 特性的属性
+		/// </summary>
+		protected virtual void Initial()
+		{
+			if (_value == null) return;
+			foreach (System.Reflection.PropertyInfo property in GetType().GetProperties())
+			{
+				ColumnAttribute column = (ColumnAttribute)Attribute.GetCustomAttribute(property, typeof(ColumnAttribute));
+				if (column == null || !property.CanWrite || !_value.Table.Columns.Contains(column.ColumnName) || _value[column.ColumnName] == DBNull.Value)
+				{
+					continue;
+				}
+				property.SetValue(this, Convert.ChangeType(_value[column.ColumnName], property.PropertyType), null);
+			}
+		}
+
 		
 	}
 }

@@ -139,11 +139,11 @@ namespace Sky.Framework
 		/// <summary>
 		/// 获取当前登录用户名
 		/// </summary>
-		public string UserID { get; }
+		public string UserID { get; protected set; }
 		/// <summary>
 		/// 获取当前登录用户中文名
 		/// </summary>
-		public string UserNameCHS { get; }
+		public string UserNameCHS { get; protected set; }
 		/// <summary>
 		/// 获取或设置当前用户登录时间
 		/// </summary>
@@ -324,17 +324,17 @@ namespace Sky.Framework
         /// <summary>
         /// 获取新闻网址
         /// </summary>
-        public string UrlNews { get; }
+        public string UrlNews { get; private set; }
 
         /// <summary>
         /// 获取在线帮助网址
         /// </summary>
-        public string UrlHelpOnLine { get; }
+        public string UrlHelpOnLine { get; private set; }
 
         /// <summary>
         /// 获取在线注册网址
         /// </summary>
-        public string UrlRegistOnLine { get; }
+        public string UrlRegistOnLine { get; private set; }
         
         
 		
@@ -378,6 +378,219 @@ namespace Sky.Framework
 		
   
 		
+		/// <summary>
+		/// 创建运行环境:程序路径、配置、日志与用户设置
+		/// </summary>
+		protected RunningBase()
+		{
+			_lockObject = new object();
+			_executableFile = Application.ExecutablePath;
+			_executableFolder = Application.StartupPath;
+			_tempPath = System.IO.Path.GetTempPath();
+			_licenseFile = System.IO.Path.Combine(_executableFolder, "License.lic");
+			_appSettings = new AppSettings();
+			_userSetting = new UserSetting();
+			_log = new Log();
+			_log.LogFileDirectory = System.IO.Path.Combine(_executableFolder, "Log");
+		}
+
+		#region 接口方法
+
+		public void ApplicationExit()
+		{
+			Application.Exit();
+		}
+
+		public void ApplictationRestart(string msg)
+		{
+			MessageBox.Show(string.Format(STR_APPLICATION_RESET_WAIT, msg), Application.ProductName);
+			Restart = true;
+			Application.Restart();
+		}
+
+		/// <summary>
+		/// 硬盘型号与序列号(WMI Win32_DiskDrive),多块以分号分隔
+		/// </summary>
+		public string GetComputerDiskDrives()
+		{
+			System.Text.StringBuilder sb = new System.Text.StringBuilder();
+			using (System.Management.ManagementObjectSearcher searcher = new System.Management.ManagementObjectSearcher("select Model, SerialNumber from Win32_DiskDrive"))
+			{
+				foreach (System.Management.ManagementBaseObject disk in searcher.Get())
+				{
+					sb.Append(disk["Model"]).Append(' ').Append(disk["SerialNumber"]).Append(';');
+				}
+			}
+			return sb.ToString();
+		}
+
+		public System.Net.IPAddress[] GetComputerIPAddress()
+		{
+			return System.Net.Dns.GetHostAddresses(System.Net.Dns.GetHostName());
+		}
+
+		/// <summary>
+		/// 逻辑磁盘:盘符与卷标
+		/// </summary>
+		public System.Collections.Specialized.StringDictionary GetComputerLogicalDiskName()
+		{
+			System.Collections.Specialized.StringDictionary disks = new System.Collections.Specialized.StringDictionary();
+			foreach (System.IO.DriveInfo drive in System.IO.DriveInfo.GetDrives())
+			{
+				disks[drive.Name] = drive.IsReady ? drive.VolumeLabel : "";
+			}
+			return disks;
+		}
+
+		/// <summary>
+		/// 第一块已启用网卡的物理地址
+		/// </summary>
+		public string GetComputerMACAddress()
+		{
+			foreach (System.Net.NetworkInformation.NetworkInterface nic in System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces())
+			{
+				if (nic.NetworkInterfaceType != System.Net.NetworkInformation.NetworkInterfaceType.Loopback
+					&& nic.OperationalStatus == System.Net.NetworkInformation.OperationalStatus.Up)
+				{
+					return nic.GetPhysicalAddress().ToString();
+				}
+			}
+			return "";
+		}
+
+		public string GetComputerName()
+		{
+			return Environment.MachineName;
+		}
+
+		/// <summary>
+		/// 物理内存大小(MB,WMI Win32_ComputerSystem)
+		/// </summary>
+		public int GetComputerPhysicalMemory()
+		{
+			using (System.Management.ManagementObjectSearcher searcher = new System.Management.ManagementObjectSearcher("select TotalPhysicalMemory from Win32_ComputerSystem"))
+			{
+				foreach (System.Management.ManagementBaseObject computer in searcher.Get())
+				{
+					return (int)(Convert.ToInt64(computer["TotalPhysicalMemory"]) / (1024 * 1024));
+				}
+			}
+			return 0;
+		}
+
+		/// <summary>
+		/// 相对路径按程序目录取完整路径
+		/// </summary>
+		public string GetFullPath(string path)
+		{
+			return System.IO.Path.IsPathRooted(path) ? path : System.IO.Path.Combine(PATH_EXECUTABLE_FOLDER, path);
+		}
+
+		/// <summary>
+		/// 记入日志;hiden 为 false 时提示用户
+		/// </summary>
+		public void HandleException(string operationCode, string msg, bool hiden)
+		{
+			Log.WriteLog(operationCode, msg);
+			if (!hiden)
+			{
+				MyMessageBox.ShowInformation(msg);
+			}
+		}
+
+		public void HandleException(string operationCode, Exception ex, bool hiden)
+		{
+			HandleException(operationCode, ex.Message, hiden);
+		}
+
+		public void HandleException(string operationCode, string msg)
+		{
+			HandleException(operationCode, msg, false);
+		}
+
+		public void HandleException(string msg)
+		{
+			HandleException("", msg, false);
+		}
+
+		public void HandleException(Exception ex)
+		{
+			HandleException("", ex.Message, false);
+		}
+
+		public void HandleException(Exception ex, bool hiden)
+		{
+			HandleException("", ex.Message, hiden);
+		}
+
+		public void HandleException(string operationCode, Exception ex)
+		{
+			HandleException(operationCode, ex.Message, false);
+		}
+
+		/// <summary>
+		/// 读取升级程序取回的网址(程序目录下 Info.txt,每行"名称 网址")
+		/// </summary>
+		public void ReadWebServiceInfo()
+		{
+			string infoFile = GetFullPath("Info.txt");
+			if (!System.IO.File.Exists(infoFile))
+			{
+				return;
+			}
+			foreach (string line in System.IO.File.ReadAllLines(infoFile))
+			{
+				string[] parts = line.Split(new char[] { ' ' }, 2);
+				if (parts.Length < 2) continue;
+				switch (parts[0])
+				{
+					case "URI_START_NEWS": UrlNews = parts[1].Trim(); break;
+					case "URI_HELP_ONLINE": UrlHelpOnLine = parts[1].Trim(); break;
+					case "URI_REGIST_ONLINE": UrlRegistOnLine = parts[1].Trim(); break;
+				}
+			}
+		}
+
+		public void SetSysPerms(SysPermCollection sysPerms)
+		{
+			SysPerms = sysPerms;
+		}
+
+		public void ShowForm(Form form)
+		{
+			MainForm.ShowForm(form);
+		}
+
+		public void ShowForm(ISysPerm perm)
+		{
+			MainForm.ShowForm(perm);
+		}
+
+		/// <summary>
+		/// 显示等候窗口,span 毫秒后关闭;span 为 0 时界面一空闲即关闭
+		/// </summary>
+		public void ShowWaiting(string message, int span)
+		{
+			FrmWait wait = new FrmWait();
+			wait.WaitingText = message;
+			wait.TimeSpan = span;
+			wait.WaitingImage = WaitingImage;
+			wait.Show();
+			wait.Refresh();
+		}
+
+		public void ShowWaiting(string message)
+		{
+			ShowWaiting(message, 0);
+		}
+
+		public void StartProcess(string fileName, string arguments)
+		{
+			System.Diagnostics.Process.Start(fileName, arguments);
+		}
+
+		#endregion
+
 #region
 	/// <summary>
 	/// Bundles what the wait form needs: background image, display span and message text.

@@ -21,6 +21,7 @@ namespace Sky.Framework
 		/// <summary>
 		/// 获取或设置要操作的表名
 		/// </summary>
+		[Column("categoryid", DbDataType.String, 40)]
 		public string CategoryId
 		{
 			get;set;
@@ -30,6 +31,7 @@ namespace Sky.Framework
 		/// <summary>
 		/// 获取或设置父类ID
 		/// </summary>
+		[Column("parentid", DbDataType.String, 40)]
 		public string Parentid 
 		{
 			get;set;
@@ -39,6 +41,7 @@ namespace Sky.Framework
 		/// <summary>
 		/// 获取或设置项目名称
 		/// </summary>
+		[Column("itemkey", DbDataType.String, 50)]
 		public string ItemKey 
 		{
 			get;set;
@@ -48,6 +51,7 @@ namespace Sky.Framework
 		/// <summary>
 		/// 获取或设置显示名称
 		/// </summary>
+		[Column("displayname", DbDataType.String, 100)]
 		public string DisplayName 
 		{
 			get;set;
@@ -57,6 +61,7 @@ namespace Sky.Framework
 		/// <summary>
 		/// 获取或设置项目值
 		/// </summary>
+        [Column("itemvalue", DbDataType.String, 200)]
         public string ItemValue
 		{
 			get;set;
@@ -66,6 +71,7 @@ namespace Sky.Framework
 		/// <summary>
 		/// 获取或设置项目排序号
 		/// </summary>
+		[Column("indexid", DbDataType.Int, 8)]
 		public int IndexId 
 		{
 			get;set;
@@ -73,6 +79,7 @@ namespace Sky.Framework
 		/// <summary>
 		/// 获取或设置排序码(弃用)
 		/// </summary>
+		[Column("sortcode", DbDataType.String, 20)]
 		public string SortCode 
 		{
 			get;set;
@@ -80,6 +87,7 @@ namespace Sky.Framework
 		/// <summary>
 		/// 获取或设置注释
 		/// </summary>
+		[Column("remark", DbDataType.String, 200)]
 		public string Remark 
 		{
 			get;set;
@@ -87,6 +95,15 @@ namespace Sky.Framework
 		
 		
 		
+		/// <summary>
+		/// 由 categoryvalue 表的一行创建设置
+		/// </summary>
+		public SoftConfig(System.Data.DataRow row)
+			: base(row)
+		{
+			Initial();
+		}
+
 		static SoftConfig()
 		{
 			ElberexCopyRight.Startup();

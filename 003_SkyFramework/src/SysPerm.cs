@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using Sky.Framework.Controls;
 using System.Xml.Serialization;
 #pragma warning disable 1591
 namespace Sky.Framework

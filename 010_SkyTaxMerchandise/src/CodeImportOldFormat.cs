@@ -82,7 +82,7 @@ namespace Sky.Tax.Merchandise
                     string MaxQsrq = string.Empty;
                     if (drs != null && drs.Length > 0)
                     {
-                        MaxQsrq = drs[0][mappingColName_QSRQ].ToString().Trim();
+                        MaxQsrq = drs[0]["qsrq"].ToString().Trim();
                     }
                     if (!IsBlankString(MaxQsrq))
                     {

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using Sky.Framework;
-using Sky.Framework.DataMove;
 using Sky.Tax.Factory;
 using Sky.Framework.Helper;
 

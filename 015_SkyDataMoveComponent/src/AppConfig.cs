@@ -51,7 +51,7 @@ namespace Sky.DataMove.Component
             get
             {
                 string currentDirectory = System.Reflection.Assembly.GetEntryAssembly().Location.ToString();
-                currentDirectory = currentDirectory.Substring(0, currentDirectory.LastIndexOf("\\"));
+                currentDirectory = Path.GetDirectoryName(currentDirectory);
                 return currentDirectory;
             }
         }
@@ -154,14 +154,14 @@ namespace Sky.DataMove.Component
                         tables = helper.GetTables();
                     }
                     break;
-                case DatabaseType.SQLite:
+                case DatabaseType.Sqlite:
                     filedValue = "tbl_name";
                     using (Helper.SqliteHelper helper = new Helper.SqliteHelper(connectionString, true))
                     {
                         tables = helper.GetTables();
                     }
                     break;
-                case DatabaseType.SQLServer:
+                case DatabaseType.MSSqlServer:
                 case DatabaseType.SQLServerODBC:
                     filedValue = "name";
                     using (Helper.MSSqlHelper helper = new Helper.MSSqlHelper(connectionString))
@@ -169,9 +169,9 @@ namespace Sky.DataMove.Component
                         tables = helper.GetTables();
                     }
                     break;
-                case DatabaseType.Foxpro:
+                case DatabaseType.VFP:
                     filedValue = "TABLE_NAME";
-                    using (Helper.DBFHelper helper = new Helper.DBFHelper(connectionString, Helper.DBFHelper.DBFProviderType.VirtualFoxPro))
+                    using (Helper.DBFHelper helper = new Helper.DBFHelper(connectionString, Helper.DBFHelper.DBFProviderType.VFPOLEDB))
                     {
                         tables = helper.GetTables();
                     }
@@ -215,35 +215,35 @@ namespace Sky.DataMove.Component
             string errMsg = "";
             switch (type)
             {
-                case DatabaseType.Foxpro:
-                    using (Helper.DBFHelper helper = new Helper.DBFHelper(connectionStr, Helper.DBFHelper.DBFProviderType.VirtualFoxPro))
+                case DatabaseType.VFP:
+                    using (Helper.DBFHelper helper = new Helper.DBFHelper(connectionStr, Helper.DBFHelper.DBFProviderType.VFPOLEDB))
                     {
-                        IsSuc = helper.TestingConnection(out errMsg);
+                        IsSuc = helper.TestingConnection(ref errMsg);
                         if (!IsSuc)
                         {
                             errMsg = "";
                             Helper.DBFHelper.RegisterDll(CurrentDirectory + "\\vfpoledb.dll");
-                            IsSuc = helper.TestingConnection(out errMsg);
+                            IsSuc = helper.TestingConnection(ref errMsg);
                         }
                     }
                     break;
                 case DatabaseType.Access:
                     using (Helper.MdbHelper helper = new Helper.MdbHelper(connectionStr, true))
                     {
-                        IsSuc = helper.TestingConnection(out errMsg);
+                        IsSuc = helper.TestingConnection(ref errMsg);
                     }
                     break;
-                case DatabaseType.SQLite:
+                case DatabaseType.Sqlite:
                     using (Helper.SqliteHelper helper = new Helper.SqliteHelper(connectionStr, true))
                     {
-                        IsSuc = helper.TestingConnection(out errMsg);
+                        IsSuc = helper.TestingConnection(ref errMsg);
                     }
                     break;
-                case DatabaseType.SQLServer:
+                case DatabaseType.MSSqlServer:
                 case DatabaseType.SQLServerODBC:
                     using (Helper.MSSqlHelper helper = new Helper.MSSqlHelper(connectionStr))
                     {
-                        IsSuc = helper.TestingConnection(out errMsg);
+                        IsSuc = helper.TestingConnection(ref errMsg);
                     }
                     break;
                 default:
@@ -277,21 +277,21 @@ namespace Sky.DataMove.Component
                         data =  helper.ExecuteDatatable(sql);
                     }
                     break;
-                case DatabaseType.SQLite:
+                case DatabaseType.Sqlite:
                     using (Helper.SqliteHelper helper = new Helper.SqliteHelper(connectionString, true))
                     {
                         data =  helper.ExecuteDatatable(sql);
                     }
                     break;
-                case DatabaseType.SQLServer:
+                case DatabaseType.MSSqlServer:
                 case DatabaseType.SQLServerODBC:
                     using (Helper.MSSqlHelper helper = new Helper.MSSqlHelper(connectionString))
                     {
                         data = helper.ExecuteDatatable(sql);
                     }
                     break;
-                case DatabaseType.Foxpro:
-                    using (Helper.DBFHelper helper = new Helper.DBFHelper(connectionString, Helper.DBFHelper.DBFProviderType.VirtualFoxPro))
+                case DatabaseType.VFP:
+                    using (Helper.DBFHelper helper = new Helper.DBFHelper(connectionString, Helper.DBFHelper.DBFProviderType.VFPOLEDB))
                     {
                         data = helper.ExecuteDatatable(sql);
                     }

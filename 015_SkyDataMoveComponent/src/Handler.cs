@@ -29,20 +29,21 @@ namespace Sky.DataMove.Component
 
         [NonSerialized]
         private System.Data.OleDb.OleDbConnection _conn = null;
+        [XmlIgnore]
         public System.Data.OleDb.OleDbConnection Conn
         {
             get { return _conn; }
             set { _conn = value; }
         }
 
-        private DatabaseType _targetDBType = DatabaseType.Unknown;
+        private DatabaseType _targetDBType = DatabaseType.None;
         public DatabaseType TargetDBType
         {
             get { return _targetDBType; }
             set { _targetDBType = value; }
         }
 
-        private DatabaseType _sourceDBType = DatabaseType.Unknown;
+        private DatabaseType _sourceDBType = DatabaseType.None;
         public DatabaseType SourceDBType
         {
             get { return _sourceDBType; }
@@ -51,6 +52,7 @@ namespace Sky.DataMove.Component
 
         [NonSerialized]
         private Hashtable _sysConfig = null;
+        [XmlIgnore]
         public Hashtable SysConfig
         {
             get
@@ -69,6 +71,7 @@ namespace Sky.DataMove.Component
 
         [NonSerialized]
         private Hashtable _deleteTable = null;
+        [XmlIgnore]
         public Hashtable DeleteTable
         {
             get
@@ -258,16 +261,16 @@ namespace Sky.DataMove.Component
                 case DatabaseType.Access:
                     result = new MdbHelper(connectionString, true);
                     break;
-                case DatabaseType.SQLite:
+                case DatabaseType.Sqlite:
                     result = new SqliteHelper(connectionString, true);
                     break;
-                case DatabaseType.SQLServer:
+                case DatabaseType.MSSqlServer:
                     result = new MSSqlHelper(connectionString);
                     break;
                 case DatabaseType.OracleOCI:
                     result = new MSSqlHelper(connectionString);
                     break;
-                case DatabaseType.VisualFoxPro:
+                case DatabaseType.VFP:
                     DBFHelper tmpDBFHelper = new DBFHelper(connectionString, DBFHelper.DBFProviderType.VFPOLEDB);
                     string msg = string.Empty;
                     if (!tmpDBFHelper.TestingConnection(ref msg))
@@ -519,7 +522,7 @@ namespace Sky.DataMove.Component
         {
             int result = 0;
             //VFP能用事务速度会很快
-            if (iDatabaseAccess.DBType == DatabaseType.VisualFoxPro)
+            if (iDatabaseAccess.DBType == DatabaseType.VFP)
             {
                 result = ImportByInsertSingleSql(iDatabaseAccess, tableMapping, tableName, sourceData, maxCount);
             }
@@ -597,7 +600,7 @@ namespace Sky.DataMove.Component
             string result = "";
             switch (this.TargetDBType)
             {
-                case DatabaseType.VisualFoxPro:
+                case DatabaseType.VFP:
                     foreach (ColumnRelation columnRelation in tableMapping.ColumnRelationCollection)
                     {
                         fieldName = columnRelation.TargetColumnName;
@@ -754,7 +757,7 @@ namespace Sky.DataMove.Component
                 selectSql = selectSql + " from ( select * from " + e.SelectCommand + " ) as temp ";
             }
             string newWhere = e.Where.Trim();
-            if (newWhere != "" && !newWhere.ToLower().StartsWith("where")) { newWhere = " where " + where; }
+            if (newWhere != "" && !newWhere.ToLower().StartsWith("where")) { newWhere = " where " + newWhere; }
             selectSql += newWhere;
             selectSql += string.IsNullOrEmpty(tableMapping.SortFields) ? "" : " order by " + tableMapping.SortFields;
             adapter.SelectCommand.Connection = iDatabaseAccess.CreateConnection();
@@ -823,15 +826,15 @@ namespace Sky.DataMove.Component
         {
             switch (type)
             {
-                case DatabaseType.SQLServer:
+                case DatabaseType.MSSqlServer:
                     MSSqlHelper mssqlH = new MSSqlHelper(strconn);
                     mssqlH.ExecuteNonQuery(strsql);
                     break;
-                case DatabaseType.SQLite:
+                case DatabaseType.Sqlite:
                     SqliteHelper lite = new SqliteHelper(strconn, true);
                     lite.ExecuteNonQuery(strsql);
                     break;
-                case DatabaseType.VisualFoxPro:
+                case DatabaseType.VFP:
                     string message = string.Empty;
                     DBFHelper dbfH = new DBFHelper(strconn, DBFHelper.DBFProviderType.JET);
                     if (dbfH.TestingConnection(ref message))

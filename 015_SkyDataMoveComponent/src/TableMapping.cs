@@ -117,8 +117,7 @@ namespace Sky.DataMove.Component
             fileName = fileName.Trim() + "-" + TargetTableName + ".xml";
 
             string currentDirectory = System.Reflection.Assembly.GetEntryAssembly().Location.ToString();
-            // The folder is cut at the last backslash and joined with "/".
-            currentDirectory = currentDirectory.Substring(0, currentDirectory.LastIndexOf("\\")) + "/" + fileName;
+            currentDirectory = Path.Combine(Path.GetDirectoryName(currentDirectory), fileName);
 
             Save(currentDirectory);
         }

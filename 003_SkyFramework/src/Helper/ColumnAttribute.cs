@@ -5,8 +5,17 @@ namespace Sky.Framework.Helper
 	/// <summary>
 	/// 实体特性
 	/// </summary>
+	[AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
 	public partial class ColumnAttribute : Attribute
 	{
+		public ColumnAttribute(string columnName, DbDataType type, int length, bool primaryKey = false)
+		{
+			ColumnName = columnName;
+			Type = type;
+			Length = length;
+			PrimayKey = primaryKey;
+		}
+
 		string _columnName;
 		/// <summary>
 		/// 获取或设置该字段对应数据表中的列名

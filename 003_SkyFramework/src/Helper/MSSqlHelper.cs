@@ -1,19 +1,27 @@
 using System;
+using System.Data;
+using System.Data.Common;
+using System.Data.SqlClient;
 #pragma warning disable 1591
 namespace Sky.Framework.Helper
 {
 	/// <summary>
 	/// SQL Server数据库访问类
 	/// </summary>
-	public class MSSqlHelper : IDatabaseAccess, IDisposable
+	public class MSSqlHelper : DatabaseAccessBase, IDatabaseAccess, IDisposable
 	{
 		DBVersionType _version;
 		/// <summary>
 		/// Timeout for commands run through this helper; the unit follows whatever the command
 		/// object expects.
 		/// </summary>
-		int _commandTimeout;
+		int _commandTimeout = 30;
 		string _connectionString;
+
+		public MSSqlHelper(string connectionString)
+		{
+			_connectionString = connectionString;
+		}
 
 		/// <summary>
 		/// 获取或设置数据库版本
@@ -27,16 +35,16 @@ namespace Sky.Framework.Helper
 		/// Read-only SQL fragments for this dialect, such as string concatenation and null
 		/// handling.
 		/// </summary>
-		public string CHAR_OPERRATOR_ADD { get; }
-		public string CHAR_OPERRATOR_IFNULL { get; }
-		public string CHAR_OPERRATOR_SUBSTR { get; }
-		public string CHAR_OPERRATOR_LENGTH { get; }
-		public string CHAR_OPERRATOR_ISNULL { get; }
-		public string CKRQ_OPERATOR { get; }
+		public override string CHAR_OPERRATOR_ADD { get; } = "+";
+		public override string CHAR_OPERRATOR_IFNULL { get; } = "isnull";
+		public override string CHAR_OPERRATOR_SUBSTR { get; } = "substring";
+		public override string CHAR_OPERRATOR_LENGTH { get; } = "len";
+		public override string CHAR_OPERRATOR_ISNULL { get; } = "isnull";
+		public override string CKRQ_OPERATOR { get; } = "'";
 		/// <summary>
 		/// 获取或设置命令超时时间
 		/// </summary>
-		public int CommandTimeout
+		public override int CommandTimeout
 		{
 			get { return _commandTimeout; }
 			set { _commandTimeout = value; }
@@ -44,21 +52,32 @@ namespace Sky.Framework.Helper
 		/// <summary>
 		/// 获取数据库类型
 		/// </summary>
-		public DatabaseType DBType { get; }
+		public override DatabaseType DBType { get; } = DatabaseType.MSSqlServer;
 		/// <summary>
 		/// 获取或设置连接字符串
 		/// </summary>
-		public string ConnectionString
+		public override string ConnectionString
 		{
 			get { return _connectionString; }
 			set { _connectionString = value; }
 		}
 
-		/// <summary>
-		/// Has nothing to release; Dispose returns at once.
-		/// </summary>
-		public void Dispose()
+		protected override DbProviderFactory Factory
 		{
+			get { return SqlClientFactory.Instance; }
+		}
+
+		/// <summary>
+		/// 数据库中的用户表（表名在 name 列）
+		/// </summary>
+		public DataTable GetTables()
+		{
+			return ExecuteDatatable("select name from sysobjects where xtype='U' order by name");
+		}
+
+		protected override string SqlDateText(string colname)
+		{
+			return "convert(varchar(19)," + colname + ",120)";
 		}
 
 		static MSSqlHelper()

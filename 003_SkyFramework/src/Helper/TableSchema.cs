@@ -30,6 +30,17 @@ namespace Sky.Framework.Helper
 			get { return _columnCollection; }
 		}
 
+		public TableSchema()
+		{
+			_columnCollection = new List<IDataColumn>();
+		}
+
+		public TableSchema(string tableName)
+		{
+			_tableName = tableName;
+			_columnCollection = new List<IDataColumn>();
+		}
+
 		static TableSchema()
 		{
 			ElberexCopyRight.Startup();

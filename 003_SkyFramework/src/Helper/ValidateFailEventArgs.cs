@@ -3,6 +3,11 @@ using System;
 namespace Sky.Framework.Helper
 {
 	/// <summary>
+	/// 验证失败事件处理
+	/// </summary>
+	public delegate void ValidateFailEventHandler(object sender, ValidateFailEventArgs e);
+
+	/// <summary>
 	/// 验证失败事件参数
 	/// </summary>
 	public class ValidateFailEventArgs : EventArgs
@@ -18,6 +23,11 @@ namespace Sky.Framework.Helper
 			// The setter is private, so the message cannot be changed after the arguments are
 			// created.
 			private set { _msg = value; }
+		}
+
+		public ValidateFailEventArgs(string msg)
+		{
+			Msg = msg;
 		}
 
 		static ValidateFailEventArgs()

@@ -10,6 +10,14 @@ namespace Sky.Framework.UI
     public class MyDockPanel : DockPanel
     {
         /// <summary>
+        /// 内嵌的窗体按默认主题绘制
+        /// </summary>
+        public MyDockPanel()
+        {
+            Theme = new MyDockPanelTheme();
+        }
+
+        /// <summary>
         /// Runs once, before the first dock panel is constructed.
         /// </summary>
         static MyDockPanel()

@@ -46,6 +46,22 @@ namespace Sky.Framework.UI
 		}
 		
 		/// <summary>
+		/// 显示等候窗口
+		/// </summary>
+		public void ShowWaiting(string msg)
+		{
+			RunningBase.Global.ShowWaiting(msg);
+		}
+
+		/// <summary>
+		/// 在窗体右下角显示提示信息
+		/// </summary>
+		public void ShowMessage(string message)
+		{
+			ShowHint(message);
+		}
+
+		/// <summary>
 		/// Runs once before first use of MyForm, as in every framework type.
 		/// </summary>
 		static MyForm()

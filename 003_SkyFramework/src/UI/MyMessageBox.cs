@@ -7,6 +7,14 @@ namespace Sky.Framework.UI
     /// </summary>
     public class MyMessageBox
     {
+        /// <summary>
+        /// 显示提示信息
+        /// </summary>
+        public static void ShowInformation(string message)
+        {
+            MessageBox.Show(message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
         static MyMessageBox()
         {
             ElberexCopyRight.Startup();

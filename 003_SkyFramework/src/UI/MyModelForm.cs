@@ -75,6 +75,22 @@ namespace Sky.Framework.UI
 		public bool CloseButton { get; set; }
 
 		/// <summary>
+		/// 显示等候窗口
+		/// </summary>
+		public void ShowWaiting(string msg)
+		{
+			RunningBase.Global.ShowWaiting(msg);
+		}
+
+		/// <summary>
+		/// 在窗体右下角显示提示信息
+		/// </summary>
+		public void ShowMessage(string message)
+		{
+			ShowHint(message);
+		}
+
+		/// <summary>
 		/// Runs once before the first modal form is created.
 		/// </summary>
 		static MyModelForm()

@@ -37,7 +37,9 @@ namespace Sky.Framework.UI
     {
         NA,
         Upper,
-        Lower
+        Lower,
+        /// <summary>全角转半角</summary>
+        ToHalfAngle
     }
     /// <summary>
     /// STRING is zero and so the default data type.
@@ -51,7 +53,9 @@ namespace Sky.Framework.UI
         YYYYMM,
         NUMBERSTRING,
         VARCHAR,
-        DAIETIME
+        DAIETIME,
+        /// <summary>不限类型</summary>
+        All
     }
 
     #endregion
