@@ -3,6 +3,7 @@ using System.Data;
 using Sky.Framework;
 using Sky.Framework.Helper;
 using Sky.UpdateService.Util;
+using Log = Sky.UpdateService.Util.Log;
 
 namespace Sky.UpdateService.DataBase
 {

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Sky.Framework;
 using Sky.Framework.Helper;
 using System.Windows.Forms;
 using System.Reflection;
@@ -47,7 +48,7 @@ namespace Sky.UpdateService.DataBase
             //临时数据库
             _tempDBFile = Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), Guid.NewGuid().ToString() + @"\tempMaster.db");
 
-            iHelper = new MdbHelper(Mdbpath, password); ;
+            iHelper = new MdbHelper(TempDBFile, password); ;
             DbType = DatabaseType.Access;
         }
 
@@ -106,6 +107,11 @@ namespace Sky.UpdateService.DataBase
         public static string GetDBVersion(string filePath, string pwd, ref string errInfo)
         {
             string v = "1.0";
+            MdbHelper mHelper = new MdbHelper(filePath, pwd);
+            if (mHelper.TestingConnection(ref errInfo))
+            {
+                v = mHelper.GetDBVersion();
+            }
             return v;
         }
     }

@@ -1,3 +1,4 @@
+using Sky.Framework;
 using Sky.Framework.Helper;
 
 namespace Sky.UpdateService.DataBase

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Sky.Framework;
 using Sky.Framework.Helper;
 using System.Windows.Forms;
 using System.Reflection;

@@ -318,7 +318,78 @@ namespace UpdateProcess
             }
         }
 
+        /// <summary>
+        /// 比较服务器与本地的 ServerList.xml（serverXmlPath 可为 http 地址），返回服务器列表中需要下载的行：
+        /// 本地列表里同一文件（FileAddress + FileName）MD5 相同的行除外。本地列表不存在时全部下载。
+        /// </summary>
+        public static DataTable GetDataTableFromServer(string serverXmlPath, string localXmlPath)
+        {
+            DataTable dtServer = ServerList.Read(serverXmlPath);
+            DataTable dtLocal = File.Exists(localXmlPath) ? ServerList.Read(localXmlPath) : null;
+            DataTable dtDownload = dtServer.Clone();
+            foreach (DataRow row in dtServer.Rows)
+            {
+                bool unchanged = false;
+                if (dtLocal != null)
+                {
+                    foreach (DataRow local in dtLocal.Rows)
+                    {
+                        if (local["FileAddress"].ToString() == row["FileAddress"].ToString()
+                            && local["FileName"].ToString() == row["FileName"].ToString()
+                            && local["MD5"].ToString() == row["MD5"].ToString())
+                        {
+                            unchanged = true;
+                            break;
+                        }
+                    }
+                }
+                if (!unchanged)
+                {
+                    dtDownload.ImportRow(row);
+                }
+            }
+            return dtDownload;
+        }
 
+        /// <summary>
+        /// 把服务返回的 XML 文本存为文件。
+        /// </summary>
+        public static void CreateXmlFile(string xml, string filePath)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(xml);
+            doc.Save(filePath);
+        }
 
+        /// <summary>
+        /// 把 url 下载到 filePath，失败时重试，共 tryTimes 次，最后一次仍失败则抛出异常。
+        /// checkSize 为 true 时，下载所得字节数须等于 fileSize，否则算作失败。
+        /// </summary>
+        public static void DownLoadFile(string url, string filePath, int tryTimes, long fileSize, bool checkSize)
+        {
+            for (int i = 1; ; i++)
+            {
+                try
+                {
+                    using (WebClient client = new WebClient())
+                    {
+                        client.DownloadFile(url, filePath);
+                    }
+                    if (checkSize && new FileInfo(filePath).Length != fileSize)
+                    {
+                        throw new IOException(string.Format("文件{0}大小不符", filePath));
+                    }
+                    return;
+                }
+                catch (Exception ex)
+                {
+                    Sky.UpdateService.Util.Log.WriteToLog(string.Format("第{0}次下载{1}失败：{2}", i, url, ex.Message));
+                    if (i >= tryTimes)
+                    {
+                        throw;
+                    }
+                }
+            }
+        }
     }
 }

@@ -38,6 +38,8 @@ namespace UpdateProcess
 
             frmProcess frmProcess = new frmProcess(dtDownload, pathOld, args);
             frmProcess.ShowDialog();    
+            // 升级窗口关闭后结束本窗口，Main 才能接着写 Info.txt
+            this.Close();
         }
 
         private void InitialBodyGridColumn(DataGridView dgv)
