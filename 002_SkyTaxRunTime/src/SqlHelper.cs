@@ -5,7 +5,7 @@ namespace Sky.Tax.Factory
     /// <summary>
     /// 业务数据库的访问组件：运行环境打开业务数据库后用 SetBizHelper 设入，其余代码用 Create() 或 Instance() 取得
     /// </summary>
-    public class SqlHelper
+    public partial class SqlHelper
     {
         private static IDatabaseAccess _bizHelper;
 
@@ -26,11 +26,11 @@ namespace Sky.Tax.Factory
         }
 
         /// <summary>
-        /// 同 Create()：共用的业务数据库访问组件
+        /// 当前业务数据库的访问组件实例(见 SqlHelper.Instance.cs)
         /// </summary>
-        public static IDatabaseAccess Instance()
+        public static SqlHelper Instance()
         {
-            return _bizHelper;
+            return new SqlHelper();
         }
     }
 }

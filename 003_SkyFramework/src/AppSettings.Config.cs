@@ -25,12 +25,11 @@ namespace Sky.Framework
 		public AppSettings()
 		{
 			_settings = new Hashtable();
-			foreach (string key in ConfigurationManager.AppSettings.AllKeys)
+			foreach (KeyValueConfigurationElement setting in OpenConfig().AppSettings.Settings)
 			{
-				_settings[key] = ConfigurationManager.AppSettings[key];
+				_settings[setting.Key] = setting.Value;
 			}
 			GlobalConnectionString = this[TEXT_GLOBAL_CONNECTION_STRING];
-			DataBackUpPath = this[TEXT_DATABACKUPPATH];
 			int timeout;
 			CommandTimeout = int.TryParse(this["CommandTimeout"], out timeout) ? timeout : 30;
 		}
@@ -40,15 +39,26 @@ namespace Sky.Framework
 		/// </summary>
 		public static string GetConfigValue(string key)
 		{
-			return ConfigurationManager.AppSettings[key];
+			KeyValueConfigurationElement setting = OpenConfig().AppSettings.Settings[key];
+			return setting == null ? null : setting.Value;
 		}
 
 		/// <summary>
-		/// 设置配置项并写回程序配置文件
+		/// 每次从文件读入本程序域的配置文件,这样写回的配置项随即可读
+		/// </summary>
+		static Configuration OpenConfig()
+		{
+			ExeConfigurationFileMap map = new ExeConfigurationFileMap();
+			map.ExeConfigFilename = System.AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
+			return ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
+		}
+
+		/// <summary>
+		/// 设置配置项并写回程序配置文件(本程序域读取的配置文件)
 		/// </summary>
 		public void SetValue(string key, string value)
 		{
-			Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+			Configuration config = OpenConfig();
 			if (config.AppSettings.Settings[key] == null)
 			{
 				config.AppSettings.Settings.Add(key, value);
@@ -58,7 +68,6 @@ namespace Sky.Framework
 				config.AppSettings.Settings[key].Value = value;
 			}
 			config.Save(ConfigurationSaveMode.Modified);
-			ConfigurationManager.RefreshSection("appSettings");
 			this[key] = value;
 		}
 	}

@@ -385,7 +385,7 @@ namespace Sky.Framework
 		{
 			_lockObject = new object();
 			_executableFile = Application.ExecutablePath;
-			_executableFolder = Application.StartupPath;
+			_executableFolder = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(System.IO.Path.DirectorySeparatorChar);
 			_tempPath = System.IO.Path.GetTempPath();
 			_licenseFile = System.IO.Path.Combine(_executableFolder, "License.lic");
 			_appSettings = new AppSettings();

@@ -14,7 +14,6 @@ namespace Sky.Framework
 		public SoftConfigCollection(DataTable collection)
 			: base(collection)
 		{
-			APP_TITLE = ValueOf("APP_TITLE");
 			VersionAreaNO = ValueOf("VersionAreaNO");
 			VersionNO = ValueOf("VersionNO");
 			DB_Version = ValueOf("DB_VERSION");

@@ -9,9 +9,6 @@ using Sky.Tax.RunTime.UI;
 using Sky.Tax.RunTime;
 using Sky.Tax.Factory;
 using Sky.Tax.SysPermHelper;
-using Sky.Tax.RunTime.UI.FormTemplet;
-using Sky.Resource;
-
 namespace Sky.Tax.UIControls
 {
     /// <summary>
@@ -33,6 +30,10 @@ namespace Sky.Tax.UIControls
         /// </summary>
         int ISkyInput.MaxLength
         {
+            get
+            {
+                return MaxLength;
+            }
             set
             {
                 MaxLength = value;
@@ -462,6 +463,7 @@ namespace Sky.Tax.UIControls
                     WarningDataLoadFaileHelper<System.Data.DataTable>.Handle(DataSource_Value, "PC_Name_FIELD", "PC_Value_FIELD", object.ReferenceEquals(DataSource_Value, null) ? null : DataSource_Value.TableName);
 
                 }
+                FillItems();
 
 
                 if (DataSource_Value != null)

@@ -71,6 +71,12 @@ namespace Sky.Tax.UIControls
     /// </summary>
     public class DataSaveEventArgs : DataRowEventArgs
     {
+        public DataSaveEventArgs()
+        {
+            MsgList = new List<string>();
+            IsContinue = true;
+        }
+
         public bool IsContinue
         {
             get;
@@ -129,6 +135,11 @@ namespace Sky.Tax.UIControls
     /// </summary>
     public class DataRowBindEventArgs : DataRowEventArgs
     {
+        public DataRowBindEventArgs(DataRow row)
+        {
+            Row = row;
+        }
+
         public DataRow Row
         {
             get;
@@ -160,6 +171,12 @@ namespace Sky.Tax.UIControls
     /// </summary>
     public class AfterDataValidateEventArgs : EventArgs
     {
+        public AfterDataValidateEventArgs(List<string> msgList, Sky.Framework.ErrorType result)
+        {
+            MsgList = msgList;
+            ValidateResult = result;
+        }
+
         public ValidateResultType CustomResult
         {
             get;
@@ -192,6 +209,12 @@ namespace Sky.Tax.UIControls
     /// </summary>
     public class FindDataEventArgs : DataRowEventArgs
     {
+        public FindDataEventArgs(string colName, string colValue)
+        {
+            ColName = colName;
+            ColValue = colValue;
+        }
+
         public string ColName
         {
             get;
@@ -253,6 +276,11 @@ namespace Sky.Tax.UIControls
 
     public class PCChangedEventArgs : DataEventArgs
     {
+        public PCChangedEventArgs(string pc)
+        {
+            PC = pc;
+        }
+
         public string PC
         {
             get;
@@ -267,6 +295,12 @@ namespace Sky.Tax.UIControls
 
     public class SummaryColChangedEventArgs : DataEventArgs
     {
+        public SummaryColChangedEventArgs(string summaryColName, string summaryColValue)
+        {
+            SummaryColName = summaryColName;
+            SummaryColValue = summaryColValue;
+        }
+
         public string SummaryColName
         {
             get;
@@ -318,6 +352,11 @@ namespace Sky.Tax.UIControls
 
     public class ReadAlignmentChangedEventArgs : EventArgs
     {
+        public ReadAlignmentChangedEventArgs(ReadAlignmentType readAlignment)
+        {
+            ReadAlignment = readAlignment;
+        }
+
         public ReadAlignmentType ReadAlignment
         {
             get;

@@ -46,6 +46,70 @@ namespace Sky.Tax.UIControls
         private InputDataType DataType_Value;
 
         /// <summary>
+        /// 按输入控件当前的类型、范围、小数位数与长度建立校验辅助器
+        /// </summary>
+        public ControlValidate(InputDataType dataType, decimal minValue, decimal maxValue, int rigor, int maxLength)
+        {
+            DataType_Value = dataType;
+            MinValue_Value = minValue;
+            MaxValue_Value = maxValue;
+            Rigor_Value = rigor;
+            MaxLength_Value = maxLength;
+            pattern1 = "^-?[0-9]*$";
+            pattern2 = rigor > 0 ? "^-?[0-9]*(\\.[0-9]{0," + rigor + "})?$" : "^-?[0-9]*(\\.[0-9]*)?$";
+            pattern3 = "^[0-9]{0,6}$";
+            pattern4 = "^[0-9]*$";
+        }
+
+        /// <summary>
+        /// 按键输入过滤:控制键(退格、回车、复制、粘贴)总是允许,
+        /// 其余按键只在输入后的文本仍合本类型时允许
+        /// </summary>
+        public bool KeyPressAllowed(string text, int selectionStart, int selectionLength, char key)
+        {
+            if (key == CHAR_BACK || key == CHAR_ENTER || key == CHAR_PASTE || key == CHAR_COPY || char.IsControl(key))
+                return true;
+            string result = text.Remove(selectionStart, selectionLength).Insert(selectionStart, key.ToString());
+            switch (DataType_Value)
+            {
+                case InputDataType.INT:
+                    return System.Text.RegularExpressions.Regex.IsMatch(result, pattern1);
+                case InputDataType.NUMERIC:
+                case InputDataType.MONEY:
+                    return System.Text.RegularExpressions.Regex.IsMatch(result, pattern2);
+                case InputDataType.YYYYMM:
+                    return System.Text.RegularExpressions.Regex.IsMatch(result, pattern3);
+                case InputDataType.NUMBERSTRING:
+                    return System.Text.RegularExpressions.Regex.IsMatch(result, pattern4);
+                default:
+                    return true;
+            }
+        }
+
+        /// <summary>
+        /// 数值类型的范围与小数位数校验;不合时 error 为原因
+        /// </summary>
+        public bool Validate(string text, out string error)
+        {
+            error = null;
+            decimal d;
+            if (text.Length == 0 || (DataType_Value != InputDataType.INT && DataType_Value != InputDataType.NUMERIC && DataType_Value != InputDataType.MONEY)
+                || !decimal.TryParse(text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out d))
+                return true;
+            if (d < MinValue_Value || d > MaxValue_Value)
+            {
+                error = "应在" + MinValue_Value + "与" + MaxValue_Value + "之间";
+                return false;
+            }
+            if (Rigor_Value > 0 && decimal.Round(d, Rigor_Value) != d)
+            {
+                error = "小数位数不能超过" + Rigor_Value + "位";
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
         /// 获取控件输入最小值
         /// </summary>
         public decimal MinValue

@@ -8,6 +8,11 @@ namespace Sky.Tax.UIControls
     /// </summary>
     public class CurrentColumnChangedEventArgs : EventArgs
     {
+        public CurrentColumnChangedEventArgs(DataGridViewColumn column)
+        {
+            Column = column;
+        }
+
         /// <summary>
         /// 获取当前列
         /// </summary>

@@ -9,6 +9,12 @@ namespace Sky.Tax.UIControls
     /// </summary>
     public class CurrentRowChangedEventArgs : EventArgs
     {
+        public CurrentRowChangedEventArgs(DataRow row, DataGridViewColumn column)
+        {
+            Row = row;
+            Column = column;
+        }
+
         /// <summary>
         /// 获取当前记录
         /// </summary>

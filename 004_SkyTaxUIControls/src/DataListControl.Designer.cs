@@ -4,12 +4,8 @@ using System.Data;
 using System.Threading;
 using System.Windows.Forms;
 using Sky.Framework;
-using Sky.Resource;
 using Sky.Tax.RunTime;
-using Sky.Tax.RunTime.UI.UserProfile;
 using Sky.Tax.RunTime.UI;
-using Sky.Tax.RunTime.UI.STPrint;
-using Sky.Tax.RunTime.UI.FormTemplet;
 using Sky.Tax.Factory;
 
 namespace Sky.Tax.UIControls

@@ -148,11 +148,16 @@ namespace Sky.Tax.UIControls
         /// <param name="e"></param>
         protected void OnBeforeModifyData(DataRowEventArgs e)
         {
+            if (BeforeUpdateData != null)
+                BeforeUpdateData(this, e);
         }
 
         #region SetName
         private void SetName()
         {
+            // 录入区与列表的标题:未设置时取表的标题
+            groupBox2.Text = string.IsNullOrEmpty(_singleDataText) ? _dataManager.TableRemark.Alias : _singleDataText;
+            groupBox21.Text = string.IsNullOrEmpty(_dataListText) ? "数据列表" : _dataListText;
         }
         #endregion
         #region Control
@@ -174,9 +179,9 @@ namespace Sky.Tax.UIControls
             {
                 if (isControlName)
                 {
-                    return fieldsControl1[objectName];
+                    return fieldsControl1[objectName, true];
                 }
-                return fieldsControl1.ColNameControl[objectName];
+                return fieldsControl1.ColNameControl[objectName] as Control;
             }
         }
 

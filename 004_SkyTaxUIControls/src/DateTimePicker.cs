@@ -5,10 +5,8 @@ using System.Drawing.Design;
 using System.Windows.Forms;
 
 using Sky.Framework;
-using Sky.Framework.WinForm;
 using Sky.Tax.Factory;
 using Sky.Tax.RunTime;
-using Sky.Tax.RunTime.Enum;
 using Sky.Tax.SysPermHelper;
 using Sky.Tax.ValidateHandler;
 using Sky.Tax.Resource;
@@ -27,6 +25,95 @@ namespace Sky.Tax.UIControls
             ElberexCopyRight.Startup();
         }
 
+        public DateTimePicker()
+        {
+            this.Mask = "0000-00-00";
+            this._inputDataType = InputDataType.DAIETIME;
+            this._dependentControls = new ArrayList();
+            this._attributes = new AttributeCollection();
+            this._errorType = ErrorType.TypeRight;
+        }
+
+        #region ISkyInput 方法
+
+        public void SetEnabled(bool enabled)
+        {
+            this.ReadOnly = !enabled || AlwaysDisabled;
+            this.TabStop = !this.ReadOnly;
+            this.BackColor = this.ReadOnly ? ContrlBackColor.InputControlDisabled
+                : (IsMustInput ? ContrlBackColor.InputControlMustInput : ContrlBackColor.InputControl);
+        }
+
+        /// <summary>
+        /// 输入的日期(yyyy-MM-dd);一位未输时为空串,输了一部分时为所输文本
+        /// </summary>
+        public string GetValue()
+        {
+            if (!this.MaskCompleted && this.Text.Replace("-", "").Trim().Length == 0)
+                return "";
+            return this.Text.Trim();
+        }
+
+        public void SetValue(object vaule)
+        {
+            if (vaule is System.DateTime)
+                this.Text = ((System.DateTime)vaule).ToString("yyyy-MM-dd");
+            else
+                this.Text = Sky.Framework.Tools.StringTools.NoNUll(vaule);
+            _resultValue = GetValue();
+        }
+
+        public void SetNull()
+        {
+            SetValue(null);
+        }
+
+        public void SetNew(params object[] args)
+        {
+            SetValue(args != null && args.Length > 0 && args[0] != null ? args[0] : DefualtValue);
+        }
+
+        public void RefreshValue()
+        {
+            if (DataBoundRow != null && DataBoundRow.RowState != DataRowState.Deleted && DataBoundRow.Table.Columns.Contains(FieldName))
+                SetValue(DataBoundRow[FieldName]);
+        }
+
+        /// <summary>
+        /// 校验:必输,且须为有效日期
+        /// </summary>
+        public ErrorType Validate()
+        {
+            string text = GetValue();
+            string error = null;
+            object value;
+            if (IsMustInput && text.Length == 0)
+                error = "不能为空";
+            if (error == null && DefinedDataType != null)
+                DefinedDataType.TryConvert(text, out value, out error);
+            _resultValue = text;
+            _errorType = error == null ? ErrorType.TypeRight : ErrorType.ERROR;
+            _message = error == null ? "" : Alias + error;
+            DataValidateEventHandler handler = error == null ? ValidateSucceed : ValidateFaile;
+            if (handler != null)
+                handler(this, new DataValidateEventArgs(this, _errorType, _message));
+            return _errorType;
+        }
+
+        public void SetFieldsControl(FieldsControl control)
+        {
+            FieldsControl = control;
+            FieldsControl.SplitName(this.Name, out _tableName, out _fieldName);
+        }
+
+        public void RefreshDependentValue()
+        {
+            foreach (ISkyInput input in DependentControls)
+                input.RefreshValue();
+        }
+
+        #endregion
+
         #region Events
         public event DataValidateEventHandler ValidateFaile;
 
@@ -38,8 +125,13 @@ namespace Sky.Tax.UIControls
 
         public InputDataType InputDataType
         {
+            get
+            {
+                return _inputDataType;
+            }
             set
             {
+                _inputDataType = value;
             }
         }
 

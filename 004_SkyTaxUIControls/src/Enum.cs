@@ -304,6 +304,10 @@ namespace Sky.Tax.UIControls
         /// </summary>
         TopBottomThree = 4,
 
+        /// <summary>
+        /// 不分列:按控件宽度自动排列
+        /// </summary>
+        NonColumn = 5,
     }
 
     /// <summary>

@@ -5,8 +5,6 @@ using Sky.Framework;
 using System.Drawing;
 using System.Collections;
 using Sky.Framework.UI;
-using Sky.Framework.Extensions.SafeConvert;
-using Sky.Tax.RunTime.Engine;
 using Sky.Tax.RunTime;
 
 namespace Sky.Tax.UIControls

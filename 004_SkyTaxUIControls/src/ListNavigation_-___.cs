@@ -232,7 +232,7 @@ namespace Sky.Tax.UIControls
                 if (this.DisplaySummaryCol)
                 {
                     this.lblSummaryCol.Text = this.SummaryColAlias + ":";
-                    if (this._navigationHelper.SummaryCol != ColRemark.COL_PC_DM)
+                    if (this._navigationHelper.SummaryCol != ColsRemark.COL_PC_DM)
                     {
                         this._navigationHelper.SummaryCol = this._summaryColName;
                         this._navigationHelper.SummaryColAlias = this.SummaryColAlias;

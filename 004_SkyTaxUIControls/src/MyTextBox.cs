@@ -8,7 +8,7 @@ namespace Sky.Tax.UIControls
     /// <summary>
     /// 自定义文本输入框
     /// </summary>
-    public class MyTextBox : TextBox
+    public class MyTextBox : System.Windows.Forms.TextBox
     {
         /// <summary>
         /// Decimal built from all-ones 96-bit magnitude with the sign bit set: equal to
@@ -236,6 +236,54 @@ namespace Sky.Tax.UIControls
             }
         }
 
+
+        /// <summary>
+        /// 按键时按数据类型过滤输入
+        /// </summary>
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            ControlValidate_Value = new ControlValidate(InputDataType, MinValue, MaxValue, Rigor, MaxLength);
+            if (!ReadOnly && !ControlValidate_Value.KeyPressAllowed(Text, SelectionStart, SelectionLength, e.KeyChar))
+                e.Handled = true;
+            base.OnKeyPress(e);
+        }
+
+        /// <summary>
+        /// 离开时按输入转换类型转换文本(大写、小写、全角转半角)
+        /// </summary>
+        protected override void OnLeave(System.EventArgs e)
+        {
+            string text = TransLetter(Text, LetterTransType);
+            if (text != Text)
+                Text = text;
+            base.OnLeave(e);
+        }
+
+        /// <summary>
+        /// 按输入转换类型转换文本
+        /// </summary>
+        public static string TransLetter(string text, LetterTransType type)
+        {
+            switch (type)
+            {
+                case LetterTransType.Upper:
+                    return text.ToUpperInvariant();
+                case LetterTransType.Lower:
+                    return text.ToLowerInvariant();
+                case LetterTransType.ToHalfAngle:
+                    char[] chars = text.ToCharArray();
+                    for (int i = 0; i < chars.Length; i++)
+                    {
+                        if (chars[i] == '\u3000')
+                            chars[i] = ' ';
+                        else if (chars[i] >= '\uFF01' && chars[i] <= '\uFF5E')
+                            chars[i] = (char)(chars[i] - 0xFEE0);
+                    }
+                    return new string(chars);
+                default:
+                    return text;
+            }
+        }
 
         /// <summary>
         /// Runs once before the first use of the type, ahead of any instance being created.

@@ -2,13 +2,9 @@ using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 using System.ComponentModel;
-
-using Sky.Tax.ShareBriefcase;
 using Sky.Tax.ValidateHandler;
-using Sky.Tax.RunTime.UI.FormTemplet;
 using Sky.Tax.RunTime.UI;
 using Sky.Tax.Factory;
-using Sky.Resource;
 using Sky.Tax.RunTime;
 using Sky.Framework;
 using Sky.Tax.SysPermHelper;

@@ -1,3 +1,4 @@
+using System.Data;
 using System.Windows.Forms;
 using Sky.Framework;
 using Sky.Tax.ValidateHandler;
@@ -5,13 +6,9 @@ using Sky.Tax.SysPermHelper;
 using System.Security.Permissions;
 using System.Windows.Forms.Design;
 using System.ComponentModel.Design;
-
-using Sky.Tax.ShareBriefcase;
-using Sky.Tax.RunTime.UI.FormTemplet;
 using Sky.Tax.RunTime.UI;
 using Sky.Tax.RunTime;
 using Sky.Tax.Factory;
-using Sky.Resource;
 using Sky.Tax.Merchandise;
 using Sky.Framework.UI;
 
@@ -22,6 +19,108 @@ namespace Sky.Tax.UIControls
     /// </summary>
     public partial class TextBox : MyTextBox, ISkyInput
     {
+        public TextBox()
+        {
+            DependentControls_Value = new System.Collections.ArrayList();
+            Attributes_Value = new AttributeCollection();
+            ErrorType_Value = ErrorType.TypeRight;
+        }
+
+        #region ISkyInput 方法
+
+        public void SetEnabled(bool enabled)
+        {
+            this.ReadOnly = !enabled || AlwaysDisabled;
+            this.TabStop = !this.ReadOnly;
+            if (this.ReadOnly)
+                this.BackColor = ContrlBackColor.InputControlDisabled;
+            else
+                this.BackColor = IsMustInput ? ContrlBackColor.InputControlMustInput : ContrlBackColor.InputControl;
+        }
+
+        public string GetValue()
+        {
+            return this.Text.Trim();
+        }
+
+        public void SetValue(object vaule)
+        {
+            if (vaule is decimal && DefinedDataType != null)
+                this.Text = ((decimal)vaule).ToString("F" + DefinedDataType.Scale, System.Globalization.CultureInfo.InvariantCulture);
+            else
+                this.Text = Sky.Framework.Tools.StringTools.NoNUll(vaule);
+        }
+
+        public void SetNull()
+        {
+            this.Text = "";
+        }
+
+        /// <summary>
+        /// 新增时置初值:给出参数时取第一个参数,否则取默认值
+        /// </summary>
+        public void SetNew(params object[] args)
+        {
+            SetValue(args != null && args.Length > 0 && args[0] != null ? args[0] : DefualtValue);
+        }
+
+        /// <summary>
+        /// 从绑定的数据行重新取值
+        /// </summary>
+        public void RefreshValue()
+        {
+            if (DataBoundRow != null && DataBoundRow.RowState != DataRowState.Deleted && DataBoundRow.Table.Columns.Contains(FieldName))
+                SetValue(DataBoundRow[FieldName]);
+        }
+
+        /// <summary>
+        /// 校验输入:必输、数据类型、数值范围与校验表达式;不合时 Message 为提示信息
+        /// </summary>
+        public ErrorType Validate()
+        {
+            string text = GetValue();
+            string error = null;
+            object value;
+            if (IsMustInput && text.Length == 0)
+                error = "不能为空";
+            if (error == null && DefinedDataType != null)
+                DefinedDataType.TryConvert(text, out value, out error);
+            if (error == null)
+                new ControlValidate(InputDataType, MinValue, MaxValue, Rigor, MaxLength).Validate(text, out error);
+            if (error == null && UsedValidateType == UsedValidateType.Expression && text.Length > 0 && !string.IsNullOrEmpty(ValidateExpression)
+                && !System.Text.RegularExpressions.Regex.IsMatch(text, ValidateExpression))
+                error = "格式不正确:" + ValidateExpressionRemark;
+
+            ErrorType = error == null ? ErrorType.TypeRight : ErrorType.ERROR;
+            Message = error == null ? "" : Alias + error;
+            DataValidateEventHandler handler = error == null ? ValidateSucceed : ValidateFaile;
+            if (handler != null)
+                handler(this, new DataValidateEventArgs(this, ErrorType, Message));
+            return ErrorType;
+        }
+
+        /// <summary>
+        /// 加入分组控件:由控件名 ctr_表名__列名 得到表名与字段名
+        /// </summary>
+        public void SetFieldsControl(FieldsControl control)
+        {
+            FieldsControl = control;
+            string table, field;
+            if (FieldsControl.SplitName(this.Name, out table, out field))
+            {
+                TableName_Value = table;
+                FieldName = field;
+            }
+        }
+
+        public void RefreshDependentValue()
+        {
+            foreach (ISkyInput input in DependentControls)
+                input.RefreshValue();
+        }
+
+        #endregion
+
         /// <summary>
         /// Runs once before the first TextBox; the base MyTextBox static constructor runs
         /// separately.

@@ -5,6 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml;
+using Sky.Framework;
 
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
@@ -14,8 +15,6 @@ using Sky.Tax.Factory;
 using Sky.Tax.ValidateHandler;
 using Sky.Tax.ImportHandler;
 using Sky.Tax.Merchandise;
-using Sky.Tax.SJPrint;
-using Sky.Tax.ExcelPrint;
 
 
 namespace Sky.Tax.Client
@@ -53,6 +52,79 @@ namespace Sky.Tax.Client
            
         public event EventHandler AfterLoadData;
 
+        public FrmDataView()
+        {
+            AutoAddLabel = true;
+            AutoAddInput = true;
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.PhileCtrl = new Sky.Tax.UIControls.DataViewControl();
+            this.CMStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.saveFileDialog = new System.Windows.Forms.SaveFileDialog();
+            this.SuspendLayout();
+            this.PhileCtrl.Dock = DockStyle.Fill;
+            this.PhileCtrl.Name = "PhileCtrl";
+            this.PhileCtrl.InitialingControl += delegate(object sender, InitialingControlEventArgs e) { OnInitialingControl(e); };
+            this.PhileCtrl.BeforeChoiceImportFile += delegate(object sender, BeforeChoiceFileEventArgs e) { OnBeforeChoiceImportFile(e); };
+            this.PhileCtrl.LoadSourceFile += delegate(object sender, LoadSourceFileEventArgs e) { OnLoadSourceFile(e); };
+            this.PhileCtrl.AfterChoiceImportFile += delegate(object sender, AfterChoiceFileEventArgs e) { OnAfterChoiceImportFile(e); };
+            this.PhileCtrl.BeforeImportData += delegate(object sender, BeforeImportEventArgs e) { OnBeforeImportData(e); };
+            this.PhileCtrl.AfterPaintBackground += delegate(object sender, PaintEventArgs e) { OnPaintBackground(e.Graphics); };
+            this.PhileCtrl.AfterNewData += delegate(object sender, DataRowEventArgs e) { OnAfterNewData(e); };
+            this.PhileCtrl.BeforeUpdateData += delegate(object sender, DataRowEventArgs e) { OnBeforeUpdateData(e); };
+            this.PhileCtrl.AfterCancelData += delegate(object sender, DataRowEventArgs e) { OnAfterCancelData(e); };
+            this.PhileCtrl.AfterDataRowBind += delegate(object sender, DataRowBindEventArgs e) { OnAfterDataRowBind(e); };
+            this.PhileCtrl.AfterDataRowValidated += delegate(object sender, AfterDataValidateEventArgs e) { OnBeforeShowValidateResult(e); };
+            this.PhileCtrl.BeforeAppendColValue += delegate(object sender, DataRowEventArgs e) { OnBeforeAppendColValue(e); };
+            this.PhileCtrl.CURDBarBeginEdit += delegate(object sender, EventArgs e) { OnCURDBarBeginEdit(e); };
+            this.PhileCtrl.CURDBarEndEdit += delegate(object sender, EventArgs e) { OnCURDBarEndEdit(e); };
+            this.PhileCtrl.InputControlValidateFaile += new DataValidateEventHandler(this.PhileCtrl_InputControlValidateFaile);
+            this.PhileCtrl.AfterLoadData += new EventHandler(this.PhileCtrl_AfterLoadData);
+            this.PhileCtrl.InitialFaile += new EventHandler(this.PhileCtrl_InitialFaile);
+            this.saveFileDialog.Filter = "Excel文件(*.xls)|*.xls";
+            this.ClientSize = new Size(1000, 620);
+            this.Controls.Add(this.PhileCtrl);
+            this.Name = "FrmDataView";
+            this.Load += new EventHandler(this.FrmDataView_Load);
+            this.ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// 窗体加载时初始化数据录入控件:表为权限的参数,没有参数时为窗体类名去掉 frm 的小写
+        /// (即其控件名 ctr_表名__列名 中的表名)
+        /// </summary>
+        private void FrmDataView_Load(object sender, EventArgs e)
+        {
+            OnBeforeLoadForm();
+            string table = Perm != null && !string.IsNullOrEmpty(Perm.Arguments) ? Perm.Arguments.Trim() : GetType().Name.Substring(3).ToLowerInvariant();
+            PhileCtrl.AutoAddLabel = AutoAddLabel;
+            PhileCtrl.AutoAddInput = AutoAddInput;
+            PhileCtrl.Initial(table, Perm as TaxPerm, this);
+            baseWhere = PhileCtrl.BaseWhere;
+            if (MinSbxh > 0 && PhileCtrl.Manager != null)
+                PhileCtrl.MinSbxh = MinSbxh;
+            if (ShowRightClick)
+                PhileCtrl.ContextMenuStrip = CMStrip;
+            OnAfterLoadForm();
+        }
+
+        private void PhileCtrl_AfterLoadData(object sender, EventArgs e)
+        {
+            PC = PhileCtrl.PC;
+            if (AfterLoadData != null)
+                AfterLoadData(this, e);
+        }
+
+        private void PhileCtrl_InitialFaile(object sender, EventArgs e)
+        {
+            PhileCtrl.Enabled = false;
+            MessageBox.Show(TEXT_LOAD_FAIL.Trim() + "\r\n" + PhileCtrl.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
         /// <summary>
         /// Gets or sets messages.
         /// </summary>
@@ -88,13 +160,11 @@ namespace Sky.Tax.Client
 
         public ISkyInput this[string fieldName]
         {
-            // The "frmDataView1" prefix is passed on every lookup, so input names resolve within
-            // this view's own control scope.
-            get { return PhileCtrl["frmDataView1", fieldName]; }
+            get { return PhileCtrl[fieldName]; }
         }
         public Control this[string objectName, bool isControlName]
         {
-            get { return PhileCtrl["frmDataView1", objectName, isControlName]; }
+            get { return PhileCtrl[objectName, isControlName]; }
         }
 
         public DataStateType DataState
@@ -172,6 +242,7 @@ namespace Sky.Tax.Client
         }
 
         private void PhileCtrl_InputControlValidateFaile(object sender, DataValidateEventArgs e){
+            Message = e.Message;
         }
 
         public string TsdzOldkey

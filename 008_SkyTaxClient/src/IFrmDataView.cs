@@ -1,6 +1,4 @@
 using Sky.Tax.UIControls;
-using Sky.Tax.Model;
-using Sky.Tax.Client.WinCode.UIControl;
 
 namespace Sky.Tax.Client
 {

@@ -9,7 +9,6 @@ using Sky.Tax.SysPermHelper;
 using Sky.Framework.Helper;
 using Sky.Tax.Resource;
 using Sky.Framework.UI;
-using Sky.Tax.UIControls.Core;
 using Sky.Tax.Client;
 using Sky.Framework;
 using System.Diagnostics;
@@ -70,6 +69,9 @@ namespace Sky.Startup_Single {
             // Three or more arguments are the system database path, the business database path and
             // its password. Otherwise only the first argument is read, as the business password.
             // An empty array throws here.
+            // Mono keeps an exception thrown in a BeginInvoke callback for EndInvoke instead of
+            // raising Application.ThreadException, so it is handed on here as .NET would.
+            try {
             if (_args.Length >= 3) {
                 //没进入首页，加载数据之前，需要两个数据库的连接
                 Start(_args[0].ToString(),_args[1].ToString(),_args[2].ToString());
@@ -77,6 +79,9 @@ namespace Sky.Startup_Single {
 
                 //解析数据库连接
                 Start(_args[0].ToString());
+            }
+            } catch (Exception ex) {
+                Application.OnThreadException(ex);
             }
         }
 

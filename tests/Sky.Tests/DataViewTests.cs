@@ -107,7 +107,7 @@ namespace Sky.Tests
                 form["pc"].SetValue("001");
                 form["sbxh"].SetValue("1");
                 Click(form, "btnSave");
-                Assert.Equal("海关企业代码、申报年月、批次、申报序号重复", Status(form));
+                Assert.Equal("申报年月、批次、申报序号、海关企业代码重复", Status(form));
                 Click(form, "btnCancel");
                 Assert.Equal("12", form["dzbq_zs"].GetValue());
 
@@ -126,6 +126,71 @@ namespace Sky.Tests
             {
                 form.Close();
             }
+        }
+        [Fact]
+        public void Rows_AreLimitedByEnterprise_FilingMonth_Batch_AndTheListFilter()
+        {
+            SqliteHelper biz = Start();
+            biz.ExecuteNonQuery("insert into sc_tssb_hzbfb (sbny, pc, sbxh, hgqydm, dzbq_zs) values ('202501', '001', 1, '0000000001', 5), ('202501', '002', 1, '0000000001', 6), "
+                + "('202501', '002', 2, '0000000001', 16), ('202412', '001', 1, '0000000001', 7), ('202501', '003', 1, '0000000002', 8)");
+            biz.ExecuteNonQuery("insert into sc_tssb_hzbfb (sbny, pc, sbxh, hgqydm, delstatus) values ('202501', '004', 1, '0000000001', 1)");
+            FrmDataView form = Open("frmSC_TSSB_HZBFB");
+            try
+            {
+                Assert.Equal(new[] { "5", "6", "16" }, form.DataList.Rows.Cast<DataRow>().Select(r => r["dzbq_zs"].ToString()));
+                ToolStripComboBox pc = (ToolStripComboBox)Find<ListNavigation>(form, "_listNavigation").Items["cboPC"];
+                Assert.Equal(new[] { "001", "002" }, pc.Items.Cast<string>());
+
+                pc.SelectedItem = "002";
+                Assert.Equal("002", form.PC);
+                Assert.Equal(new[] { "6", "16" }, form.DataList.Rows.Cast<DataRow>().Select(r => r["dzbq_zs"].ToString()));
+                Click(form, "btnAdd");
+                Assert.Equal(new[] { "002", "3" }, new[] { form["pc"].GetValue(), form["sbxh"].GetValue() });
+                Click(form, "btnCancel");
+
+                ListNavigation nav = Find<ListNavigation>(form, "_listNavigation");
+                ((ToolStripComboBox)nav.Items["cboSearchCol"]).SelectedItem = ((ToolStripComboBox)nav.Items["cboSearchCol"]).Items.Cast<ColAttribute>().Single(c => c.Name == "dzbq_zs");
+                nav.Items["txtSearchValue"].Text = "1";
+                nav.Items.Cast<ToolStripItem>().Single(i => i.Text == "过滤").PerformClick();
+                Assert.Equal("Convert(dzbq_zs, 'System.String') like '%1%'", form.Filter);
+                Assert.Equal(1, form.DataList.DefaultView.Count);
+                Assert.Equal("16", form["dzbq_zs"].GetValue());
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void TypeConversion_KeyFilter_Range_AndLetterTransform()
+        {
+            object v;
+            string err;
+            DefinedDataType money = DefinedDataType.Parse("numeric(18,2)");
+            Assert.True(money.TryConvert("1,234.5", out v, out err));
+            Assert.Equal(1234.5m, v);
+            Assert.True(money.TryConvert(" ", out v, out err));
+            Assert.Equal(DBNull.Value, v);
+            Assert.True(DefinedDataType.Parse("date").TryConvert("20250102", out v, out err));
+            Assert.Equal("2025-01-02", v);
+            Assert.False(money.TryConvert("1.234", out v, out err));
+            Assert.Equal("小数位数不能超过2位", err);
+            Assert.False(DefinedDataType.Parse("int").TryConvert("1.5", out v, out err));
+            Assert.Equal("应为整数", err);
+            Assert.False(DefinedDataType.Parse("yyyymm").TryConvert("202513", out v, out err));
+            Assert.False(DefinedDataType.Parse("date").TryConvert("2025-02-30", out v, out err));
+            Assert.False(DefinedDataType.Parse("varchar(3)").TryConvert("abcd", out v, out err));
+            Assert.Equal("长度不能超过3位", err);
+
+            ControlValidate cv = new ControlValidate(InputDataType.NUMERIC, 0, 100, 2, 10);
+            Assert.True(cv.KeyPressAllowed("1.", 2, 0, '5'));
+            Assert.False(cv.KeyPressAllowed("1.25", 4, 0, '5'));
+            Assert.False(cv.KeyPressAllowed("12", 2, 0, 'a'));
+            Assert.True(cv.KeyPressAllowed("12", 2, 0, '\b'));
+            Assert.False(cv.Validate("101", out err));
+            Assert.Equal("应在0与100之间", err);
+            Assert.Equal("AB12 x", MyTextBox.TransLetter("ＡＢ１２\u3000x", LetterTransType.ToHalfAngle));
         }
     }
 }

@@ -10,6 +10,8 @@ namespace Sky.Tax.SysPermHelper
     public class TablesRemark
     {
         private static List<TablesRemark> _tableCatch;
+        //表说明读自的系统库访问组件;系统库换了就重读
+        private static object _catchSource;
 
         /// <summary>表名(小写)</summary>
         public string Name { get; private set; }
@@ -21,16 +23,17 @@ namespace Sky.Tax.SysPermHelper
         public ColsRemarkCollection Cols { get; private set; }
 
         /// <summary>
-        /// 系统库中全部表的说明,首次读取时从系统库加载
+        /// 系统库中全部表的说明,首次读取时(或系统库换了之后)从系统库加载
         /// </summary>
         public static List<TablesRemark> TableCatch
         {
             get
             {
-                if (_tableCatch == null)
+                if (_tableCatch == null || _catchSource != SysDBHelper.DbHelper)
                 {
                     _tableCatch = Load(SysDBHelper.DbHelper.ExecuteDatatable("select * from tablesremark"),
                                        SysDBHelper.DbHelper.ExecuteDatatable("select * from colsremark order by tablename, sortindex"));
+                    _catchSource = SysDBHelper.DbHelper;
                 }
                 return _tableCatch;
             }

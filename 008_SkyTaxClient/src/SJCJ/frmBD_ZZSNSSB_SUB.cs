@@ -1,16 +1,12 @@
 using System;
 using System.Windows.Forms;
 using Sky.Framework;
-using Sky.Tax.Business;
-using Sky.Tax.Client.SJCJ.Models;
-using Sky.Tax.Client.SJCJ.ViewModels;
 using Sky.Tax.Factory;
 using Sky.Tax.Merchandise;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
 using Sky.Tax.SysPermHelper;
 using Sky.Tax.UIControls;
-using Sky.Tax.Client.SJCL;
 
 
 namespace Sky.Tax.Client.SJCJ

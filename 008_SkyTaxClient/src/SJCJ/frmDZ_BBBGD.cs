@@ -3,10 +3,7 @@ using System.Windows.Forms;
 using Sky.Tax.Factory;
 using Sky.Tax.Model;
 using Sky.Tax.RunTime;
-using Sky.Tax.RunTime.Components;
 using Sky.Tax.RunTime.UI;
-using Sky.Tax.RunTime.Upgrade;
-using Sky.Tax.SJCL.Imp;
 
 namespace Sky.Tax.Client.SJCJ
 {

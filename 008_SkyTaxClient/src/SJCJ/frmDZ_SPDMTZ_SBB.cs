@@ -4,9 +4,7 @@ using Sky.Framework.Helper;
 using Sky.Tax.Factory;
 using Sky.Tax.Model;
 using Sky.Tax.RunTime;
-using Sky.Tax.RunTime.Components;
 using Sky.Tax.RunTime.UI;
-using Sky.Tax.Srv.DZCJ;
 namespace Sky.Tax.Client.SJCJ
 {
     //商品代码调整申报表

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using Sky.Tax.Factory;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
-using Sky.Framework.MessageBus;
 
 namespace Sky.Tax.Client.SJCJ {
 	/// <summary>

@@ -1,12 +1,9 @@
 using System;
 using System.Windows.Forms;
-using Sky.Tax.SJCJ;
 using Sky.Tax.Factory;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
 using Sky.Tax.UIControls;
-using Sky.Tax.Client.SJCJ.Models;
-using Sky.Tax.Client.SJCJ.ViewModels;
 namespace Sky.Tax.Client.SJCJ
 {
     /// <summary>

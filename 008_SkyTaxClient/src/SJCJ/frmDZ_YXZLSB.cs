@@ -4,12 +4,8 @@ using System.Windows.Forms;
 using Sky.Framework.Helper;
 using Sky.Tax.Factory;
 using Sky.Tax.Model;
-using Sky.Tax.PackageZIP;
 using Sky.Tax.RunTime;
-using Sky.Tax.RunTime.Components;
-using Sky.Tax.RunTime.HtmlUI;
 using Sky.Tax.RunTime.UI;
-using Sky.Tax.SJCL.Imp;
 
 namespace Sky.Tax.Client.SJCJ
 {

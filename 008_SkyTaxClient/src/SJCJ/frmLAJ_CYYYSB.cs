@@ -2,18 +2,9 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using Sky.Tax.RunTime;
-using Sky.Tax.RunTime.Components;
 using Sky.Tax.RunTime.UI;
-using Sky.Tax.SJCL.Imp;
 using Sky.Tax.SysPermHelper;
-using Sky.Tax.PackageZIP;
 using Sky.Tax.Factory;
-using Sky.Tax.Tools.CreateBB.generateSJBB;
-using Sky.Tax.Client.Resource;
-using Sky.Tax.Client.Config;
-using Sky.Tax.Tools.CreateSJ.generateXML;
-using Sky.Framework.Objects;
-using Sky.Tax.RunTime.HtmlUI;
 
 namespace Sky.Tax.Client.SJCJ
 {

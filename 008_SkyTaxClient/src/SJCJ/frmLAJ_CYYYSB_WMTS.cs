@@ -1,21 +1,10 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using Sky.Tax.ExcelReport.ExcelHandler;
-using Sky.Tax.ExcelReport.ExcelVersions;
-using Sky.Tax.ExcelReport.ExcelVersions.Code3;
 using Sky.Tax.Factory;
 using Sky.Tax.Model;
 using Sky.Tax.RunTime;
-using Sky.Tax.RunTime.Components;
 using Sky.Tax.RunTime.UI;
-using Sky.Tax.SJCL.Imp;
 using Sky.Tax.SysPermHelper;
-using Sky.Tax.PackageZIP;
-using Sky.Tax.Models;
-using Sky.Tax.Client.Query;
-using Sky.Tax.Tools.CreateBB.generateSJBB;
-using Sky.Tax.Client.Resource;
-using Sky.Tax.Client.Config;
 
 namespace Sky.Tax.Client.SJCJ
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Sky.Tax.Client.SJCJ.Models;
 using Sky.Tax.UIControls;
-using Sky.Tax.Client.SJCJ.ViewModels;
 using Sky.Tax.Factory;
 
 namespace Sky.Tax.Client.SJCJ

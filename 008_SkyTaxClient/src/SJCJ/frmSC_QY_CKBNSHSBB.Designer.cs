@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using Sky.Tax.Factory.SqlExce;
 using Sky.Tax.RunTime.UI;
 using Sky.Tax.SysPermHelper;
 using Sky.Tax.UIControls;

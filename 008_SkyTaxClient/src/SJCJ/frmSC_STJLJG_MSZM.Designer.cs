@@ -1,4 +1,3 @@
-using Sky.Tax.Factory.SqlExce;
 
 namespace Sky.Tax.Client.SJCJ {
 	/// <summary>

@@ -6,7 +6,6 @@ using Sky.Tax.Factory;
 using Sky.Tax.Model;
 using Sky.Tax.SysPermHelper;
 using Sky.Tax.RunTime.UI;
-using Sky.Tax.RunTime.Factory;
 using Sky.Tax.UIControls;
 
 namespace Sky.Tax.Client.SJCJ

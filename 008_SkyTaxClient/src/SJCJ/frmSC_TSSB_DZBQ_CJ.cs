@@ -1,11 +1,8 @@
 using System.ComponentModel;
-using Sky.Tax.Client.Tools;
 using Sky.Tax.Factory;
 using Sky.Tax.Model;
 using Sky.Tax.RunTime;
-using Sky.Tax.RunTime.Components;
 using Sky.Tax.RunTime.UI;
-using Sky.Tax.SJCL.Imp;
 using Sky.Tax.SysPermHelper;
 
 namespace Sky.Tax.Client.SJCJ

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Sky.Tax.RunTime;
 using Sky.Framework.Helper;
-using Sky.Framework.MessageBus;
 using Sky.Tax.Factory;
 using Sky.Tax.SysPermHelper;
 using Sky.Tax.UIControls;

@@ -1,20 +1,10 @@
 using System.ComponentModel;
 
-using Sky.Tax.Client.Tools;
 using Sky.Tax.Factory;
 using Sky.Tax.Model;
 using Sky.Tax.RunTime;
-using Sky.Tax.RunTime.Components;
 using Sky.Tax.RunTime.UI;
-using Sky.Tax.SJCL.Imp;
 using Sky.Tax.SysPermHelper;
-using Sky.Tax.Client.Config;
-using Sky.Tax.RunTime.HtmlUI;
-using Sky.Tax.SKYForm.Report;
-using Sky.Tax.ExcelReport.ExcelHandler;
-using Sky.Tax.ExcelReport.ExcelVersions;
-using Sky.Tax.ExcelReport.ExcelVersions.Code3;
-using Sky.Tax.Tools.CreateSJ.generateFORSBB;
 
 namespace Sky.Tax.Client.SJCJ
 {

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Sky.Framework.MessageBus;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
 using Sky.Tax.UIControls;

@@ -1,13 +1,9 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using Sky.Framework.Helper;
-using Sky.Framework.Objects;
-using Sky.Framework.Server.ServerDll;
 using Sky.Tax.Factory;
 using Sky.Tax.RunTime;
-using Sky.Tax.RunTime.Components;
 using Sky.Tax.RunTime.UI;
-using Sky.Tax.SJCL.Imp;
 using Sky.Tax.SysPermHelper;
 using Sky.Tax.UIControls;
 

@@ -4,8 +4,6 @@ using Sky.Framework.UI;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
 using Sky.Tax.UIControls;
-using Sky.Tax.Client.SJCJ.Models;
-using Sky.Tax.Client.SJCJ.ViewModels;
 using Sky.Tax.Client;
 namespace Sky.Tax.Client.SJCJ
 {

@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Sky.Tax.Client.SJCJ.Factory;
-using Sky.Tax.Client.SJCJ.Models;
-using Sky.Tax.Client.SJCJ.ViewModels;
 using Sky.Tax.Factory;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;

@@ -3,9 +3,7 @@ using System.Windows.Forms;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
 using Sky.Tax.UIControls;
-using Sky.Tax.Client.SJCJ.Models;
 using Sky.Tax.Client;
-using Sky.Tax.Client.SJCJ.ViewModels;
 namespace Sky.Tax.Client.SJCJ
 {
     /// <summary>

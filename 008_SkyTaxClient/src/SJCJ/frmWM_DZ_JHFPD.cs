@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Sky.Tax.Client;
 using Sky.Tax.RunTime.UI;
-using Sky.Tax.RunTime.Factory;
 using Sky.Tax.Factory;
 using Sky.Tax.SysPermHelper;
 

@@ -1,16 +1,11 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Sky.Tax.Client.People;
-using Sky.Tax.Client.Relations;
 using Sky.Tax.Model;
 using Sky.Tax.RunTime;
-using Sky.Tax.RunTime.Components;
 using Sky.Tax.RunTime.UI;
-using Sky.Tax.SJCL.Imp;
 using Sky.Tax.SysPermHelper;
 using Sky.Tax.Factory;
-using Sky.Tax.Srv.sbbl.LSLYSFWSB;
 using Sky.Framework.Helper;
 
 namespace Sky.Tax.Client.SJCJ

@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using Sky.Tax.Client.SJCJ.Models;
-using Sky.Tax.Client.SJCJ.ViewModels;
 using Sky.Tax.UIControls;
 
 namespace Sky.Tax.Client.SJCJ

@@ -1,13 +1,11 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using Sky.Tax.Client.Public;
 using Sky.Tax.UIControls;
 using Sky.Framework;
 using Sky.Tax.Factory;
 using Sky.Tax.Client.SysConfigs;
 using Sky.Tax.Model;
 using Sky.Tax.Client.SJCJ;
-using Sky.Tax.Model.Public;
 namespace Sky.Tax.Client.SJCJ
 {
     /// <summary>
@@ -33,8 +31,8 @@ namespace Sky.Tax.Client.SJCJ
         }
 
         /// <summary>
-        /// Only creates the toolbar button and the bound text boxes. It sets no layout, so the base
-        /// view places and binds them.
+        /// Creates the toolbar button and the bound text boxes and puts the text boxes on the form;
+        /// the base view moves them into its entry area, places and binds them.
         /// </summary>
         private void InitializeComponent()
         {
@@ -73,6 +71,73 @@ namespace Sky.Tax.Client.SJCJ
             this.ctr_wm_tssb_hzb__sbbh = new Sky.Tax.UIControls.TextBox();
             this.ctr_wm_tssb_hzb__blzd3 = new Sky.Tax.UIControls.TextBox();
             this.ctr_wm_tssb_hzb__blzd4 = new Sky.Tax.UIControls.TextBox();
+            this.ctr_wm_tssb_hzb__pc.Name = "ctr_wm_tssb_hzb__pc";
+            this.ctr_wm_tssb_hzb__ckmxsbzs.Name = "ctr_wm_tssb_hzb__ckmxsbzs";
+            this.ctr_wm_tssb_hzb__ckmxsbjls.Name = "ctr_wm_tssb_hzb__ckmxsbjls";
+            this.ctr_wm_tssb_hzb__ckxse_my.Name = "ctr_wm_tssb_hzb__ckxse_my";
+            this.ctr_wm_tssb_hzb__ckyqshzmzs.Name = "ctr_wm_tssb_hzb__ckyqshzmzs";
+            this.ctr_wm_tssb_hzb__ckfpzs.Name = "ctr_wm_tssb_hzb__ckfpzs";
+            this.ctr_wm_tssb_hzb__dlckzmzs.Name = "ctr_wm_tssb_hzb__dlckzmzs";
+            this.ctr_wm_tssb_hzb__ckqtpzzs.Name = "ctr_wm_tssb_hzb__ckqtpzzs";
+            this.ctr_wm_tssb_hzb__zyspzs.Name = "ctr_wm_tssb_hzb__zyspzs";
+            this.ctr_wm_tssb_hzb__qtpzzs.Name = "ctr_wm_tssb_hzb__qtpzzs";
+            this.ctr_wm_tssb_hzb__zjhje.Name = "ctr_wm_tssb_hzb__zjhje";
+            this.ctr_wm_tssb_hzb__zjhse.Name = "ctr_wm_tssb_hzb__zjhse";
+            this.ctr_wm_tssb_hzb__zjhzzs.Name = "ctr_wm_tssb_hzb__zjhzzs";
+            this.ctr_wm_tssb_hzb__zjhxfs.Name = "ctr_wm_tssb_hzb__zjhxfs";
+            this.ctr_wm_tssb_hzb__bysbtse.Name = "ctr_wm_tssb_hzb__bysbtse";
+            this.ctr_wm_tssb_hzb__bysbzzs.Name = "ctr_wm_tssb_hzb__bysbzzs";
+            this.ctr_wm_tssb_hzb__bcsbzlce.Name = "ctr_wm_tssb_hzb__bcsbzlce";
+            this.ctr_wm_tssb_hzb__jhmxsbzs.Name = "ctr_wm_tssb_hzb__jhmxsbzs";
+            this.ctr_wm_tssb_hzb__jhmxsbjls.Name = "ctr_wm_tssb_hzb__jhmxsbjls";
+            this.ctr_wm_tssb_hzb__zzsfpzs.Name = "ctr_wm_tssb_hzb__zzsfpzs";
+            this.ctr_wm_tssb_hzb__bnxfstse.Name = "ctr_wm_tssb_hzb__bnxfstse";
+            this.ctr_wm_tssb_hzb__bnzzstse.Name = "ctr_wm_tssb_hzb__bnzzstse";
+            this.ctr_wm_tssb_hzb__ckbgdzs.Name = "ctr_wm_tssb_hzb__ckbgdzs";
+            this.ctr_wm_tssb_hzb__ckhxdzs.Name = "ctr_wm_tssb_hzb__ckhxdzs";
+            this.ctr_wm_tssb_hzb__bysbxfs.Name = "ctr_wm_tssb_hzb__bysbxfs";
+            this.ctr_wm_tssb_hzb__sbny.Name = "ctr_wm_tssb_hzb__sbny";
+            this.ctr_wm_tssb_hzb__qymc.Name = "ctr_wm_tssb_hzb__qymc";
+            this.ctr_wm_tssb_hzb__nsrsbh.Name = "ctr_wm_tssb_hzb__nsrsbh";
+            this.ctr_wm_tssb_hzb__hgqydm.Name = "ctr_wm_tssb_hzb__hgqydm";
+            this.ctr_wm_tssb_hzb__bz.Name = "ctr_wm_tssb_hzb__bz";
+            this.ctr_wm_tssb_hzb__sbbh.Name = "ctr_wm_tssb_hzb__sbbh";
+            this.ctr_wm_tssb_hzb__blzd3.Name = "ctr_wm_tssb_hzb__blzd3";
+            this.ctr_wm_tssb_hzb__blzd4.Name = "ctr_wm_tssb_hzb__blzd4";
+            this.Controls.AddRange(new System.Windows.Forms.Control[] {
+                this.ctr_wm_tssb_hzb__pc,
+                this.ctr_wm_tssb_hzb__ckmxsbzs,
+                this.ctr_wm_tssb_hzb__ckmxsbjls,
+                this.ctr_wm_tssb_hzb__ckxse_my,
+                this.ctr_wm_tssb_hzb__ckyqshzmzs,
+                this.ctr_wm_tssb_hzb__ckfpzs,
+                this.ctr_wm_tssb_hzb__dlckzmzs,
+                this.ctr_wm_tssb_hzb__ckqtpzzs,
+                this.ctr_wm_tssb_hzb__zyspzs,
+                this.ctr_wm_tssb_hzb__qtpzzs,
+                this.ctr_wm_tssb_hzb__zjhje,
+                this.ctr_wm_tssb_hzb__zjhse,
+                this.ctr_wm_tssb_hzb__zjhzzs,
+                this.ctr_wm_tssb_hzb__zjhxfs,
+                this.ctr_wm_tssb_hzb__bysbtse,
+                this.ctr_wm_tssb_hzb__bysbzzs,
+                this.ctr_wm_tssb_hzb__bcsbzlce,
+                this.ctr_wm_tssb_hzb__jhmxsbzs,
+                this.ctr_wm_tssb_hzb__jhmxsbjls,
+                this.ctr_wm_tssb_hzb__zzsfpzs,
+                this.ctr_wm_tssb_hzb__bnxfstse,
+                this.ctr_wm_tssb_hzb__bnzzstse,
+                this.ctr_wm_tssb_hzb__ckbgdzs,
+                this.ctr_wm_tssb_hzb__ckhxdzs,
+                this.ctr_wm_tssb_hzb__bysbxfs,
+                this.ctr_wm_tssb_hzb__sbny,
+                this.ctr_wm_tssb_hzb__qymc,
+                this.ctr_wm_tssb_hzb__nsrsbh,
+                this.ctr_wm_tssb_hzb__hgqydm,
+                this.ctr_wm_tssb_hzb__bz,
+                this.ctr_wm_tssb_hzb__sbbh,
+                this.ctr_wm_tssb_hzb__blzd3,
+                this.ctr_wm_tssb_hzb__blzd4 });
         }
 
         /// <summary>

@@ -3,7 +3,6 @@ using Sky.Tax.Factory;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
 using Sky.Tax.UIControls;
-using Sky.Tax.Factory.SqlExce;
 
 namespace Sky.Tax.Client.SJCJ {
 	/// <summary>

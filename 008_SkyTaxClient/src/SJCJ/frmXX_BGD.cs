@@ -6,8 +6,6 @@ using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
 using Sky.Tax.SysPermHelper;
 using Sky.Tax.UIControls;
-using Sky.Tax.Client.SJCJ.Models;
-using Sky.Tax.Client.SJCJ.ViewModels;
 
 namespace Sky.Tax.Client.SJCJ
 {

@@ -1,10 +1,8 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Sky.Data.SkyODBC;
 using Sky.Tax.Factory;
 using Sky.Tax.RunTime;
-using Sky.Tax.RunTime.Parameter;
 using Sky.Tax.RunTime.UI;
 using Sky.Tax.Client;
 

@@ -1,16 +1,10 @@
-using Sky.Framework.Objects;
 using Sky.Framework.Helper;
 using System.Windows.Forms;
 using Sky.Tax.Model;
-using Sky.Framework.Models;
-using Sky.Tax.Client.Resource;
-using Sky.Tax.Client.Config;
 using Sky.Tax.RunTime.UI;
-using Sky.Tax.RunTime.Components;
 using Sky.Tax.RunTime;
 using System.ComponentModel;
 using Sky.Tax.SysPermHelper;
-using Sky.Tax.Srv.RDXXBG;
 
 namespace Sky.Tax.Client.SJCJ
 {

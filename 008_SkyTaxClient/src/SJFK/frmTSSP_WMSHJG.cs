@@ -1,12 +1,8 @@
 using System;
 using System.Windows.Forms;
-using Sky.Tax.Client.SJCJ.Models;
-using Sky.Tax.Client.SJCJ.ViewModels;
 using Sky.Tax.Factory;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
-using Sky.Tax.SBSJSH;
-using Sky.Tax.SJSBHandler;
 using Sky.Tax.UIControls;
 
 namespace Sky.Tax.Client.SJFK

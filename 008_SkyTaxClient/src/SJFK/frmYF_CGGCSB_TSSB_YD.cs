@@ -1,13 +1,10 @@
 using System.Windows.Forms;
 using Sky.Framework;
-using Sky.Tax.Client.SJCJ.Models;
-using Sky.Tax.Client.SJCJ.ViewModels;
 using Sky.Tax.Factory;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
 using Sky.Tax.UIControls;
 using Sky.Tax.Merchandise;
-using Sky.Tax.SBSJSH;
 
 namespace Sky.Tax.Client.SJFK
 {

@@ -1,0 +1,62 @@
+using System.Data.Common;
+using Sky.Framework;
+using Sky.Framework.Helper;
+
+namespace Sky.Tax.Factory
+{
+    /// <summary>
+    /// 数据库访问组件的实例:按连接名(程序配置中数据库路径的设置名)取得数据库;
+    /// 业务库的连接名(DataAccessUtils.ConnectionName)总是用运行环境当前设入的业务库
+    /// </summary>
+    public partial class SqlHelper
+    {
+        //连接名不是业务库时打开的数据库;为 null 时用当前业务库
+        private readonly IDatabaseAccess _helper;
+
+        public SqlHelper()
+            : this(DataAccessUtils.ConnectionName)
+        {
+        }
+
+        public SqlHelper(string connectionName)
+        {
+            if (connectionName != DataAccessUtils.ConnectionName)
+                _helper = new SqliteHelper(AppSettings.GetConfigValue(connectionName));
+        }
+
+        private IDatabaseAccess Helper
+        {
+            get { return _helper ?? _bizHelper; }
+        }
+
+        /// <summary>新的连接(未打开)</summary>
+        public DbConnection CreateConnection()
+        {
+            return Helper.CreateConnection();
+        }
+
+        /// <summary>带 SelectCommand(连接已设)的数据适配器</summary>
+        public DbDataAdapter CreateDataAdapter()
+        {
+            return Helper.CreateDataAdapter();
+        }
+
+        /// <summary>库中有无此表(视图不算)</summary>
+        public bool TableExists(string tableName)
+        {
+            return Helper.TableExists(tableName);
+        }
+    }
+
+    /// <summary>
+    /// 数据访问的设置
+    /// </summary>
+    public static class DataAccessUtils
+    {
+        /// <summary>业务数据库的连接名:程序配置中业务库路径的设置名</summary>
+        public static string ConnectionName
+        {
+            get { return AppSettings.TEXT_GLOBAL_CONNECTION_STRING; }
+        }
+    }
+}
