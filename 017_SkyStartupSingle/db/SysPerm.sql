@@ -17,7 +17,7 @@ create table categoryvalue (
 insert into categoryvalue values ('1', 'SoftConfig', null, 'VersionAreaNO', '版本区域号', '1', 1, '01', null);
 insert into categoryvalue values ('2', 'SoftConfig', null, 'VersionNO', '程序版本号', '1.0.0', 2, '02', null);
 insert into categoryvalue values ('3', 'SoftConfig', null, 'DB_VERSION', '数据库结构版本号', '1.0', 3, '03', null);
-insert into categoryvalue values ('4', 'SoftConfig', null, 'URL_WebService', '升级服务网址', 'http://127.0.0.1:8090/UpdateService.asmx', 4, '04', null);
+insert into categoryvalue values ('4', 'SoftConfig', null, 'URL_WebService', '升级服务网址', 'http://127.0.0.1:8090/', 4, '04', null);
 -- 业务库产品ID中须含有的单位类型位;产品ID = 版本类型(和畅证券版系统 = 1) | 本值
 insert into categoryvalue values ('5', 'SoftConfig', null, 'FOR_CORPORATION', '适用单位类型', '2', 5, '05', null);
 
