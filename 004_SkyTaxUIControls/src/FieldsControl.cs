@@ -137,7 +137,7 @@ namespace Sky.Tax.UIControls
                 text.Rigor = col.DataType.Scale;
             ct.Visible = visible;
             ct.Enter += Input_Enter;
-            ct.MouseUp += Input_MouseUp;
+            ct.MouseDown += Input_MouseDown;
             ct.TabIndex = _inputControls.Count;
             ColNameControl[input.FieldName] = input;
             _inputControls.Add(ct);
@@ -348,7 +348,7 @@ namespace Sky.Tax.UIControls
                 AfterLastInputControlGotFoucs(sender, e);
         }
 
-        private void Input_MouseUp(object sender, MouseEventArgs e)
+        private void Input_MouseDown(object sender, MouseEventArgs e)
         {
             ISkyInput input = (ISkyInput)sender;
             if (e.Button != MouseButtons.Right || ShowTxtHelperOnCtrlRight == null)

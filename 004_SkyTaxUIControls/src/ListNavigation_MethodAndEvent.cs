@@ -50,6 +50,10 @@ namespace Sky.Tax.UIControls
             this.toolStripComboBox1.AutoSize = false;
             this.toolStripComboBox1.Width = 100;
             this.toolStripTextBox1.Name = "txtSearchValue";
+            this.toolStripTextBox1.AutoSize = false;
+            this.toolStripTextBox1.Size = new System.Drawing.Size(100, 23);
+            this.toolStripTextBox1.TextBox.MinimumSize = new System.Drawing.Size(100, 20);
+            this.toolStripTextBox1.BorderStyle = BorderStyle.FixedSingle;
             this.toolStripButton6.Click += new EventHandler(this.btnFind_Click);
             this.toolStripButton5.Click += new EventHandler(this.btnFiltration_Click);
             this.toolStripButton7.Click += new EventHandler(this.btnResort_Click);

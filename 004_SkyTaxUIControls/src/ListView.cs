@@ -40,6 +40,16 @@ namespace Sky.Tax.UIControls
         /// Runs once per AppDomain, before the first ListView is created or any static member is
         /// used.
         /// </summary>
+        /// <summary>
+        /// 选中项改变后引发 AfterSelectedIndexChanged
+        /// </summary>
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            if (AfterSelectedIndexChanged != null)
+                AfterSelectedIndexChanged(this, e);
+        }
+
         static ListView()
         {
             ElberexCopyRight.Startup();

@@ -11,7 +11,7 @@ namespace Sky.Tax.UIControls
         public PCComboBox()
         {
             this.AutoSize = false;
-            this.Width = 90;
+            this.Width = 110;
         }
 
         /// <summary>用数据库中已有的批次重填列表,保留当前文本</summary>

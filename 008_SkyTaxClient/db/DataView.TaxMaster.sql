@@ -202,6 +202,7 @@ create table dz_yxzlsb (
     sbny varchar(6),
     pc varchar(10),
     sbxh int,
+    dzzl varchar(100),
     hgqydm varchar(10),
     delstatus int default 0,
     datastatus varchar(2) default ''
@@ -427,6 +428,7 @@ create table sc_tssb_dzqq (
     sbny varchar(6),
     pc varchar(10),
     sbxh int,
+    bgdh varchar(100),
     hgqydm varchar(10),
     delstatus int default 0,
     datastatus varchar(2) default ''
@@ -868,6 +870,7 @@ create table xx_fpxx (
     sbny varchar(6),
     pc varchar(10),
     sbxh int,
+    kpddm varchar(100),
     hgqydm varchar(10),
     delstatus int default 0,
     datastatus varchar(2) default ''

@@ -2,12 +2,20 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 
+using Sky.Tax.Client.SJCL;
+using Sky.Tax.Client.Tools;
 using Sky.Tax.Factory;
 using Sky.Tax.Model;
+using Sky.Tax.RunTime.Components;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
+using Sky.Tax.SJCL.Imp;
 using Sky.Tax.SysPermHelper;
+using Sky.Tax.Client.Config;
+using Sky.Framework.Models;
+using Sky.Framework.Objects;
 using Sky.Framework.Helper;
+using Sky.Framework.Editors;
 
 namespace Sky.Tax.Client.SJCJ
 {
