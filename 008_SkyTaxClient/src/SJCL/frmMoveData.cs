@@ -7,6 +7,7 @@ using Sky.Tax.RunTime;
 using Sky.Tax.Client.PubForm;
 using Sky.Tax.RunTime.UI;
 using Sky.Tax.UIControls;
+using Sky.Tax.Client.Tools;
 
 
 
@@ -117,18 +118,5 @@ namespace Sky.Tax.Client.SJCL
             set { this.currentPC = value; }
         }
 
-    }
-
-    /// <summary>
-    /// PC tells the handler which batch received the data.
-    /// </summary>
-    public class MoveDataSuccessEventArgs : EventArgs
-    {
-        private string pc;
-
-        public string PC
-        {
-            get { return pc; }
-        }
     }
 }

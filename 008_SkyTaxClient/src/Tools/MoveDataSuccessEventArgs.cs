@@ -4,6 +4,7 @@ namespace Sky.Tax.Client.Tools
 {
     /// <summary>
     /// Event data that carries the PC batch value to subscribers.
+    /// PC tells the handler which batch received the data.
     /// </summary>
     public  class MoveDataSuccessEventArgs : EventArgs
     {
