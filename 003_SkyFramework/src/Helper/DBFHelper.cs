@@ -25,15 +25,13 @@ namespace Sky.Framework.Helper
             JET
         }
 
-        string _connectionString;
-        int _commandTimeout = 30;
 
         /// <summary>
         /// dataSource 为 DBF 文件所在目录（或 .dbc 数据库文件），按 providerType 组成连接字符串
         /// </summary>
         public DBFHelper(string dataSource, DBFProviderType providerType)
         {
-            _connectionString = providerType == DBFProviderType.JET
+            ConnectionString = providerType == DBFProviderType.JET
                 ? string.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};Extended Properties=dBASE IV;", dataSource)
                 : string.Format("Provider=VFPOLEDB.1;Data Source={0};Collating Sequence=MACHINE;", dataSource);
         }
@@ -56,18 +54,6 @@ namespace Sky.Framework.Helper
         public override string CHAR_OPERRATOR_ISNULL { get { return "isnull"; } }
         public override string CKRQ_OPERATOR { get { return "'"; } }
         public override DatabaseType DBType { get { return DatabaseType.VFP; } }
-
-        public override int CommandTimeout
-        {
-            get { return _commandTimeout; }
-            set { _commandTimeout = value; }
-        }
-
-        public override string ConnectionString
-        {
-            get { return _connectionString; }
-            set { _connectionString = value; }
-        }
 
         protected override DbProviderFactory Factory
         {

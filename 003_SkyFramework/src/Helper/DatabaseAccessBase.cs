@@ -23,8 +23,8 @@ namespace Sky.Framework.Helper
         public abstract string CHAR_OPERRATOR_LENGTH { get; }
         public abstract string CHAR_OPERRATOR_ISNULL { get; }
         public abstract string CKRQ_OPERATOR { get; }
-        public abstract int CommandTimeout { get; set; }
-        public abstract string ConnectionString { get; set; }
+        public virtual int CommandTimeout { get; set; } = 30;
+        public virtual string ConnectionString { get; set; }
         public abstract DatabaseType DBType { get; }
 
         /// <summary>

@@ -10,15 +10,13 @@ namespace Sky.Framework.Helper
     public class MdbHelper : DatabaseAccessBase
     {
         const string CONNECTION_FORMAT = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};Jet OLEDB:Database Password={1}";
-        string _connectionString;
-        int _commandTimeout = 30;
 
         /// <summary>
         /// isConnectionString 为 true 时 connectionString 是完整的连接字符串，否则是无密码的数据库文件路径
         /// </summary>
         public MdbHelper(string connectionString, bool isConnectionString)
         {
-            _connectionString = isConnectionString ? connectionString : string.Format(CONNECTION_FORMAT, connectionString, "");
+            ConnectionString = isConnectionString ? connectionString : string.Format(CONNECTION_FORMAT, connectionString, "");
         }
 
         /// <summary>
@@ -26,7 +24,7 @@ namespace Sky.Framework.Helper
         /// </summary>
         public MdbHelper(string path, string password)
         {
-            _connectionString = string.Format(CONNECTION_FORMAT, path, password);
+            ConnectionString = string.Format(CONNECTION_FORMAT, path, password);
         }
 
         public override string CHAR_OPERRATOR_ADD { get { return "&"; } }
@@ -36,18 +34,6 @@ namespace Sky.Framework.Helper
         public override string CHAR_OPERRATOR_ISNULL { get { return "isnull"; } }
         public override string CKRQ_OPERATOR { get { return "#"; } }
         public override DatabaseType DBType { get { return DatabaseType.Access; } }
-
-        public override int CommandTimeout
-        {
-            get { return _commandTimeout; }
-            set { _commandTimeout = value; }
-        }
-
-        public override string ConnectionString
-        {
-            get { return _connectionString; }
-            set { _connectionString = value; }
-        }
 
         protected override DbProviderFactory Factory
         {

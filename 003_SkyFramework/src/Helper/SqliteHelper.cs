@@ -10,16 +10,14 @@ namespace Sky.Framework.Helper
     /// </summary>
     public class SqliteHelper : DatabaseAccessBase
     {
-        string _connectionString;
         string _password;
-        int _commandTimeout = 30;
 
         /// <summary>
         /// 打开指定路径的数据库文件（文件不存在时连接失败）
         /// </summary>
         public SqliteHelper(string path)
         {
-            _connectionString = string.Format("Data Source={0};FailIfMissing=True", path);
+            ConnectionString = string.Format("Data Source={0};FailIfMissing=True", path);
         }
 
         /// <summary>
@@ -27,7 +25,7 @@ namespace Sky.Framework.Helper
         /// </summary>
         public SqliteHelper(string connectionString, bool isConnectionString)
         {
-            _connectionString = isConnectionString ? connectionString : string.Format("Data Source={0};FailIfMissing=True", connectionString);
+            ConnectionString = isConnectionString ? connectionString : string.Format("Data Source={0};FailIfMissing=True", connectionString);
         }
 
         public override string CHAR_OPERRATOR_ADD { get { return "||"; } }
@@ -37,18 +35,6 @@ namespace Sky.Framework.Helper
         public override string CHAR_OPERRATOR_ISNULL { get { return "ifnull"; } }
         public override string CKRQ_OPERATOR { get { return "'"; } }
         public override DatabaseType DBType { get { return DatabaseType.Sqlite; } }
-
-        public override int CommandTimeout
-        {
-            get { return _commandTimeout; }
-            set { _commandTimeout = value; }
-        }
-
-        public override string ConnectionString
-        {
-            get { return _connectionString; }
-            set { _connectionString = value; }
-        }
 
         protected override DbProviderFactory Factory
         {
