@@ -24,6 +24,23 @@ namespace Sky.Tax.Factory
                 _helper = new SqliteHelper(AppSettings.GetConfigValue(connectionName));
         }
 
+        /// <summary>
+        /// 按连接名与数据库类型取得数据库:业务库的连接名用当前业务库;
+        /// 其余按类型打开其设置所指的库(Access 为 MdbHelper,SQL Server 为 MSSqlHelper,其余为 SQLite)
+        /// </summary>
+        public SqlHelper(string connectionName, DatabaseType provider)
+        {
+            if (connectionName == DataAccessUtils.ConnectionName)
+                return;
+            string setting = AppSettings.GetConfigValue(connectionName);
+            if (provider == DatabaseType.Access)
+                _helper = new MdbHelper(setting, true);
+            else if (provider == DatabaseType.MSSqlServer)
+                _helper = new MSSqlHelper(setting);
+            else
+                _helper = new SqliteHelper(setting);
+        }
+
         private IDatabaseAccess Helper
         {
             get { return _helper ?? _bizHelper; }

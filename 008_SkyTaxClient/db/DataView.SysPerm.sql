@@ -1121,4 +1121,101 @@ insert into colsremark values ('yf_cggcsb_tssb_yd', 'delstatus', 'delstatus', 'i
 insert into colsremark values ('yf_cggcsb_tssb_yd', 'datastatus', 'datastatus', 'varchar(2)', 0, 0, 0, '', 6, '', '');
 insert into sysperm values ('206', 'frmYF_CGGCSB_TSSB_YD', 'SJFK', 'frmYF_CGGCSB_TSSB_YD', 0, 5, 'Sky.Tax.Client.dll', 'Sky.Tax.Client.SJFK.frmYF_CGGCSB_TSSB_YD', '', 1, '0400008', 1, 1, null);
 
+-- frmXGM_MSHXHZB
+insert into tablesremark values ('xgm_mshxhzb', '免税核销汇总表');
+insert into colsremark values ('xgm_mshxhzb', 'sbny', '申报年月', 'yyyymm', 1, 1, 1, '', 1, '', '');
+insert into colsremark values ('xgm_mshxhzb', 'pc', '批次', 'varchar(10)', 1, 1, 1, '', 2, '', '');
+insert into colsremark values ('xgm_mshxhzb', 'sbxh', '申报序号', 'int', 1, 1, 1, '', 3, '', '');
+insert into colsremark values ('xgm_mshxhzb', 'tbrq', 'tbrq', 'date', 0, 0, 1, '', 4, '', '');
+insert into colsremark values ('xgm_mshxhzb', 'nsrmc', 'nsrmc', 'varchar(100)', 0, 0, 1, '', 5, '', '');
+insert into colsremark values ('xgm_mshxhzb', 'hgqydm', '海关企业代码', 'varchar(10)', 1, 0, 1, '', 6, '', '');
+insert into colsremark values ('xgm_mshxhzb', 'nsrsbh', '纳税人识别号', 'varchar(20)', 0, 0, 1, '', 7, '', '');
+insert into colsremark values ('xgm_mshxhzb', 'bz', '备注', 'varchar(200)', 0, 0, 1, '', 8, '', '');
+insert into colsremark values ('xgm_mshxhzb', 'sn_ckxse', 'sn_ckxse', 'numeric(18,2)', 0, 0, 1, '', 9, '', '');
+insert into colsremark values ('xgm_mshxhzb', 'bn_byhxxse', 'bn_byhxxse', 'numeric(18,2)', 0, 0, 1, '', 10, '', '');
+insert into colsremark values ('xgm_mshxhzb', 'bn_ckxsermb', 'bn_ckxsermb', 'numeric(18,2)', 0, 0, 1, '', 11, '', '');
+insert into colsremark values ('xgm_mshxhzb', 'bn_ckxsemy', 'bn_ckxsemy', 'numeric(18,2)', 0, 0, 1, '', 12, '', '');
+insert into colsremark values ('xgm_mshxhzb', 'qqck_dqhxxse', 'qqck_dqhxxse', 'numeric(18,2)', 0, 0, 1, '', 13, '', '');
+insert into colsremark values ('xgm_mshxhzb', 'dq_byhxxse', 'dq_byhxxse', 'numeric(18,2)', 0, 0, 1, '', 14, '', '');
+insert into colsremark values ('xgm_mshxhzb', 'dq_yhxxse', 'dq_yhxxse', 'numeric(18,2)', 0, 0, 1, '', 15, '', '');
+insert into colsremark values ('xgm_mshxhzb', 'dq_whxxse', 'dq_whxxse', 'numeric(18,2)', 0, 0, 1, '', 16, '', '');
+insert into colsremark values ('xgm_mshxhzb', 'dq_ckxsermb', 'dq_ckxsermb', 'numeric(18,2)', 0, 0, 1, '', 17, '', '');
+insert into colsremark values ('xgm_mshxhzb', 'dq_ckxsemy', 'dq_ckxsemy', 'numeric(18,2)', 0, 0, 1, '', 18, '', '');
+insert into colsremark values ('xgm_mshxhzb', 'delstatus', 'delstatus', 'int', 0, 0, 0, '0', 19, '', '');
+insert into colsremark values ('xgm_mshxhzb', 'datastatus', 'datastatus', 'varchar(2)', 0, 0, 0, '', 20, '', '');
+insert into sysperm values ('207', 'frmXGM_MSHXHZB', 'SJCJ_XGM', '免税核销汇总表', 0, 2, 'Sky.Tax.Client.dll', 'Sky.Tax.Client.SJCJ.frmXGM_MSHXHZB', '', 1, '0104009', 1, 1, null);
+
+-- frmSC_JLJG_CKBGDTZ
+insert into tablesremark values ('sc_jljg_ckbgdtz', '出口查验及国内购进抵扣情况表');
+insert into colsremark values ('sc_jljg_ckbgdtz', 'sbny', '申报年月', 'yyyymm', 1, 1, 1, '', 1, '', '');
+insert into colsremark values ('sc_jljg_ckbgdtz', 'pc', '批次', 'varchar(10)', 1, 1, 1, '', 2, '', '');
+insert into colsremark values ('sc_jljg_ckbgdtz', 'sbxh', '申报序号', 'int', 1, 1, 1, '', 3, '', '');
+insert into colsremark values ('sc_jljg_ckbgdtz', 'hgqydm', '海关企业代码', 'varchar(10)', 1, 0, 0, '', 4, '', '');
+insert into colsremark values ('sc_jljg_ckbgdtz', 'delstatus', 'delstatus', 'int', 0, 0, 0, '0', 5, '', '');
+insert into colsremark values ('sc_jljg_ckbgdtz', 'datastatus', 'datastatus', 'varchar(2)', 0, 0, 0, '', 6, '', '');
+insert into sysperm values ('208', 'frmSC_JLJG_CKBGDTZ', 'SJCJ_SC', '出口查验及国内购进抵扣情况表', 0, 2, 'Sky.Tax.Client.dll', 'Sky.Tax.Client.SJCJ.frmSC_JLJG_CKBGDTZ', '', 1, '0102033', 1, 1, null);
+
+-- frmWM_TSSB_JH
+insert into tablesremark values ('wm_tssb_jh', 'frmWM_TSSB_JH');
+insert into colsremark values ('wm_tssb_jh', 'sbny', '申报年月', 'yyyymm', 1, 1, 1, '', 1, '', '');
+insert into colsremark values ('wm_tssb_jh', 'pc', '批次', 'varchar(10)', 1, 1, 1, '', 2, '', '');
+insert into colsremark values ('wm_tssb_jh', 'sbxh', '申报序号', 'int', 1, 1, 1, '', 3, '', '');
+insert into colsremark values ('wm_tssb_jh', 'hgqydm', '海关企业代码', 'varchar(10)', 1, 0, 0, '', 4, '', '');
+insert into colsremark values ('wm_tssb_jh', 'delstatus', 'delstatus', 'int', 0, 0, 0, '0', 5, '', '');
+insert into colsremark values ('wm_tssb_jh', 'datastatus', 'datastatus', 'varchar(2)', 0, 0, 0, '', 6, '', '');
+insert into sysperm values ('209', 'frmWM_TSSB_JH', 'SJCJ_WM', 'frmWM_TSSB_JH', 0, 2, 'Sky.Tax.Client.dll', 'Sky.Tax.Client.SJCJ.frmWM_TSSB_JH', '', 1, '0103016', 1, 1, null);
+
+-- frmDZ_ZBTZS
+insert into tablesremark values ('dz_zbtzs', 'frmDZ_ZBTZS');
+insert into colsremark values ('dz_zbtzs', 'sbny', '申报年月', 'yyyymm', 1, 1, 1, '', 1, '', '');
+insert into colsremark values ('dz_zbtzs', 'pc', '批次', 'varchar(10)', 1, 1, 1, '', 2, '', '');
+insert into colsremark values ('dz_zbtzs', 'sbxh', '申报序号', 'int', 1, 1, 1, '', 3, '', '');
+insert into colsremark values ('dz_zbtzs', 'zbrq', 'zbrq', 'date', 0, 0, 1, '', 4, '', '');
+insert into colsremark values ('dz_zbtzs', 'zbwjbh', 'zbwjbh', 'varchar(100)', 0, 0, 1, '', 5, '', '');
+insert into colsremark values ('dz_zbtzs', 'zbxmmc', 'zbxmmc', 'varchar(100)', 0, 0, 1, '', 6, '', '');
+insert into colsremark values ('dz_zbtzs', 'jkgjj', 'jkgjj', 'varchar(100)', 0, 0, 1, '', 7, '', '');
+insert into colsremark values ('dz_zbtzs', 'zbd_tsjgdm', 'zbd_tsjgdm', 'varchar(100)', 0, 0, 1, '', 8, '', '');
+insert into colsremark values ('dz_zbtzs', 'zbd_tsjgmc', 'zbd_tsjgmc', 'varchar(100)', 0, 0, 1, '', 9, '', '');
+insert into colsremark values ('dz_zbtzs', 'zbd_shyj', 'zbd_shyj', 'varchar(100)', 0, 0, 1, '', 10, '', '');
+insert into colsremark values ('dz_zbtzs', 'zbd_shrq', 'zbd_shrq', 'date', 0, 0, 1, '', 11, '', '');
+insert into colsremark values ('dz_zbtzs', 'hgqydm', '海关企业代码', 'varchar(10)', 1, 0, 0, '', 12, '', '');
+insert into colsremark values ('dz_zbtzs', 'delstatus', 'delstatus', 'int', 0, 0, 0, '0', 13, '', '');
+insert into colsremark values ('dz_zbtzs', 'datastatus', 'datastatus', 'varchar(2)', 0, 0, 0, '', 14, '', '');
+insert into sysperm values ('210', 'frmDZ_ZBTZS', 'SJCJ_DZ', 'frmDZ_ZBTZS', 0, 2, 'Sky.Tax.Client.dll', 'Sky.Tax.Client.SJCJ.frmDZ_ZBTZS', '', 1, '0101023', 1, 1, null);
+
+-- frmSC_ZCB_WTJG_GJYCL
+insert into tablesremark values ('sc_zcb_wtjg_gjycl', 'frmSC_ZCB_WTJG_GJYCL');
+insert into colsremark values ('sc_zcb_wtjg_gjycl', 'sbny', '申报年月', 'yyyymm', 1, 1, 1, '', 1, '', '');
+insert into colsremark values ('sc_zcb_wtjg_gjycl', 'pc', '批次', 'varchar(10)', 1, 1, 1, '', 2, '', '');
+insert into colsremark values ('sc_zcb_wtjg_gjycl', 'sbxh', '申报序号', 'int', 1, 1, 1, '', 3, '', '');
+insert into colsremark values ('sc_zcb_wtjg_gjycl', 'hgqydm', '海关企业代码', 'varchar(10)', 1, 0, 0, '', 4, '', '');
+insert into colsremark values ('sc_zcb_wtjg_gjycl', 'delstatus', 'delstatus', 'int', 0, 0, 0, '0', 5, '', '');
+insert into colsremark values ('sc_zcb_wtjg_gjycl', 'datastatus', 'datastatus', 'varchar(2)', 0, 0, 0, '', 6, '', '');
+insert into sysperm values ('211', 'frmSC_ZCB_WTJG_GJYCL', 'SJCJ_SC', 'frmSC_ZCB_WTJG_GJYCL', 1, 2, 'Sky.Tax.Client.dll', 'Sky.Tax.Client.SJCJ.frmSC_ZCB_WTJG_GJYCL', '', 1, '0102034', 1, 1, null);
+
+-- frmWM_TSSB_CJ
+insert into sysperm values ('212', 'frmWM_TSSB_CJ', 'SJCJ_WM', 'frmWM_TSSB_CJ', 1, 2, 'Sky.Tax.Client.dll', 'Sky.Tax.Client.SJCJ.frmWM_TSSB_CJ', '', 1, '0103017', 1, 1, null);
+
+-- frmPzdpdm_DMWH
+insert into tablesremark values ('dm_pzspdm', '凭证代码代码维护');
+insert into colsremark values ('dm_pzspdm', 'id', 'id', 'varchar(40)', 1, 1, 1, '', 1, '', '');
+insert into colsremark values ('dm_pzspdm', 'spdm', '商品代码', 'varchar(20)', 0, 0, 1, '', 2, '', '');
+insert into colsremark values ('dm_pzspdm', 'spmc', '商品名称', 'varchar(100)', 0, 0, 1, '', 3, '', '');
+insert into colsremark values ('dm_pzspdm', 'pzspmc', 'pzspmc', 'varchar(100)', 0, 0, 1, '', 4, '', '');
+insert into colsremark values ('dm_pzspdm', 'pzjldw_mc', 'pzjldw_mc', 'varchar(20)', 0, 0, 1, '', 5, '', '');
+insert into colsremark values ('dm_pzspdm', 'bz', '备注', 'varchar(200)', 0, 0, 1, '', 6, '', '');
+insert into colsremark values ('dm_pzspdm', 'blbz1', 'blbz1', 'varchar(10)', 0, 0, 1, '', 7, '', '');
+insert into colsremark values ('dm_pzspdm', 'blbz2', 'blbz2', 'varchar(10)', 0, 0, 1, '', 8, '', '');
+insert into colsremark values ('dm_pzspdm', 'blbz3', 'blbz3', 'varchar(10)', 0, 0, 1, '', 9, '', '');
+insert into colsremark values ('dm_pzspdm', 'blbz4', 'blbz4', 'varchar(10)', 0, 0, 1, '', 10, '', '');
+insert into colsremark values ('dm_pzspdm', 'delstatus', 'delstatus', 'int', 0, 0, 0, '0', 11, '', '');
+insert into sysperm values ('213', 'frmPzdpdm_DMWH', 'SysConfigs', '凭证代码代码维护', 0, 6, 'Sky.Tax.Client.dll', 'Sky.Tax.Client.SysConfigs.frmPzdpdm_DMWH', 'dm_pzspdm', 5, '0502', 1, 1, null);
+
+-- frmMerchandiseCodeManager
+insert into tablesremark values ('dm_spdm', '商品代码');
+insert into colsremark values ('dm_spdm', 'spdm', '商品代码', 'varchar(20)', 1, 1, 1, '', 1, '', '');
+insert into colsremark values ('dm_spdm', 'qsrq', '起始日期', 'date', 1, 1, 1, '', 2, '', '');
+insert into colsremark values ('dm_spdm', 'jsrq', '结束日期', 'date', 0, 0, 1, '', 3, '', '');
+insert into sysperm values ('214', 'frmMerchandiseCodeManager', 'SysConfigs', 'frmMerchandiseCodeManager', 0, 6, 'Sky.Tax.Client.dll', 'Sky.Tax.Client.SysConfigs.frmMerchandiseCodeManager', 'dm_spdm', 5, '0503', 1, 1, null);
+
 insert or ignore into usrperm select 'admin', permid from sysperm;

@@ -1012,3 +1012,91 @@ create table yf_cggcsb_tssb_yd (
     datastatus varchar(2) default ''
 );
 
+create table xgm_mshxhzb (
+    sbny varchar(6),
+    pc varchar(10),
+    sbxh int,
+    tbrq varchar(10),
+    nsrmc varchar(100),
+    hgqydm varchar(10),
+    nsrsbh varchar(20),
+    bz varchar(200),
+    sn_ckxse numeric(18,2),
+    bn_byhxxse numeric(18,2),
+    bn_ckxsermb numeric(18,2),
+    bn_ckxsemy numeric(18,2),
+    qqck_dqhxxse numeric(18,2),
+    dq_byhxxse numeric(18,2),
+    dq_yhxxse numeric(18,2),
+    dq_whxxse numeric(18,2),
+    dq_ckxsermb numeric(18,2),
+    dq_ckxsemy numeric(18,2),
+    delstatus int default 0,
+    datastatus varchar(2) default ''
+);
+
+create table sc_jljg_ckbgdtz (
+    sbny varchar(6),
+    pc varchar(10),
+    sbxh int,
+    hgqydm varchar(10),
+    delstatus int default 0,
+    datastatus varchar(2) default ''
+);
+
+create table wm_tssb_jh (
+    sbny varchar(6),
+    pc varchar(10),
+    sbxh int,
+    hgqydm varchar(10),
+    delstatus int default 0,
+    datastatus varchar(2) default ''
+);
+
+create table dz_zbtzs (
+    sbny varchar(6),
+    pc varchar(10),
+    sbxh int,
+    zbrq varchar(10),
+    zbwjbh varchar(100),
+    zbxmmc varchar(100),
+    jkgjj varchar(100),
+    zbd_tsjgdm varchar(100),
+    zbd_tsjgmc varchar(100),
+    zbd_shyj varchar(100),
+    zbd_shrq varchar(10),
+    hgqydm varchar(10),
+    delstatus int default 0,
+    datastatus varchar(2) default ''
+);
+
+create table sc_zcb_wtjg_gjycl (
+    sbny varchar(6),
+    pc varchar(10),
+    sbxh int,
+    hgqydm varchar(10),
+    delstatus int default 0,
+    datastatus varchar(2) default ''
+);
+
+create table dm_pzspdm (
+    id varchar(40),
+    spdm varchar(20),
+    spmc varchar(100),
+    pzspmc varchar(100),
+    pzjldw_mc varchar(20),
+    bz varchar(200),
+    blbz1 varchar(10),
+    blbz2 varchar(10),
+    blbz3 varchar(10),
+    blbz4 varchar(10),
+    delstatus int default 0,
+    tablename varchar(50),
+    colorder int
+);
+
+create table dm_spdm (
+    spdm varchar(20),
+    qsrq varchar(19),
+    jsrq varchar(19)
+);

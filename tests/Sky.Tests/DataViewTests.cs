@@ -163,6 +163,53 @@ namespace Sky.Tests
         }
 
         [Fact]
+        public void Mshxhzb_SavesThroughItsDeclaredInputs_OnTheDatabaseOfConstantConn()
+        {
+            SqliteHelper biz = Start();
+            FrmDataView form = Open("frmXGM_MSHXHZB");
+            try
+            {
+                Assert.IsType<TextBoxPC>(Find<Control>(form, "ctr_xgm_mshxhzb__pc"));
+                Assert.Same(form["pc"], Find<Control>(form, "ctr_xgm_mshxhzb__pc"));
+                Click(form, "btnAdd");
+                form["pc"].SetValue("001");
+                form["dq_ckxsemy"].SetValue("12.5");
+                Click(form, "btnSave");
+                Assert.Equal(12.5m, Convert.ToDecimal(biz.ExecuteScalar("select dq_ckxsemy from xgm_mshxhzb where pc = '001'")));
+            }
+            finally
+            {
+                form.Close();
+            }
+            Assert.True(new Sky.Tax.Factory.SqlHelper(Sky.Tax.Factory.Constant.Conn, Sky.Tax.Factory.Constant.Provider).TableExists("xgm_mshxhzb"));
+        }
+
+        [Fact]
+        public void TssbCj_FromItsMenuRow_HostsTwoViews_EachOnItsOwnTable()
+        {
+            SqliteHelper biz = Start();
+            biz.ExecuteNonQuery("insert into wm_tssb_ck (sbny, pc, sbxh, hgqydm) values ('202501', '001', 1, '0000000001')");
+            TaxPerm perm = new TaxPerm(SysDBHelper.DbHelper.ExecuteDatatable("select * from sysperm where permid = 'frmWM_TSSB_CJ'").Rows[0]);
+            Form form = (Form)typeof(FrmDataView).Assembly.CreateInstance(perm.ClassName, false);
+            ((IForm)form).Perm = perm;
+            form.Show();
+            try
+            {
+                DataViewControl ck = Find<DataViewControl>(form, "PhileCtrlCK"), jh = Find<DataViewControl>(form, "PhileCtrlJH");
+                Assert.Equal(new[] { "wm_tssb_ck", "wm_tssb_jh" }, new[] { ck.TableName, jh.TableName });
+                Find<Button>(jh, "btnAdd").PerformClick();
+                jh["pc"].SetValue("002");
+                Find<Button>(jh, "btnSave").PerformClick();
+                Assert.Equal(1, biz.DataRowCount("wm_tssb_jh", "pc = '002' and sbxh = 1 and sbny = '202501'"));
+                Assert.Equal(new[] { 1, 1 }, new[] { ck.DataList.Rows.Count, jh.DataList.Rows.Count });
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void TypeConversion_KeyFilter_Range_AndLetterTransform()
         {
             object v;

@@ -1,14 +1,11 @@
+using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Collections;
 using Sky.Framework;
-using Sky.Framework.Logger;
-using Sky.Tax.Client.SJCJ.Models;
-using Sky.Tax.Client.SJCJ.ViewModels;
 using Sky.Tax.Factory;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
-using Sky.Tax.SBSJSH;
 using Sky.Tax.SysPermHelper;
 using Sky.Tax.UIControls;
 
@@ -65,6 +62,33 @@ namespace Sky.Tax.Client.SJCJ
         /// Fields of the notice record, each held as a string.
         /// </summary>
         string _zbrq,	zbwjbh,	zbxmmc,	jkgjj,	zbd_tsjgdm,	zbd_tsjgmc,	zbd_shyj,	zbd_shrq;
+
+        #endregion
+
+        #region 窗体初始化
+
+        public frmDZ_ZBTZS()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 通知书(PhileCtrlTZS)与申报清单(PhileCtrlSbqd)两个录入控件:在编辑的一个的数据状态
+        /// </summary>
+        public DataStateType DataState
+        {
+            get { return PhileCtrlTZS.DataState != DataStateType.None ? PhileCtrlTZS.DataState : PhileCtrlSbqd.DataState; }
+        }
+
+        /// <summary>
+        /// 通知书录入控件用本窗体的表 dz_zbtzs,申报清单录入控件用指标项目申报清单 sc_zbxm_sbqd
+        /// </summary>
+        private void frmDZ_ZBTZS_Load(object sender, EventArgs e)
+        {
+            PhileCtrlTZS.Initial("dz_zbtzs", Perm as TaxPerm, this);
+            PhileCtrlSbqd.Initial("sc_zbxm_sbqd", Perm as TaxPerm, this);
+            OnAfterLoadForm();
+        }
 
         #endregion
         /// <summary>

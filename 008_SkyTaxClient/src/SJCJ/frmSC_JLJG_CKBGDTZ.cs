@@ -3,11 +3,8 @@ using System.Windows.Forms;
 using Sky.Tax.Factory;
 using Sky.Tax.Model;
 using Sky.Tax.RunTime;
-using Sky.Tax.RunTime.Components;
 using Sky.Tax.RunTime.UI;
-using Sky.Tax.SJCL.Imp;
 using Sky.Tax.SysPermHelper;
-using Sky.Framework.Objects;
 
 namespace Sky.Tax.Client.SJCJ
 {

@@ -1,11 +1,10 @@
+using System;
 using System.Windows.Forms;
-using Sky.Tax.Business;
-using Sky.Tax.Client.SJCJ.Models;
-using Sky.Tax.Client.SJCJ.ViewModels;
 using Sky.Tax.Factory;
 using Sky.Tax.Merchandise;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
+using Sky.Tax.SysPermHelper;
 using Sky.Tax.UIControls;
 
 namespace Sky.Tax.Client.SJCJ
@@ -58,6 +57,68 @@ namespace Sky.Tax.Client.SJCJ
         /// Sub-table view. The _FB hooks belong to it.
         /// </summary>
         protected Sky.Tax.UIControls.DataViewControl PhileCtrlFB;
+
+        #endregion
+
+        #region 窗体初始化
+
+        public frmSC_ZCB_WTJG_GJYCL()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 工具栏在上,主表(PhileCtrlZB)与副表(PhileCtrlFB)两个录入控件上下排列
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.skyToolStrip = new System.Windows.Forms.ToolStrip();
+            this.toolStripLabelPC = new System.Windows.Forms.ToolStripLabel();
+            this.toolStripComboBoxPC = new System.Windows.Forms.ToolStripComboBox();
+            this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripLabelZCBBH = new System.Windows.Forms.ToolStripLabel();
+            this.toolStripComboBoxZCBBH = new System.Windows.Forms.ToolStripComboBox();
+            this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
+            this.PhileCtrlZB = new Sky.Tax.UIControls.DataViewControl();
+            this.PhileCtrlFB = new Sky.Tax.UIControls.DataViewControl();
+            this.skyToolStrip.SuspendLayout();
+            this.SuspendLayout();
+            this.toolStripLabelPC.Text = "批次";
+            this.toolStripLabelZCBBH.Text = "ZCBBH";
+            this.skyToolStrip.Name = "skyToolStrip";
+            this.skyToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+                this.toolStripLabelPC, this.toolStripComboBoxPC, this.toolStripSeparator1,
+                this.toolStripLabelZCBBH, this.toolStripComboBoxZCBBH, this.toolStripSeparator2, this.toolStripSeparator3 });
+            this.PhileCtrlZB.Dock = System.Windows.Forms.DockStyle.Top;
+            this.PhileCtrlZB.Height = 340;
+            this.PhileCtrlZB.Name = "PhileCtrlZB";
+            this.PhileCtrlZB.AfterNewData += delegate(object sender, DataRowEventArgs e) { OnAfterNewData_ZB(e); };
+            this.PhileCtrlZB.AfterDataStateChanged += delegate(object sender, DataStateChangedEventArgs e) { OnAfterDataStateChanged_ZB(e); };
+            this.PhileCtrlFB.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.PhileCtrlFB.Name = "PhileCtrlFB";
+            this.PhileCtrlFB.AfterDataStateChanged += delegate(object sender, DataStateChangedEventArgs e) { OnAfterDataStateChanged_FB(e); };
+            this.ClientSize = new System.Drawing.Size(1000, 720);
+            this.Controls.Add(this.PhileCtrlFB);
+            this.Controls.Add(this.PhileCtrlZB);
+            this.Controls.Add(this.skyToolStrip);
+            this.Name = "frmSC_ZCB_WTJG_GJYCL";
+            this.Load += new EventHandler(this.frmSC_ZCB_WTJG_GJYCL_Load);
+            this.skyToolStrip.ResumeLayout(false);
+            this.skyToolStrip.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        /// <summary>
+        /// 主表录入控件用 frmSC_ZCB_ZB 的表 sc_zcb_zb,副表录入控件用本窗体的表 sc_zcb_wtjg_gjycl
+        /// </summary>
+        private void frmSC_ZCB_WTJG_GJYCL_Load(object sender, EventArgs e)
+        {
+            PhileCtrlZB.Initial("sc_zcb_zb", Perm as TaxPerm, this);
+            PhileCtrlFB.Initial("sc_zcb_wtjg_gjycl", Perm as TaxPerm, this);
+        }
 
         #endregion
 

@@ -1,12 +1,12 @@
+using System;
 using System.Windows.Forms;
 
 using Sky.Framework;
-using Sky.Tax.Business;
-using Sky.Tax.Client.SJCJ.Models;
 using Sky.Tax.Factory;
 using Sky.Tax.Merchandise;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
+using Sky.Tax.SysPermHelper;
 using Sky.Tax.UIControls;
 
 namespace Sky.Tax.Client.SJCJ
@@ -58,6 +58,89 @@ namespace Sky.Tax.Client.SJCJ
         private System.Windows.Forms.ToolStripComboBox targetPC;
         private System.Windows.Forms.ToolStripLabel currentSBNY;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
+
+        #endregion
+
+        #region 窗体初始化
+
+        public frmWM_TSSB_CJ()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 工具栏在上,出口(PhileCtrlCK)与进货(PhileCtrlJH)两个录入控件上下排列
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.skyToolStrip = new System.Windows.Forms.ToolStrip();
+            this.toolStripLabelPC = new System.Windows.Forms.ToolStripLabel();
+            this.toolStripComboBoxPC = new System.Windows.Forms.ToolStripComboBox();
+            this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripLabelGLH = new System.Windows.Forms.ToolStripLabel();
+            this.toolStripComboBoxGLH = new System.Windows.Forms.ToolStripComboBox();
+            this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+            this.btnCJ = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripLabel1 = new System.Windows.Forms.ToolStripLabel();
+            this.cb_sbny = new System.Windows.Forms.ToolStripComboBox();
+            this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripLabel2 = new System.Windows.Forms.ToolStripLabel();
+            this.targetPC = new System.Windows.Forms.ToolStripComboBox();
+            this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
+            this.currentSBNY = new System.Windows.Forms.ToolStripLabel();
+            this.PhileCtrlCK = new Sky.Tax.UIControls.DataViewControl();
+            this.PhileCtrlJH = new Sky.Tax.UIControls.DataViewControl();
+            this.skyToolStrip.SuspendLayout();
+            this.SuspendLayout();
+            this.toolStripLabelPC.Text = "批次";
+            this.toolStripLabelGLH.Text = "关联号";
+            this.btnCJ.Name = "btnCJ";
+            this.btnCJ.Text = "采集";
+            this.toolStripLabel1.Text = "申报年月";
+            this.toolStripLabel2.Text = "目标批次";
+            this.currentSBNY.Name = "currentSBNY";
+            this.skyToolStrip.Name = "skyToolStrip";
+            this.skyToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+                this.toolStripLabelPC, this.toolStripComboBoxPC, this.toolStripSeparator1,
+                this.toolStripLabelGLH, this.toolStripComboBoxGLH, this.toolStripSeparator2,
+                this.btnCJ, this.toolStripSeparator3,
+                this.toolStripLabel1, this.cb_sbny, this.toolStripSeparator4,
+                this.toolStripLabel2, this.targetPC, this.toolStripSeparator5, this.currentSBNY });
+            this.PhileCtrlCK.Dock = System.Windows.Forms.DockStyle.Top;
+            this.PhileCtrlCK.Height = 340;
+            this.PhileCtrlCK.Name = "PhileCtrlCK";
+            this.PhileCtrlCK.AfterNewData += delegate(object sender, DataRowEventArgs e) { OnAfterNewData_CK(e); };
+            this.PhileCtrlCK.AfterDataStateChanged += delegate(object sender, DataStateChangedEventArgs e) { OnAfterDataStateChanged_CK(e); };
+            this.PhileCtrlCK.AfterInsertData += new DataSaveEventHandler(this.PhileCtrlCK_AfterInsertData);
+            this.PhileCtrlJH.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.PhileCtrlJH.Name = "PhileCtrlJH";
+            this.PhileCtrlJH.InitialingControl += delegate(object sender, InitialingControlEventArgs e) { OnInitialingControl_JH(e); };
+            this.PhileCtrlJH.AfterNewData += delegate(object sender, DataRowEventArgs e) { OnAfterNewData_JH(e); };
+            this.PhileCtrlJH.AfterDataStateChanged += delegate(object sender, DataStateChangedEventArgs e) { OnAfterDataStateChanged_JH(e); };
+            this.PhileCtrlJH.AfterInsertData += new DataSaveEventHandler(this.PhileCtrlJH_AfterInsertData);
+            this.ClientSize = new System.Drawing.Size(1000, 720);
+            this.Controls.Add(this.PhileCtrlJH);
+            this.Controls.Add(this.PhileCtrlCK);
+            this.Controls.Add(this.skyToolStrip);
+            this.Name = "frmWM_TSSB_CJ";
+            this.Load += new EventHandler(this.frmWM_TSSB_CJ_Load);
+            this.skyToolStrip.ResumeLayout(false);
+            this.skyToolStrip.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        /// <summary>
+        /// 出口录入控件用出口明细表 wm_tssb_ck,进货录入控件用进货明细表 wm_tssb_jh
+        /// </summary>
+        private void frmWM_TSSB_CJ_Load(object sender, EventArgs e)
+        {
+            currentSBNY.Text = TaxRunning.Global.UserSetting.SBNY;
+            PhileCtrlCK.Initial("wm_tssb_ck", Perm as TaxPerm, this);
+            PhileCtrlJH.Initial("wm_tssb_jh", Perm as TaxPerm, this);
+        }
 
         #endregion
 

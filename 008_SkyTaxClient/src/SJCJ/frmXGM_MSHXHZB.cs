@@ -2,20 +2,13 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 
-using Sky.Tax.Client.SJCL;
 using Sky.Tax.Client.Tools;
 using Sky.Tax.Factory;
 using Sky.Tax.Model;
-using Sky.Tax.RunTime.Components;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
-using Sky.Tax.SJCL.Imp;
 using Sky.Tax.SysPermHelper;
-using Sky.Tax.Client.Config;
-using Sky.Framework.Models;
-using Sky.Framework.Objects;
 using Sky.Framework.Helper;
-using Sky.Framework.Editors;
 
 namespace Sky.Tax.Client.SJCJ
 {
@@ -71,6 +64,74 @@ namespace Sky.Tax.Client.SJCJ
         private Sky.Tax.UIControls.TextBox ctr_xgm_mshxhzb__dq_ckxsemy;
         private Sky.Tax.UIControls.TextBoxPC ctr_xgm_mshxhzb__pc;
         private Sky.Tax.UIControls.TextBox ctr_xgm_mshxhzb__sbny;
+
+        public frmXGM_MSHXHZB()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 录入控件:基类的录入区按列说明排列、绑定与校验
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.ctr_xgm_mshxhzb__tbrq = new Sky.Tax.UIControls.TextBox();
+            this.ctr_xgm_mshxhzb__nsrmc = new Sky.Tax.UIControls.TextBox();
+            this.ctr_xgm_mshxhzb__hgqydm = new Sky.Tax.UIControls.TextBox();
+            this.ctr_xgm_mshxhzb__nsrsbh = new Sky.Tax.UIControls.TextBox();
+            this.ctr_xgm_mshxhzb__bz = new Sky.Tax.UIControls.TextBox();
+            this.ctr_xgm_mshxhzb__sn_ckxse = new Sky.Tax.UIControls.TextBox();
+            this.ctr_xgm_mshxhzb__bn_byhxxse = new Sky.Tax.UIControls.TextBox();
+            this.ctr_xgm_mshxhzb__bn_ckxsermb = new Sky.Tax.UIControls.TextBox();
+            this.ctr_xgm_mshxhzb__bn_ckxsemy = new Sky.Tax.UIControls.TextBox();
+            this.ctr_xgm_mshxhzb__qqck_dqhxxse = new Sky.Tax.UIControls.TextBox();
+            this.ctr_xgm_mshxhzb__dq_byhxxse = new Sky.Tax.UIControls.TextBox();
+            this.ctr_xgm_mshxhzb__dq_yhxxse = new Sky.Tax.UIControls.TextBox();
+            this.ctr_xgm_mshxhzb__dq_whxxse = new Sky.Tax.UIControls.TextBox();
+            this.ctr_xgm_mshxhzb__dq_ckxsermb = new Sky.Tax.UIControls.TextBox();
+            this.ctr_xgm_mshxhzb__dq_ckxsemy = new Sky.Tax.UIControls.TextBox();
+            this.ctr_xgm_mshxhzb__pc = new Sky.Tax.UIControls.TextBoxPC();
+            this.ctr_xgm_mshxhzb__sbny = new Sky.Tax.UIControls.TextBox();
+            this.SuspendLayout();
+            this.ctr_xgm_mshxhzb__tbrq.Name = "ctr_xgm_mshxhzb__tbrq";
+            this.ctr_xgm_mshxhzb__nsrmc.Name = "ctr_xgm_mshxhzb__nsrmc";
+            this.ctr_xgm_mshxhzb__hgqydm.Name = "ctr_xgm_mshxhzb__hgqydm";
+            this.ctr_xgm_mshxhzb__nsrsbh.Name = "ctr_xgm_mshxhzb__nsrsbh";
+            this.ctr_xgm_mshxhzb__bz.Name = "ctr_xgm_mshxhzb__bz";
+            this.ctr_xgm_mshxhzb__sn_ckxse.Name = "ctr_xgm_mshxhzb__sn_ckxse";
+            this.ctr_xgm_mshxhzb__bn_byhxxse.Name = "ctr_xgm_mshxhzb__bn_byhxxse";
+            this.ctr_xgm_mshxhzb__bn_ckxsermb.Name = "ctr_xgm_mshxhzb__bn_ckxsermb";
+            this.ctr_xgm_mshxhzb__bn_ckxsemy.Name = "ctr_xgm_mshxhzb__bn_ckxsemy";
+            this.ctr_xgm_mshxhzb__qqck_dqhxxse.Name = "ctr_xgm_mshxhzb__qqck_dqhxxse";
+            this.ctr_xgm_mshxhzb__dq_byhxxse.Name = "ctr_xgm_mshxhzb__dq_byhxxse";
+            this.ctr_xgm_mshxhzb__dq_yhxxse.Name = "ctr_xgm_mshxhzb__dq_yhxxse";
+            this.ctr_xgm_mshxhzb__dq_whxxse.Name = "ctr_xgm_mshxhzb__dq_whxxse";
+            this.ctr_xgm_mshxhzb__dq_ckxsermb.Name = "ctr_xgm_mshxhzb__dq_ckxsermb";
+            this.ctr_xgm_mshxhzb__dq_ckxsemy.Name = "ctr_xgm_mshxhzb__dq_ckxsemy";
+            this.ctr_xgm_mshxhzb__pc.Name = "ctr_xgm_mshxhzb__pc";
+            this.ctr_xgm_mshxhzb__sbny.Name = "ctr_xgm_mshxhzb__sbny";
+            this.Controls.AddRange(new System.Windows.Forms.Control[] {
+                this.ctr_xgm_mshxhzb__tbrq,
+                this.ctr_xgm_mshxhzb__nsrmc,
+                this.ctr_xgm_mshxhzb__hgqydm,
+                this.ctr_xgm_mshxhzb__nsrsbh,
+                this.ctr_xgm_mshxhzb__bz,
+                this.ctr_xgm_mshxhzb__sn_ckxse,
+                this.ctr_xgm_mshxhzb__bn_byhxxse,
+                this.ctr_xgm_mshxhzb__bn_ckxsermb,
+                this.ctr_xgm_mshxhzb__bn_ckxsemy,
+                this.ctr_xgm_mshxhzb__qqck_dqhxxse,
+                this.ctr_xgm_mshxhzb__dq_byhxxse,
+                this.ctr_xgm_mshxhzb__dq_yhxxse,
+                this.ctr_xgm_mshxhzb__dq_whxxse,
+                this.ctr_xgm_mshxhzb__dq_ckxsermb,
+                this.ctr_xgm_mshxhzb__dq_ckxsemy,
+                this.ctr_xgm_mshxhzb__pc,
+                this.ctr_xgm_mshxhzb__sbny });
+            this.Name = "frmXGM_MSHXHZB";
+            this.ResumeLayout(false);
+        }
 
         /// <summary>
         /// Runs once per type, before the first instance or static member is used.
