@@ -95,18 +95,22 @@ namespace Sky.Tax.UIControls
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            DataRowEventArgs args = new DataRowEventArgs();
-            if (AddData != null)
-                AddData(this, args);
-            if (!args.Cancel && AfterBeginEdit != null)
-                AfterBeginEdit(this, EventArgs.Empty);
+            BeginEdit(AddData);
         }
 
         private void btnModify_Click(object sender, EventArgs e)
         {
+            BeginEdit(ModifyData);
+        }
+
+        /// <summary>
+        /// 发出新增或修改的请求,未被取消时转入编辑
+        /// </summary>
+        private void BeginEdit(DataRowEventHandler request)
+        {
             DataRowEventArgs args = new DataRowEventArgs();
-            if (ModifyData != null)
-                ModifyData(this, args);
+            if (request != null)
+                request(this, args);
             if (!args.Cancel && AfterBeginEdit != null)
                 AfterBeginEdit(this, EventArgs.Empty);
         }

@@ -74,13 +74,12 @@ namespace Sky.Tax.UIControls
 
         public void SetNew(params object[] args)
         {
-            SetValue(args != null && args.Length > 0 && args[0] != null ? args[0] : DefualtValue);
+            SkyInputs.SetNew(this, args);
         }
 
         public void RefreshValue()
         {
-            if (DataBoundRow != null && DataBoundRow.RowState != System.Data.DataRowState.Deleted && DataBoundRow.Table.Columns.Contains(FieldName))
-                SetValue(DataBoundRow[FieldName]);
+            SkyInputs.RefreshValue(this);
         }
 
         /// <summary>
@@ -88,13 +87,7 @@ namespace Sky.Tax.UIControls
         /// </summary>
         public ErrorType Validate()
         {
-            bool ok = !(IsMustInput && GetValue().Length == 0);
-            ErrorType = ok ? ErrorType.TypeRight : ErrorType.ERROR;
-            Message = ok ? "" : Alias + "不能为空";
-            Sky.Tax.ValidateHandler.DataValidateEventHandler handler = ok ? ValidateSucceed : ValidateFaile;
-            if (handler != null)
-                handler(this, new Sky.Tax.ValidateHandler.DataValidateEventArgs(this, ErrorType, Message));
-            return ErrorType;
+            return SkyInputs.Report(this, IsMustInput && GetValue().Length == 0 ? "不能为空" : null, ValidateSucceed, ValidateFaile);
         }
 
         public void SetFieldsControl(FieldsControl control)
@@ -110,8 +103,7 @@ namespace Sky.Tax.UIControls
 
         public void RefreshDependentValue()
         {
-            foreach (ISkyInput input in DependentControls)
-                input.RefreshValue();
+            SkyInputs.RefreshDependentValue(this);
         }
 
         #endregion

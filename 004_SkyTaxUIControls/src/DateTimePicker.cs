@@ -70,13 +70,12 @@ namespace Sky.Tax.UIControls
 
         public void SetNew(params object[] args)
         {
-            SetValue(args != null && args.Length > 0 && args[0] != null ? args[0] : DefualtValue);
+            SkyInputs.SetNew(this, args);
         }
 
         public void RefreshValue()
         {
-            if (DataBoundRow != null && DataBoundRow.RowState != DataRowState.Deleted && DataBoundRow.Table.Columns.Contains(FieldName))
-                SetValue(DataBoundRow[FieldName]);
+            SkyInputs.RefreshValue(this);
         }
 
         /// <summary>
@@ -85,19 +84,9 @@ namespace Sky.Tax.UIControls
         public ErrorType Validate()
         {
             string text = GetValue();
-            string error = null;
-            object value;
-            if (IsMustInput && text.Length == 0)
-                error = "不能为空";
-            if (error == null && DefinedDataType != null)
-                DefinedDataType.TryConvert(text, out value, out error);
+            string error = SkyInputs.CheckMustAndType(this, text);
             _resultValue = text;
-            _errorType = error == null ? ErrorType.TypeRight : ErrorType.ERROR;
-            _message = error == null ? "" : Alias + error;
-            DataValidateEventHandler handler = error == null ? ValidateSucceed : ValidateFaile;
-            if (handler != null)
-                handler(this, new DataValidateEventArgs(this, _errorType, _message));
-            return _errorType;
+            return SkyInputs.Report(this, error, ValidateSucceed, ValidateFaile);
         }
 
         public void SetFieldsControl(FieldsControl control)
@@ -108,8 +97,7 @@ namespace Sky.Tax.UIControls
 
         public void RefreshDependentValue()
         {
-            foreach (ISkyInput input in DependentControls)
-                input.RefreshValue();
+            SkyInputs.RefreshDependentValue(this);
         }
 
         #endregion

@@ -1,4 +1,3 @@
-using System.Data;
 using System.Windows.Forms;
 using Sky.Framework;
 using Sky.Tax.ValidateHandler;
@@ -61,7 +60,7 @@ namespace Sky.Tax.UIControls
         /// </summary>
         public void SetNew(params object[] args)
         {
-            SetValue(args != null && args.Length > 0 && args[0] != null ? args[0] : DefualtValue);
+            SkyInputs.SetNew(this, args);
         }
 
         /// <summary>
@@ -69,8 +68,7 @@ namespace Sky.Tax.UIControls
         /// </summary>
         public void RefreshValue()
         {
-            if (DataBoundRow != null && DataBoundRow.RowState != DataRowState.Deleted && DataBoundRow.Table.Columns.Contains(FieldName))
-                SetValue(DataBoundRow[FieldName]);
+            SkyInputs.RefreshValue(this);
         }
 
         /// <summary>
@@ -79,24 +77,13 @@ namespace Sky.Tax.UIControls
         public ErrorType Validate()
         {
             string text = GetValue();
-            string error = null;
-            object value;
-            if (IsMustInput && text.Length == 0)
-                error = "不能为空";
-            if (error == null && DefinedDataType != null)
-                DefinedDataType.TryConvert(text, out value, out error);
+            string error = SkyInputs.CheckMustAndType(this, text);
             if (error == null)
                 new ControlValidate(InputDataType, MinValue, MaxValue, Rigor, MaxLength).Validate(text, out error);
             if (error == null && UsedValidateType == UsedValidateType.Expression && text.Length > 0 && !string.IsNullOrEmpty(ValidateExpression)
                 && !System.Text.RegularExpressions.Regex.IsMatch(text, ValidateExpression))
                 error = "格式不正确:" + ValidateExpressionRemark;
-
-            ErrorType = error == null ? ErrorType.TypeRight : ErrorType.ERROR;
-            Message = error == null ? "" : Alias + error;
-            DataValidateEventHandler handler = error == null ? ValidateSucceed : ValidateFaile;
-            if (handler != null)
-                handler(this, new DataValidateEventArgs(this, ErrorType, Message));
-            return ErrorType;
+            return SkyInputs.Report(this, error, ValidateSucceed, ValidateFaile);
         }
 
         /// <summary>
@@ -115,8 +102,7 @@ namespace Sky.Tax.UIControls
 
         public void RefreshDependentValue()
         {
-            foreach (ISkyInput input in DependentControls)
-                input.RefreshValue();
+            SkyInputs.RefreshDependentValue(this);
         }
 
         #endregion

@@ -1,6 +1,3 @@
-using System.Data;
-using System.Data.Common;
-using System.Data.OleDb;
 using System.Diagnostics;
 
 namespace Sky.Framework.Helper
@@ -8,7 +5,7 @@ namespace Sky.Framework.Helper
     /// <summary>
     /// Visual FoxPro / dBase（.dbf）数据库访问类，经 OleDb 的 VFPOLEDB 或 Jet 提供程序
     /// </summary>
-    public class DBFHelper : DatabaseAccessBase
+    public class DBFHelper : OleDbAccessBase
     {
         /// <summary>
         /// 访问 DBF 的 OleDb 提供程序
@@ -54,23 +51,6 @@ namespace Sky.Framework.Helper
         public override string CHAR_OPERRATOR_ISNULL { get { return "isnull"; } }
         public override string CKRQ_OPERATOR { get { return "'"; } }
         public override DatabaseType DBType { get { return DatabaseType.VFP; } }
-
-        protected override DbProviderFactory Factory
-        {
-            get { return OleDbFactory.Instance; }
-        }
-
-        /// <summary>
-        /// 数据源中的表（表名在 TABLE_NAME 列）
-        /// </summary>
-        public DataTable GetTables()
-        {
-            using (OleDbConnection conn = (OleDbConnection)NewConnection())
-            {
-                conn.Open();
-                return conn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
-            }
-        }
 
         protected override string SqlDateText(string colname)
         {

@@ -201,12 +201,20 @@ namespace Sky.Framework.Helper
 
         protected int ExecuteNonQuery(string commandText, params DbParameter[] paras)
         {
+            return Execute(commandText, paras, cmd => cmd.ExecuteNonQuery());
+        }
+
+        /// <summary>
+        /// 打开自己的连接,以 paras 为参数执行一条命令,用完即关
+        /// </summary>
+        T Execute<T>(string commandText, DbParameter[] paras, Func<DbCommand, T> run)
+        {
             using (DbConnection conn = NewConnection())
             {
                 conn.Open();
                 DbCommand cmd = NewCommand(conn, commandText);
                 cmd.Parameters.AddRange(paras);
-                return cmd.ExecuteNonQuery();
+                return run(cmd);
             }
         }
 
@@ -323,13 +331,7 @@ namespace Sky.Framework.Helper
 
         protected object ExecuteScalar(string commandText, params DbParameter[] paras)
         {
-            using (DbConnection conn = NewConnection())
-            {
-                conn.Open();
-                DbCommand cmd = NewCommand(conn, commandText);
-                cmd.Parameters.AddRange(paras);
-                return cmd.ExecuteScalar();
-            }
+            return Execute(commandText, paras, cmd => cmd.ExecuteScalar());
         }
 
         /// <summary>

@@ -1,13 +1,9 @@
-using System.Data;
-using System.Data.Common;
-using System.Data.OleDb;
-
 namespace Sky.Framework.Helper
 {
     /// <summary>
     /// Access（.mdb）数据库访问类，经 OleDb 的 Jet 提供程序
     /// </summary>
-    public class MdbHelper : DatabaseAccessBase
+    public class MdbHelper : OleDbAccessBase
     {
         const string CONNECTION_FORMAT = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};Jet OLEDB:Database Password={1}";
 
@@ -34,23 +30,6 @@ namespace Sky.Framework.Helper
         public override string CHAR_OPERRATOR_ISNULL { get { return "isnull"; } }
         public override string CKRQ_OPERATOR { get { return "#"; } }
         public override DatabaseType DBType { get { return DatabaseType.Access; } }
-
-        protected override DbProviderFactory Factory
-        {
-            get { return OleDbFactory.Instance; }
-        }
-
-        /// <summary>
-        /// 数据库中的用户表（表名在 TABLE_NAME 列）
-        /// </summary>
-        public DataTable GetTables()
-        {
-            using (OleDbConnection conn = (OleDbConnection)NewConnection())
-            {
-                conn.Open();
-                return conn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
-            }
-        }
 
         protected override string SqlDateText(string colname)
         {

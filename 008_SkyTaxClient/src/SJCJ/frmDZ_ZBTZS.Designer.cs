@@ -23,8 +23,6 @@ namespace Sky.Tax.Client.SJCJ
             this.PhileCtrlTZS = new Sky.Tax.UIControls.DataViewControl();
             this.PhileCtrlSbqd = new Sky.Tax.UIControls.DataViewControl();
             this.sfg = new System.Windows.Forms.SaveFileDialog();
-            this.skyToolStrip.SuspendLayout();
-            this.SuspendLayout();
             this.toolStripLabelPC.Text = "批次";
             this.toolStripLabelZmbh.Text = "Zmbh";
             this.PrintTZS.Text = "TZS";
@@ -33,30 +31,19 @@ namespace Sky.Tax.Client.SJCJ
             this.Print.Name = "Print";
             this.Print.Text = "Print";
             this.Print.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.PrintTZS, this.PrintTssb, this.PrintBntssb });
-            this.skyToolStrip.Name = "skyToolStrip";
-            this.skyToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.toolStripLabelPC, this.toolStripComboBoxPC, this.toolStripSeparator1,
-                this.toolStripLabelZmbh, this.toolStripComboBoxTzsbh, this.toolStripSeparator2,
-                this.Print, this.toolStripSeparator3 });
-            this.PhileCtrlTZS.Dock = System.Windows.Forms.DockStyle.Top;
-            this.PhileCtrlTZS.Height = 340;
             this.PhileCtrlTZS.Name = "PhileCtrlTZS";
             this.PhileCtrlTZS.BeforeUpdateData += new Sky.Tax.UIControls.DataRowEventHandler(this.PhileCtrlTZS_BeforeUpdateData);
             this.PhileCtrlTZS.AfterNewData += delegate(object sender, Sky.Tax.UIControls.DataRowEventArgs e) { OnAfterNewData_TZS(e); };
-            this.PhileCtrlSbqd.Dock = System.Windows.Forms.DockStyle.Fill;
             this.PhileCtrlSbqd.Name = "PhileCtrlSbqd";
             this.PhileCtrlSbqd.AfterNewData += delegate(object sender, Sky.Tax.UIControls.DataRowEventArgs e) { OnAfterNewData_Sbqd(e); };
             this.PhileCtrlSbqd.AfterDataStateChanged += delegate(object sender, Sky.Tax.UIControls.DataStateChangedEventArgs e) { OnAfterDataStateChanged_Sbqd(e); };
-            this.ClientSize = new System.Drawing.Size(1000, 720);
-            this.Controls.Add(this.PhileCtrlSbqd);
-            this.Controls.Add(this.PhileCtrlTZS);
-            this.Controls.Add(this.skyToolStrip);
             this.Name = "frmDZ_ZBTZS";
             this.Load += new System.EventHandler(this.frmDZ_ZBTZS_Load);
-            this.skyToolStrip.ResumeLayout(false);
-            this.skyToolStrip.PerformLayout();
-            this.ResumeLayout(false);
-            this.PerformLayout();
+            TwoViewLayout.Lay(this, this.skyToolStrip, new System.Windows.Forms.ToolStripItem[] {
+                this.toolStripLabelPC, this.toolStripComboBoxPC, this.toolStripSeparator1,
+                this.toolStripLabelZmbh, this.toolStripComboBoxTzsbh, this.toolStripSeparator2,
+                this.Print, this.toolStripSeparator3 },
+                this.PhileCtrlTZS, this.PhileCtrlSbqd);
         }
     }
 }

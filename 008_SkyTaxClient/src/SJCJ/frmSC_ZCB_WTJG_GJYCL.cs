@@ -83,32 +83,19 @@ namespace Sky.Tax.Client.SJCJ
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.PhileCtrlZB = new Sky.Tax.UIControls.DataViewControl();
             this.PhileCtrlFB = new Sky.Tax.UIControls.DataViewControl();
-            this.skyToolStrip.SuspendLayout();
-            this.SuspendLayout();
             this.toolStripLabelPC.Text = "批次";
             this.toolStripLabelZCBBH.Text = "ZCBBH";
-            this.skyToolStrip.Name = "skyToolStrip";
-            this.skyToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.toolStripLabelPC, this.toolStripComboBoxPC, this.toolStripSeparator1,
-                this.toolStripLabelZCBBH, this.toolStripComboBoxZCBBH, this.toolStripSeparator2, this.toolStripSeparator3 });
-            this.PhileCtrlZB.Dock = System.Windows.Forms.DockStyle.Top;
-            this.PhileCtrlZB.Height = 340;
             this.PhileCtrlZB.Name = "PhileCtrlZB";
             this.PhileCtrlZB.AfterNewData += delegate(object sender, DataRowEventArgs e) { OnAfterNewData_ZB(e); };
             this.PhileCtrlZB.AfterDataStateChanged += delegate(object sender, DataStateChangedEventArgs e) { OnAfterDataStateChanged_ZB(e); };
-            this.PhileCtrlFB.Dock = System.Windows.Forms.DockStyle.Fill;
             this.PhileCtrlFB.Name = "PhileCtrlFB";
             this.PhileCtrlFB.AfterDataStateChanged += delegate(object sender, DataStateChangedEventArgs e) { OnAfterDataStateChanged_FB(e); };
-            this.ClientSize = new System.Drawing.Size(1000, 720);
-            this.Controls.Add(this.PhileCtrlFB);
-            this.Controls.Add(this.PhileCtrlZB);
-            this.Controls.Add(this.skyToolStrip);
             this.Name = "frmSC_ZCB_WTJG_GJYCL";
             this.Load += new EventHandler(this.frmSC_ZCB_WTJG_GJYCL_Load);
-            this.skyToolStrip.ResumeLayout(false);
-            this.skyToolStrip.PerformLayout();
-            this.ResumeLayout(false);
-            this.PerformLayout();
+            TwoViewLayout.Lay(this, this.skyToolStrip, new System.Windows.Forms.ToolStripItem[] {
+                this.toolStripLabelPC, this.toolStripComboBoxPC, this.toolStripSeparator1,
+                this.toolStripLabelZCBBH, this.toolStripComboBoxZCBBH, this.toolStripSeparator2, this.toolStripSeparator3 },
+                this.PhileCtrlZB, this.PhileCtrlFB);
         }
 
         /// <summary>

@@ -92,8 +92,6 @@ namespace Sky.Tax.Client.SJCJ
             this.currentSBNY = new System.Windows.Forms.ToolStripLabel();
             this.PhileCtrlCK = new Sky.Tax.UIControls.DataViewControl();
             this.PhileCtrlJH = new Sky.Tax.UIControls.DataViewControl();
-            this.skyToolStrip.SuspendLayout();
-            this.SuspendLayout();
             this.toolStripLabelPC.Text = "批次";
             this.toolStripLabelGLH.Text = "关联号";
             this.btnCJ.Name = "btnCJ";
@@ -101,35 +99,24 @@ namespace Sky.Tax.Client.SJCJ
             this.toolStripLabel1.Text = "申报年月";
             this.toolStripLabel2.Text = "目标批次";
             this.currentSBNY.Name = "currentSBNY";
-            this.skyToolStrip.Name = "skyToolStrip";
-            this.skyToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.toolStripLabelPC, this.toolStripComboBoxPC, this.toolStripSeparator1,
-                this.toolStripLabelGLH, this.toolStripComboBoxGLH, this.toolStripSeparator2,
-                this.btnCJ, this.toolStripSeparator3,
-                this.toolStripLabel1, this.cb_sbny, this.toolStripSeparator4,
-                this.toolStripLabel2, this.targetPC, this.toolStripSeparator5, this.currentSBNY });
-            this.PhileCtrlCK.Dock = System.Windows.Forms.DockStyle.Top;
-            this.PhileCtrlCK.Height = 340;
             this.PhileCtrlCK.Name = "PhileCtrlCK";
             this.PhileCtrlCK.AfterNewData += delegate(object sender, DataRowEventArgs e) { OnAfterNewData_CK(e); };
             this.PhileCtrlCK.AfterDataStateChanged += delegate(object sender, DataStateChangedEventArgs e) { OnAfterDataStateChanged_CK(e); };
             this.PhileCtrlCK.AfterInsertData += new DataSaveEventHandler(this.PhileCtrlCK_AfterInsertData);
-            this.PhileCtrlJH.Dock = System.Windows.Forms.DockStyle.Fill;
             this.PhileCtrlJH.Name = "PhileCtrlJH";
             this.PhileCtrlJH.InitialingControl += delegate(object sender, InitialingControlEventArgs e) { OnInitialingControl_JH(e); };
             this.PhileCtrlJH.AfterNewData += delegate(object sender, DataRowEventArgs e) { OnAfterNewData_JH(e); };
             this.PhileCtrlJH.AfterDataStateChanged += delegate(object sender, DataStateChangedEventArgs e) { OnAfterDataStateChanged_JH(e); };
             this.PhileCtrlJH.AfterInsertData += new DataSaveEventHandler(this.PhileCtrlJH_AfterInsertData);
-            this.ClientSize = new System.Drawing.Size(1000, 720);
-            this.Controls.Add(this.PhileCtrlJH);
-            this.Controls.Add(this.PhileCtrlCK);
-            this.Controls.Add(this.skyToolStrip);
             this.Name = "frmWM_TSSB_CJ";
             this.Load += new EventHandler(this.frmWM_TSSB_CJ_Load);
-            this.skyToolStrip.ResumeLayout(false);
-            this.skyToolStrip.PerformLayout();
-            this.ResumeLayout(false);
-            this.PerformLayout();
+            TwoViewLayout.Lay(this, this.skyToolStrip, new System.Windows.Forms.ToolStripItem[] {
+                this.toolStripLabelPC, this.toolStripComboBoxPC, this.toolStripSeparator1,
+                this.toolStripLabelGLH, this.toolStripComboBoxGLH, this.toolStripSeparator2,
+                this.btnCJ, this.toolStripSeparator3,
+                this.toolStripLabel1, this.cb_sbny, this.toolStripSeparator4,
+                this.toolStripLabel2, this.targetPC, this.toolStripSeparator5, this.currentSBNY },
+                this.PhileCtrlCK, this.PhileCtrlJH);
         }
 
         /// <summary>
