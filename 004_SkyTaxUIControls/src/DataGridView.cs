@@ -213,26 +213,7 @@ namespace Sky.Tax.UIControls
         /// </summary>
         void ShowPopupMenu(DataGridViewCellEventArgs e)
         {
-            // 右键菜单:复制所选单元格的内容
-            ContextMenuStrip menu = new ContextMenuStrip();
-            menu.Items.Add("复制", null, delegate
-            {
-                DataObject data = this.GetClipboardContent();
-                if (data != null)
-                    Clipboard.SetDataObject(data);
-            });
-            Rectangle cell = this.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
-            menu.Show(this, cell.Left, cell.Bottom);
-        }
 
-        protected override void OnCellMouseClick(DataGridViewCellMouseEventArgs e)
-        {
-            base.OnCellMouseClick(e);
-            if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0)
-            {
-                this.CurrentCell = this.Rows[e.RowIndex].Cells[e.ColumnIndex];
-                ShowPopupMenu(new DataGridViewCellEventArgs(e.ColumnIndex, e.RowIndex));
-            }
         }
 
 

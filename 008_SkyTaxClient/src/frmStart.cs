@@ -252,18 +252,18 @@ namespace Sky.Tax.Client
         }
 
         /// <summary>
-        /// 把用户的各个功能(不含分组与首页)列入快捷列表,双击打开
+        /// 把用户的各个功能(不含分组与首页,隐藏或停用的及其下级也不列)列入快捷列表,双击打开
         /// </summary>
         void LoadTaskItems(SysPermCollection perms)
         {
             skyListView_Hint.SmallImageList = TaxRunning.Global.PermIcons;
             foreach (SysPerm perm in perms)
             {
-                if (perm.ChildPerms != null && perm.ChildPerms.Count > 0)
+                if (perm.Visible && perm.Enabled && perm.ChildPerms != null && perm.ChildPerms.Count > 0)
                 {
                     LoadTaskItems(perm.ChildPerms);
                 }
-                else if (perm.Visible && perm.MenuType != MenuType.Normal && perm.MenuType != MenuType.STARTPAGE)
+                else if (perm.Visible && perm.Enabled && perm.MenuType != MenuType.Normal && perm.MenuType != MenuType.STARTPAGE)
                 {
                     ListViewItem item = skyListView_Hint.Items.Add(perm.DisplayName, perm.IconKey);
                     item.Tag = perm;

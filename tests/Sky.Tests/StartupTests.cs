@@ -85,6 +85,7 @@ namespace Sky.Tests
         public void Start_ThroughLoginAndFilingPeriod_ToMainWindowWithMenusAndHomePage()
         {
             string[] db = BuiltDbs();
+            new SqliteHelper(db[0]).ExecuteNonQuery("update sysperm set enabled = 0 where permid = 'frmCurrentIssue'");
             bool needQuit;
             Assert.Null(RunSplash(new object[] { db[0], db[1], "" }, out needQuit));
             Assert.False(needQuit);
@@ -134,11 +135,14 @@ namespace Sky.Tests
                 MenuStrip menu = main.MainMenuStrip;
                 ToolStripMenuItem[] tops = menu.Items.Cast<ToolStripMenuItem>().ToArray();
                 Assert.Equal("首页", tops[0].Text);
-                Assert.Contains("当前所属期", tops.Single(i => i.Text == "系统维护").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+                Assert.False(tops.Single(i => i.Text == "系统维护").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "当前所属期").Enabled);
                 Assert.All(tops.Where(i => ((Sky.Framework.ISysPerm)i.Tag).MenuType == Sky.Framework.MenuType.Normal), i => Assert.True(i.HasDropDownItems));
                 DockPanel dock = Field<DockPanel>(main, "dockPanel");
                 frmStart start = dock.Documents.OfType<frmStart>().Single();
                 Assert.Equal("202502", start.Current_SBNY);
+                ListViewItem[] hints = Field<ListView>(start, "skyListView_Hint").Items.Cast<ListViewItem>().ToArray();
+                Assert.Contains(hints, i => i.Text == "变更报告单");
+                Assert.DoesNotContain(hints, i => i.Text == "当前所属期");
                 ((ToolStripMenuItem)menu.Items[0]).PerformClick();
                 Assert.Single(dock.Documents);
             }
