@@ -81,71 +81,109 @@ namespace Sky.Tests
             return Field<Label>(form, "_hintLabel").Text;
         }
 
+        /// <summary>
+        /// Runs the client's Main; each time a form of the start is showing, hands it to drive once on the UI thread.
+        /// </summary>
+        static void RunMain(string[] args, Action<Form> drive)
+        {
+            Type program = typeof(frmSplash).Assembly.GetType("Sky.Startup_Single.Program");
+            Exception failure = null;
+            var done = new System.Collections.Generic.HashSet<Form>();
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            Stopwatch watch = Stopwatch.StartNew();
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (!form.Visible || !form.TopLevel || !done.Add(form) || form is frmSplash) continue;
+                    try { drive(form); }
+                    catch (Exception ex) { failure = failure ?? ex; }
+                }
+                if (failure == null && watch.Elapsed > TimeSpan.FromSeconds(60)) failure = new TimeoutException("the start did not end");
+                if (failure != null)
+                    foreach (Form open in Application.OpenForms.Cast<Form>().ToArray()) open.Close();
+            };
+            timer.Start();
+            try
+            {
+                program.GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { args });
+            }
+            finally
+            {
+                timer.Dispose();
+                Application.ThreadException -= (ThreadExceptionEventHandler)Delegate.CreateDelegate(typeof(ThreadExceptionEventHandler),
+                    program.GetMethod("ShowError", BindingFlags.Static | BindingFlags.NonPublic));
+            }
+            if (failure != null) throw new Exception("driving the start failed", failure);
+        }
+
         [Fact]
-        public void Start_ThroughLoginAndFilingPeriod_ToMainWindowWithMenusAndHomePage()
+        public void Start_FromMainThroughLoginAndFilingPeriod_ToMainWindowWithMenusAndHomePage()
         {
             string[] db = BuiltDbs();
             new SqliteHelper(db[0]).ExecuteNonQuery("update sysperm set enabled = 0 where permid = 'frmCurrentIssue'");
-            bool needQuit;
-            Assert.Null(RunSplash(new object[] { db[0], db[1], "" }, out needQuit));
-            Assert.False(needQuit);
+            bool sawMain = false;
+            RunMain(new[] { db[0], db[1], "" }, form =>
+            {
+                if (form is frmLogin) DriveLogin((frmLogin)form, db);
+                else if (form is frmCurrentIssue) DriveFilingPeriod((frmCurrentIssue)form, db);
+                else if (form is frmMain) { CheckMainWindow((frmMain)form); sawMain = true; form.Close(); }
+                else throw new Exception("unexpected window: " + form.Text);
+            });
+            Assert.True(sawMain, "the main window opened");
+        }
+
+        static void DriveLogin(frmLogin login, string[] db)
+        {
             Assert.Equal(db[1], TaxRunning.Global.GetGlobalConnectionString());
             Assert.Equal(db[1], Sky.Framework.AppSettings.GetConfigValue(Sky.Framework.AppSettings.TEXT_GLOBAL_CONNECTION_STRING));
-
-            using (frmLogin login = new frmLogin())
-            {
-                login.Show();
-                Field<TextBox>(login, "txtName").Text = "nobody";
-                Call(login, "btnOK_Click");
-                Assert.Equal("用户名不存在，请重新输入。", Hint(login));
-                Field<TextBox>(login, "txtName").Text = "admin";
-                Field<TextBox>(login, "txtPwd").Text = "wrong";
-                Call(login, "btnOK_Click");
-                Assert.Equal("密码错误，请重新输入。", Hint(login));
-                Assert.NotEqual(DialogResult.OK, login.DialogResult);
-                Field<TextBox>(login, "txtPwd").Text = "admin";
-                Call(login, "btnOK_Click");
-                Assert.Equal(DialogResult.OK, login.DialogResult);
-                Assert.Equal(DialogResult.Cancel, Field<Button>(login, "btnCancel").DialogResult);
-            }
+            Field<TextBox>(login, "txtName").Text = "nobody";
+            Call(login, "btnOK_Click");
+            Assert.Equal("用户名不存在，请重新输入。", Hint(login));
+            Field<TextBox>(login, "txtName").Text = "admin";
+            Field<TextBox>(login, "txtPwd").Text = "wrong";
+            Call(login, "btnOK_Click");
+            Assert.Equal("密码错误，请重新输入。", Hint(login));
+            Assert.NotEqual(DialogResult.OK, login.DialogResult);
+            Field<TextBox>(login, "txtPwd").Text = "admin";
+            Call(login, "btnOK_Click");
+            Assert.Equal(DialogResult.OK, login.DialogResult);
+            Assert.Equal(DialogResult.Cancel, Field<Button>(login, "btnCancel").DialogResult);
             Assert.Equal("系统管理员", TaxRunning.Global.UserNameCHS);
+        }
 
-            using (frmCurrentIssue issue = new frmCurrentIssue())
-            {
-                issue.Show();
-                ComboBox hgqydm = Field<ComboBox>(issue, "skyComboBox_HGQYDM");
-                TextBox sbny = Field<TextBox>(issue, "txt_CURRENT_SBNY");
-                Assert.Equal("0000000001", hgqydm.Text);
-                Assert.Equal("202501", sbny.Text);
-                sbny.Text = "202513";
-                Call(issue, "btnOK_Click");
-                Assert.Equal("申报年月应为六位年月，如 202501。", Hint(issue));
-                sbny.Text = "202502";
-                Call(issue, "btnOK_Click");
-                Assert.Equal(DialogResult.OK, issue.DialogResult);
-            }
+        static void DriveFilingPeriod(frmCurrentIssue issue, string[] db)
+        {
+            ComboBox hgqydm = Field<ComboBox>(issue, "skyComboBox_HGQYDM");
+            TextBox sbny = Field<TextBox>(issue, "txt_CURRENT_SBNY");
+            Assert.Equal("0000000001", hgqydm.Text);
+            Assert.Equal("202501", sbny.Text);
+            sbny.Text = "202513";
+            Call(issue, "btnOK_Click");
+            Assert.Equal("申报年月应为六位年月，如 202501。", Hint(issue));
+            sbny.Text = "202502";
+            Call(issue, "btnOK_Click");
+            Assert.Equal(DialogResult.OK, issue.DialogResult);
             Assert.Equal("202502", TaxRunning.Global.UserSetting.SBNY);
             Assert.Equal("202502", new SqliteHelper(db[0]).ExecuteScalarString("select sbny from usr_config where userid = 'admin'"));
+        }
 
-            using (frmMain main = new frmMain())
-            {
-                main.Show();
-                Application.DoEvents();
-                Assert.Same(main, TaxRunning.Global.MainForm);
-                MenuStrip menu = main.MainMenuStrip;
-                ToolStripMenuItem[] tops = menu.Items.Cast<ToolStripMenuItem>().ToArray();
-                Assert.Equal("首页", tops[0].Text);
-                Assert.False(tops.Single(i => i.Text == "系统维护").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "当前所属期").Enabled);
-                Assert.All(tops.Where(i => ((Sky.Framework.ISysPerm)i.Tag).MenuType == Sky.Framework.MenuType.Normal), i => Assert.True(i.HasDropDownItems));
-                DockPanel dock = Field<DockPanel>(main, "dockPanel");
-                frmStart start = dock.Documents.OfType<frmStart>().Single();
-                Assert.Equal("202502", start.Current_SBNY);
-                ListViewItem[] hints = Field<ListView>(start, "skyListView_Hint").Items.Cast<ListViewItem>().ToArray();
-                Assert.Contains(hints, i => i.Text == "变更报告单");
-                Assert.DoesNotContain(hints, i => i.Text == "当前所属期");
-                ((ToolStripMenuItem)menu.Items[0]).PerformClick();
-                Assert.Single(dock.Documents);
-            }
+        static void CheckMainWindow(frmMain main)
+        {
+            Assert.Same(main, TaxRunning.Global.MainForm);
+            MenuStrip menu = main.MainMenuStrip;
+            ToolStripMenuItem[] tops = menu.Items.Cast<ToolStripMenuItem>().ToArray();
+            Assert.Equal("首页", tops[0].Text);
+            Assert.False(tops.Single(i => i.Text == "系统维护").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "当前所属期").Enabled);
+            Assert.All(tops.Where(i => ((Sky.Framework.ISysPerm)i.Tag).MenuType == Sky.Framework.MenuType.Normal), i => Assert.True(i.HasDropDownItems));
+            DockPanel dock = Field<DockPanel>(main, "dockPanel");
+            frmStart start = dock.Documents.OfType<frmStart>().Single();
+            Assert.Equal("202502", start.Current_SBNY);
+            ListViewItem[] hints = Field<ListView>(start, "skyListView_Hint").Items.Cast<ListViewItem>().ToArray();
+            Assert.Contains(hints, i => i.Text == "变更报告单");
+            Assert.DoesNotContain(hints, i => i.Text == "当前所属期");
+            ((ToolStripMenuItem)menu.Items[0]).PerformClick();
+            Assert.Single(dock.Documents);
         }
 
         [Theory]
