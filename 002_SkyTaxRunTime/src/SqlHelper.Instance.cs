@@ -58,6 +58,51 @@ namespace Sky.Tax.Factory
             return Helper.CreateDataAdapter();
         }
 
+        /// <summary>查询结果表,参数以 @名称 写在 SQL 中</summary>
+        public System.Data.DataTable ExecuteDatatable(string commandText, params DbParameter[] paras)
+        {
+            return Helper.ExecuteDatatable(commandText, paras);
+        }
+
+        /// <summary>在一个事务中执行各语句(各带其参数),返回受影响的行数;出错时全部撤回</summary>
+        public int ExecuteNonQuery(string[] commandTexts, params DbParameter[][] paras)
+        {
+            int count = 0;
+            using (DbConnection conn = Helper.CreateConnection())
+            {
+                conn.Open();
+                using (DbTransaction trans = conn.BeginTransaction())
+                {
+                    for (int i = 0; i < commandTexts.Length; i++)
+                    {
+                        using (DbCommand cmd = conn.CreateCommand())
+                        {
+                            cmd.Transaction = trans;
+                            cmd.CommandText = commandTexts[i];
+                            foreach (DbParameter para in paras[i])
+                            {
+                                DbParameter p = cmd.CreateParameter();
+                                p.ParameterName = para.ParameterName;
+                                p.Value = para.Value;
+                                cmd.Parameters.Add(p);
+                            }
+                            count += cmd.ExecuteNonQuery();
+                        }
+                    }
+                    trans.Commit();
+                }
+            }
+            return count;
+        }
+
+        /// <summary>SQL 的参数</summary>
+        public DbParameter Parameter(string name, object value)
+        {
+            DbParameter parameter = (DbParameter)Helper.CreateParameter(name, "String", 0, null);
+            parameter.Value = value;
+            return parameter;
+        }
+
         /// <summary>库中有无此表(视图不算)</summary>
         public bool TableExists(string tableName)
         {

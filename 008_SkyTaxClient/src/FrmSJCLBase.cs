@@ -1,8 +1,11 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using Sky.Tax.Factory;
+using Sky.Tax.Model;
+using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
 using Sky.Tax.SysPermHelper;
 
@@ -150,5 +153,98 @@ namespace Sky.Tax.Client
         }
 
         #endregion
+        /// <summary>
+        /// 已申报行的数据状态;未申报的行为空或 STATUS_WZSSB
+        /// </summary>
+        protected static readonly int STATUS_ZSSB = (int)DataStatus.MonthSave;
+        protected static readonly int STATUS_WZSSB = (int)DataStatus.UpdateStatus;
+
+        public FrmSJCLBase()
+        {
+            sqlHelper = new SqlHelper(Constant.Conn, Constant.Provider);
+            reportParameters = new Sky.Tax.RunTime.ParameterString();
+            baseWhere = baseWhere_zzsb = baseWhere_wzssb = "1=1";
+            tableArray = new Dictionary<string, string>();
+        }
+
+        /// <summary>
+        /// 由打开本窗体的权限取得报文权限及其申报表
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            permCL = Perm as ITaxZipInfo;
+            if (permCL != null)
+            {
+                tableArray = permCL.ZipTables;
+            }
+            base.OnLoad(e);
+        }
+
+        /// <summary>当前企业的海关企业代码</summary>
+        protected string CurrentHGQYDM
+        {
+            get { return TaxRunning.Global.UserSetting.HGQYDM; }
+        }
+
+        /// <summary>当前申报年月</summary>
+        protected string CurrentSBNY
+        {
+            get { return TaxRunning.Global.UserSetting.SBNY; }
+        }
+
+        /// <summary>
+        /// 申报月份各申报表按批次的统计:已申报(Tables_ZSSB)、未申报(Tables_WZSSB)、全部(Tables_ALL);
+        /// 单证表(dz_)另计其影像资料(dz_yxzlsb)的条数 yxcount
+        /// </summary>
+        protected void LoadStatis(string sbny)
+        {
+            string ifnull = SqlHelper.Create().CHAR_OPERRATOR_IFNULL;
+            tables_zssb = Statis(t => string.Format(HasImage(t) ? SQL_FORMAT_ZSSB_DZ : SQL_FORMAT_ZSSB, t, STATUS_ZSSB, sbny, CurrentHGQYDM, tableArray[t], baseWhere_zzsb, ifnull));
+            tables_wzssb = Statis(t => string.Format(HasImage(t) ? SQL_FORMAT_WZSSB_DZ : SQL_FORMAT_WZSSB, t, sbny, CurrentHGQYDM, STATUS_WZSSB, tableArray[t], baseWhere_wzssb, ifnull));
+            tables_all = Statis(t => string.Format(SQL_FORMAT_ALL, t, sbny, CurrentHGQYDM, tableArray[t], baseWhere));
+        }
+
+        /// <summary>
+        /// 备案(不分月份批次)的统计:各申报表已申报行按申报日期,及未申报行的总数(pc 为空)
+        /// </summary>
+        protected DataTable GetStatis_BA()
+        {
+            DataTable table = Statis(t => string.Format(SQL_FORMAT_ZSSB_BA, t, STATUS_ZSSB, CurrentHGQYDM, tableArray[t], baseWhere_zzsb));
+            table.Merge(Statis(t => string.Format(SQL_FORMAT_WZSSB_BA, t, CurrentHGQYDM, STATUS_WZSSB, tableArray[t], baseWhere_wzssb)), false, MissingSchemaAction.Add);
+            return table;
+        }
+
+        /// <summary>
+        /// 异动数据的统计:申报月份各申报表按批次与反馈日期的条数
+        /// </summary>
+        protected DataTable GetStatis_YD(string sbny)
+        {
+            return Statis(t => string.Format(SQL_FORMAT_YD, t, sbny, CurrentHGQYDM, tableArray[t], baseWhere));
+        }
+
+        /// <summary>
+        /// 本报文在申报月份未撤销的申报日志
+        /// </summary>
+        protected DataTable GetSBLog(string sbny)
+        {
+            return sqlHelper.ExecuteDatatable(string.Format(SQL_FORMAT_BY_LOG, permCL == null ? 0 : permCL.ZipID, sbny));
+        }
+
+        /// <summary>单证表有影像资料表时另计影像条数</summary>
+        private bool HasImage(string tableName)
+        {
+            return tableName.StartsWith("dz_") && sqlHelper.TableExists("dz_yxzlsb");
+        }
+
+        /// <summary>各申报表的统计语句的结果合为一表</summary>
+        private DataTable Statis(Func<string, string> sqlOfTable)
+        {
+            DataTable result = new DataTable();
+            foreach (string table in tableArray.Keys)
+            {
+                result.Merge(sqlHelper.ExecuteDatatable(sqlOfTable(table)), false, MissingSchemaAction.Add);
+            }
+            return result;
+        }
     }
 }

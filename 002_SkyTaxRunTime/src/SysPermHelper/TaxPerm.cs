@@ -9,7 +9,7 @@ namespace Sky.Tax.SysPermHelper
     /// 税务系统的权限(菜单)项:系统库 sysperm 表的一行
     /// </summary>
     [Serializable]
-    public class TaxPerm : SysPerm
+    public class TaxPerm : SysPerm, ITaxZipInfo
     {
         const string SQL_ICON_LIST = "select distinct iconid from sysperm where iconid is not null";
 
@@ -34,6 +34,41 @@ namespace Sky.Tax.SysPermHelper
             Visible = Convert.ToInt32(row["visible"]) != 0;
             Enabled = Convert.ToInt32(row["enabled"]) != 0;
             Remark = Convert.ToString(row["remark"]);
+        }
+
+        /// <summary>
+        /// 报文编号:参数 "报文编号;表名,..." 中分号前的数字,没有时为本权限的编号
+        /// </summary>
+        public int ZipID
+        {
+            get
+            {
+                int id;
+                string[] parts = (Arguments ?? string.Empty).Split(';');
+                if (parts.Length > 1 && int.TryParse(parts[0], out id))
+                    return id;
+                int.TryParse(ID, out id);
+                return id;
+            }
+        }
+
+        /// <summary>
+        /// 报文的申报表:参数中分号后(无分号时为全部)以逗号分隔的表名,标题取自表说明
+        /// </summary>
+        public Dictionary<string, string> ZipTables
+        {
+            get
+            {
+                Dictionary<string, string> tables = new Dictionary<string, string>();
+                string[] parts = (Arguments ?? string.Empty).Split(';');
+                foreach (string name in parts[parts.Length - 1].Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    string table = name.Trim().ToLowerInvariant();
+                    TablesRemark remark = TablesRemark.GetTableRemark(table);
+                    tables[table] = remark == null ? table : remark.Alias;
+                }
+                return tables;
+            }
         }
 
         /// <summary>

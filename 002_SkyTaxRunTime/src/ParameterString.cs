@@ -1,0 +1,43 @@
+using System.Collections.Generic;
+using System.Text;
+
+namespace Sky.Tax.RunTime
+{
+    /// <summary>
+    /// 参数存储:按名称存放的参数值,以 "名称=值;" 的文本形式给出
+    /// </summary>
+    public class ParameterString
+    {
+        private readonly Dictionary<string, string> _items = new Dictionary<string, string>();
+
+        /// <summary>
+        /// 参数值;没有此参数时为 null
+        /// </summary>
+        public string this[string key]
+        {
+            get
+            {
+                string value;
+                return _items.TryGetValue(key, out value) ? value : null;
+            }
+        }
+
+        /// <summary>
+        /// 加入参数,已有时改为新值
+        /// </summary>
+        public void AppendOrUpdate(string key, object value)
+        {
+            _items[key] = value == null ? string.Empty : value.ToString();
+        }
+
+        public override string ToString()
+        {
+            StringBuilder text = new StringBuilder();
+            foreach (KeyValuePair<string, string> item in _items)
+            {
+                text.Append(item.Key).Append('=').Append(item.Value).Append(';');
+            }
+            return text.ToString();
+        }
+    }
+}
