@@ -199,7 +199,7 @@ namespace Sky.Framework.Helper
             return ExecuteNonQuery(commandText, new DbParameter[0]);
         }
 
-        protected int ExecuteNonQuery(string commandText, params DbParameter[] paras)
+        public int ExecuteNonQuery(string commandText, params DbParameter[] paras)
         {
             return Execute(commandText, paras, cmd => cmd.ExecuteNonQuery());
         }

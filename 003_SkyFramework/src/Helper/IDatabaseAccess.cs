@@ -53,6 +53,9 @@ namespace Sky.Framework.Helper
 
         int ExecuteNonQuery(System.Collections.Generic.List<string> commandTextList);
 
+        /// <summary>以 paras 为参数执行一条命令,返回影响行数</summary>
+        int ExecuteNonQuery(string commandText, params System.Data.Common.DbParameter[] paras);
+
         int ExcuteNonQueryByTrans(string commandText);
 
         int ExcuteNonQueryByTrans(System.Collections.Generic.List<string> commandTextList);
