@@ -28,4 +28,9 @@ namespace Sky.Tax.SJSBHandler
         }
         #endregion
     }
+
+    /// <summary>
+    /// 生成XML文件前引发的事件
+    /// </summary>
+    public delegate void GenerateEventHandler(object sender, BeforeGenerateEventArgs e);
 }

@@ -16,6 +16,13 @@ namespace Sky.Tax.SJSBHandler
         string _tableName;
         #endregion
 
+        public GeneraPDFEventArgs(List<string> listLimit, string savePath, string tableName)
+        {
+            _listLimit = listLimit;
+            _savePath = savePath;
+            _tableName = tableName;
+        }
+
         #region Public Property
         /// <summary>
         /// 获取是否继续执行压缩影像文件
@@ -39,4 +46,9 @@ namespace Sky.Tax.SJSBHandler
         public string TableName { get { return _tableName; } }
         #endregion
     }
+
+    /// <summary>
+    /// 压缩影像文件前引发的事件
+    /// </summary>
+    public delegate void GeneratePDFEventHandler(object sender, GeneraPDFEventArgs e);
 }

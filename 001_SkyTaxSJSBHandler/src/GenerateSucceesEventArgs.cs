@@ -5,6 +5,12 @@ namespace Sky.Tax.SJSBHandler
     /// </summary>
     public class GenerateSucceesEventArgs : BeforeGenerateEventArgs
     {
+        public GenerateSucceesEventArgs(string xmlFileName, string tableName)
+        {
+            this.xmlFileName = xmlFileName;
+            this.strTableName = tableName;
+        }
+
         #region Define Variables
 
         /// <summary>
@@ -22,4 +28,9 @@ namespace Sky.Tax.SJSBHandler
         public string TableName { get { return strTableName; } }
         #endregion
     }
+
+    /// <summary>
+    /// 一个XML文件生成成功后引发的事件
+    /// </summary>
+    public delegate void GenerateSucceesEventHandler(object sender, GenerateSucceesEventArgs e);
 }

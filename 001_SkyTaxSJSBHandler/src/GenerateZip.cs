@@ -1,6 +1,7 @@
+using System.IO;
+using ICSharpCode.SharpZipLib.Zip;
 using Sky.Tax.Factory;
 using Sky.Tax.SJSBHandler;
-using Sky.Framework.InterLog;
 using Sky.Tax.SysPermHelper;
 
 namespace Sky.Tax.SJSBHandler
@@ -53,5 +54,30 @@ namespace Sky.Tax.SJSBHandler
             get { return xmlDirectory; }
         }
         #endregion
+
+        public GenerateZip(ITaxZipInfo perm, string nsrsbh, string xmlDirectory)
+        {
+            _perm = perm;
+            _NSRSBH = nsrsbh;
+            this.xmlDirectory = xmlDirectory;
+        }
+
+        /// <summary>
+        /// 把XML目录中的文件打成报文包 Package.TEMPDIRECTORYZIP/纳税人识别号_年月_批次_报文编号.zip;取消时返回 null
+        /// </summary>
+        public string CreateZipFile(string sbny, string pc)
+        {
+            Directory.CreateDirectory(Package.TEMPDIRECTORYZIP);
+            string zipFile = Path.Combine(Package.TEMPDIRECTORYZIP, string.Format("{0}_{1}_{2}_{3}.zip", _NSRSBH, sbny, pc, _perm.ZipID));
+            GenerateZipEventArgs e = new GenerateZipEventArgs(zipFile);
+            if (_beforeCreatedZipFile != null)
+                _beforeCreatedZipFile(this, e);
+            if (e.Cancel)
+                return null;
+            new FastZip().CreateZip(zipFile, xmlDirectory, false, null);
+            if (_afterCreatedZipFile != null)
+                _afterCreatedZipFile(this, e);
+            return zipFile;
+        }
     }
 }

@@ -14,6 +14,11 @@ namespace Sky.Tax.SJSBHandler
         bool _cancel;
         #endregion
 
+        public GenerateZipEventArgs(string zipFileFullName)
+        {
+            _strZipFileFullName = zipFileFullName;
+        }
+
         #region Public Property
 
         /// <summary>
@@ -30,4 +35,9 @@ namespace Sky.Tax.SJSBHandler
         public string ZipFileFullName { get { return _strZipFileFullName; } }
         #endregion
     }
+
+    /// <summary>
+    /// 打包报文前后引发的事件
+    /// </summary>
+    public delegate void GenerateZipEventHandler(object sender, GenerateZipEventArgs e);
 }

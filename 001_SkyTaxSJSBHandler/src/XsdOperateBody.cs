@@ -1,6 +1,8 @@
+using System;
 using System.Data;
-
+using System.IO;
 using Sky.Tax.RunTime;
+using Sky.Tax.SysPermHelper;
 
 namespace Sky.Tax.SJSBHandler
 {
@@ -17,6 +19,22 @@ namespace Sky.Tax.SJSBHandler
         System.Data.DataSet _XSD;
         ColAttributeCollection _colAttr;
         #endregion
+
+        /// <summary>
+        /// 加载报文体架构(body.xsd),其后按申报表的列说明次序接上架构中没有的列
+        /// </summary>
+        public XsdOperateBody(string tableName)
+        {
+            _XSD = new DataSet();
+            _XSD.ReadXmlSchema(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "xsd", "body.xsd"));
+            _colAttr = new ColAttributeCollection(TablesRemark.GetTableRemark(tableName));
+            DataTable body = _XSD.Tables[0];
+            foreach (ColAttribute col in _colAttr)
+            {
+                if (!body.Columns.Contains(col.Name))
+                    body.Columns.Add(col.Name, typeof(string)).ColumnMapping = MappingType.Element;
+            }
+        }
 
         #region PublicMethod
         /// <summary>

@@ -1,5 +1,7 @@
 using Sky.Tax.RunTime;
+using System;
 using System.Data;
+using System.IO;
 
 namespace Sky.Tax.SJSBHandler
 {
@@ -15,6 +17,20 @@ namespace Sky.Tax.SJSBHandler
         System.Data.DataSet _XSD;
         ColAttributeCollection _colAttr;
         #endregion
+
+        /// <summary>
+        /// 加载程序目录下 xsd 文件夹中的报文头架构(head.xsd),字段属性为其各列
+        /// </summary>
+        public XsdOperateHead()
+        {
+            _XSD = new DataSet();
+            _XSD.ReadXmlSchema(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "xsd", "head.xsd"));
+            _colAttr = new ColAttributeCollection();
+            foreach (DataColumn column in _XSD.Tables[0].Columns)
+            {
+                _colAttr.Add(new ColAttribute { TableName = column.Table.TableName, Name = column.ColumnName, Alias = column.ColumnName, SortIndex = column.Ordinal });
+            }
+        }
 
         #region Public Method
         /// <summary>

@@ -1,17 +1,9 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using Sky.Tax.Client.SJCJ;
 using Sky.Tax.Factory;
-using Sky.Tax.Model;
 using Sky.Tax.RunTime;
-using Sky.Tax.RunTime.Components;
 using Sky.Tax.RunTime.UI;
-using Sky.Tax.SJCL.Imp;
 using Sky.Tax.SysPermHelper;
-using Sky.Tax.Client.Config;
-
-using ICSharpCode.SharpZipLib.Zip;
-using Sky.Framework.Objects;
 
 namespace Sky.Tax.Client.SJCL
 {
