@@ -18,6 +18,7 @@ namespace Sky.Framework
 			VersionNO = ValueOf("VersionNO");
 			DB_Version = ValueOf("DB_VERSION");
 			URL_WebService = ValueOf("URL_WebService");
+			URL_Host = ValueOf("URL_Host");
 			FOR_CORPORATION = Convert.ToInt32(ValueOf("FOR_CORPORATION") ?? "0");
 		}
 

@@ -60,6 +60,19 @@ namespace Sky.Framework.Internet
         
         
         /// <summary>
+        /// 创建文件传输事件参数
+        /// </summary>
+        /// <param name="fileName">上传或下载的文件名</param>
+        /// <param name="result">结果</param>
+        /// <param name="message">消息</param>
+        public InternetControlEventArgs(string fileName, EnumResult result, string message)
+        {
+            _fileName = fileName;
+            Result = result;
+            Message = message;
+        }
+
+        /// <summary>
         /// Runs once before the first event argument is created.
         /// </summary>
         static InternetControlEventArgs()
@@ -69,4 +82,9 @@ namespace Sky.Framework.Internet
         }
 
     }
+
+    /// <summary>
+    /// 文件传输事件的处理方法
+    /// </summary>
+    public delegate void InternetControlHandler(object sender, InternetControlEventArgs e);
 }

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Net;
 using ICSharpCode.SharpZipLib.GZip;
 #pragma warning disable 1591
@@ -124,6 +126,79 @@ namespace Sky.Framework.Internet
         InternetControlHandler _downloadSucceedHandler;
         InternetControlHandler _downloadFailedHandler;
         
+        /// <summary>
+        /// 把文件的内容上传到指定地址(PUT)
+        /// </summary>
+        /// <param name="uri">上传地址</param>
+        /// <param name="fileName">本地文件</param>
+        public void Upload(string uri, string fileName)
+        {
+            try
+            {
+                UploadData(uri, "PUT", File.ReadAllBytes(fileName));
+            }
+            catch (Exception ex)
+            {
+                if (!OnRequestFailed(fileName, ex) && UploadFailed != null)
+                    UploadFailed(this, new InternetControlEventArgs(fileName, EnumResult.UPLOAD_FAILED, ex.Message));
+                return;
+            }
+            if (UploadSucceed != null)
+                UploadSucceed(this, new InternetControlEventArgs(fileName, EnumResult.UPLOAD_SUCCEED, string.Empty));
+        }
+
+        /// <summary>
+        /// 把指定地址的内容下载到本地文件
+        /// </summary>
+        /// <param name="uri">下载地址</param>
+        /// <param name="fileName">保存到的本地文件</param>
+        public void Download(string uri, string fileName)
+        {
+            try
+            {
+                DownloadFile(uri, fileName);
+            }
+            catch (Exception ex)
+            {
+                if (!OnRequestFailed(fileName, ex) && DownloadFailed != null)
+                    DownloadFailed(this, new InternetControlEventArgs(fileName, EnumResult.DOWNLOAD_FAILED, ex.Message));
+                return;
+            }
+            if (DownloadSucceed != null)
+                DownloadSucceed(this, new InternetControlEventArgs(fileName, EnumResult.DOWNLOAD_SUCCEED, string.Empty));
+        }
+
+        /// <summary>
+        /// 请求指定地址的文本;请求失败时引发 RequestFailed 并返回 null
+        /// </summary>
+        /// <param name="uri">请求地址</param>
+        public string Request(string uri)
+        {
+            try
+            {
+                return DownloadString(uri);
+            }
+            catch (WebException ex)
+            {
+                if (RequestFailed != null)
+                    RequestFailed(this, new InternetControlEventArgs(uri, ex.Response == null ? EnumResult.CONNECTION_FAILED : EnumResult.SITE_CLOSE, ex.Message));
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// 连不上服务器时引发 RequestFailed(连接失败),并返回 true
+        /// </summary>
+        bool OnRequestFailed(string fileName, Exception ex)
+        {
+            WebException webEx = ex as WebException;
+            if (webEx == null || webEx.Response != null)
+                return false;
+            if (RequestFailed != null)
+                RequestFailed(this, new InternetControlEventArgs(fileName, EnumResult.CONNECTION_FAILED, ex.Message));
+            return true;
+        }
+
         /// <summary>
         /// Runs once before first use of the client type.
         /// </summary>

@@ -1,0 +1,166 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Sky.Framework.Helper;
+using Sky.Framework.UI;
+using Sky.Tax.Client.SJCL;
+using Sky.Tax.RunTime;
+using Sky.Tax.SysPermHelper;
+using Xunit;
+
+namespace Sky.Tests
+{
+    /// <summary>Declaration upload and feedback download (frmSBSC, frmSBXZ through TaxSBCS) against stubs/declaration_server.py; printing.</summary>
+    public class DeclarationTransferTests
+    {
+        static string Root
+        {
+            get
+            {
+                DirectoryInfo d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+                while (!File.Exists(Path.Combine(d.FullName, "Sky.slnx"))) d = d.Parent;
+                return d.FullName;
+            }
+        }
+
+        static string NewDir()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "xfer_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        static SqliteHelper Db(params string[] files)
+        {
+            SqliteHelper db = new SqliteHelper(SqliteHelperTests.NewDb());
+            foreach (string f in files) db.ExecuteNonQuery(File.ReadAllText(Path.Combine(Root, f)));
+            return db;
+        }
+
+        /// <summary>Starts the declaration-server stand-in on a free loopback port; returns its process and host:port.</summary>
+        static Process StartServer(string folder, out string host)
+        {
+            var psi = new ProcessStartInfo("python3", "\"" + Path.Combine(Root, "stubs", "declaration_server.py") + "\" \"" + folder + "\" 0")
+            { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            Process p = Process.Start(psi);
+            p.BeginErrorReadLine();
+            host = p.StandardOutput.ReadLine().Replace("listening on http://", "").TrimEnd('/');
+            return p;
+        }
+
+        /// <summary>The system and business databases and the running environment, the server's address set in SysPerm.db.</summary>
+        static SqliteHelper Start(string host)
+        {
+            SqliteHelper sys = Db("017_SkyStartupSingle/db/SysPerm.sql", "008_SkyTaxClient/db/DataView.SysPerm.sql", "008_SkyTaxClient/db/SJCL_Transfer.SysPerm.sql");
+            sys.ExecuteNonQuery("update categoryvalue set itemvalue = '" + host + "' where itemkey = 'URL_Host'");
+            SysDBHelper.SetDbHelper(sys);
+            TaxRunning.Initial(0, null, VersionType.和畅证券版系统);
+            SqliteHelper biz = Db("017_SkyStartupSingle/db/TaxMaster.sql", "008_SkyTaxClient/db/DataView.TaxMaster.sql");
+            TaxRunning.Global.SetBizSqlHelper(biz);
+            TaxRunning.Global.UserSetting.SBNY = "202501";
+            TaxRunning.Global.UserSetting.HGQYDM = "0000000001";
+            return biz;
+        }
+
+        /// <summary>Opens the screen of a menu row the way the main window does.</summary>
+        static Form Open(string permId)
+        {
+            TaxPerm perm = new TaxPerm(SysDBHelper.DbHelper.ExecuteDatatable("select * from sysperm where permid = '" + permId + "'").Rows[0]);
+            Form form = (Form)typeof(frmSBSC).Assembly.CreateInstance(perm.ClassName, false);
+            ((IForm)form).Perm = perm;
+            form.Show();
+            return form;
+        }
+
+        static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        [Fact]
+        public void Upload_SendsTheGeneratedPackage_AndAStoppedServerEndsInTheFormsMessage()
+        {
+            string serverDir = NewDir(), work = NewDir(), host, cwd = Environment.CurrentDirectory;
+            Directory.CreateDirectory(Path.Combine(work, "temp", "zip"));
+            File.WriteAllBytes(Path.Combine(work, "temp", "zip", "0000000001_202501_001.zip"), new byte[] { 80, 75, 5, 6, 1, 2 });
+            Process server = StartServer(serverDir, out host);
+            Environment.CurrentDirectory = work;
+            try
+            {
+                Start(host);
+                using (Form form = Open("frmSBSC"))
+                {
+                    Sky.Tax.UIControls.ListView list = Find<Sky.Tax.UIControls.ListView>(form, "skyListView_FileNames");
+                    Assert.Equal("0000000001_202501_001.zip", list.Items.Cast<ListViewItem>().Single().Text);
+                    Find<Button>(form, "skyButton_Send").PerformClick();
+                    Assert.Equal(new byte[] { 80, 75, 5, 6, 1, 2 }, File.ReadAllBytes(Path.Combine(serverDir, "upload", "0000000001_202501_001.zip")));
+                    Assert.Equal("上传成功", list.Items[0].SubItems[1].Text);
+                    Assert.Equal(1, Find<ProgressBar>(form, "skyProgressBar_Schedule").Value);
+
+                    server.Kill();
+                    server.WaitForExit();
+                    Find<Button>(form, "skyButton_Send").PerformClick();
+                    Assert.StartsWith("无法连接申报服务器：", Find<Label>(form, "Label_Msg").Text);
+                    Assert.Equal("上传失败", list.Items[0].SubItems[1].Text);
+                }
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+                if (!server.HasExited) server.Kill();
+            }
+        }
+
+        [Fact]
+        public void Download_ListsTheChosenFormat_FetchesTheCheckedFiles_AndRefusesWhenNoneIsChecked()
+        {
+            string serverDir = NewDir(), target = NewDir(), host;
+            Directory.CreateDirectory(Path.Combine(serverDir, "new"));
+            Directory.CreateDirectory(Path.Combine(serverDir, "old"));
+            File.WriteAllText(Path.Combine(serverDir, "new", "FK_202501_1.xml"), "<fk>1</fk>");
+            File.WriteAllText(Path.Combine(serverDir, "new", "FK_202501_2.xml"), "<fk>2</fk>");
+            File.WriteAllText(Path.Combine(serverDir, "old", "FK_202412.dbf"), "old");
+            Process server = StartServer(serverDir, out host);
+            try
+            {
+                Start(host);
+                using (Form form = Open("frmSBXZ"))
+                {
+                    CheckedListBox list = Find<CheckedListBox>(form, "checkedListBox_Browse");
+                    Find<RadioButton>(form, "skyRadioButton_Old").Checked = true;
+                    Find<Button>(form, "skyButton_Show").PerformClick();
+                    Assert.Equal(new object[] { "FK_202412.dbf" }, list.Items.Cast<object>().ToArray());
+                    Find<RadioButton>(form, "skyRadioButton_New").Checked = true;
+                    Find<Button>(form, "skyButton_Show").PerformClick();
+                    Assert.Equal(2, list.Items.Count);
+
+                    Find<Button>(form, "skyButton_Down").PerformClick();
+                    Assert.Equal("请先查看并选择要下载的反馈文件", Find<Label>(form, "Label_Message").Text);
+
+                    Find<CheckBox>(form, "skyCheckBox_All").Checked = true;
+                    FolderBrowserDialog dialog = (FolderBrowserDialog)form.GetType().GetField("folderBrowserDialog_Down",
+                        System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                    dialog.SelectedPath = target;
+                    var timer = new Timer { Interval = 100 };
+                    timer.Tick += delegate
+                    {
+                        foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Modal).ToArray())
+                            open.AcceptButton.PerformClick();
+                    };
+                    timer.Start();
+                    try { Find<Button>(form, "skyButton_Down").PerformClick(); }
+                    finally { timer.Dispose(); }
+                    Assert.Equal("<fk>2</fk>", File.ReadAllText(Path.Combine(target, "FK_202501_2.xml")));
+                    Assert.True(File.Exists(Path.Combine(target, "FK_202501_1.xml")));
+                    Assert.Equal(2, Find<ProgressBar>(form, "skyProgressBar_Schedule").Value);
+                }
+            }
+            finally
+            {
+                if (!server.HasExited) server.Kill();
+            }
+        }
+    }
+}
