@@ -71,9 +71,10 @@ namespace Sky.Tax.Client.SJCL
             // 
             this.skyListView_FileNames.Columns.Add("文件名", 300);
             this.skyListView_FileNames.Columns.Add("状态", 150);
-            this.skyListView_FileNames.Dock = System.Windows.Forms.DockStyle.Fill;
             this.skyListView_FileNames.FullRowSelect = true;
+            this.skyListView_FileNames.Location = new System.Drawing.Point(12, 20);
             this.skyListView_FileNames.Name = "skyListView_FileNames";
+            this.skyListView_FileNames.Size = new System.Drawing.Size(472, 188);
             this.skyListView_FileNames.View = System.Windows.Forms.View.Details;
             // 
             // skyGroupBox_FileDetails
