@@ -56,6 +56,7 @@ namespace Sky.Tax.Client
         {
             AutoAddLabel = true;
             AutoAddInput = true;
+            ShowRightClick = true;
             InitializeComponent();
         }
 
@@ -85,6 +86,8 @@ namespace Sky.Tax.Client
             this.PhileCtrl.InputControlValidateFaile += new DataValidateEventHandler(this.PhileCtrl_InputControlValidateFaile);
             this.PhileCtrl.AfterLoadData += new EventHandler(this.PhileCtrl_AfterLoadData);
             this.PhileCtrl.InitialFaile += new EventHandler(this.PhileCtrl_InitialFaile);
+            this.CMStrip.Items.Add("转移到其他批次", null, delegate { ShowMoveData(false); }).Name = "CMStrip_Move";
+            this.CMStrip.Items.Add("复制到其他批次", null, delegate { ShowMoveData(true); }).Name = "CMStrip_Copy";
             this.saveFileDialog.Filter = "Excel文件(*.xls)|*.xls";
             this.ClientSize = new Size(1000, 620);
             this.Controls.Add(this.PhileCtrl);
@@ -110,6 +113,46 @@ namespace Sky.Tax.Client
             if (ShowRightClick)
                 PhileCtrl.ContextMenuStrip = CMStrip;
             OnAfterLoadForm();
+        }
+
+        /// <summary>
+        /// 把当前记录或列表转移(holdOldData 为 true 时复制)到其他批次,成功后显示目标批次
+        /// </summary>
+        private void ShowMoveData(bool holdOldData)
+        {
+            if (PhileCtrl.Manager == null || DataList == null || DataList.Rows.Count == 0)
+                return;
+            List<string> rowids = new List<string>();
+            foreach (DataRow row in DataList.Rows)
+                rowids.Add(Convert.ToString(row["rowid"]));
+            SJCL.frmMoveData frm = new SJCL.frmMoveData(GetNewSbxhOnMovingData);
+            frm.TargetTableName = TableName;
+            frm.CurrentRow = CurrentRow;
+            frm.DataList = DataList;
+            frm.CurrentPC = PC;
+            frm.HoldOldData = holdOldData;
+            frm.SQLWhereCurrentRow = CurrentRow == null ? null : "rowid = " + Convert.ToString(CurrentRow["rowid"]);
+            frm.SQLWhereCurrentList = "rowid in (" + string.Join(", ", rowids.ToArray()) + ")";
+            frm.MoveDataSuccess += delegate(object sender, Tools.MoveDataSuccessEventArgs e) { PhileCtrl.PC = e.PC; };
+            frm.ShowDialog(this);
+        }
+
+        /// <summary>
+        /// 目标批次中下一个申报序号:该批次最大序号加一,不小于最小序号
+        /// </summary>
+        private int GetNewSbxhOnMovingData(string tableName, string sbny, string pc)
+        {
+            Sky.Framework.Helper.IDatabaseAccess db = SqlHelper.Create();
+            System.Data.Common.DbParameter[] ps = new System.Data.Common.DbParameter[3];
+            string[] names = { "@hgqydm", "@sbny", "@pc" };
+            string[] values = { TaxRunning.Global.UserSetting.HGQYDM, sbny, pc };
+            for (int i = 0; i < ps.Length; i++)
+            {
+                ps[i] = (System.Data.Common.DbParameter)db.CreateParameter(names[i], "String", 0, null);
+                ps[i].Value = values[i];
+            }
+            object max = db.ExecuteDatatable(string.Format("select max(sbxh) from {0} where delstatus = 0 and hgqydm = @hgqydm and sbny = @sbny and pc = @pc", tableName), ps).Rows[0][0];
+            return Math.Max(max == DBNull.Value ? 0 : Convert.ToInt32(max) + 1, Math.Max(MinSbxh, 1));
         }
 
         private void PhileCtrl_AfterLoadData(object sender, EventArgs e)

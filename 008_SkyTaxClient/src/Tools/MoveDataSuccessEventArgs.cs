@@ -10,6 +10,11 @@ namespace Sky.Tax.Client.Tools
     {
         private string pc;
 
+        public MoveDataSuccessEventArgs(string pc)
+        {
+            this.pc = pc;
+        }
+
         /// <summary>
         /// Read-only; subscribers cannot change the batch value.
         /// </summary>
