@@ -142,16 +142,9 @@ namespace Sky.Tax.Client
         /// </summary>
         private int GetNewSbxhOnMovingData(string tableName, string sbny, string pc)
         {
-            Sky.Framework.Helper.IDatabaseAccess db = SqlHelper.Create();
-            System.Data.Common.DbParameter[] ps = new System.Data.Common.DbParameter[3];
-            string[] names = { "@hgqydm", "@sbny", "@pc" };
-            string[] values = { TaxRunning.Global.UserSetting.HGQYDM, sbny, pc };
-            for (int i = 0; i < ps.Length; i++)
-            {
-                ps[i] = (System.Data.Common.DbParameter)db.CreateParameter(names[i], "String", 0, null);
-                ps[i].Value = values[i];
-            }
-            object max = db.ExecuteDatatable(string.Format("select max(sbxh) from {0} where delstatus = 0 and hgqydm = @hgqydm and sbny = @sbny and pc = @pc", tableName), ps).Rows[0][0];
+            SqlHelper db = new SqlHelper();
+            object max = db.ExecuteDatatable(string.Format("select max(sbxh) from {0} where delstatus = 0 and hgqydm = @hgqydm and sbny = @sbny and pc = @pc", tableName),
+                db.Parameter("@hgqydm", TaxRunning.Global.UserSetting.HGQYDM), db.Parameter("@sbny", sbny), db.Parameter("@pc", pc)).Rows[0][0];
             return Math.Max(max == DBNull.Value ? 0 : Convert.ToInt32(max) + 1, Math.Max(MinSbxh, 1));
         }
 

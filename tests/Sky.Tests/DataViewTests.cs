@@ -16,7 +16,7 @@ namespace Sky.Tests
     /// <summary>Data-entry screens (FrmDataView on 004's DataViewControl) and the rules they rest on.</summary>
     public class DataViewTests
     {
-        static string Root
+        internal static string Root
         {
             get
             {
@@ -27,7 +27,7 @@ namespace Sky.Tests
         }
 
         /// <summary>A new SQLite file made from the repository's SQL files, as the client's build makes it.</summary>
-        static SqliteHelper Db(params string[] files)
+        internal static SqliteHelper Db(params string[] files)
         {
             SqliteHelper db = new SqliteHelper(SqliteHelperTests.NewDb());
             foreach (string f in files) db.ExecuteNonQuery(File.ReadAllText(Path.Combine(Root, f)));
@@ -35,7 +35,7 @@ namespace Sky.Tests
         }
 
         /// <summary>The system and business databases, the running environment, and the user's enterprise and filing month.</summary>
-        static SqliteHelper Start()
+        internal static SqliteHelper Start()
         {
             SysDBHelper.SetDbHelper(Db("017_SkyStartupSingle/db/SysPerm.sql", "008_SkyTaxClient/db/DataView.SysPerm.sql"));
             TaxRunning.Initial(0, null, VersionType.和畅证券版系统);
@@ -47,7 +47,7 @@ namespace Sky.Tests
         }
 
         /// <summary>Opens the screen of a menu row the way the main window does: class by name, the row as its Perm.</summary>
-        static FrmDataView Open(string permId)
+        internal static FrmDataView Open(string permId)
         {
             TaxPerm perm = new TaxPerm(SysDBHelper.DbHelper.ExecuteDatatable("select * from sysperm where permid = '" + permId + "'").Rows[0]);
             Assert.Equal("Sky.Tax.Client.dll", perm.AssemblyFile);
@@ -57,12 +57,12 @@ namespace Sky.Tests
             return (FrmDataView)form;
         }
 
-        static T Find<T>(Control form, string name) where T : Control
+        internal static T Find<T>(Control form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true).Single();
         }
 
-        static void Click(Control form, string button)
+        internal static void Click(Control form, string button)
         {
             Find<Button>(form, button).PerformClick();
         }

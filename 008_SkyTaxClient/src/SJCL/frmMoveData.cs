@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Data.Common;
@@ -295,8 +296,8 @@ namespace Sky.Tax.Client.SJCL
         {
             SqlHelper = new SqlHelper();
             skyTextBox_SBNY.Text = TaxRunning.Global.UserSetting.SBNY;
-            DataTable pcs = SqlHelper.Create().ExecuteDatatable(string.Format("select distinct pc from {0} where delstatus = 0 and hgqydm = @hgqydm and sbny = @sbny order by pc", targetTableName),
-                Parameter("@hgqydm", TaxRunning.Global.UserSetting.HGQYDM), Parameter("@sbny", TaxRunning.Global.UserSetting.SBNY));
+            DataTable pcs = SqlHelper.ExecuteDatatable(string.Format("select distinct pc from {0} where delstatus = 0 and hgqydm = @hgqydm and sbny = @sbny order by pc", targetTableName),
+                SqlHelper.Parameter("@hgqydm", TaxRunning.Global.UserSetting.HGQYDM), SqlHelper.Parameter("@sbny", TaxRunning.Global.UserSetting.SBNY));
             foreach (DataRow row in pcs.Rows)
             {
                 if (Convert.ToString(row[0]) != currentPC)
@@ -305,13 +306,6 @@ namespace Sky.Tax.Client.SJCL
             skyRadioButtonRow.Enabled = currentRow != null;
             skyRadioButtonRow.Checked = currentRow != null;
             skyRadioButtonList.Checked = currentRow == null;
-        }
-
-        private DbParameter Parameter(string name, object value)
-        {
-            DbParameter p = (DbParameter)SqlHelper.Create().CreateParameter(name, "String", 0, null);
-            p.Value = value;
-            return p;
         }
 
         /// <summary>
@@ -338,47 +332,37 @@ namespace Sky.Tax.Client.SJCL
                 return;
             }
             DataRow[] rows = skyRadioButtonRow.Checked ? new DataRow[] { currentRow } : dataList.Select("", "sbxh");
-            using (DbConnection conn = SqlHelper.CreateConnection())
+            List<string> sqls = new List<string>();
+            List<DbParameter[]> paras = new List<DbParameter[]>();
+            foreach (DataRow row in rows)
             {
-                conn.Open();
-                DbTransaction trans = conn.BeginTransaction();
-                foreach (DataRow row in rows)
+                List<string> cols = new List<string>();
+                List<string> names = new List<string>();
+                List<DbParameter> ps = new List<DbParameter>();
+                foreach (DataColumn col in row.Table.Columns)
                 {
-                    DbCommand cmd = conn.CreateCommand();
-                    cmd.Transaction = trans;
-                    System.Collections.Generic.List<string> cols = new System.Collections.Generic.List<string>();
-                    foreach (DataColumn col in row.Table.Columns)
-                    {
-                        if (col.ColumnName == "rowid")
-                            continue;
-                        object value = row[col];
-                        if (col.ColumnName == "sbny")
-                            value = sbny;
-                        else if (col.ColumnName == "pc")
-                            value = pc;
-                        else if (col.ColumnName == "sbxh")
-                            value = _GetNewSbxhOnMovingData(targetTableName, sbny, pc);
-                        DbParameter p = cmd.CreateParameter();
-                        p.ParameterName = "@p" + cols.Count;
-                        p.Value = value;
-                        cmd.Parameters.Add(p);
-                        cols.Add(col.ColumnName);
-                    }
-                    string[] names = new string[cols.Count];
-                    for (int i = 0; i < names.Length; i++)
-                        names[i] = "@p" + i;
-                    cmd.CommandText = string.Format("insert into {0} ({1}) values ({2})", targetTableName, string.Join(", ", cols.ToArray()), string.Join(", ", names));
-                    cmd.ExecuteNonQuery();
+                    if (col.ColumnName == "rowid")
+                        continue;
+                    object value = row[col];
+                    if (col.ColumnName == "sbny")
+                        value = sbny;
+                    else if (col.ColumnName == "pc")
+                        value = pc;
+                    else if (col.ColumnName == "sbxh")
+                        value = _GetNewSbxhOnMovingData(targetTableName, sbny, pc) + sqls.Count;
+                    cols.Add(col.ColumnName);
+                    names.Add("@p" + ps.Count);
+                    ps.Add(SqlHelper.Parameter(names[names.Count - 1], value));
                 }
-                if (!holdOldData)
-                {
-                    DbCommand del = conn.CreateCommand();
-                    del.Transaction = trans;
-                    del.CommandText = string.Format("update {0} set delstatus = 1 where {1}", targetTableName, skyRadioButtonRow.Checked ? sqlWhereCurrentRow : sqlWhereCurrentList);
-                    del.ExecuteNonQuery();
-                }
-                trans.Commit();
+                sqls.Add(string.Format("insert into {0} ({1}) values ({2})", targetTableName, string.Join(", ", cols.ToArray()), string.Join(", ", names.ToArray())));
+                paras.Add(ps.ToArray());
             }
+            if (!holdOldData)
+            {
+                sqls.Add(string.Format("update {0} set delstatus = 1 where {1}", targetTableName, skyRadioButtonRow.Checked ? sqlWhereCurrentRow : sqlWhereCurrentList));
+                paras.Add(new DbParameter[0]);
+            }
+            SqlHelper.ExecuteNonQuery(sqls.ToArray(), paras.ToArray());
             if (MoveDataSuccess != null)
                 MoveDataSuccess(this, new MoveDataSuccessEventArgs(pc));
             DialogResult = DialogResult.OK;

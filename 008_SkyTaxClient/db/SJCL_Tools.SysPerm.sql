@@ -1,0 +1,1 @@
+-- 数据处理(issue 9)各窗体的菜单权限与代码表;由 017 的构建在 DataView.SysPerm.sql 之后执行。

@@ -1,0 +1,1 @@
+-- 数据处理(issue 9)各窗体所用的表;由 017 的构建在 DataView.TaxMaster.sql 之后执行。
