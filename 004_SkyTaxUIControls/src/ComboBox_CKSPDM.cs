@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Sky.Tax.RunTime;
-using Sky.Tax.RunTime.Enum;
 
 namespace Sky.Tax.UIControls
 {
@@ -21,6 +20,25 @@ namespace Sky.Tax.UIControls
         static ComboBox_CKSPDM()
         {
             ElberexCopyRight.Startup();
+        }
+
+        /// <summary>
+        /// 出口商品代码(dm_spdm)的选择框:可录入代码,录入时下拉列出相符的代码;离开时没有这一代码则为不选,Object 为空对象
+        /// </summary>
+        public ComboBox_CKSPDM()
+        {
+            _comboCKSPDMShowAndHidden = new ComboBox_CKSPDMShowAndHidden(this);
+            _comboCKSPDMShowAndHidden.Resolved += delegate(object sender, ComboBoxResolvedEventArgs e) { Object = e.Row == null ? new Sky.Tax.Merchandise.Dm_spdm() : new Sky.Tax.Merchandise.Dm_spdm(e.Row); };
+        }
+
+        /// <summary>
+        /// 初次显示时读入代码表
+        /// </summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if (_comboCKSPDMShowAndHidden.Source == null && !Sky.Tax.UITools.DesignHelper.IsDesignMode(this))
+                DataSource = Sky.Tax.Factory.SqlHelper.Create().ExecuteDatatable("select * from dm_spdm order by spdm");
         }
         
         #region 属性定义
@@ -45,11 +63,14 @@ namespace Sky.Tax.UIControls
             private set { this._Dm_cspdmcx = value; }
         }
 
+        /// <summary>
+        /// 代码表:下拉查找与列表项由此而来
+        /// </summary>
         public DataTable DataSource
         {
             set
             {
-
+                _comboCKSPDMShowAndHidden.Source = value;
             }
         }
 

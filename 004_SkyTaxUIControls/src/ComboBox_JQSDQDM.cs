@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Sky.Tax.Factory;
 using Sky.Tax.Merchandise;
 using Sky.Framework;
-using Sky.Framework.WinForm;
 
 namespace Sky.Tax.UIControls
 {
@@ -25,6 +24,25 @@ namespace Sky.Tax.UIControls
             ElberexCopyRight.Startup();
         }
 
+        /// <summary>
+        /// 进区设备代码(dm_jqsdq)的选择框:可录入代码,录入时下拉列出相符的代码;离开时没有这一代码则为不选,Object 为空对象
+        /// </summary>
+        public ComboBox_JQSDQDM()
+        {
+            _comboJQSDQDMShowAndHidden = new ComboBox_JQSDQDMShowAndHidden(this);
+            _comboJQSDQDMShowAndHidden.Resolved += delegate(object sender, ComboBoxResolvedEventArgs e) { Object = e.Row == null ? new Dm_jqsdq() : new Dm_jqsdq(e.Row); };
+        }
+
+        /// <summary>
+        /// 初次显示时读入代码表
+        /// </summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if (_comboJQSDQDMShowAndHidden.Source == null && !Sky.Tax.UITools.DesignHelper.IsDesignMode(this))
+                DataSource = Dm_jqsdq.DataTable(null, null);
+        }
+
         #region 属性定义
 
         public Dm_jqsdq Object
@@ -35,11 +53,14 @@ namespace Sky.Tax.UIControls
         }
 
 
+        /// <summary>
+        /// 代码表:下拉查找与列表项由此而来
+        /// </summary>
         public DataTable DataSource
         {
             set
             {
-
+                _comboJQSDQDMShowAndHidden.Source = value;
             }
         }
         #endregion

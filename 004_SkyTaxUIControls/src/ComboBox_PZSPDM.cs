@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Sky.Tax.Factory;
 using Sky.Tax.Merchandise;
 using Sky.Framework;
-using Sky.Framework.WinForm;
 
 namespace Sky.Tax.UIControls
 {
@@ -24,6 +23,25 @@ namespace Sky.Tax.UIControls
             ElberexCopyRight.Startup();
         }
 
+        /// <summary>
+        /// 配置商品代码(dm_pzspdm)的选择框:可录入代码,录入时下拉列出相符的代码;离开时没有这一代码则为不选,Object 为空对象
+        /// </summary>
+        public ComboBox_PZSPDM()
+        {
+            _comboPZSPDMShowAndHidden = new ComboBox_PZSPDMShowAndHidden(this);
+            _comboPZSPDMShowAndHidden.Resolved += delegate(object sender, ComboBoxResolvedEventArgs e) { Object = e.Row == null ? new Dm_pzspdm() : new Dm_pzspdm(e.Row); };
+        }
+
+        /// <summary>
+        /// 初次显示时读入代码表
+        /// </summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if (_comboPZSPDMShowAndHidden.Source == null && !Sky.Tax.UITools.DesignHelper.IsDesignMode(this))
+                DataSource = Dm_pzspdm.DataTable("delstatus = 0", null);
+        }
+
         #region 属性定义
 
         /// <summary>
@@ -35,11 +53,14 @@ namespace Sky.Tax.UIControls
             private set { this._dm_cspdmcx = value; }
         }
 
+        /// <summary>
+        /// 代码表:下拉查找与列表项由此而来
+        /// </summary>
         public DataTable DataSource
         {
             set
             {
-
+                _comboPZSPDMShowAndHidden.Source = value;
             }
         }
         #endregion

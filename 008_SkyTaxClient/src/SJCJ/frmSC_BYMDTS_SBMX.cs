@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Sky.Tax.Model;
 using Sky.Tax.Factory;
 using Sky.Tax.RunTime;
-using Sky.Tax.RunTime.Factory;
 using Sky.Tax.UIControls;
 using Sky.Tax.RunTime.UI;
 
@@ -21,6 +20,29 @@ namespace Sky.Tax.Client.SJCJ
 
         private void frmSC_BYMDTS_SBMX_Load(object sender, EventArgs e)
         {
+        }
+
+        /// <summary>
+        /// 人民币金额的计算,子窗体按其表的金额列改写
+        /// </summary>
+        protected virtual void ComputeRMB(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// 美元金额的计算,子窗体按其表的金额列改写
+        /// </summary>
+        protected virtual void ComputeUSD()
+        {
+        }
+
+        /// <summary>
+        /// 保存时各金额已录完,在取各输入值之前:先算美元,再算人民币
+        /// </summary>
+        protected override void OnBeforeAppendColValue(DataRowEventArgs e)
+        {
+            ComputeUSD();
+            ComputeRMB(this, e);
         }
     }
 

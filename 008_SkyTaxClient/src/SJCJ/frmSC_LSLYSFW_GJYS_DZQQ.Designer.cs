@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using Sky.Tax.Client.Common;
 using System.Windows.Forms;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;

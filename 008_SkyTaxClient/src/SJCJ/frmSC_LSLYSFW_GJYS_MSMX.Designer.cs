@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using Sky.Tax.Client.Common;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
 using Sky.Tax.UIControls;

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using Sky.Tax.RunTime;
-using Sky.Tax.RunTime.Components;
 using Sky.Tax.RunTime.UI;
 
 namespace Sky.Tax.Client.SJCJ

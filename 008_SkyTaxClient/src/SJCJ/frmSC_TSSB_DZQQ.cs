@@ -40,6 +40,23 @@ namespace Sky.Tax.Client.SJCJ
         }
         private string dzType;
         private string dzValue;
+
+        /// <summary>
+        /// 报关单号输入(本表的 bgdh 列)离开时调用 ctr_sc_tssb_dzqq__bgdh_Leave
+        /// </summary>
+        protected override void OnAfterLoadForm()
+        {
+            Control bgdh = this["ctr_" + TableName + "__bgdh", true];
+            if (bgdh != null)
+                bgdh.Leave += new EventHandler(this.ctr_sc_tssb_dzqq__bgdh_Leave);
+        }
+
+        /// <summary>
+        /// 报关单号离开编辑框事件
+        /// </summary>
+        protected virtual void ctr_sc_tssb_dzqq__bgdh_Leave(object sender, EventArgs e)
+        {
+        }
         
     }
 }

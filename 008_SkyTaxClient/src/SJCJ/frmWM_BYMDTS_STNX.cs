@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Sky.Tax.UIControls;
-using Sky.Tax.Client.SJCJ.ViewModels;
 
 namespace Sky.Tax.Client.SJCJ
 {

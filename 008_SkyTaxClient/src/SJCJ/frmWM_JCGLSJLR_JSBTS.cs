@@ -1,10 +1,7 @@
 using System.Windows.Forms;
-using Sky.Tax.Business;
 using Sky.Tax.Factory;
 using Sky.Tax.Merchandise;
 using Sky.Tax.UIControls;
-using Sky.Tax.Client.SJCJ.Models;
-using Sky.Tax.Client.SJCJ.ViewModels;
 
 namespace Sky.Tax.Client.SJCJ
 {

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Sky.Tax.Client.SJCJ.Models;
-using Sky.Tax.Client.SJCJ.ViewModels;
 using Sky.Tax.UIControls;
 
 namespace Sky.Tax.Client.SJCJ

@@ -1,0 +1,141 @@
+-- 带入构建的其余数据采集窗体(issue 10)的业务表;列为代码所称的列加各申报表共有的键与状态列
+
+create table sc_bymdts_sbmx (
+    sbny varchar(6),
+    pc varchar(10),
+    sbxh int,
+    hgqydm varchar(10),
+    delstatus int default 0,
+    datastatus varchar(2) default ''
+);
+
+create table sc_bymdts_lljg (
+    sbny varchar(6),
+    pc varchar(10),
+    sbxh int,
+    hgqydm varchar(10),
+    delstatus int default 0,
+    datastatus varchar(2) default ''
+);
+
+create table sc_bymdts_stnx (
+    sbny varchar(6),
+    pc varchar(10),
+    sbxh int,
+    hgqydm varchar(10),
+    delstatus int default 0,
+    datastatus varchar(2) default ''
+);
+
+create table sc_bymdts_jjck (
+    sbny varchar(6),
+    pc varchar(10),
+    sbxh int,
+    hgqydm varchar(10),
+    delstatus int default 0,
+    datastatus varchar(2) default ''
+);
+
+create table sc_bymdts_yqhw (
+    sbny varchar(6),
+    pc varchar(10),
+    sbxh int,
+    hgqydm varchar(10),
+    delstatus int default 0,
+    datastatus varchar(2) default ''
+);
+
+create table wm_bymdts_stnx (
+    sbny varchar(6),
+    pc varchar(10),
+    sbxh int,
+    hgqydm varchar(10),
+    delstatus int default 0,
+    datastatus varchar(2) default ''
+);
+
+create table sc_tssb_xthh_ts (
+    sbny varchar(6),
+    pc varchar(10),
+    sbxh int,
+    bgdh varchar(100),
+    hgqydm varchar(10),
+    delstatus int default 0,
+    datastatus varchar(2) default ''
+);
+
+create table sc_tssb_dzbq_cj0 (
+    sbny varchar(6),
+    pc varchar(10),
+    sbxh int,
+    hgqydm varchar(10),
+    delstatus int default 0,
+    datastatus varchar(2) default ''
+);
+
+create table sc_lslysfw_gjys_dzbq (
+    sbny varchar(6),
+    pc varchar(10),
+    sbxh int,
+    hgqydm varchar(10),
+    delstatus int default 0,
+    datastatus varchar(2) default ''
+);
+
+create table sc_lslysfw_gjys_dzqq (
+    sbny varchar(6),
+    pc varchar(10),
+    sbxh int,
+    hgqydm varchar(10),
+    delstatus int default 0,
+    datastatus varchar(2) default ''
+);
+
+create table sc_lslysfw_gjys_msmx (
+    sbny varchar(6),
+    pc varchar(10),
+    sbxh int,
+    hgqydm varchar(10),
+    delstatus int default 0,
+    datastatus varchar(2) default ''
+);
+
+create table sc_lslysfw_yfsj_dzbq (
+    sbny varchar(6),
+    pc varchar(10),
+    sbxh int,
+    hgqydm varchar(10),
+    delstatus int default 0,
+    datastatus varchar(2) default ''
+);
+
+create table sc_lslysfw_yfsj_msmx (
+    sbny varchar(6),
+    pc varchar(10),
+    sbxh int,
+    hgqydm varchar(10),
+    delstatus int default 0,
+    datastatus varchar(2) default ''
+);
+
+create table sc_lslysfw_yfsj_stnx (
+    sbny varchar(6),
+    pc varchar(10),
+    sbxh int,
+    hgqydm varchar(10),
+    delstatus int default 0,
+    datastatus varchar(2) default ''
+);
+
+create table rdxx (
+    sbny varchar(6),
+    pc varchar(10),
+    sbxh int,
+    nsrsbh varchar(20),
+    hgqydm varchar(10),
+    delstatus int default 0,
+    datastatus varchar(2) default ''
+);
+
+alter table wm_tssb_jh add column spdm varchar(20);
+
