@@ -160,4 +160,10 @@ insert into sysperm values ('516', 'frmWM_LSLYSFW_YFSJ', 'SJCJ_WM', 'frmWM_LSLYS
 
 -- 出口、进货采集(frmWM_TSSB_CJ 与 frmWM_JCGLSJLR 的两个录入控件):进货明细的商品代码(ctr_wm_tssb_jh__spdm)
 insert into colsremark values ('wm_tssb_jh', 'spdm', '商品代码', 'varchar(20)', 0, 0, 1, '', 7, '', '');
+-- 出口、进货明细的关联号(frmWM_TSSB_CJ 工具栏的关联号选择框)
+insert into colsremark values ('wm_tssb_ck', 'glh', '关联号', 'varchar(20)', 0, 0, 1, '', 7, '', '');
+insert into colsremark values ('wm_tssb_jh', 'glh', '关联号', 'varchar(20)', 0, 0, 1, '', 8, '', '');
+-- 主表与副表的 ZCBBH(frmSC_ZCB_WTJG_GJYCL 工具栏的 ZCBBH 选择框)
+insert into colsremark values ('sc_zcb_zb', 'zcbbh', 'ZCBBH', 'varchar(30)', 0, 0, 1, '', 7, '', '');
+insert into colsremark values ('sc_zcb_wtjg_gjycl', 'zcbbh', 'ZCBBH', 'varchar(30)', 0, 0, 1, '', 7, '', '');
 

@@ -138,4 +138,8 @@ create table rdxx (
 );
 
 alter table wm_tssb_jh add column spdm varchar(20);
+alter table wm_tssb_ck add column glh varchar(20);
+alter table wm_tssb_jh add column glh varchar(20);
+alter table sc_zcb_zb add column zcbbh varchar(30);
+alter table sc_zcb_wtjg_gjycl add column zcbbh varchar(30);
 

@@ -31,6 +31,8 @@ namespace Sky.Tax.Client.SJCJ
             this.Print.Name = "Print";
             this.Print.Text = "Print";
             this.Print.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.PrintTZS, this.PrintTssb, this.PrintBntssb });
+            this.toolStripComboBoxPC.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxPC_SelectedIndexChanged);
+            this.toolStripComboBoxTzsbh.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxTzsbh_SelectedIndexChanged);
             this.PhileCtrlTZS.Name = "PhileCtrlTZS";
             this.PhileCtrlTZS.BeforeUpdateData += new Sky.Tax.UIControls.DataRowEventHandler(this.PhileCtrlTZS_BeforeUpdateData);
             this.PhileCtrlTZS.AfterNewData += delegate(object sender, Sky.Tax.UIControls.DataRowEventArgs e) { OnAfterNewData_TZS(e); };

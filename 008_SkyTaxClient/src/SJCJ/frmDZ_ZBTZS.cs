@@ -87,7 +87,28 @@ namespace Sky.Tax.Client.SJCJ
         {
             PhileCtrlTZS.Initial("dz_zbtzs", Perm as TaxPerm, this);
             PhileCtrlSbqd.Initial("sc_zbxm_sbqd", Perm as TaxPerm, this);
+            ViewToolbar.FillPC(toolStripComboBoxPC, PhileCtrlTZS, PhileCtrlSbqd);
+            ViewToolbar.FillValues(toolStripComboBoxTzsbh, PhileCtrlTZS, "zbwjbh");
             OnAfterLoadForm();
+        }
+
+        /// <summary>
+        /// 选定批次:通知书与申报清单都显示这一批次,通知书编号随之重填
+        /// </summary>
+        private void toolStripComboBoxPC_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (!ViewToolbar.SetPC(ref oldPC, toolStripComboBoxPC, PhileCtrlTZS, PhileCtrlSbqd))
+                return;
+            MSG_OLD = string.Empty;
+            ViewToolbar.FillValues(toolStripComboBoxTzsbh, PhileCtrlTZS, "zbwjbh");
+        }
+
+        /// <summary>
+        /// 选定通知书编号(指标文件编号 zbwjbh):通知书只列出这一编号的记录(空为全部)
+        /// </summary>
+        private void toolStripComboBoxTzsbh_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            ViewToolbar.SetFilter(ref MSG_OLD, ViewToolbar.Filter("zbwjbh", toolStripComboBoxTzsbh.Text), PhileCtrlTZS);
         }
 
         #endregion

@@ -90,6 +90,8 @@ namespace Sky.Tax.Client.SJCJ
             this.PhileCtrlZB.AfterDataStateChanged += delegate(object sender, DataStateChangedEventArgs e) { OnAfterDataStateChanged_ZB(e); };
             this.PhileCtrlFB.Name = "PhileCtrlFB";
             this.PhileCtrlFB.AfterDataStateChanged += delegate(object sender, DataStateChangedEventArgs e) { OnAfterDataStateChanged_FB(e); };
+            this.toolStripComboBoxPC.SelectedIndexChanged += new EventHandler(this.toolStripComboBoxPC_SelectedIndexChanged);
+            this.toolStripComboBoxZCBBH.SelectedIndexChanged += new EventHandler(this.toolStripComboBoxZCBBH_SelectedIndexChanged);
             this.Name = "frmSC_ZCB_WTJG_GJYCL";
             this.Load += new EventHandler(this.frmSC_ZCB_WTJG_GJYCL_Load);
             TwoViewLayout.Lay(this, this.skyToolStrip, new System.Windows.Forms.ToolStripItem[] {
@@ -105,6 +107,8 @@ namespace Sky.Tax.Client.SJCJ
         {
             PhileCtrlZB.Initial("sc_zcb_zb", Perm as TaxPerm, this);
             PhileCtrlFB.Initial("sc_zcb_wtjg_gjycl", Perm as TaxPerm, this);
+            ViewToolbar.FillPC(toolStripComboBoxPC, PhileCtrlZB, PhileCtrlFB);
+            ViewToolbar.FillValues(toolStripComboBoxZCBBH, PhileCtrlZB, "zcbbh");
         }
 
         #endregion
@@ -114,6 +118,26 @@ namespace Sky.Tax.Client.SJCJ
         #endregion
 
         #region 事件方法
+
+        /// <summary>
+        /// 选定批次:主表、副表都显示这一批次,ZCBBH 随之重填
+        /// </summary>
+        private void toolStripComboBoxPC_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (!ViewToolbar.SetPC(ref oldPC, toolStripComboBoxPC, PhileCtrlZB, PhileCtrlFB))
+                return;
+            MSG_OLD = null;
+            ViewToolbar.FillValues(toolStripComboBoxZCBBH, PhileCtrlZB, "zcbbh");
+        }
+
+        /// <summary>
+        /// 选定 ZCBBH:主表与副表只列出这一编号的记录(空为全部)
+        /// </summary>
+        private void toolStripComboBoxZCBBH_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            MSG_NEW = ViewToolbar.Filter("zcbbh", toolStripComboBoxZCBBH.Text);
+            ViewToolbar.SetFilter(ref MSG_OLD, MSG_NEW, PhileCtrlZB, PhileCtrlFB);
+        }
         /// <summary>
         /// 在控件初始化处理
         /// </summary>

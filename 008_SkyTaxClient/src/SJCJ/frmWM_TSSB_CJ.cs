@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
 using System.Windows.Forms;
 
 using Sky.Framework;
@@ -61,6 +64,14 @@ namespace Sky.Tax.Client.SJCJ
 
         #endregion
 
+        /// <summary>
+        /// 出口明细中当前企业有数据的其他申报年月
+        /// </summary>
+        private const string GET_SBNY_SQL = "select distinct sbny from wm_tssb_ck where delstatus = 0 and hgqydm = @hgqydm and sbny <> @sbny order by sbny desc";
+        private const string GET_ROWS_SQL_FORMAT = "select * from {0} where delstatus = 0 and hgqydm = @hgqydm and sbny = @sbny order by pc, sbxh";
+        private const string GET_MAX_SBXH_SQL_FORMAT = "select max(sbxh) from {0} where hgqydm = @hgqydm and sbny = @sbny and pc = @pc";
+        private const string INSERT_SQL_FORMAT = "insert into {0} ({1}) values ({2})";
+
         #region 窗体初始化
 
         public frmWM_TSSB_CJ()
@@ -108,6 +119,9 @@ namespace Sky.Tax.Client.SJCJ
             this.PhileCtrlJH.AfterNewData += delegate(object sender, DataRowEventArgs e) { OnAfterNewData_JH(e); };
             this.PhileCtrlJH.AfterDataStateChanged += delegate(object sender, DataStateChangedEventArgs e) { OnAfterDataStateChanged_JH(e); };
             this.PhileCtrlJH.AfterInsertData += new DataSaveEventHandler(this.PhileCtrlJH_AfterInsertData);
+            this.toolStripComboBoxPC.SelectedIndexChanged += new EventHandler(this.toolStripComboBoxPC_SelectedIndexChanged);
+            this.toolStripComboBoxGLH.SelectedIndexChanged += new EventHandler(this.toolStripComboBoxGLH_SelectedIndexChanged);
+            this.btnCJ.Click += new EventHandler(this.btnCJ_Click);
             this.Name = "frmWM_TSSB_CJ";
             this.Load += new EventHandler(this.frmWM_TSSB_CJ_Load);
             TwoViewLayout.Lay(this, this.skyToolStrip, new System.Windows.Forms.ToolStripItem[] {
@@ -127,6 +141,20 @@ namespace Sky.Tax.Client.SJCJ
             currentSBNY.Text = TaxRunning.Global.UserSetting.SBNY;
             PhileCtrlCK.Initial("wm_tssb_ck", Perm as TaxPerm, this);
             PhileCtrlJH.Initial("wm_tssb_jh", Perm as TaxPerm, this);
+            FillToolBar();
+        }
+
+        /// <summary>
+        /// 工具栏:当前申报年月的批次与关联号,可采集的其他申报年月,目标批次
+        /// </summary>
+        private void FillToolBar()
+        {
+            ViewToolbar.FillPC(toolStripComboBoxPC, PhileCtrlCK, PhileCtrlJH);
+            ViewToolbar.FillPC(targetPC, PhileCtrlCK, PhileCtrlJH);
+            ViewToolbar.FillValues(toolStripComboBoxGLH, PhileCtrlCK, "glh");
+            cb_sbny.Items.Clear();
+            foreach (DataRow row in ViewToolbar.Query(sqlHelper, GET_SBNY_SQL, "@hgqydm", TaxRunning.Global.UserSetting.HGQYDM, "@sbny", TaxRunning.Global.UserSetting.SBNY).Rows)
+                cb_sbny.Items.Add(Convert.ToString(row[0]));
         }
 
         #endregion
@@ -136,6 +164,90 @@ namespace Sky.Tax.Client.SJCJ
         #endregion
 
         #region 事件方法
+
+        /// <summary>
+        /// 选定批次:出口、进货两个录入控件都显示这一批次,关联号随之重填
+        /// </summary>
+        private void toolStripComboBoxPC_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (!ViewToolbar.SetPC(ref oldPC, toolStripComboBoxPC, PhileCtrlCK, PhileCtrlJH))
+                return;
+            MSG_OLD = string.Empty;
+            ViewToolbar.FillValues(toolStripComboBoxGLH, PhileCtrlCK, "glh");
+        }
+
+        /// <summary>
+        /// 选定关联号:两个录入控件只列出这一关联号的记录(空为全部)
+        /// </summary>
+        private void toolStripComboBoxGLH_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            ViewToolbar.SetFilter(ref MSG_OLD, ViewToolbar.Filter("glh", toolStripComboBoxGLH.Text), PhileCtrlCK, PhileCtrlJH);
+        }
+
+        /// <summary>
+        /// 采集:所选申报年月的出口与进货明细复制到当前申报年月的目标批次,然后显示这一批次
+        /// </summary>
+        private void btnCJ_Click(object sender, EventArgs e)
+        {
+            string sbny = cb_sbny.Text.Trim();
+            string pc = targetPC.Text.Trim();
+            if (sbny.Length == 0 || pc.Length == 0)
+            {
+                MessageBox.Show(sbny.Length == 0 ? "请选择要采集的申报年月" : "请选择或录入目标批次", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            int count = Collect("wm_tssb_ck", sbny, pc) + Collect("wm_tssb_jh", sbny, pc);
+            FillToolBar();
+            toolStripComboBoxPC.Text = pc;
+            toolStripComboBoxPC_SelectedIndexChanged(toolStripComboBoxPC, EventArgs.Empty);
+            MessageBox.Show(string.Format("已从{0}采集{1}条记录到批次{2}", sbny, count, pc), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>
+        /// 把一张表所选申报年月的各行复制到当前申报年月的目标批次,申报序号接在该批次已有的之后
+        /// </summary>
+        private int Collect(string table, string fromSbny, string pc)
+        {
+            string sbny = TaxRunning.Global.UserSetting.SBNY;
+            string hgqydm = TaxRunning.Global.UserSetting.HGQYDM;
+            DataTable rows = ViewToolbar.Query(sqlHelper, string.Format(GET_ROWS_SQL_FORMAT, table), "@hgqydm", hgqydm, "@sbny", fromSbny);
+            object max = ViewToolbar.Query(sqlHelper, string.Format(GET_MAX_SBXH_SQL_FORMAT, table), "@hgqydm", hgqydm, "@sbny", sbny, "@pc", pc).Rows[0][0];
+            int sbxh = max == DBNull.Value ? 0 : Convert.ToInt32(max);
+            List<string> cols = new List<string>(), names = new List<string>();
+            foreach (DataColumn col in rows.Columns)
+            {
+                cols.Add(col.ColumnName);
+                names.Add("@p" + names.Count);
+            }
+            DbDataAdapter adapter = sqlHelper.CreateDataAdapter();
+            using (DbConnection conn = adapter.SelectCommand.Connection)
+            {
+                conn.Open();
+                using (DbTransaction tran = conn.BeginTransaction())
+                {
+                    foreach (DataRow row in rows.Rows)
+                    {
+                        row["sbny"] = sbny;
+                        row["pc"] = pc;
+                        row["sbxh"] = ++sbxh;
+                        row["datastatus"] = "";
+                        DbCommand cmd = conn.CreateCommand();
+                        cmd.Transaction = tran;
+                        cmd.CommandText = string.Format(INSERT_SQL_FORMAT, table, string.Join(", ", cols.ToArray()), string.Join(", ", names.ToArray()));
+                        List<object> values = new List<object>();
+                        for (int i = 0; i < cols.Count; i++)
+                        {
+                            values.Add(names[i]);
+                            values.Add(row[i]);
+                        }
+                        ViewToolbar.AddParameters(cmd, values.ToArray());
+                        cmd.ExecuteNonQuery();
+                    }
+                    tran.Commit();
+                }
+            }
+            return rows.Rows.Count;
+        }
 
         /// <summary>
         /// Runs after a row is inserted into PhileCtrlCK.

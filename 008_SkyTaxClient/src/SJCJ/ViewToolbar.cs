@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using System.Windows.Forms;
+using Sky.Tax.Factory;
+using Sky.Tax.UIControls;
+
+namespace Sky.Tax.Client.SJCJ
+{
+    /// <summary>
+    /// 多个录入控件的窗体的工具栏选择框:批次与按列过滤的值来自录入控件的表
+    /// </summary>
+    internal static class ViewToolbar
+    {
+        /// <summary>
+        /// 各录入控件当前企业、申报年月下已有的批次(去重、排序)重填选择框,保留已录的文字
+        /// </summary>
+        internal static void FillPC(ToolStripComboBox box, params DataViewControl[] views)
+        {
+            SortedSet<string> pcs = new SortedSet<string>();
+            foreach (DataViewControl view in views)
+            {
+                if (view.Manager != null)
+                    pcs.UnionWith(view.Manager.GetPCList());
+            }
+            Fill(box, pcs);
+        }
+
+        /// <summary>
+        /// 录入控件的表中某列在当前企业、申报年月下已有的值重填选择框;第一项为空,即不过滤
+        /// </summary>
+        internal static void FillValues(ToolStripComboBox box, DataViewControl view, string col)
+        {
+            List<string> values = new List<string>();
+            values.Add("");
+            if (view.Manager != null && view.Manager.ColAttributes[col] != null)
+                values.AddRange(view.Manager.GetSummaryColValues(col));
+            Fill(box, values);
+        }
+
+        private static void Fill(ToolStripComboBox box, IEnumerable<string> values)
+        {
+            string text = box.Text;
+            box.Items.Clear();
+            foreach (string v in values)
+                box.Items.Add(v);
+            box.Text = text;
+        }
+
+        /// <summary>
+        /// 列等于所选值的过滤条件;没有选值时不过滤
+        /// </summary>
+        internal static string Filter(string col, string value)
+        {
+            value = value == null ? "" : value.Trim();
+            return value.Length == 0 ? "" : string.Format("{0} = '{1}'", col, value.Replace("'", "''"));
+        }
+
+        /// <summary>
+        /// 选择框的批次与上次不同时,各录入控件都显示这一批次;返回批次是否改变
+        /// </summary>
+        internal static bool SetPC(ref string oldPC, ToolStripComboBox box, params DataViewControl[] views)
+        {
+            string pc = box.Text.Trim();
+            if (pc == oldPC)
+                return false;
+            oldPC = pc;
+            foreach (DataViewControl view in views)
+                view.PC = pc;
+            return true;
+        }
+
+        /// <summary>
+        /// 过滤条件与上次不同时用于各录入控件
+        /// </summary>
+        internal static void SetFilter(ref string oldFilter, string filter, params DataViewControl[] views)
+        {
+            if (filter == oldFilter)
+                return;
+            oldFilter = filter;
+            foreach (DataViewControl view in views)
+                view.Filter = filter;
+        }
+
+        /// <summary>
+        /// 在业务库上执行带参数的查询;参数按 @名称、值 成对给出
+        /// </summary>
+        internal static DataTable Query(SqlHelper helper, string sql, params object[] nameValues)
+        {
+            DbDataAdapter adapter = helper.CreateDataAdapter();
+            using (DbConnection conn = adapter.SelectCommand.Connection)
+            {
+                adapter.SelectCommand.CommandText = sql;
+                AddParameters(adapter.SelectCommand, nameValues);
+                DataTable dt = new DataTable();
+                adapter.Fill(dt);
+                return dt;
+            }
+        }
+
+        internal static void AddParameters(DbCommand cmd, object[] nameValues)
+        {
+            for (int i = 0; i + 1 < nameValues.Length; i += 2)
+            {
+                DbParameter p = cmd.CreateParameter();
+                p.ParameterName = (string)nameValues[i];
+                p.Value = nameValues[i + 1] ?? DBNull.Value;
+                cmd.Parameters.Add(p);
+            }
+        }
+    }
+}
