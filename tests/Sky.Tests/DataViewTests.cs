@@ -16,7 +16,7 @@ namespace Sky.Tests
     /// <summary>Data-entry screens (FrmDataView on 004's DataViewControl) and the rules they rest on.</summary>
     public class DataViewTests
     {
-        static string Root
+        internal static string Root
         {
             get
             {
@@ -35,7 +35,7 @@ namespace Sky.Tests
         }
 
         /// <summary>The system and business databases, the running environment, and the user's enterprise and filing month.</summary>
-        static SqliteHelper Start()
+        internal static SqliteHelper Start()
         {
             SysDBHelper.SetDbHelper(Db("017_SkyStartupSingle/db/SysPerm.sql", "008_SkyTaxClient/db/DataView.SysPerm.sql"));
             TaxRunning.Initial(0, null, VersionType.和畅证券版系统);

@@ -1,0 +1,164 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Sky.Framework.Helper;
+using Sky.Framework.UI;
+using Sky.Tax.Client;
+using Sky.Tax.RunTime;
+using Sky.Tax.SysPermHelper;
+using Xunit;
+
+namespace Sky.Tests
+{
+    /// <summary>Queries and statistics (SJCX menu): the integrated query with its saved queries, the 免税核销汇总表 query by batch, the statistics over filing months.</summary>
+    public class QueryTests
+    {
+        /// <summary>The data-entry screens' databases and running environment, with the SJCX rows and tables, and some rows of sc_tssb_hzbfb.</summary>
+        static SqliteHelper Start()
+        {
+            SqliteHelper biz = DataViewTests.Start();
+            SysDBHelper.DbHelper.ExecuteNonQuery(File.ReadAllText(Path.Combine(DataViewTests.Root, "008_SkyTaxClient/db/SJCX.SysPerm.sql")));
+            biz.ExecuteNonQuery(File.ReadAllText(Path.Combine(DataViewTests.Root, "008_SkyTaxClient/db/SJCX.TaxMaster.sql")));
+            biz.ExecuteNonQuery("insert into sc_tssb_hzbfb (sbny, pc, sbxh, hgqydm, dzbq_zs) values ('202501', '001', 1, '0000000001', 5), ('202501', '002', 1, '0000000001', 16), "
+                + "('202412', '001', 1, '0000000001', 7), ('202501', '003', 1, '0000000002', 8), ('202501', '001', 2, '0000000001', 3)");
+            biz.ExecuteNonQuery("insert into sc_tssb_hzbfb (sbny, pc, sbxh, hgqydm, dzbq_zs, delstatus) values ('202501', '004', 1, '0000000001', 9, 1)");
+            return biz;
+        }
+
+        /// <summary>Opens the screen of a menu row as the main window does: class by name, the row as its Perm.</summary>
+        static Form Open(string permId)
+        {
+            TaxPerm perm = new TaxPerm(SysDBHelper.DbHelper.ExecuteDatatable("select * from sysperm where permid = '" + permId + "'").Rows[0]);
+            Form form = (Form)typeof(FrmDataView).Assembly.CreateInstance(perm.ClassName, false);
+            ((IForm)form).Perm = perm;
+            form.Show();
+            return form;
+        }
+
+        static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        static string Hint(Form form)
+        {
+            for (Type t = form.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField("_hintLabel", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+                if (f != null) return ((Label)f.GetValue(form)).Text;
+            }
+            return null;
+        }
+
+        static void SetRow(DataGridView grid, int row, params object[] values)
+        {
+            for (int i = 0; i < values.Length; i++)
+                if (values[i] != null) grid.Rows[row].Cells[i].Value = values[i];
+        }
+
+        static string[] Column(DataGridView grid, string column)
+        {
+            return ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => r[column].ToString()).ToArray();
+        }
+
+        [Fact]
+        public void IntegratedQuery_FiltersSortsShows_SavesUnderANameAndLoadsItAgain_Resets()
+        {
+            SqliteHelper biz = Start();
+            Form form = Open("frmIntegratedQuery");
+            try
+            {
+                ComboBox table = Find<ComboBox>(form, "cmbTableName");
+                table.SelectedIndex = table.Items.Cast<DataRowView>().ToList().FindIndex(r => (string)r["value"] == "sc_tssb_hzbfb");
+                DataGridView filter = Find<DataGridView>(form, "dgFilter"), sort = Find<DataGridView>(form, "dgSort"), result = Find<DataGridView>(form, "dgResult");
+                Assert.Equal(new[] { false, true, true }, filter.Rows.Cast<DataGridViewRow>().Select(r => r.ReadOnly));
+                SetRow(filter, 0, "dzbq_zs", ">=", null, "5");
+                Assert.False(filter.Rows[1].ReadOnly);
+                SetRow(filter, 1, "sbny", "=", null, "202501");
+                sort.Rows.Add("dzbq_zs", "desc");
+                Find<Button>(form, "btnDisplay").PerformClick();
+                Assert.Equal(new[] { "16", "5" }, Column(result, "dzbq_zs"));
+
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += delegate
+                {
+                    Form save = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "frmSaveQuery" && f.Visible);
+                    if (save == null) return;
+                    timer.Stop();
+                    Find<TextBox>(save, "skyTextBox1").Text = "大于等于5";
+                    Find<TextBox>(save, "skyTextBox2").Text = "本月";
+                    Find<Button>(save, "skyButton1").PerformClick();
+                };
+                timer.Start();
+                Find<Button>(form, "btnSave").PerformClick();
+                timer.Dispose();
+                Assert.Equal("sc_tssb_hzbfb", biz.ExecuteScalar("select tablename from sjcx_query where name = '大于等于5' and remark = '本月'"));
+
+                Find<Button>(form, "btnReset").PerformClick();
+                Assert.Null(filter.Rows[0].Cells[0].Value);
+                Assert.Equal(0, sort.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                Assert.Null(result.DataSource);
+
+                table.SelectedIndex = table.Items.Cast<DataRowView>().ToList().FindIndex(r => r["query"].ToString() == "大于等于5");
+                Assert.Equal("sbny", filter.Rows[1].Cells[0].Value);
+                Find<Button>(form, "btnDisplay").PerformClick();
+                Assert.Equal(new[] { "16", "5" }, Column(result, "dzbq_zs"));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void IntegratedQuery_RefusesAFilterRowWithNoColumn_OrAValueUnfitForTheColumn()
+        {
+            Start();
+            Form form = Open("frmIntegratedQuery");
+            try
+            {
+                ComboBox table = Find<ComboBox>(form, "cmbTableName");
+                table.SelectedIndex = table.Items.Cast<DataRowView>().ToList().FindIndex(r => (string)r["value"] == "sc_tssb_hzbfb");
+                DataGridView filter = Find<DataGridView>(form, "dgFilter");
+                SetRow(filter, 0, null, "=", null, "5");
+                Find<Button>(form, "btnValidate").PerformClick();
+                Assert.Equal("第1行条件没有选择字段", Hint(form));
+                SetRow(filter, 0, "dzbq_zs", "=", null, "abc");
+                Find<Button>(form, "btnDisplay").PerformClick();
+                Assert.Equal("第1行条件的值应为整数", Hint(form));
+                Assert.Null(Find<DataGridView>(form, "dgResult").DataSource);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void Statistics_CountRowsPerTableAndFilingMonthInTheRange_AndRefuseAStartAfterTheEnd()
+        {
+            Start();
+            Form form = Open("FrmTaxSJTJ");
+            try
+            {
+                Assert.Equal("202501", Find<TextBox>(form, "ctr_begin_sbny").Text);
+                Find<TextBox>(form, "ctr_begin_sbny").Text = "202412";
+                Find<Button>(form, "btn_SPTJ").PerformClick();
+                DataGridView grid = Find<DataGridView>(form, "dgv_Data_SJTJ");
+                Assert.Equal(new[] { "202412:1", "202501:3" }, ((DataTable)grid.DataSource).Rows.Cast<DataRow>()
+                    .Where(r => (string)r["tablename"] == TablesRemark.GetTableRemark("sc_tssb_hzbfb").Alias).Select(r => r["sbny"] + ":" + r["count"]));
+
+                Find<TextBox>(form, "ctr_begin_sbny").Text = "202502";
+                Find<Button>(form, "btn_SPTJ").PerformClick();
+                Assert.Equal("起始申报年月不能大于终止申报年月", Hint(form));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+    }
+}
