@@ -1,3 +1,4 @@
+using System.Data.Common;
 using Sky.Framework.Helper;
 
 namespace Sky.Tax.Factory
@@ -23,6 +24,16 @@ namespace Sky.Tax.Factory
         public static IDatabaseAccess Create()
         {
             return _bizHelper;
+        }
+
+        /// <summary>
+        /// 业务库 SQL 的参数
+        /// </summary>
+        public static DbParameter Parameter(string name, object value)
+        {
+            DbParameter parameter = (DbParameter)_bizHelper.CreateParameter(name, "String", 0, null);
+            parameter.Value = value;
+            return parameter;
         }
 
         /// <summary>

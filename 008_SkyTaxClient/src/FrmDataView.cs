@@ -218,6 +218,14 @@ namespace Sky.Tax.Client
             get { return PhileCtrl.Where; }
         }
 
+        /// <summary>
+        /// 按当前条件重新读取列表数据
+        /// </summary>
+        protected void FetchData()
+        {
+            PhileCtrl.FetchData();
+        }
+
         public string Filter
         {
             get { return PhileCtrl.Filter; }

@@ -62,6 +62,7 @@ namespace Sky.Tax.Client.SysConfigs
             this.Label_Sbny = new System.Windows.Forms.Label();
             this.txt_CURRENT_SBNY = new Sky.Tax.UIControls.MyTextBox();
             this.btnOK = new System.Windows.Forms.Button();
+            this.cbx_backup = new System.Windows.Forms.CheckBox();
             this.ctrl_groupBox.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -157,6 +158,14 @@ namespace Sky.Tax.Client.SysConfigs
             this.btnOK.Text = "确定";
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
+            // cbx_backup
+            // 
+            this.cbx_backup.Location = new System.Drawing.Point(20, 214);
+            this.cbx_backup.Name = "cbx_backup";
+            this.cbx_backup.Size = new System.Drawing.Size(200, 22);
+            this.cbx_backup.TabIndex = 3;
+            this.cbx_backup.Text = "进入系统前备份数据库";
+            // 
             // frmCurrentIssue
             // 
             this.AcceptButton = this.btnOK;
@@ -169,6 +178,7 @@ namespace Sky.Tax.Client.SysConfigs
             this.Controls.Add(this.ctrl_split);
             this.Controls.Add(this.ctrl_groupBox);
             this.Controls.Add(this.btnOK);
+            this.Controls.Add(this.cbx_backup);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -229,6 +239,14 @@ namespace Sky.Tax.Client.SysConfigs
             Currentobj.SaveSbny();
             TaxRunning.Global.UserSetting.SBNY = Currentobj.Sbny;
             TaxRunning.Global.UserSetting.HGQYDM = Currentobj.Hgqydm;
+            if (cbx_backup.Checked)
+            {
+                using (frmBackup backup = new frmBackup())
+                {
+                    backup.IsBackup = true;
+                    backup.ShowDialog(this);
+                }
+            }
             DialogResult = DialogResult.OK;
         }
 

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using Sky.Framework.MessageBus;
 using Sky.Tax.Factory;
 using Sky.Tax.RunTime.UI;
 
