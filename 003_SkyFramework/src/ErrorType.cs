@@ -17,6 +17,11 @@ namespace Sky.Framework
         /// <summary>
         /// 输入的值类型正确
         /// </summary>
-        TypeRight = 3
+        TypeRight = 3,
+
+        /// <summary>
+        /// 校验通过
+        /// </summary>
+        SUCCESS = 4
     }
 }

@@ -5,25 +5,18 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 
-using Sky.Tax.Client;
 using Sky.Tax.Factory;
 using Sky.Tax.Model;
 using Sky.Framework;
 using Sky.Tax.ImportHandler;
 using Sky.Framework.UI;
-using Sky.Framework.FileReader;
 using System.Data.SQLite;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Data.OleDb;
 using Sky.Catch.RunTime;
 using Sky.Tax.RunTime;
-using Sky.Catch.Model;
-using Sky.Catch.Factory;
-using Sky.Framework.Web;
 using Sky.Tax.SysPermHelper;
-using Sky.Tax.Model.Import;
-using Sky.Tax.Model.CKBGDImport;
 
 namespace Sky.Tax.Extend.Client
 {
@@ -46,6 +39,10 @@ namespace Sky.Tax.Extend.Client
         int importIndex = 0;
 
         JsonSerializer jsonSerializer = new JsonSerializer();
+
+        /// <summary>出口报关单、进货报关单的表</summary>
+        const string TABLE_CKBGD = "ckbgd";
+        const string TABLE_JKBGD = "jkbgd";
         #endregion End
 
         #region  Fields...
@@ -77,6 +74,11 @@ namespace Sky.Tax.Extend.Client
         static frmImportInterface()
         {
             ElberexCopyRight.Startup();
+        }
+
+        public frmImportInterface()
+        {
+            InitializeComponent();
         }
 
         #region  Methods...
@@ -256,6 +258,115 @@ namespace Sky.Tax.Extend.Client
             return dt;
         }
         #endregion
+
+        /// <summary>
+        /// 准备一张表的导入:其导入处理(配置与校验)
+        /// </summary>
+        private void SetImport(string tablename)
+        {
+            handler = new SJDR(tablename);
+            Handler = handler;
+            importer = handler.Importer;
+            tablesRemark = config.TableRemark;
+        }
+
+        /// <summary>读出接口文件(JSON):出口报关单 CKDatas 与进货报关单 JHDatas</summary>
+        private ObjectJson ReadJson()
+        {
+            string fileName = textBox1.Text.Trim();
+            if (fileName.Length == 0 || !System.IO.File.Exists(fileName))
+            {
+                ShowMessage("请选择接口数据文件");
+                return null;
+            }
+            try
+            {
+                using (System.IO.StreamReader reader = new System.IO.StreamReader(fileName, Encoding.UTF8))
+                using (JsonTextReader json = new JsonTextReader(reader))
+                    return jsonSerializer.Deserialize<ObjectJson>(json) ?? new ObjectJson();
+            }
+            catch (JsonException ex)
+            {
+                ShowMessage("接口数据文件格式不正确：" + ex.Message);
+                return null;
+            }
+        }
+
+        /// <summary>校验接口数据,不合的项列在表格中;返回不合的项数</summary>
+        private int Validate(ObjectJson data)
+        {
+            DataTable validatetable = new DataTable();
+            validatetable.Columns.Add("类型");
+            validatetable.Columns.Add("关联号");
+            validatetable.Columns.Add("校验信息");
+            ValidateMsg(validatetable, data.CKDatas ?? new List<CKBGDData>(), "出口报关单", TABLE_CKBGD, "关联号");
+            ValidateMsg(validatetable, data.JHDatas ?? new List<JKBGDData>(), "进货报关单", TABLE_JKBGD, "关联号");
+            textBox2.Text = (data.CKDatas == null ? 0 : data.CKDatas.Count).ToString();
+            textBox3.Text = (data.JHDatas == null ? 0 : data.JHDatas.Count).ToString();
+            textBox4.Text = validatetable.Rows.Count.ToString();
+            dataGridView1.DataSource = validatetable;
+            return validatetable.Rows.Count;
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                dialog.Filter = "接口数据文件(*.json;*.txt)|*.json;*.txt|所有文件(*.*)|*.*";
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                    textBox1.Text = dialog.FileName;
+            }
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void btn_ImportValidate_Click(object sender, EventArgs e)
+        {
+            ObjectJson data = ReadJson();
+            if (data == null)
+                return;
+            int errors = Validate(data);
+            ShowMessage(errors == 0 ? "校验通过" : string.Format("校验未通过，共{0}项", errors));
+        }
+
+        /// <summary>校验通过后把各记录写入出口、进货报关单表(一个事务)</summary>
+        private void btnEmport_Click(object sender, EventArgs e)
+        {
+            ObjectJson data = ReadJson();
+            if (data == null)
+                return;
+            if (Validate(data) > 0)
+            {
+                ShowMessage("校验未通过，数据未导入");
+                return;
+            }
+            List<string> commands = new List<string>();
+            foreach (CKBGDData item in data.CKDatas ?? new List<CKBGDData>())
+                commands.Add(GetInsertCommand(item, TABLE_CKBGD));
+            foreach (JKBGDData item in data.JHDatas ?? new List<JKBGDData>())
+                commands.Add(GetInsertCommand(item, TABLE_JKBGD));
+            sqlHelper = SqlHelper.Instance();
+            using (System.Data.Common.DbConnection conn = sqlHelper.CreateConnection())
+            {
+                conn.Open();
+                using (System.Data.Common.DbTransaction tran = conn.BeginTransaction())
+                {
+                    foreach (string sql in commands)
+                    {
+                        System.Data.Common.DbCommand cmd = conn.CreateCommand();
+                        cmd.Transaction = tran;
+                        cmd.CommandText = sql;
+                        cmd.ExecuteNonQuery();
+                    }
+                    tran.Commit();
+                }
+            }
+            importIndex += commands.Count;
+            ShowMessage(string.Format("导入{0}条记录", commands.Count));
+        }
         #endregion
     }
     #region  CKTSreturn...

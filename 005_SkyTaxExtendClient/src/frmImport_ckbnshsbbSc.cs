@@ -1,14 +1,8 @@
-using Sky.Catch.Factory;
-using Sky.Catch.Model;
 using Sky.Framework;
 using Sky.Framework.Helper;
 using Sky.Tax.Factory;
-using Sky.Tax.Factory.Collections;
-using Sky.Tax.ImportHandler.Collections;
 using Sky.Tax.Model;
 using System.Windows.Forms;
-using Sky.Platform.Permission;
-using Sky.Tax.ExportHandler;
 using Sky.Tax.ImportHandler;
 using Sky.Framework.UI;
 using Sky.Tax.RunTime;
@@ -26,5 +20,10 @@ namespace Sky.Tax.Extend.Client {
 		}
 
 		private System.ComponentModel.IContainer components;
+
+		private void InitializeComponent() {
+			this.components = new System.ComponentModel.Container();
+			this.Name = "frmImport_ckbnshsbbSc";
+		}
 	}
 }

@@ -1,6 +1,5 @@
 using Sky.Framework;
 using Sky.Tax.Factory;
-using Sky.Tax.Runtime.Common;
 using System.ComponentModel;
 using System.Windows.Forms;
 

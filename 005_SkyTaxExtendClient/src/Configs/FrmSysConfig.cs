@@ -1,5 +1,4 @@
 using Sky.Framework;
-using KJGL = Sky.Framework.Runtime.Services.Security;
 using Sky.Tax.Factory;
 using System.ComponentModel;
 using System.Data;

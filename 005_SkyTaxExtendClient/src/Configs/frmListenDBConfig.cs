@@ -1,5 +1,4 @@
 using Sky.Framework;
-using KJGL = Sky.Framework.Runtime.Services.Security;
 using Sky.Tax.Factory;
 using Sky.Tax.RunTime;
 using System.ComponentModel;

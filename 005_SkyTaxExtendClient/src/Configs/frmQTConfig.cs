@@ -2,11 +2,6 @@ using System.Windows.Forms;
 using Sky.Framework.UI;
 using Sky.Tax.Extend.Factory;
 using Sky.Framework.ORMap;
-using Env = Sky.Framework.ApplicationEnvironment;
-using Sky.Framework.Utilities;
-using Sky.Framework.Logging;
-using Sky.Framework.Data.Extensions;
-using Sky.Tax.Extend.Client.Configs.Components;
 
 namespace Sky.Tax.Extend.Client.Configs
 {

@@ -1,6 +1,7 @@
 using Sky.Framework.UI;
 using Sky.Tax.Model;
 using Sky.Tax.SysPermHelper;
+using MyTextBox = Sky.Tax.UIControls.MyTextBox;
 using System.Collections.Generic;
 using System.Windows.Forms;
 

@@ -1,5 +1,4 @@
 using Sky.Framework;
-using Sky.Framework.Items;
 using Sky.Tax.RunTime;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -1,10 +1,8 @@
 using Sky.Tax.RunTime;
 using Sky.Framework.UI;
 using System.Windows.Forms;
-using Sky.Platform.Runtime;
 using Sky.Framework;
 using Sky.Tax.ExtFactory;
-using Sky.Catch.Factory;
 
 namespace Sky.Tax.Extend.Client.XTGL {
 	/// <summary>
