@@ -27,16 +27,6 @@ namespace Sky.Tax.Factory
         }
 
         /// <summary>
-        /// 业务库 SQL 的参数
-        /// </summary>
-        public static DbParameter Parameter(string name, object value)
-        {
-            DbParameter parameter = (DbParameter)_bizHelper.CreateParameter(name, "String", 0, null);
-            parameter.Value = value;
-            return parameter;
-        }
-
-        /// <summary>
         /// 当前业务数据库的访问组件实例(见 SqlHelper.Instance.cs)
         /// </summary>
         public static SqlHelper Instance()
