@@ -242,7 +242,12 @@ namespace Sky.Tax.Client
             DataTable result = new DataTable();
             foreach (string table in tableArray.Keys)
             {
-                result.Merge(sqlHelper.ExecuteDatatable(sqlOfTable(table)), false, MissingSchemaAction.Add);
+                // 空结果的列类型未定,与有行的结果合并会冲突:只合并有行的结果
+                DataTable part = sqlHelper.ExecuteDatatable(sqlOfTable(table));
+                if (result.Rows.Count == 0 && (part.Rows.Count > 0 || result.Columns.Count == 0))
+                    result = part;
+                else if (part.Rows.Count > 0)
+                    result.Merge(part, false, MissingSchemaAction.Add);
             }
             return result;
         }

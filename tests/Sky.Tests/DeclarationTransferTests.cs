@@ -8,6 +8,8 @@ using Sky.Framework.UI;
 using Sky.Tax.Client.SJCL;
 using Sky.Tax.RunTime;
 using Sky.Tax.SysPermHelper;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
 using Xunit;
 
 namespace Sky.Tests
@@ -57,7 +59,8 @@ namespace Sky.Tests
             sys.ExecuteNonQuery("update categoryvalue set itemvalue = '" + host + "' where itemkey = 'URL_Host'");
             SysDBHelper.SetDbHelper(sys);
             TaxRunning.Initial(0, null, VersionType.和畅证券版系统);
-            SqliteHelper biz = Db("017_SkyStartupSingle/db/TaxMaster.sql", "008_SkyTaxClient/db/DataView.TaxMaster.sql");
+            TaxRunning.Global.Login("admin", "系统管理员");
+            SqliteHelper biz = Db("017_SkyStartupSingle/db/TaxMaster.sql", "008_SkyTaxClient/db/DataView.TaxMaster.sql", "008_SkyTaxClient/db/SJCL_Package.TaxMaster.sql");
             TaxRunning.Global.SetBizSqlHelper(biz);
             TaxRunning.Global.UserSetting.SBNY = "202501";
             TaxRunning.Global.UserSetting.HGQYDM = "0000000001";
@@ -160,6 +163,63 @@ namespace Sky.Tests
             finally
             {
                 if (!server.HasExited) server.Kill();
+            }
+        }
+
+        /// <summary>Closes each modal file dialog the print opens with its accept button (the file name the code gives).</summary>
+        static void AcceptDialogs(Form owner, Action action)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != owner && f.Modal && f.AcceptButton != null).ToArray())
+                    open.AcceptButton.PerformClick();
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+        }
+
+        [Fact]
+        public void Print_WritesTheBatchsUndeclaredRowsIntoTheWorkbook()
+        {
+            string dir = NewDir();
+            SqliteHelper biz = Start("127.0.0.1:1");
+            biz.ExecuteNonQuery("insert into sc_mdsb_mx (sbny, pc, sbxh, hgqydm, delstatus, datastatus) values " +
+                "('202501', '001', 1, '0000000001', 0, ''), ('202501', '001', 2, '0000000001', 0, '1'), ('202501', '002', 7, '0000000001', 0, '')");
+            using (Form form = Open("frmSBSJPrint"))
+            {
+                ComboBox pc = Find<ComboBox>(form, "skyComboBox_pc");
+                Assert.Equal(new object[] { "001", "002" }, pc.Items.Cast<object>().ToArray());
+                pc.SelectedItem = "001";
+                Assert.Equal("1", Find<Sky.Tax.UIControls.ListView>(form, "lstTableNames").Items.Cast<ListViewItem>().Single().SubItems[1].Text);
+                SaveFileDialog save = (SaveFileDialog)typeof(frmSBSJPrint).GetField("saveFileDialog",
+                    System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                save.InitialDirectory = dir;
+                AcceptDialogs(form, () => Find<Button>(form, "btnPrint").PerformClick());
+
+                string file = Path.Combine(dir, "申报数据_202501_001.xls");
+                Assert.Equal("已把 1 个申报数据表写入 " + file, Find<Label>(form, "lbl_msg").Text);
+                using (FileStream stream = File.OpenRead(file))
+                {
+                    ISheet sheet = new HSSFWorkbook(stream).GetSheet("免抵库申报明细");
+                    Assert.Equal(new[] { "申报年月", "批次", "申报序号" }, sheet.GetRow(1).Cells.Select(c => c.StringCellValue).ToArray());
+                    Assert.Equal(1, sheet.GetRow(2).GetCell(2).NumericCellValue);
+                    Assert.Equal(2, sheet.LastRowNum);
+                }
+            }
+        }
+
+        [Fact]
+        public void TztsPrint_RefusesToPrintWithNoTableChosen()
+        {
+            SqliteHelper biz = Start("127.0.0.1:1");
+            biz.ExecuteNonQuery("insert into sc_tssb_mx (sbny, pc, sbxh, hgqydm, delstatus, datastatus) values ('202501', '001', 1, '0000000001', 0, '')");
+            using (Form form = Open("frmTZTSDY"))
+            {
+                Assert.Equal(1, Find<Sky.Tax.UIControls.ListView>(form, "lstTableNames").Items.Count);
+                Find<Button>(form, "btnPrint").PerformClick();
+                Assert.Equal("请选择要打印的申报数据表", Find<Label>(form, "lbl_msg").Text);
             }
         }
     }

@@ -13,6 +13,8 @@ namespace Sky.Tax.SysPermHelper
     {
         const string SQL_ICON_LIST = "select distinct iconid from sysperm where iconid is not null";
 
+        const string SQL_PRINT_PERM = SQL_USER_PERMS + " and p.menutype = 0 and (lower(p.arguments) = @table or lower(p.classname) like '%.frm' || @table)";
+
         const string SQL_USER_PERMS = "select p.* from sysperm p inner join usrperm u on u.permid = p.permid where u.userid = @userid";
 
         /// <summary>
@@ -69,6 +71,22 @@ namespace Sky.Tax.SysPermHelper
                 }
                 return tables;
             }
+        }
+
+        /// <summary>
+        /// 打印用的权限表:各申报表中用户有其录入窗体权限的,录入窗体的权限(参数为表名,或类名为 frm 加表名)对应其表名
+        /// </summary>
+        public static IDictionary<TaxPerm, string> GetPrintPerms(string userId, IEnumerable<string> tables)
+        {
+            IDictionary<TaxPerm, string> perms = new Dictionary<TaxPerm, string>();
+            foreach (string table in tables)
+            {
+                DataTable rows = SysDBHelper.DbHelper.ExecuteDatatable(SQL_PRINT_PERM,
+                    SysDBHelper.Parameter("@userid", userId), SysDBHelper.Parameter("@table", table.ToLowerInvariant()));
+                if (rows.Rows.Count > 0)
+                    perms.Add(new TaxPerm(rows.Rows[0]), table);
+            }
+            return perms;
         }
 
         /// <summary>
