@@ -76,9 +76,11 @@ namespace Sky.Tax.ExtFactory
                 cmd.ExecuteNonQuery();
         }
 
-        private static DbCommand Command(DbConnection conn, string sql, params object[] nameValues)
+        /// <summary>在连接上(未打开时打开)建立命令;nameValues 为参数名与值,依次成对</summary>
+        internal static DbCommand Command(DbConnection conn, string sql, params object[] nameValues)
         {
-            conn.Open();
+            if (conn.State != ConnectionState.Open)
+                conn.Open();
             DbCommand cmd = conn.CreateCommand();
             cmd.CommandText = sql;
             for (int i = 0; i < nameValues.Length; i += 2)
