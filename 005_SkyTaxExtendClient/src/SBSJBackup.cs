@@ -15,5 +15,13 @@ namespace Sky.Tax.Extend.Client
         {
             ElberexCopyRight.Startup();
         }
+
+        /// <summary>
+        /// 在后台把业务数据库备份到 targetFile,完成后在 owner 的线程上调用 callback(参数:出错信息,成功时为 null)
+        /// </summary>
+        public static void Backup(ContainerControl owner, string targetFile, System.Action<string> callback)
+        {
+            new SBSJBackupWorker(owner, callback).Start(TaxRunning.Global.GetGlobalConnectionString(), targetFile);
+        }
     }
 }

@@ -32,5 +32,37 @@ namespace Sky.Tax.Extend.Client
         {
             ElberexCopyRight.Startup();
         }
+
+        public SBSJBackupWorker(ContainerControl owner, Delegate callback)
+        {
+            ownerControl = owner;
+            completedCallback = callback;
+            workerId = Guid.NewGuid();
+        }
+
+        /// <summary>
+        /// 在后台线程复制数据库文件,并在副本中记下备份时间(表 sbsj_backup 的 backuptime 列)
+        /// </summary>
+        public void Start(string sourceFile, string targetFile)
+        {
+            System.Threading.Thread thread = new System.Threading.Thread(delegate()
+            {
+                string error = null;
+                try
+                {
+                    System.IO.File.Copy(sourceFile, targetFile, true);
+                    SqliteHelper copy = new SqliteHelper(targetFile);
+                    copy.ExecuteNonQuery("create table if not exists sbsj_backup (id varchar(40), " + STR_BACKUPTIME_COL + " varchar(20))");
+                    copy.ExecuteNonQuery("insert into sbsj_backup (id, " + STR_BACKUPTIME_COL + ") values ('" + workerId + "', '" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "')");
+                }
+                catch (Exception ex)
+                {
+                    error = ex.Message;
+                }
+                ownerControl.BeginInvoke(completedCallback, new object[] { error });
+            });
+            thread.IsBackground = true;
+            thread.Start();
+        }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
-using Sky.Framework.UI.Controls;
 using Sky.Framework.UI;
 using Sky.Framework.Helper;
 using System.ComponentModel;
@@ -122,7 +121,7 @@ namespace Sky.Framework.UI
 			remove
 			{
 				_afterSelectedIndexChanged=null;
-				this.SelectedIndexChanged -= OO1OO10OO(value);
+				this.SelectedIndexChanged -= value;
 			}
 			add
 			{
@@ -135,7 +134,7 @@ namespace Sky.Framework.UI
 				{
 					if (combined != null)
 						combined(this,new EventArgs());
-					this.SelectedIndexChanged += OO1OO10OO(value);
+					this.SelectedIndexChanged += value;
 				}
 			}
 		}
