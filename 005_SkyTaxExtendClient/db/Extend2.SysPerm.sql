@@ -9,3 +9,8 @@ insert into sysperm values ('960', 'frmComputeDuetime', 'Extend_Tools', '到期�
 insert into sysperm values ('961', 'frmKPJESS', 'Extend_Tools', '开票金额审核规则', 0, 6, 'Sky.Tax.Extend.Client.dll', 'Sky.Tax.Extend.Client.frmKPJESS', '', 6, '0807002', 1, 1, null);
 insert into sysperm values ('950', 'frmRepairDB', 'Extend_SJGL', '数据库备份与修复', 0, 6, 'Sky.Tax.Extend.Client.dll', 'Sky.Tax.Extend.Client.frmRepairDB', '', 6, '0806002', 1, 1, null);
 insert into sysperm values ('951', 'frmPackageRestore', 'Extend_SJGL', '数据包恢复', 0, 6, 'Sky.Tax.Extend.Client.dll', 'Sky.Tax.Extend.Client.frmPackageRestore', '', 6, '0806003', 1, 1, null);
+insert into sysperm values ('910', 'frmHHCBCompute_QG', 'Extend_SJZL', '换汇成本季度计算', 0, 6, 'Sky.Tax.Extend.Client.dll', 'Sky.Tax.Extend.Client.frmHHCBCompute_QG', '', 6, '0804001', 1, 1, null);
+insert into sysperm values ('911', 'frmHHCBJS', 'Extend_SJZL', '换汇成本计算(按批次)', 0, 6, 'Sky.Tax.Extend.Client.dll', 'Sky.Tax.Extend.Client.frmHHCBJS', 'ckbgd', 6, '0804002', 1, 1, null);
+insert into sysperm values ('912', 'frmHHCBQG', 'Extend_SJZL', '换汇成本检查(按批次)', 0, 6, 'Sky.Tax.Extend.Client.dll', 'Sky.Tax.Extend.Client.frmHHCBQG', 'ckbgd', 6, '0804003', 1, 1, null);
+insert into sysperm values ('913', 'frmTSYS', 'Extend_SJZL', '退税预审数据', 0, 6, 'Sky.Tax.Extend.Client.dll', 'Sky.Tax.Extend.Client.frmTSYS', 'ckbgd', 6, '0804004', 1, 1, null);
+insert into sysperm values ('920', 'frmDZHD', 'Extend_SJZL', '对账核对', 0, 6, 'Sky.Tax.Extend.Client.dll', 'Sky.Tax.Extend.Client.frmDZHD', '', 6, '0804010', 1, 1, null);

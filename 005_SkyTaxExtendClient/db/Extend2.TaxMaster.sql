@@ -10,3 +10,14 @@ create table kp_jess (
     spmc varchar(100),
     cjr varchar(20)
 );
+
+-- 刮销记录(frmScratchedTicketProcess 系列、ScratchForm;ScratchCkbgd 的刮销号、刮销码与发票号)
+create table invoicescratch (
+    id varchar(40) primary key,
+    bgd_id varchar(40),
+    invoice varchar(30),
+    scratchno varchar(30),
+    scratchcode varchar(30),
+    scratchtime varchar(20),
+    adder varchar(20)
+);

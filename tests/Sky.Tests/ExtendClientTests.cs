@@ -31,7 +31,7 @@ namespace Sky.Tests
         }
 
         /// <summary>The screen of a menu row, made the way the main window makes it (class by name, the row as Perm), and shown.</summary>
-        static Form Open(string permId)
+        internal static Form Open(string permId)
         {
             TaxPerm perm = new TaxPerm(SysDBHelper.DbHelper.ExecuteDatatable("select * from sysperm where permid = '" + permId + "'").Rows[0]);
             Assert.Equal("Sky.Tax.Extend.Client.dll", perm.AssemblyFile);
@@ -41,23 +41,23 @@ namespace Sky.Tests
             return form;
         }
 
-        static T Find<T>(Control form, string name) where T : Control
+        internal static T Find<T>(Control form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true).Single();
         }
 
-        static void Set(Control form, string name, string text)
+        internal static void Set(Control form, string name, string text)
         {
             Find<Control>(form, name).Text = text;
         }
 
-        static void Click(Control form, string button)
+        internal static void Click(Control form, string button)
         {
             Find<Button>(form, button).PerformClick();
         }
 
         /// <summary>The text of the hint the form slid out last (ShowMessage).</summary>
-        static string Hint(Form form)
+        internal static string Hint(Form form)
         {
             for (Type t = form.GetType(); t != null; t = t.BaseType)
             {

@@ -1,0 +1,159 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Sky.Framework.Helper;
+using Sky.Tax.Extend.Client;
+using Sky.Tax.RunTime;
+using Sky.Tax.SysPermHelper;
+using Xunit;
+using static Sky.Tests.ExtendClientTests;
+
+namespace Sky.Tests
+{
+    /// <summary>The extend client's (005) screens of issue 13, opened from their menu rows.</summary>
+    public class ExtendClientPart2Tests
+    {
+        /// <summary>System and business databases as the client's build makes them (with both 005 SQL sets), the environment, enterprise and month.</summary>
+        static SqliteHelper Start()
+        {
+            SysDBHelper.SetDbHelper(DataViewTests.Db("017_SkyStartupSingle/db/SysPerm.sql", "008_SkyTaxClient/db/DataView.SysPerm.sql",
+                "005_SkyTaxExtendClient/db/Extend.SysPerm.sql", "005_SkyTaxExtendClient/db/Extend2.SysPerm.sql"));
+            TaxRunning.Initial(0, null, VersionType.和畅证券版系统);
+            string path = SqliteHelperTests.NewDb();
+            SqliteHelper biz = new SqliteHelper(path);
+            foreach (string f in new[] { "017_SkyStartupSingle/db/TaxMaster.sql", "008_SkyTaxClient/db/DataView.TaxMaster.sql", "005_SkyTaxExtendClient/db/Extend.TaxMaster.sql", "005_SkyTaxExtendClient/db/Extend2.TaxMaster.sql" })
+                biz.ExecuteNonQuery(File.ReadAllText(Path.Combine(DataViewTests.Root, f)));
+            TaxRunning.Global.SetBizSqlHelper(biz);
+            TaxRunning.Global.SetGlobalConnectionString(path);
+            TaxRunning.Global.UserSetting.SBNY = "202501";
+            TaxRunning.Global.UserSetting.HGQYDM = "0000000001";
+            return biz;
+        }
+
+        /// <summary>Export declarations (glh, spdm, US$ FOB, purchase amount) and purchases (glh, spdm, taxable amount) of January, batch 1.</summary>
+        static void Declarations(SqliteHelper biz)
+        {
+            biz.ExecuteNonQuery("insert into ckbgd (id, glh, bgdh, ckfph, spdm, spmc, mylaj, ckjhje, sbny, pc) values "
+                + "('c1', 'G1', 'B100', 'F001', '1111111111', '布', 1000, 2000, '202501', '1'), ('c2', 'G2', 'B200', 'F002', '2222222222', '鞋', 1000, 3000, '202501', '1')");
+            biz.ExecuteNonQuery("insert into jkbgd (id, glh, jhpzh, spdm, jsje, sbny, pc) values "
+                + "('j1', 'G1', 'P100', '1111111111', 2000, '202501', '1'), ('j2', 'G2', 'P200', '2222222222', 2500, '202501', '1')");
+        }
+
+        [Fact]
+        public void DueDate_IsStartPlusDays_AndRefusesANonNumber()
+        {
+            Start();
+            Form form = Open("frmComputeDuetime");
+            Find<DateTimePicker>(form, "dtpBegindate").Value = new DateTime(2025, 1, 1);
+            Set(form, "txtIntervalday", "30");
+            Click(form, "btncalculate");
+            Assert.Equal("到期日：2025-01-31", Hint(form));
+            Set(form, "txtIntervalday", "三十");
+            Click(form, "btncalculate");
+            Assert.Equal("间隔天数须为整数", Hint(form));
+            form.Close();
+        }
+
+        [Fact]
+        public void InvoiceAmountRules_AddOnePerMonth_AndRefuseAReversedRange()
+        {
+            SqliteHelper biz = Start();
+            Form form = Open("frmKPJESS");
+            Set(form, "txtStart", "202501");
+            Set(form, "txtEnd", "202503");
+            Set(form, "txtRule", "50000");
+            Click(form, "btnAdd");
+            Assert.Equal(3, Find<DataGridView>(form, "dataGridView1").Rows.Count);
+            Assert.Equal("3", biz.ExecuteScalarString("select count(*) from kp_jess where rule = '50000'"));
+            Set(form, "txtStart", "202504");
+            Click(form, "btnSearch");
+            Assert.Equal("起始年月不能晚于截止年月", Hint(form));
+            form.Close();
+        }
+
+        [Fact]
+        public void BackupRepairAndRestore_BringBackTheBackedUpRows_AndRefuseOtherFiles()
+        {
+            SqliteHelper biz = Start();
+            biz.ExecuteNonQuery("insert into kp_jess (id, hzrq, rule) values ('1', '202501', '100')");
+            Form repair = Open("frmRepairDB");
+            string backup = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".db");
+            string error = "unset";
+            SBSJBackup.Backup(repair, backup, e => error = e);
+            for (int i = 0; i < 200 && error == "unset"; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            Assert.Null(error);
+            Set(repair, "txtRepairFilename", backup);
+            Click(repair, "btnRepaireDB");
+            Assert.Equal("修复完成，完整性检查：ok", Hint(repair));
+            Set(repair, "txtRepairFilename", backup + ".missing");
+            Click(repair, "btnRepaireDB");
+            Assert.StartsWith("数据库文件不存在", Hint(repair));
+
+            biz.ExecuteNonQuery("delete from kp_jess");
+            Form restore = Open("frmPackageRestore");
+            Set(restore, "txtFileName", DataViewTests.Root + "/README.md");
+            Click(restore, "btnRestore");
+            Assert.StartsWith("不是申报数据备份", Hint(restore));
+            Set(restore, "txtFileName", backup);
+            Click(restore, "btnRestore");
+            Assert.Equal("100", biz.ExecuteScalarString("select rule from kp_jess"));
+            repair.Close();
+            restore.Close();
+        }
+
+        [Fact]
+        public void ExchangeCost_ByQuarterAndBatch_MarksValuesOutsideTheBounds()
+        {
+            SqliteHelper biz = Start();
+            Declarations(biz);
+            Form form = Open("frmHHCBCompute_QG");
+            Assert.Equal(0, Find<ComboBox>(form, "comboBox1").SelectedIndex);
+            Click(form, "button1");
+            Assert.Equal(2, Find<DataGridView>(form, "dataGridView1").Rows.Count);
+            ListView outside = Find<ListView>(form, "listView1");
+            Assert.Equal("G2 / 2222222222：2.5", outside.Items.Cast<ListViewItem>().Single().Text);
+            form.Close();
+
+            Form batch = Open("frmHHCBJS");
+            Assert.Equal("1", Find<ComboBox>(batch, "cmbPC").Text);
+            Click(batch, "btnQuery");
+            DataTable dt = (DataTable)Find<DataGridView>(batch, "dgvData").DataSource;
+            Assert.Equal(2m, dt.Rows[0]["换汇成本"]);
+            batch.Close();
+        }
+
+        [Fact]
+        public void TSYS_ExportsTheBatch_AndRefusesAnEmptyExport()
+        {
+            SqliteHelper biz = Start();
+            Declarations(biz);
+            Form form = Open("frmTSYS");
+            Click(form, "btnDC");
+            Assert.Equal("没有可导出的数据，请先查询", Hint(form));
+            Click(form, "btnQuery");
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
+            form.GetType().GetMethod("Export", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { Find<DataGridView>(form, "dgvData").DataSource, file });
+            Assert.Equal(2, ExcelHelper_NPOI.ImportExceltoDt(file).Rows.Count);
+            form.Close();
+        }
+
+        [Fact]
+        public void Reconciliation_ListsTheRecordsWhoseAmountsDiffer()
+        {
+            SqliteHelper biz = Start();
+            Declarations(biz);
+            Form form = Open("frmDZHD");
+            Click(form, "button1");
+            DataTable kp = (DataTable)Find<DataGridView>(form, "dgyblks").DataSource;
+            Assert.Equal("P200", kp.Rows.Cast<DataRow>().Single()["单证号"]);
+            Assert.Equal(-500m, kp.Rows[0]["差额"]);
+            Set(form, "txtCode_kj", "B1");
+            Click(form, "btnSearch_kp");
+            Assert.Empty(((DataTable)Find<DataGridView>(form, "dgyblls").DataSource).Rows.Cast<DataRow>());
+            form.Close();
+        }
+    }
+}
