@@ -182,31 +182,15 @@ namespace Sky.Tax.Client
                     sql += " and delstatus = 0";
                 if (table.Cols["hgqydm"] != null && !string.IsNullOrEmpty(hgqydm))
                     sql += " and hgqydm = @hgqydm";
-                DbDataAdapter adapter = sqlHelper.CreateDataAdapter();
-                using (adapter.SelectCommand.Connection)
-                {
-                    adapter.SelectCommand.CommandText = sql + " group by sbny order by sbny";
-                    AddParameter(adapter.SelectCommand, "@begin", begin_sbny);
-                    AddParameter(adapter.SelectCommand, "@end", end_sbny);
-                    AddParameter(adapter.SelectCommand, "@hgqydm", hgqydm);
-                    DataTable counts = new DataTable();
-                    adapter.Fill(counts);
-                    foreach (DataRow row in counts.Rows)
-                        result.Rows.Add(table.Alias, row[0], Convert.ToInt32(row[1]));
-                }
+                DataTable counts = sqlHelper.ExecuteDatatable(sql + " group by sbny order by sbny", sqlHelper.Parameter("@begin", begin_sbny),
+                    sqlHelper.Parameter("@end", end_sbny), sqlHelper.Parameter("@hgqydm", hgqydm));
+                foreach (DataRow row in counts.Rows)
+                    result.Rows.Add(table.Alias, row[0], Convert.ToInt32(row[1]));
             }
             dgv_Data_SJTJ.DataSource = result;
             foreach (DataColumn col in result.Columns)
                 dgv_Data_SJTJ.Columns[col.ColumnName].HeaderText = col.Caption;
             ShowMessage(string.Format("{0} 至 {1} 共有 {2} 项统计", begin_sbny, end_sbny, result.Rows.Count));
-        }
-
-        private static void AddParameter(DbCommand cmd, string name, object value)
-        {
-            DbParameter para = cmd.CreateParameter();
-            para.ParameterName = name;
-            para.Value = value ?? DBNull.Value;
-            cmd.Parameters.Add(para);
         }
 
         /// <summary>

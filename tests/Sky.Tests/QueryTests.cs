@@ -160,5 +160,31 @@ namespace Sky.Tests
                 form.Close();
             }
         }
+
+        [Fact]
+        public void MshxhzbQuery_ShowsTheBatchEntered_ReadOnly_AndSaysWhenTheBatchHasNone()
+        {
+            SqliteHelper biz = Start();
+            biz.ExecuteNonQuery("insert into xgm_mshxhzb (sbny, pc, sbxh, hgqydm, nsrmc, dq_ckxsemy) values ('202501', '001', 1, '0000000001', '甲企业', 12.5), ('202501', '002', 1, '0000000002', '乙企业', 7)");
+            Form form = Open("frmXGM_MSHXHZB_Query");
+            try
+            {
+                TextBox pc = Find<TextBox>(form, "ctr_xgm_mshxhzb__pc"), name = Find<TextBox>(form, "ctr_xgm_mshxhzb__nsrmc");
+                MethodInfo validated = typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic);
+                pc.Text = "001";
+                validated.Invoke(pc, new object[] { EventArgs.Empty });
+                Assert.Equal(new[] { "202501", "甲企业", "12.5" }, new[] { Find<TextBox>(form, "ctr_xgm_mshxhzb__sbny").Text, name.Text, Find<TextBox>(form, "ctr_xgm_mshxhzb__dq_ckxsemy").Text });
+                Assert.True(name.ReadOnly);
+
+                pc.Text = "002";
+                validated.Invoke(pc, new object[] { EventArgs.Empty });
+                Assert.Equal("批次 002 没有免税核销汇总表", Hint(form));
+                Assert.Equal("", name.Text);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }

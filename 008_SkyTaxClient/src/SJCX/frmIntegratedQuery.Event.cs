@@ -43,7 +43,7 @@ namespace Sky.Tax.Client.SJCX
         private const string SQL_QUERY_LIST = "select name, remark, tablename from sjcx_query order by name";
 
         //过滤条件中值的参数;条件取自表说明中的列名与固定的比较符,值只作参数
-        private Dictionary<string, object> _whereParameters = new Dictionary<string, object>();
+        private List<DbParameter> _whereParameters = new List<DbParameter>();
         //重新填表列表时不按选择项换表
         private bool _loadingList;
 
@@ -91,7 +91,7 @@ namespace Sky.Tax.Client.SJCX
             list.Columns.Add("query");
             foreach (TableItem table in _tableList)
                 list.Rows.Add(table.Alias, table.Name, null);
-            foreach (DataRow query in Select(SQL_QUERY_LIST, null).Rows)
+            foreach (DataRow query in SqlHelper.ExecuteDatatable(SQL_QUERY_LIST).Rows)
             {
                 if (_tableList.Exists(t => t.Name == Convert.ToString(query["tablename"])))
                     list.Rows.Add("查询：" + query["name"] + "（" + query["remark"] + "）", query["tablename"], query["name"]);
@@ -214,7 +214,7 @@ namespace Sky.Tax.Client.SJCX
             item.Alias = CurrentTable.Alias;
             item.WhereItemCollection = new List<WhereItem>();
             item.SortItemCollection = new List<SortItem>();
-            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            List<DbParameter> parameters = new List<DbParameter>();
             string where = "";
             foreach (DataGridViewRow row in dgFilter.Rows)
             {
@@ -256,7 +256,7 @@ namespace Sky.Tax.Client.SJCX
                 else
                 {
                     text = field + " " + condition + " " + name;
-                    parameters[name] = condition == "like" ? "%" + value + "%" : parameter;
+                    parameters.Add(SqlHelper.Parameter(name, condition == "like" ? "%" + value + "%" : parameter));
                 }
                 string logic = Convert.ToString(row.Cells[2].Value);
                 where += where.Length == 0 ? text : " " + logic + " " + text;
@@ -308,9 +308,9 @@ namespace Sky.Tax.Client.SJCX
                 where += " and (" + Where + ")";
             string sort = SortFields.Length > 0 ? SortFields : CurrentTable.DefaultSort;
             string sql = "select * from " + CurrentTable.Name + " where " + where + (string.IsNullOrEmpty(sort) ? "" : " order by " + sort);
-            Dictionary<string, object> parameters = new Dictionary<string, object>(_whereParameters);
-            parameters["@hgqydm"] = TaxRunning.Global.UserSetting.HGQYDM;
-            DataTable result = Select(sql, parameters);
+            List<DbParameter> parameters = new List<DbParameter>(_whereParameters);
+            parameters.Add(SqlHelper.Parameter("@hgqydm", TaxRunning.Global.UserSetting.HGQYDM));
+            DataTable result = SqlHelper.ExecuteDatatable(sql, parameters.ToArray());
             dgResult.DataSource = result;
             foreach (ColsRemark col in TablesRemark.GetTableRemark(CurrentTable.Name).Cols)
             {
@@ -332,25 +332,15 @@ namespace Sky.Tax.Client.SJCX
             {
                 if (dialog.ShowDialog(this) != DialogResult.OK)
                     return;
-                byte[] content;
+                string content;
                 using (MemoryStream stream = new MemoryStream())
                 {
                     new BinaryFormatter().Serialize(stream, item);
-                    content = stream.ToArray();
+                    content = Convert.ToBase64String(stream.ToArray());
                 }
-                Dictionary<string, object> parameters = new Dictionary<string, object>();
-                parameters["@name"] = dialog.QueryName;
-                parameters["@remark"] = dialog.Remark;
-                parameters["@tablename"] = item.Name;
-                parameters["@content"] = content;
-                using (DbConnection conn = SqlHelper.CreateConnection())
-                {
-                    conn.Open();
-                    DbCommand cmd = conn.CreateCommand();
-                    cmd.CommandText = SQL_SAVE_QUERY;
-                    AddParameters(cmd, parameters);
-                    cmd.ExecuteNonQuery();
-                }
+                SqlHelper.ExecuteNonQuery(new string[] { SQL_SAVE_QUERY }, new DbParameter[] {
+                    SqlHelper.Parameter("@name", dialog.QueryName), SqlHelper.Parameter("@remark", dialog.Remark),
+                    SqlHelper.Parameter("@tablename", item.Name), SqlHelper.Parameter("@content", content) });
                 LoadTableList();
                 ShowMessage("查询“" + dialog.QueryName + "”已保存");
             }
@@ -361,11 +351,9 @@ namespace Sky.Tax.Client.SJCX
         /// </summary>
         private void LoadQuery(string name)
         {
-            Dictionary<string, object> parameters = new Dictionary<string, object>();
-            parameters["@name"] = name;
-            DataTable saved = Select(SQL_LOAD_QUERY, parameters);
+            DataTable saved = SqlHelper.ExecuteDatatable(SQL_LOAD_QUERY, SqlHelper.Parameter("@name", name));
             QueryTableItem item;
-            using (MemoryStream stream = new MemoryStream((byte[])saved.Rows[0]["content"]))
+            using (MemoryStream stream = new MemoryStream(Convert.FromBase64String((string)saved.Rows[0]["content"])))
             {
                 item = (QueryTableItem)new BinaryFormatter().Deserialize(stream);
             }
@@ -391,32 +379,6 @@ namespace Sky.Tax.Client.SJCX
             }
             RefreshFilterRows();
             ShowMessage("已读出查询“" + name + "”");
-        }
-
-        private DataTable Select(string sql, Dictionary<string, object> parameters)
-        {
-            DbDataAdapter adapter = SqlHelper.CreateDataAdapter();
-            using (adapter.SelectCommand.Connection)
-            {
-                adapter.SelectCommand.CommandText = sql;
-                AddParameters(adapter.SelectCommand, parameters);
-                DataTable table = new DataTable();
-                adapter.Fill(table);
-                return table;
-            }
-        }
-
-        private static void AddParameters(DbCommand cmd, Dictionary<string, object> parameters)
-        {
-            if (parameters == null)
-                return;
-            foreach (KeyValuePair<string, object> p in parameters)
-            {
-                DbParameter para = cmd.CreateParameter();
-                para.ParameterName = p.Key;
-                para.Value = p.Value ?? DBNull.Value;
-                cmd.Parameters.Add(para);
-            }
         }
 
         private void btnClose_Click(object sender, EventArgs e)

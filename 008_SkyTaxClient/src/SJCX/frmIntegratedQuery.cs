@@ -297,14 +297,18 @@ namespace Sky.Tax.Client.SJCX
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "综合查询";
             this.Load += new System.EventHandler(this.frmIntegratedQuery_Load);
-            this.gpbTableName.ResumeLayout(false);
-            this.gpbFilter.ResumeLayout(false);
-            this.gpbSort.ResumeLayout(false);
-            this.gpbOperation.ResumeLayout(false);
+            this.gpbTableName.ResumeLayout();
+            this.gpbFilter.ResumeLayout();
+            this.gpbSort.ResumeLayout();
+            this.gpbOperation.ResumeLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgFilter)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgSort)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgResult)).EndInit();
             this.ColumnFilterLogic.DisplayIndex = 0;
+            this.ColumnFilterFieldName.DisplayIndex = 1;
+            this.ColumnFilterCondition.DisplayIndex = 2;
+            this.ColumnFilterValue.DisplayIndex = 3;
+            this.ColumnFilterDelete.DisplayIndex = 4;
             this.ResumeLayout(false);
         }
 
