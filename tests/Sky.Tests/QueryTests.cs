@@ -77,7 +77,7 @@ namespace Sky.Tests
                 Assert.Equal(new[] { false, true, true }, filter.Rows.Cast<DataGridViewRow>().Select(r => r.ReadOnly));
                 SetRow(filter, 0, "dzbq_zs", ">=", null, "5");
                 Assert.False(filter.Rows[1].ReadOnly);
-                SetRow(filter, 1, "sbny", "=", null, "202501");
+                SetRow(filter, 1, "申报年月", "=", null, "202501");
                 sort.Rows.Add("dzbq_zs", "desc");
                 Find<Button>(form, "btnDisplay").PerformClick();
                 Assert.Equal(new[] { "16", "5" }, Column(result, "dzbq_zs"));
@@ -103,7 +103,7 @@ namespace Sky.Tests
                 Assert.Null(result.DataSource);
 
                 table.SelectedIndex = table.Items.Cast<DataRowView>().ToList().FindIndex(r => r["query"].ToString() == "大于等于5");
-                Assert.Equal("sbny", filter.Rows[1].Cells[0].Value);
+                Assert.Equal("申报年月", filter.Rows[1].Cells[0].Value);
                 Find<Button>(form, "btnDisplay").PerformClick();
                 Assert.Equal(new[] { "16", "5" }, Column(result, "dzbq_zs"));
             }

@@ -122,17 +122,27 @@ namespace Sky.Tax.Client.SJCX
         }
 
         /// <summary>
-        /// 换表:字段下拉为表的各列,过滤与排序条件清空,结果清空
+        /// 换表:字段下拉为表各列的标题,过滤与排序条件清空,结果清空
         /// </summary>
         private void SetTable(TableItem table)
         {
             CurrentTable = table;
-            DataTable cols = Pairs();
+            dgFilter.Rows.Clear();
+            dgSort.Rows.Clear();
+            ColumnFilterFieldName.Items.Clear();
+            ColumnSortFieldName.Items.Clear();
             foreach (ColsRemark col in TablesRemark.GetTableRemark(table.Name).Cols)
-                cols.Rows.Add(col.Alias, col.Name);
-            ColumnFilterFieldName.DataSource = cols;
-            ColumnSortFieldName.DataSource = cols.Copy();
+            {
+                ColumnFilterFieldName.Items.Add(col.Alias);
+                ColumnSortFieldName.Items.Add(col.Alias);
+            }
             ResetQuery();
+        }
+
+        /// <summary>字段下拉中标题所指的列;没有时为 null</summary>
+        private static ColsRemark FindColumn(ColsRemarkCollection cols, object alias)
+        {
+            return cols.Find(c => c.Alias == alias as string);
         }
 
         private void ResetQuery()
@@ -234,7 +244,7 @@ namespace Sky.Tax.Client.SJCX
                     ShowMessage(rowText + "没有选择条件");
                     return null;
                 }
-                ColsRemark col = cols[field];
+                ColsRemark col = FindColumn(cols, field);
                 object parameter;
                 string error;
                 if (!col.DataType.TryConvert(value, out parameter, out error))
@@ -251,17 +261,17 @@ namespace Sky.Tax.Client.SJCX
                         ShowMessage(rowText + "的值不能为空");
                         return null;
                     }
-                    text = field + (condition == "=" ? " is null" : " is not null");
+                    text = col.Name + (condition == "=" ? " is null" : " is not null");
                 }
                 else
                 {
-                    text = field + " " + condition + " " + name;
+                    text = col.Name + " " + condition + " " + name;
                     parameters.Add(SqlHelper.Parameter(name, condition == "like" ? "%" + value + "%" : parameter));
                 }
                 string logic = Convert.ToString(row.Cells[2].Value);
                 where += where.Length == 0 ? text : " " + logic + " " + text;
                 WhereItem whereItem = new WhereItem();
-                whereItem.FieldName = field;
+                whereItem.FieldName = col.Name;
                 whereItem.FieldAlias = col.Alias;
                 whereItem.FilterOperator = condition;
                 whereItem.FilterValue = value;
@@ -276,12 +286,12 @@ namespace Sky.Tax.Client.SJCX
                 if (row.IsNewRow || string.IsNullOrEmpty(field))
                     continue;
                 SortItem sortItem = new SortItem();
-                sortItem.FieldName = field;
-                sortItem.FieldAlias = cols[field].Alias;
+                sortItem.FieldName = FindColumn(cols, field).Name;
+                sortItem.FieldAlias = field;
                 sortItem.Sort = row.Cells[ColumnSortCondition.Index].Value as string ?? "asc";
                 sortItem.Index = item.SortItemCollection.Count;
                 item.SortItemCollection.Add(sortItem);
-                sorts.Add(field + " " + sortItem.Sort);
+                sorts.Add(sortItem.FieldName + " " + sortItem.Sort);
             }
             Where = where;
             SortFields = string.Join(", ", sorts.ToArray());
@@ -367,7 +377,7 @@ namespace Sky.Tax.Client.SJCX
                 if (whereItem.Index >= dgFilter.Rows.Count)
                     dgFilter.Rows.Add();
                 DataGridViewRow row = dgFilter.Rows[whereItem.Index];
-                row.Cells[ColumnFilterFieldName.Index].Value = whereItem.FieldName;
+                row.Cells[ColumnFilterFieldName.Index].Value = whereItem.FieldAlias;
                 row.Cells[ColumnFilterCondition.Index].Value = whereItem.FilterOperator;
                 row.Cells[2].Value = whereItem.Logic;
                 row.Cells[ColumnFilterValue.Index].Value = whereItem.FilterValue;
@@ -375,7 +385,7 @@ namespace Sky.Tax.Client.SJCX
             foreach (SortItem sortItem in item.SortItemCollection)
             {
                 sortItem.FieldAlias = cols[sortItem.FieldName].Alias;
-                dgSort.Rows.Add(sortItem.FieldName, sortItem.Sort);
+                dgSort.Rows.Add(sortItem.FieldAlias, sortItem.Sort);
             }
             RefreshFilterRows();
             ShowMessage("已读出查询“" + name + "”");

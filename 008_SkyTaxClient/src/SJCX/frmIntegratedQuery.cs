@@ -114,27 +114,21 @@ namespace Sky.Tax.Client.SJCX
             // 
             // ColumnFilterFieldName
             // 
-            this.ColumnFilterFieldName.DisplayMember = STR_DISPLAY_NAME;
             this.ColumnFilterFieldName.HeaderText = "字段";
             this.ColumnFilterFieldName.Name = "ColumnFilterFieldName";
-            this.ColumnFilterFieldName.ValueMember = STR_VALUE_NAME;
             this.ColumnFilterFieldName.Width = 200;
             // 
             // ColumnFilterCondition
             // 
-            this.ColumnFilterCondition.DataSource = Pairs("等于", "=", "不等于", "<>", "大于", ">", "大于等于", ">=", "小于", "<", "小于等于", "<=", "包含", "like");
-            this.ColumnFilterCondition.DisplayMember = STR_DISPLAY_NAME;
             this.ColumnFilterCondition.HeaderText = "条件";
+            this.ColumnFilterCondition.Items.AddRange(new object[] { "=", "<>", ">", ">=", "<", "<=", "like" });
             this.ColumnFilterCondition.Name = "ColumnFilterCondition";
-            this.ColumnFilterCondition.ValueMember = STR_VALUE_NAME;
             // 
             // ColumnFilterLogic
             // 
-            this.ColumnFilterLogic.DataSource = Pairs("并且", "and", "或者", "or");
-            this.ColumnFilterLogic.DisplayMember = STR_DISPLAY_NAME;
             this.ColumnFilterLogic.HeaderText = "逻辑";
+            this.ColumnFilterLogic.Items.AddRange(new object[] { "and", "or" });
             this.ColumnFilterLogic.Name = "ColumnFilterLogic";
-            this.ColumnFilterLogic.ValueMember = STR_VALUE_NAME;
             this.ColumnFilterLogic.Width = 70;
             // 
             // ColumnFilterValue
@@ -179,19 +173,15 @@ namespace Sky.Tax.Client.SJCX
             // 
             // ColumnSortFieldName
             // 
-            this.ColumnSortFieldName.DisplayMember = STR_DISPLAY_NAME;
             this.ColumnSortFieldName.HeaderText = "字段";
             this.ColumnSortFieldName.Name = "ColumnSortFieldName";
-            this.ColumnSortFieldName.ValueMember = STR_VALUE_NAME;
             this.ColumnSortFieldName.Width = 200;
             // 
             // ColumnSortCondition
             // 
-            this.ColumnSortCondition.DataSource = Pairs("升序", "asc", "降序", "desc");
-            this.ColumnSortCondition.DisplayMember = STR_DISPLAY_NAME;
             this.ColumnSortCondition.HeaderText = "排序";
+            this.ColumnSortCondition.Items.AddRange(new object[] { "asc", "desc" });
             this.ColumnSortCondition.Name = "ColumnSortCondition";
-            this.ColumnSortCondition.ValueMember = STR_VALUE_NAME;
             // 
             // ColumnSortDelete
             // 
@@ -304,11 +294,6 @@ namespace Sky.Tax.Client.SJCX
             ((System.ComponentModel.ISupportInitialize)(this.dgFilter)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgSort)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgResult)).EndInit();
-            this.ColumnFilterLogic.DisplayIndex = 0;
-            this.ColumnFilterFieldName.DisplayIndex = 1;
-            this.ColumnFilterCondition.DisplayIndex = 2;
-            this.ColumnFilterValue.DisplayIndex = 3;
-            this.ColumnFilterDelete.DisplayIndex = 4;
             this.ResumeLayout(false);
         }
 
