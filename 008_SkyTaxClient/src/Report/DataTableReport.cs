@@ -65,7 +65,13 @@ namespace Sky.Tax.Client.Report
                 {
                     pages.Controls.Add(new PictureBox { Image = page, Size = page.Size, BorderStyle = BorderStyle.FixedSingle });
                 }
+                Button close = new Button();
+                close.Text = "关闭";
+                close.Dock = DockStyle.Top;
+                close.DialogResult = DialogResult.Cancel;
+                preview.CancelButton = close;
                 preview.Controls.Add(pages);
+                preview.Controls.Add(close);
                 preview.ShowDialog(owner);
             }
         }
