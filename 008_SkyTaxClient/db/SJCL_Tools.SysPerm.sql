@@ -1,1 +1,11 @@
 -- 数据处理(issue 9)各窗体的菜单权限与代码表;由 017 的构建在 DataView.SysPerm.sql 之后执行。
+
+-- 异动代码(SysBaseCodeEngineUtils.GetCollection<Dm_tssh_yd>,frmShowYDDM 与 frmYDLB 读取);代码由使用者维护
+create table dm_tssh_yd (
+    dm varchar(10) primary key,
+    mc varchar(200)
+);
+
+-- 菜单:数据处理
+insert into sysperm values ('450', 'frmYDLB', 'SJCL', '异动列表', 0, 3, 'Sky.Tax.Client.dll', 'Sky.Tax.Client.SJCL.frmYDLB', '', 2, '0245', 1, 1, null);
+insert into sysperm values ('451', 'frmYDLBZY', 'SJCL', '异动列表转移', 0, 3, 'Sky.Tax.Client.dll', 'Sky.Tax.Client.Tools.frmYDLBZY', '', 2, '0246', 1, 1, null);

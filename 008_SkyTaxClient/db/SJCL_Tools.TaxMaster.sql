@@ -1,1 +1,14 @@
 -- 数据处理(issue 9)各窗体所用的表;由 017 的构建在 DataView.TaxMaster.sql 之后执行。
+
+-- 异动(007 Tssh_yd):某申报表(tablename)中一条申报数据(sbny、pc、sbxh、hgqydm)某列(colname)的异动代码(yddm)
+create table tssh_yd (
+    sbny varchar(6),
+    pc varchar(10),
+    sbxh int,
+    hgqydm varchar(10),
+    tablename varchar(50),
+    colname varchar(50),
+    yddm varchar(10),
+    delstatus int default 0,
+    datastatus varchar(2) default ''
+);

@@ -43,6 +43,80 @@ namespace Sky.Tests
             if (failure != null) throw new Exception("driving the dialog failed", failure);
         }
 
+        /// <summary>Opens the screen of a menu row the way the main window does.</summary>
+        static Form Open(string permId)
+        {
+            TaxPerm perm = new TaxPerm(SysDBHelper.DbHelper.ExecuteDatatable("select * from sysperm where permid = '" + permId + "'").Rows[0]);
+            Form form = (Form)typeof(FrmDataView).Assembly.CreateInstance(perm.ClassName, false);
+            ((Sky.Framework.UI.IForm)form).Perm = perm;
+            form.Show();
+            return form;
+        }
+
+        /// <summary>Calls a form's own event handler.</summary>
+        static void Raise(Form form, string handler, EventArgs e)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, e });
+        }
+
+        /// <summary>The message a modal form shows in its corner (ShowMessage).</summary>
+        static string Hint(Form form)
+        {
+            return ((Label)typeof(Sky.Framework.UI.MyModelForm).GetField("_hintLabel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text;
+        }
+
+        [Fact]
+        public void ChangeList_ListsABatch_AndAdjustsTheChangedFieldWithACodeChosenFromTheCodeList()
+        {
+            SqliteHelper biz = Start();
+            SysDBHelper.DbHelper.ExecuteNonQuery("insert into dm_tssh_yd values ('01', '报关单号有误')");
+            biz.ExecuteNonQuery("insert into sc_tssb_dzqq (sbny, pc, sbxh, hgqydm, bgdh) values ('202501', '001', 1, '0000000001', '111')");
+            biz.ExecuteNonQuery("insert into tssh_yd (sbny, pc, sbxh, hgqydm, tablename, colname, yddm) values ('202501', '001', 1, '0000000001', 'sc_tssb_dzqq', 'bgdh', '')");
+            Form form = Open("frmYDLB");
+            try
+            {
+                Assert.Equal("001", DataViewTests.Find<ComboBox>(form, "skyComboBox_PC").Text);
+                Assert.Equal(1, DataViewTests.Find<DataGridView>(form, "skyDataGridView_YD").Rows.Count);
+                WithDialog<frmYDTZ>(() => Raise(form, "skyDataGridView_YD_CellDoubleClick", new DataGridViewCellEventArgs(0, 0)), tz =>
+                {
+                    DataViewTests.Find<TextBox>(tz, "ctr_sc_tssb_dzqq__bgdh").Text = "222";
+                    DataViewTests.Click(tz, "skyButtonSave");
+                    Assert.Equal("请双击选择异动代码。", Hint(tz));
+                    WithDialog<frmShowYDDM>(() => Raise(tz, "skyTextBoxYD_DoubleClick", EventArgs.Empty), dm => DataViewTests.Click(dm, "btn_OK"));
+                    DataViewTests.Click(tz, "skyButtonSave");
+                });
+                Assert.Equal("222", biz.ExecuteScalarString("select bgdh from sc_tssb_dzqq"));
+                Assert.Equal("01", biz.ExecuteScalarString("select yddm from tssh_yd"));
+                Assert.Equal("01 报关单号有误", DataViewTests.Find<TextBox>(form, "skyTextBox_YDMS").Text);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void ChangeListMove_MovesAMonthsBatchToATargetBatchOfTheCurrentMonth_AndRefusesTheSameBatch()
+        {
+            SqliteHelper biz = Start();
+            biz.ExecuteNonQuery("insert into tssh_yd (sbny, pc, sbxh, hgqydm, tablename, colname, yddm) values ('202412', '001', 1, '0000000001', 'sc_tssb_dzqq', 'bgdh', '01'), ('202412', '001', 2, '0000000001', 'sc_tssb_dzqq', 'bgdh', '01')");
+            Form form = Open("frmYDLBZY");
+            try
+            {
+                Assert.Equal(2, DataViewTests.Find<DataGridView>(form, "skyDataGridView_YD").Rows.Count);
+                DataViewTests.Click(form, "skyButton_Print");
+                Assert.Equal("请输入与所列批次不同的目标批次。", DataViewTests.Find<Label>(form, "Label_msg").Text);
+                DataViewTests.Find<TextBox>(form, "txt_Target_PC").Text = "005";
+                DataViewTests.Click(form, "skyButton_Print");
+                Assert.Equal("2", biz.ExecuteScalarString("select count(*) from tssh_yd where sbny = '202501' and pc = '005'"));
+                Assert.Equal("202501", DataViewTests.Find<ComboBox>(form, "skyComboBox_SBNY").Text);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
         [Fact]
         public void MoveData_FromTheDataEntryMenu_MovesTheCurrentRow_AndRefusesAnEmptyBatch()
         {

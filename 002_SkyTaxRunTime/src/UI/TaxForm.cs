@@ -18,5 +18,13 @@ namespace Sky.Tax.RunTime.UI
                 Icon = RunningBase.Global.Icon;
             }
         }
+
+        /// <summary>
+        /// 当前业务代码:当前所属期选定的企业(海关企业代码)
+        /// </summary>
+        protected string GetBussinessValue
+        {
+            get { return ((RunningBase)RunningBase.Global).UserSetting.HGQYDM; }
+        }
     }
 }
