@@ -12,3 +12,6 @@ create table tssh_yd (
     delstatus int default 0,
     datastatus varchar(2) default ''
 );
+
+-- 确认采集数据(frmSC_QRMDTSJ)写入单证请求表的 FOB 金额(采集库 ckbgd.fob,勾选 FOB 时减去分摊的运保佣)
+alter table sc_tssb_dzqq add column fob numeric(18,2);

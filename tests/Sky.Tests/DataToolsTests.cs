@@ -19,8 +19,8 @@ namespace Sky.Tests
         static SqliteHelper Start()
         {
             SqliteHelper biz = DataViewTests.Start();
-            foreach (string f in Directory.GetFiles(Path.Combine(DataViewTests.Root, "008_SkyTaxClient/db"), "SJCL_Tools.*.sql"))
-                (f.EndsWith("SysPerm.sql") ? (IDatabaseAccess)SysDBHelper.DbHelper : biz).ExecuteNonQuery(File.ReadAllText(f));
+            SysDBHelper.DbHelper.ExecuteNonQuery(File.ReadAllText(Path.Combine(DataViewTests.Root, "008_SkyTaxClient/db/SJCL_Tools.SysPerm.sql")));
+            biz.ExecuteNonQuery(File.ReadAllText(Path.Combine(DataViewTests.Root, "008_SkyTaxClient/db/SJCL_Tools.TaxMaster.sql")));
             return biz;
         }
 
@@ -62,7 +62,8 @@ namespace Sky.Tests
         /// <summary>The message a modal form shows in its corner (ShowMessage).</summary>
         static string Hint(Form form)
         {
-            return ((Label)typeof(Sky.Framework.UI.MyModelForm).GetField("_hintLabel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text;
+            Type type = form is Sky.Framework.UI.MyModelForm ? typeof(Sky.Framework.UI.MyModelForm) : typeof(Sky.Framework.UI.DockForm);
+            return ((Label)type.GetField("_hintLabel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text;
         }
 
         [Fact]
@@ -110,6 +111,40 @@ namespace Sky.Tests
                 DataViewTests.Click(form, "skyButton_Print");
                 Assert.Equal("2", biz.ExecuteScalarString("select count(*) from tssh_yd where sbny = '202501' and pc = '005'"));
                 Assert.Equal("202501", DataViewTests.Find<ComboBox>(form, "skyComboBox_SBNY").Text);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void ConfirmCapturedData_WritesTheChosenDeclarationsWithFobLessTheApportionedCharges_AndRefusesATakenNumber()
+        {
+            SqliteHelper biz = Start();
+            new Sky.Framework.AppSettings().SetValue("CatchGlobalConnectionString", SqliteHelperTests.NewDb(File.ReadAllText(Path.Combine(DataViewTests.Root, "008_SkyTaxClient/db/SJCL_Tools.Catch.sql")),
+                "insert into ckbgd values ('202501', '01', 'B1', '2025-01-03', 100), ('202501', '01', 'B2', '2025-01-04', 300)"));
+            biz.ExecuteNonQuery("insert into sc_tssb_dzqq (sbny, pc, sbxh, hgqydm, bgdh) values ('202412', '009', 1, '0000000001', 'B1')");
+            Form form = Open("frmSC_QRMDTSJ");
+            try
+            {
+                DataViewTests.Find<CheckBox>(form, "checkBox_checkAll").Checked = true;
+                DataViewTests.Click(form, "btn_CjNotSq");
+                DataViewTests.Find<ComboBox>(form, "skyComboBoxTargetPC").Text = "001";
+                DataViewTests.Click(form, "btn_sq");
+                Assert.Equal("报关单号 B1 已申请过。", Hint(form));
+                Assert.Equal("0", biz.ExecuteScalarString("select count(*) from sc_tssb_dzqq where pc = '001'"));
+
+                DataViewTests.Find<TextBox>(form, "txt_DzValue").Text = "B2";
+                DataViewTests.Click(form, "btn_CjNotSq");
+                WithDialog<frmFTYBY>(() => DataViewTests.Click(form, "btn_ftyby"), ft =>
+                {
+                    DataViewTests.Find<TextBox>(ft, "txt_ybyje").Text = "12.5";
+                    DataViewTests.Click(ft, "btn_OK");
+                });
+                DataViewTests.Click(form, "btn_sq");
+                DataRow row = biz.ExecuteDatarow("select * from sc_tssb_dzqq where pc = '001'");
+                Assert.Equal(new object[] { "202501", 1L, "B2", 287.5m }, new object[] { row["sbny"], Convert.ToInt64(row["sbxh"]), row["bgdh"], Convert.ToDecimal(row["fob"]) });
             }
             finally
             {
