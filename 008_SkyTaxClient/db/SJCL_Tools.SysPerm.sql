@@ -10,3 +10,4 @@ create table dm_tssh_yd (
 insert into sysperm values ('450', 'frmYDLB', 'SJCL', '异动列表', 0, 3, 'Sky.Tax.Client.dll', 'Sky.Tax.Client.SJCL.frmYDLB', '', 2, '0245', 1, 1, null);
 insert into sysperm values ('451', 'frmYDLBZY', 'SJCL', '异动列表转移', 0, 3, 'Sky.Tax.Client.dll', 'Sky.Tax.Client.Tools.frmYDLBZY', '', 2, '0246', 1, 1, null);
 insert into sysperm values ('452', 'frmSC_QRMDTSJ', 'SJCL', '申报数据提交', 0, 3, 'Sky.Tax.Client.dll', 'Sky.Tax.Client.SJCL.frmSC_QRMDTSJ', '', 2, '0247', 1, 1, null);
+insert into sysperm values ('453', 'frmOldToNew', 'SJCL', '旧版本数据导入', 1, 3, 'Sky.Tax.Client.dll', 'Sky.Tax.Client.SJCL.frmOldToNew', '', 2, '0248', 1, 1, null);

@@ -153,6 +153,30 @@ namespace Sky.Tests
         }
 
         [Fact]
+        public void OldToNew_RefusesAMissingFile_AndImportsTheFilteredOldRowsOverTheMonth()
+        {
+            SqliteHelper biz = Start();
+            biz.ExecuteNonQuery("insert into sc_tssb_dzqq (sbny, pc, sbxh, hgqydm, bgdh) values ('202501', '001', 1, '0000000001', 'NEW'), ('202412', '001', 1, '0000000001', 'KEPT')");
+            string old = SqliteHelperTests.NewDb("create table sc_tssb_dzqq (sbym varchar(6), pc varchar(10), sbxh int, hgqydm varchar(10), tsjgdm varchar(10), bgdh varchar(100))",
+                "insert into sc_tssb_dzqq values ('202501', '001', 1, '0000000001', 'T1', 'A1'), ('202501', '001', 2, '0000000001', 'T2', 'A2'), ('202412', '001', 1, '0000000001', 'T1', 'A3')");
+            Form form = Open("frmOldToNew");
+            try
+            {
+                DataViewTests.Find<TextBox>(form, "tbFileName").Text = old + ".mdb";
+                DataViewTests.Click(form, "btnImport");
+                Assert.Equal("请选择存在的 Access 数据库文件。", Hint(form));
+            }
+            finally
+            {
+                form.Close();
+            }
+            Sky.OldToNew.Converter converter = new Sky.OldToNew.Converter(Sky.Framework.DatabaseType.Sqlite, "Data Source=" + old) { Hgqydm = "0000000001", Tsjgdm = "T1", Sbym = "202501" };
+            Assert.Equal(1, converter.Convert(true));
+            Assert.Empty(converter.Errors);
+            Assert.Equal("202412 KEPT 0,202501 A1 0", string.Join(",", biz.ExecuteDatatable("select sbny || ' ' || bgdh || ' ' || delstatus from sc_tssb_dzqq order by sbny").Rows.Cast<DataRow>().Select(r => r[0])));
+        }
+
+        [Fact]
         public void MoveData_FromTheDataEntryMenu_MovesTheCurrentRow_AndRefusesAnEmptyBatch()
         {
             SqliteHelper biz = Start();
