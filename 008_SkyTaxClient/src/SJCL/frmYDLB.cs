@@ -118,7 +118,7 @@ namespace Sky.Tax.Client.SJCL
             this.Label_SBNY.Location = new System.Drawing.Point(12, 22);
             this.Label_SBNY.Name = "Label_SBNY";
             this.Label_SBNY.Size = new System.Drawing.Size(70, 21);
-            this.Label_SBNY.Text = "申报年月：";
+            this.Label_SBNY.Text = "当前年月：";
             this.Label_SBNY.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // Label_NY
