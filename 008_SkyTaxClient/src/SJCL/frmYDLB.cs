@@ -30,6 +30,7 @@ namespace Sky.Tax.Client.SJCL
         /// </summary>
         private Dm_tssh_ydCollection dm_yd_Collnection;
         private Tssh_yd yd_object = new Tssh_yd();
+        private SBSJZC zc_object;
 
         /// <summary>
         /// Business parameters for this form. The current business value is stored under
