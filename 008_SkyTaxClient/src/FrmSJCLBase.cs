@@ -230,19 +230,44 @@ namespace Sky.Tax.Client
             return sqlHelper.ExecuteDatatable(string.Format(SQL_FORMAT_BY_LOG, permCL == null ? 0 : permCL.ZipID, sbny));
         }
 
+        /// <summary>
+        /// 统计中有数据(count 大于 0)的批次依次列入下拉框
+        /// </summary>
+        protected static void FillPC(ComboBox combo, DataTable statis)
+        {
+            combo.Items.Clear();
+            foreach (DataRow row in statis.Rows)
+            {
+                if (Convert.ToInt32(row["count"]) > 0 && !combo.Items.Contains(Convert.ToString(row["pc"])))
+                    combo.Items.Add(Convert.ToString(row["pc"]));
+            }
+        }
+
         /// <summary>单证表有影像资料表时另计影像条数</summary>
         private bool HasImage(string tableName)
         {
             return tableName.StartsWith("dz_") && sqlHelper.TableExists("dz_yxzlsb");
         }
 
-        /// <summary>各申报表的统计语句的结果合为一表</summary>
+        /// <summary>各申报表的统计语句的结果合为一表(各表的列类型可不同,合表的列都为文本)</summary>
         private DataTable Statis(Func<string, string> sqlOfTable)
         {
             DataTable result = new DataTable();
             foreach (string table in tableArray.Keys)
             {
-                result.Merge(sqlHelper.ExecuteDatatable(sqlOfTable(table)), false, MissingSchemaAction.Add);
+                DataTable part = sqlHelper.ExecuteDatatable(sqlOfTable(table));
+                foreach (DataColumn column in part.Columns)
+                {
+                    if (!result.Columns.Contains(column.ColumnName))
+                        result.Columns.Add(column.ColumnName, typeof(string));
+                }
+                foreach (DataRow row in part.Rows)
+                {
+                    DataRow line = result.NewRow();
+                    foreach (DataColumn column in part.Columns)
+                        line[column.ColumnName] = Convert.ToString(row[column]);
+                    result.Rows.Add(line);
+                }
             }
             return result;
         }

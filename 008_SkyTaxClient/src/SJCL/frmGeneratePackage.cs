@@ -341,12 +341,7 @@ namespace Sky.Tax.Client.SJCL
             SB_TIME = txtCurrentSbny.Text.Trim();
             paraStr.AppendOrUpdate("sbny", SB_TIME);
             LoadStatis(SB_TIME);
-            combCurrentPc.Items.Clear();
-            foreach (DataRow row in Tables_WZSSB.Rows)
-            {
-                if (Convert.ToInt32(row["count"]) > 0 && !combCurrentPc.Items.Contains(Convert.ToString(row["pc"])))
-                    combCurrentPc.Items.Add(Convert.ToString(row["pc"]));
-            }
+            FillPC(combCurrentPc, Tables_WZSSB);
             if (combCurrentPc.Items.Count > 0)
                 combCurrentPc.SelectedIndex = 0;
             else

@@ -267,12 +267,7 @@ namespace Sky.Tax.Client.SJCL
         private void LoadPC()
         {
             LoadStatis(SBNY);
-            ctr_pc.Items.Clear();
-            foreach (DataRow row in Tables_ZSSB.Rows)
-            {
-                if (Convert.ToInt32(row["count"]) > 0 && !ctr_pc.Items.Contains(Convert.ToString(row["pc"])))
-                    ctr_pc.Items.Add(Convert.ToString(row["pc"]));
-            }
+            FillPC(ctr_pc, Tables_ZSSB);
             if (ctr_pc.Items.Count > 0)
                 ctr_pc.SelectedIndex = 0;
             else
