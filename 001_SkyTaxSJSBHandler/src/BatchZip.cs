@@ -1,3 +1,6 @@
+using Microsoft.Win32;
+using System.Windows.Forms;
+using Sky.Framework.UI;
 using System.Collections.Generic;
 using System.IO;
 using ICSharpCode.SharpZipLib.Zip;

@@ -1,3 +1,5 @@
+using Cryp_Ctl;
+using Sky.Framework.UI;
 using System;
 using System.Collections.Generic;
 using System.Data.Common;

@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Data;
 using Sky.Tax.Factory;

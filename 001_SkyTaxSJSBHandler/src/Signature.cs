@@ -1,3 +1,5 @@
+using Sky.Tax.Factory;
+using System.Security.Cryptography.X509Certificates;
 using System;
 using System.IO;
 using System.Security.Cryptography;

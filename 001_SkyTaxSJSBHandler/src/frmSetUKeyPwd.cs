@@ -1,3 +1,4 @@
+using Sky.Tax.Factory;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -1,3 +1,4 @@
+using ICSharpCode.SharpZipLib.Zip;
 using System.Windows.Forms;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;

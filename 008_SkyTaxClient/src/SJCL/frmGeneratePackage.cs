@@ -1,3 +1,6 @@
+using System.Net.Sockets;
+using ICSharpCode.SharpZipLib.Zip;
+using Sky.Tax.Model;
 using System;
 using System.Collections.Generic;
 using System.Data;

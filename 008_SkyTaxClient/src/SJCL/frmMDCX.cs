@@ -1,3 +1,6 @@
+using Sky.Tax.Client.SJCJ;
+using Sky.Tax.Model;
+using ICSharpCode.SharpZipLib.Zip;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Sky.Tax.Factory;

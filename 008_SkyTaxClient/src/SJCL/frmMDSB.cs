@@ -1,3 +1,5 @@
+using Sky.Tax.Model;
+using Sky.Tax.ValidateHandler;
 using System.ComponentModel;
 using System.Windows.Forms;
 

@@ -1,3 +1,5 @@
+using Sky.Tax.SJSBHandler;
+using Sky.Tax.SBSJSH;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -354,11 +356,22 @@ namespace Sky.Tax.Client.SJCL
         /// </summary>
         private void LoadLog()
         {
-            if (LOG_TYPE_ZSSB.Equals(skyComboBox_LogType.SelectedItem))
-                skyDataGridView_sbLog.DataSource = GetSBLog(SBNY);
-            else
-                skyDataGridView_sbLog.DataSource = sqlHelper.ExecuteDatatable(SQL_LOG_ALL,
-                    sqlHelper.Parameter("@permid", PermCL.ZipID), sqlHelper.Parameter("@sbny", SBNY));
+            DataTable log = LOG_TYPE_ZSSB.Equals(skyComboBox_LogType.SelectedItem)
+                ? GetSBLog(SBNY)
+                : sqlHelper.ExecuteDatatable(SQL_LOG_ALL, sqlHelper.Parameter("@permid", PermCL.ZipID), sqlHelper.Parameter("@sbny", SBNY));
+            foreach (DataRow row in log.Rows)
+            {
+                string alias;
+                if (TableArray.TryGetValue(Convert.ToString(row["tablename"]), out alias))
+                    row["tablealias"] = alias;
+            }
+            ColsRemarkCollection cols = TablesRemark.GetTableRemark("bd_sb_log").Cols;
+            foreach (DataColumn column in log.Columns)
+            {
+                ColsRemark col = cols[column.ColumnName == "tablename" ? "mappingtablename" : column.ColumnName];
+                column.Caption = col == null ? "申报表名称" : col.Alias;
+            }
+            skyDataGridView_sbLog.DataSource = log;
         }
 
         private void skyComboBox_LogType_SelectedIndexChanged(object sender, EventArgs e)

@@ -1,3 +1,5 @@
+using Sky.Tax.RunTime.UI;
+using Sky.Tax.SysPermHelper;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
