@@ -222,6 +222,7 @@ namespace Sky.Tax.Client.SJCL
             this.skyDataGridView_sbLog.ReadOnly = true;
             this.skyDataGridView_sbLog.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.skyDataGridView_sbLog.Size = new System.Drawing.Size(616, 330);
+            this.skyDataGridView_sbLog.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.skyDataGridView_sbLog_DataBindingComplete);
             // 
             // tabPage_SB_log
             // 
@@ -372,6 +373,16 @@ namespace Sky.Tax.Client.SJCL
                 column.Caption = col == null ? "申报表名称" : col.Alias;
             }
             skyDataGridView_sbLog.DataSource = log;
+        }
+
+        /// <summary>
+        /// 日志的列标题为其列说明
+        /// </summary>
+        private void skyDataGridView_sbLog_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            DataTable log = (DataTable)skyDataGridView_sbLog.DataSource;
+            foreach (DataGridViewColumn column in skyDataGridView_sbLog.Columns)
+                column.HeaderText = log.Columns[column.DataPropertyName].Caption;
         }
 
         private void skyComboBox_LogType_SelectedIndexChanged(object sender, EventArgs e)
