@@ -19,8 +19,8 @@ namespace Sky.Tests
         static SqliteHelper Start()
         {
             SqliteHelper biz = DataViewTests.Start();
-            foreach (string f in Directory.GetFiles(Path.Combine(DataViewTests.Root, "008_SkyTaxClient/db"), "SJCL_Tools.*.sql"))
-                (f.EndsWith("SysPerm.sql") ? (IDatabaseAccess)SysDBHelper.DbHelper : biz).ExecuteNonQuery(File.ReadAllText(f));
+            SysDBHelper.DbHelper.ExecuteNonQuery(File.ReadAllText(Path.Combine(DataViewTests.Root, "008_SkyTaxClient/db/SJCL_Tools.SysPerm.sql")));
+            biz.ExecuteNonQuery(File.ReadAllText(Path.Combine(DataViewTests.Root, "008_SkyTaxClient/db/SJCL_Tools.TaxMaster.sql")));
             return biz;
         }
 
@@ -41,6 +41,139 @@ namespace Sky.Tests
             open();
             timer.Dispose();
             if (failure != null) throw new Exception("driving the dialog failed", failure);
+        }
+
+        /// <summary>Opens the screen of a menu row the way the main window does.</summary>
+        static Form Open(string permId)
+        {
+            TaxPerm perm = new TaxPerm(SysDBHelper.DbHelper.ExecuteDatatable("select * from sysperm where permid = '" + permId + "'").Rows[0]);
+            Form form = (Form)typeof(FrmDataView).Assembly.CreateInstance(perm.ClassName, false);
+            ((Sky.Framework.UI.IForm)form).Perm = perm;
+            form.Show();
+            return form;
+        }
+
+        /// <summary>Calls a form's own event handler.</summary>
+        static void Raise(Form form, string handler, EventArgs e)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, e });
+        }
+
+        /// <summary>The message a modal form shows in its corner (ShowMessage).</summary>
+        static string Hint(Form form)
+        {
+            Type type = form is Sky.Framework.UI.MyModelForm ? typeof(Sky.Framework.UI.MyModelForm) : typeof(Sky.Framework.UI.DockForm);
+            return ((Label)type.GetField("_hintLabel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text;
+        }
+
+        [Fact]
+        public void ChangeList_ListsABatch_AndAdjustsTheChangedFieldWithACodeChosenFromTheCodeList()
+        {
+            SqliteHelper biz = Start();
+            SysDBHelper.DbHelper.ExecuteNonQuery("insert into dm_tssh_yd values ('01', '报关单号有误')");
+            biz.ExecuteNonQuery("insert into sc_tssb_dzqq (sbny, pc, sbxh, hgqydm, bgdh) values ('202501', '001', 1, '0000000001', '111')");
+            biz.ExecuteNonQuery("insert into tssh_yd (sbny, pc, sbxh, hgqydm, tablename, colname, yddm) values ('202501', '001', 1, '0000000001', 'sc_tssb_dzqq', 'bgdh', '')");
+            Form form = Open("frmYDLB");
+            try
+            {
+                Assert.Equal("001", DataViewTests.Find<ComboBox>(form, "skyComboBox_PC").Text);
+                Assert.Equal(1, DataViewTests.Find<DataGridView>(form, "skyDataGridView_YD").Rows.Count);
+                WithDialog<frmYDTZ>(() => Raise(form, "skyDataGridView_YD_CellDoubleClick", new DataGridViewCellEventArgs(0, 0)), tz =>
+                {
+                    DataViewTests.Find<TextBox>(tz, "ctr_sc_tssb_dzqq__bgdh").Text = "222";
+                    DataViewTests.Click(tz, "skyButtonSave");
+                    Assert.Equal("请双击选择异动代码。", Hint(tz));
+                    WithDialog<frmShowYDDM>(() => Raise(tz, "skyTextBoxYD_DoubleClick", EventArgs.Empty), dm => DataViewTests.Click(dm, "btn_OK"));
+                    DataViewTests.Click(tz, "skyButtonSave");
+                });
+                Assert.Equal("222", biz.ExecuteScalarString("select bgdh from sc_tssb_dzqq"));
+                Assert.Equal("01", biz.ExecuteScalarString("select yddm from tssh_yd"));
+                Assert.Equal("01 报关单号有误", DataViewTests.Find<TextBox>(form, "skyTextBox_YDMS").Text);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void ChangeListMove_MovesAMonthsBatchToATargetBatchOfTheCurrentMonth_AndRefusesTheSameBatch()
+        {
+            SqliteHelper biz = Start();
+            biz.ExecuteNonQuery("insert into tssh_yd (sbny, pc, sbxh, hgqydm, tablename, colname, yddm) values ('202412', '001', 1, '0000000001', 'sc_tssb_dzqq', 'bgdh', '01'), ('202412', '001', 2, '0000000001', 'sc_tssb_dzqq', 'bgdh', '01')");
+            Form form = Open("frmYDLBZY");
+            try
+            {
+                Assert.Equal(2, DataViewTests.Find<DataGridView>(form, "skyDataGridView_YD").Rows.Count);
+                DataViewTests.Click(form, "skyButton_Print");
+                Assert.Equal("请输入与所列批次不同的目标批次。", DataViewTests.Find<Label>(form, "Label_msg").Text);
+                DataViewTests.Find<TextBox>(form, "txt_Target_PC").Text = "005";
+                DataViewTests.Click(form, "skyButton_Print");
+                Assert.Equal("2", biz.ExecuteScalarString("select count(*) from tssh_yd where sbny = '202501' and pc = '005'"));
+                Assert.Equal("202501", DataViewTests.Find<ComboBox>(form, "skyComboBox_SBNY").Text);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void ConfirmCapturedData_WritesTheChosenDeclarationsWithFobLessTheApportionedCharges_AndRefusesATakenNumber()
+        {
+            SqliteHelper biz = Start();
+            new Sky.Framework.AppSettings().SetValue("CatchGlobalConnectionString", SqliteHelperTests.NewDb(File.ReadAllText(Path.Combine(DataViewTests.Root, "008_SkyTaxClient/db/SJCL_Tools.Catch.sql")),
+                "insert into ckbgd values ('202501', '01', 'B1', '2025-01-03', 100), ('202501', '01', 'B2', '2025-01-04', 300)"));
+            biz.ExecuteNonQuery("insert into sc_tssb_dzqq (sbny, pc, sbxh, hgqydm, bgdh) values ('202412', '009', 1, '0000000001', 'B1')");
+            Form form = Open("frmSC_QRMDTSJ");
+            try
+            {
+                DataViewTests.Find<CheckBox>(form, "checkBox_checkAll").Checked = true;
+                DataViewTests.Click(form, "btn_CjNotSq");
+                DataViewTests.Find<ComboBox>(form, "skyComboBoxTargetPC").Text = "001";
+                DataViewTests.Click(form, "btn_sq");
+                Assert.Equal("报关单号 B1 已申请过。", Hint(form));
+                Assert.Equal("0", biz.ExecuteScalarString("select count(*) from sc_tssb_dzqq where pc = '001'"));
+
+                DataViewTests.Find<TextBox>(form, "txt_DzValue").Text = "B2";
+                DataViewTests.Click(form, "btn_CjNotSq");
+                WithDialog<frmFTYBY>(() => DataViewTests.Click(form, "btn_ftyby"), ft =>
+                {
+                    DataViewTests.Find<TextBox>(ft, "txt_ybyje").Text = "12.5";
+                    DataViewTests.Click(ft, "btn_OK");
+                });
+                DataViewTests.Click(form, "btn_sq");
+                DataRow row = biz.ExecuteDatarow("select * from sc_tssb_dzqq where pc = '001'");
+                Assert.Equal(new object[] { "202501", 1L, "B2", 287.5m }, new object[] { row["sbny"], Convert.ToInt64(row["sbxh"]), row["bgdh"], Convert.ToDecimal(row["fob"]) });
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void OldToNew_RefusesAMissingFile_AndImportsTheFilteredOldRowsOverTheMonth()
+        {
+            SqliteHelper biz = Start();
+            biz.ExecuteNonQuery("insert into sc_tssb_dzqq (sbny, pc, sbxh, hgqydm, bgdh) values ('202501', '001', 1, '0000000001', 'NEW'), ('202412', '001', 1, '0000000001', 'KEPT')");
+            string old = SqliteHelperTests.NewDb("create table sc_tssb_dzqq (sbym varchar(6), pc varchar(10), sbxh int, hgqydm varchar(10), tsjgdm varchar(10), bgdh varchar(100))",
+                "insert into sc_tssb_dzqq values ('202501', '001', 1, '0000000001', 'T1', 'A1'), ('202501', '001', 2, '0000000001', 'T2', 'A2'), ('202412', '001', 1, '0000000001', 'T1', 'A3')");
+            Form form = Open("frmOldToNew");
+            try
+            {
+                DataViewTests.Find<TextBox>(form, "tbFileName").Text = old + ".mdb";
+                DataViewTests.Click(form, "btnImport");
+                Assert.Equal("请选择存在的 Access 数据库文件。", Hint(form));
+            }
+            finally
+            {
+                form.Close();
+            }
+            Sky.OldToNew.Converter converter = new Sky.OldToNew.Converter(Sky.Framework.DatabaseType.Sqlite, "Data Source=" + old) { Hgqydm = "0000000001", Tsjgdm = "T1", Sbym = "202501" };
+            Assert.Equal(1, converter.Convert(true));
+            Assert.Empty(converter.Errors);
+            Assert.Equal("202412 KEPT 0,202501 A1 0", string.Join(",", biz.ExecuteDatatable("select sbny || ' ' || bgdh || ' ' || delstatus from sc_tssb_dzqq order by sbny").Rows.Cast<DataRow>().Select(r => r[0])));
         }
 
         [Fact]

@@ -77,7 +77,7 @@ namespace Sky.Tests
                 Assert.Equal(new[] { false, true, true }, filter.Rows.Cast<DataGridViewRow>().Select(r => r.ReadOnly));
                 SetRow(filter, 0, "dzbq_zs", ">=", null, "5");
                 Assert.False(filter.Rows[1].ReadOnly);
-                SetRow(filter, 1, "sbny", "=", null, "202501");
+                SetRow(filter, 1, "申报年月", "=", null, "202501");
                 sort.Rows.Add("dzbq_zs", "desc");
                 Find<Button>(form, "btnDisplay").PerformClick();
                 Assert.Equal(new[] { "16", "5" }, Column(result, "dzbq_zs"));
@@ -103,7 +103,7 @@ namespace Sky.Tests
                 Assert.Null(result.DataSource);
 
                 table.SelectedIndex = table.Items.Cast<DataRowView>().ToList().FindIndex(r => r["query"].ToString() == "大于等于5");
-                Assert.Equal("sbny", filter.Rows[1].Cells[0].Value);
+                Assert.Equal("申报年月", filter.Rows[1].Cells[0].Value);
                 Find<Button>(form, "btnDisplay").PerformClick();
                 Assert.Equal(new[] { "16", "5" }, Column(result, "dzbq_zs"));
             }
@@ -154,6 +154,32 @@ namespace Sky.Tests
                 Find<TextBox>(form, "ctr_begin_sbny").Text = "202502";
                 Find<Button>(form, "btn_SPTJ").PerformClick();
                 Assert.Equal("起始申报年月不能大于终止申报年月", Hint(form));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void MshxhzbQuery_ShowsTheBatchEntered_ReadOnly_AndSaysWhenTheBatchHasNone()
+        {
+            SqliteHelper biz = Start();
+            biz.ExecuteNonQuery("insert into xgm_mshxhzb (sbny, pc, sbxh, hgqydm, nsrmc, dq_ckxsemy) values ('202501', '001', 1, '0000000001', '甲企业', 12.5), ('202501', '002', 1, '0000000002', '乙企业', 7)");
+            Form form = Open("frmXGM_MSHXHZB_Query");
+            try
+            {
+                TextBox pc = Find<TextBox>(form, "ctr_xgm_mshxhzb__pc"), name = Find<TextBox>(form, "ctr_xgm_mshxhzb__nsrmc");
+                MethodInfo validated = typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic);
+                pc.Text = "001";
+                validated.Invoke(pc, new object[] { EventArgs.Empty });
+                Assert.Equal(new[] { "202501", "甲企业", "12.5" }, new[] { Find<TextBox>(form, "ctr_xgm_mshxhzb__sbny").Text, name.Text, Find<TextBox>(form, "ctr_xgm_mshxhzb__dq_ckxsemy").Text });
+                Assert.True(name.ReadOnly);
+
+                pc.Text = "002";
+                validated.Invoke(pc, new object[] { EventArgs.Empty });
+                Assert.Equal("批次 002 没有免税核销汇总表", Hint(form));
+                Assert.Equal("", name.Text);
             }
             finally
             {

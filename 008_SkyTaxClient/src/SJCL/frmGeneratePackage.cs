@@ -1,3 +1,6 @@
+using System.Net.Sockets;
+using ICSharpCode.SharpZipLib.Zip;
+using Sky.Tax.Model;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -341,12 +344,7 @@ namespace Sky.Tax.Client.SJCL
             SB_TIME = txtCurrentSbny.Text.Trim();
             paraStr.AppendOrUpdate("sbny", SB_TIME);
             LoadStatis(SB_TIME);
-            combCurrentPc.Items.Clear();
-            foreach (DataRow row in Tables_WZSSB.Rows)
-            {
-                if (Convert.ToInt32(row["count"]) > 0 && !combCurrentPc.Items.Contains(Convert.ToString(row["pc"])))
-                    combCurrentPc.Items.Add(Convert.ToString(row["pc"]));
-            }
+            FillPC(combCurrentPc, Tables_WZSSB);
             if (combCurrentPc.Items.Count > 0)
                 combCurrentPc.SelectedIndex = 0;
             else

@@ -1,3 +1,5 @@
+using Sky.Tax.SJSBHandler;
+using Sky.Tax.SBSJSH;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -220,6 +222,7 @@ namespace Sky.Tax.Client.SJCL
             this.skyDataGridView_sbLog.ReadOnly = true;
             this.skyDataGridView_sbLog.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.skyDataGridView_sbLog.Size = new System.Drawing.Size(616, 330);
+            this.skyDataGridView_sbLog.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.skyDataGridView_sbLog_DataBindingComplete);
             // 
             // tabPage_SB_log
             // 
@@ -267,12 +270,7 @@ namespace Sky.Tax.Client.SJCL
         private void LoadPC()
         {
             LoadStatis(SBNY);
-            ctr_pc.Items.Clear();
-            foreach (DataRow row in Tables_ZSSB.Rows)
-            {
-                if (Convert.ToInt32(row["count"]) > 0 && !ctr_pc.Items.Contains(Convert.ToString(row["pc"])))
-                    ctr_pc.Items.Add(Convert.ToString(row["pc"]));
-            }
+            FillPC(ctr_pc, Tables_ZSSB);
             if (ctr_pc.Items.Count > 0)
                 ctr_pc.SelectedIndex = 0;
             else
@@ -359,11 +357,32 @@ namespace Sky.Tax.Client.SJCL
         /// </summary>
         private void LoadLog()
         {
-            if (LOG_TYPE_ZSSB.Equals(skyComboBox_LogType.SelectedItem))
-                skyDataGridView_sbLog.DataSource = GetSBLog(SBNY);
-            else
-                skyDataGridView_sbLog.DataSource = sqlHelper.ExecuteDatatable(SQL_LOG_ALL,
-                    sqlHelper.Parameter("@permid", PermCL.ZipID), sqlHelper.Parameter("@sbny", SBNY));
+            DataTable log = LOG_TYPE_ZSSB.Equals(skyComboBox_LogType.SelectedItem)
+                ? GetSBLog(SBNY)
+                : sqlHelper.ExecuteDatatable(SQL_LOG_ALL, sqlHelper.Parameter("@permid", PermCL.ZipID), sqlHelper.Parameter("@sbny", SBNY));
+            foreach (DataRow row in log.Rows)
+            {
+                string alias;
+                if (TableArray.TryGetValue(Convert.ToString(row["tablename"]), out alias))
+                    row["tablealias"] = alias;
+            }
+            ColsRemarkCollection cols = TablesRemark.GetTableRemark("bd_sb_log").Cols;
+            foreach (DataColumn column in log.Columns)
+            {
+                ColsRemark col = cols[column.ColumnName == "tablename" ? "mappingtablename" : column.ColumnName];
+                column.Caption = col == null ? "申报表名称" : col.Alias;
+            }
+            skyDataGridView_sbLog.DataSource = log;
+        }
+
+        /// <summary>
+        /// 日志的列标题为其列说明
+        /// </summary>
+        private void skyDataGridView_sbLog_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            DataTable log = (DataTable)skyDataGridView_sbLog.DataSource;
+            foreach (DataGridViewColumn column in skyDataGridView_sbLog.Columns)
+                column.HeaderText = log.Columns[column.DataPropertyName].Caption;
         }
 
         private void skyComboBox_LogType_SelectedIndexChanged(object sender, EventArgs e)

@@ -43,7 +43,7 @@ namespace Sky.Tax.Client.SJCX
         private const string SQL_QUERY_LIST = "select name, remark, tablename from sjcx_query order by name";
 
         //过滤条件中值的参数;条件取自表说明中的列名与固定的比较符,值只作参数
-        private Dictionary<string, object> _whereParameters = new Dictionary<string, object>();
+        private List<DbParameter> _whereParameters = new List<DbParameter>();
         //重新填表列表时不按选择项换表
         private bool _loadingList;
 
@@ -91,7 +91,7 @@ namespace Sky.Tax.Client.SJCX
             list.Columns.Add("query");
             foreach (TableItem table in _tableList)
                 list.Rows.Add(table.Alias, table.Name, null);
-            foreach (DataRow query in Select(SQL_QUERY_LIST, null).Rows)
+            foreach (DataRow query in SqlHelper.ExecuteDatatable(SQL_QUERY_LIST).Rows)
             {
                 if (_tableList.Exists(t => t.Name == Convert.ToString(query["tablename"])))
                     list.Rows.Add("查询：" + query["name"] + "（" + query["remark"] + "）", query["tablename"], query["name"]);
@@ -122,17 +122,27 @@ namespace Sky.Tax.Client.SJCX
         }
 
         /// <summary>
-        /// 换表:字段下拉为表的各列,过滤与排序条件清空,结果清空
+        /// 换表:字段下拉为表各列的标题,过滤与排序条件清空,结果清空
         /// </summary>
         private void SetTable(TableItem table)
         {
             CurrentTable = table;
-            DataTable cols = Pairs();
+            dgFilter.Rows.Clear();
+            dgSort.Rows.Clear();
+            ColumnFilterFieldName.Items.Clear();
+            ColumnSortFieldName.Items.Clear();
             foreach (ColsRemark col in TablesRemark.GetTableRemark(table.Name).Cols)
-                cols.Rows.Add(col.Alias, col.Name);
-            ColumnFilterFieldName.DataSource = cols;
-            ColumnSortFieldName.DataSource = cols.Copy();
+            {
+                ColumnFilterFieldName.Items.Add(col.Alias);
+                ColumnSortFieldName.Items.Add(col.Alias);
+            }
             ResetQuery();
+        }
+
+        /// <summary>字段下拉中标题所指的列;没有时为 null</summary>
+        private static ColsRemark FindColumn(ColsRemarkCollection cols, object alias)
+        {
+            return cols.Find(c => c.Alias == alias as string);
         }
 
         private void ResetQuery()
@@ -214,7 +224,7 @@ namespace Sky.Tax.Client.SJCX
             item.Alias = CurrentTable.Alias;
             item.WhereItemCollection = new List<WhereItem>();
             item.SortItemCollection = new List<SortItem>();
-            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            List<DbParameter> parameters = new List<DbParameter>();
             string where = "";
             foreach (DataGridViewRow row in dgFilter.Rows)
             {
@@ -234,7 +244,7 @@ namespace Sky.Tax.Client.SJCX
                     ShowMessage(rowText + "没有选择条件");
                     return null;
                 }
-                ColsRemark col = cols[field];
+                ColsRemark col = FindColumn(cols, field);
                 object parameter;
                 string error;
                 if (!col.DataType.TryConvert(value, out parameter, out error))
@@ -251,17 +261,17 @@ namespace Sky.Tax.Client.SJCX
                         ShowMessage(rowText + "的值不能为空");
                         return null;
                     }
-                    text = field + (condition == "=" ? " is null" : " is not null");
+                    text = col.Name + (condition == "=" ? " is null" : " is not null");
                 }
                 else
                 {
-                    text = field + " " + condition + " " + name;
-                    parameters[name] = condition == "like" ? "%" + value + "%" : parameter;
+                    text = col.Name + " " + condition + " " + name;
+                    parameters.Add(SqlHelper.Parameter(name, condition == "like" ? "%" + value + "%" : parameter));
                 }
                 string logic = Convert.ToString(row.Cells[2].Value);
                 where += where.Length == 0 ? text : " " + logic + " " + text;
                 WhereItem whereItem = new WhereItem();
-                whereItem.FieldName = field;
+                whereItem.FieldName = col.Name;
                 whereItem.FieldAlias = col.Alias;
                 whereItem.FilterOperator = condition;
                 whereItem.FilterValue = value;
@@ -276,12 +286,12 @@ namespace Sky.Tax.Client.SJCX
                 if (row.IsNewRow || string.IsNullOrEmpty(field))
                     continue;
                 SortItem sortItem = new SortItem();
-                sortItem.FieldName = field;
-                sortItem.FieldAlias = cols[field].Alias;
+                sortItem.FieldName = FindColumn(cols, field).Name;
+                sortItem.FieldAlias = field;
                 sortItem.Sort = row.Cells[ColumnSortCondition.Index].Value as string ?? "asc";
                 sortItem.Index = item.SortItemCollection.Count;
                 item.SortItemCollection.Add(sortItem);
-                sorts.Add(field + " " + sortItem.Sort);
+                sorts.Add(sortItem.FieldName + " " + sortItem.Sort);
             }
             Where = where;
             SortFields = string.Join(", ", sorts.ToArray());
@@ -308,9 +318,9 @@ namespace Sky.Tax.Client.SJCX
                 where += " and (" + Where + ")";
             string sort = SortFields.Length > 0 ? SortFields : CurrentTable.DefaultSort;
             string sql = "select * from " + CurrentTable.Name + " where " + where + (string.IsNullOrEmpty(sort) ? "" : " order by " + sort);
-            Dictionary<string, object> parameters = new Dictionary<string, object>(_whereParameters);
-            parameters["@hgqydm"] = TaxRunning.Global.UserSetting.HGQYDM;
-            DataTable result = Select(sql, parameters);
+            List<DbParameter> parameters = new List<DbParameter>(_whereParameters);
+            parameters.Add(SqlHelper.Parameter("@hgqydm", TaxRunning.Global.UserSetting.HGQYDM));
+            DataTable result = SqlHelper.ExecuteDatatable(sql, parameters.ToArray());
             dgResult.DataSource = result;
             foreach (ColsRemark col in TablesRemark.GetTableRemark(CurrentTable.Name).Cols)
             {
@@ -332,25 +342,15 @@ namespace Sky.Tax.Client.SJCX
             {
                 if (dialog.ShowDialog(this) != DialogResult.OK)
                     return;
-                byte[] content;
+                string content;
                 using (MemoryStream stream = new MemoryStream())
                 {
                     new BinaryFormatter().Serialize(stream, item);
-                    content = stream.ToArray();
+                    content = Convert.ToBase64String(stream.ToArray());
                 }
-                Dictionary<string, object> parameters = new Dictionary<string, object>();
-                parameters["@name"] = dialog.QueryName;
-                parameters["@remark"] = dialog.Remark;
-                parameters["@tablename"] = item.Name;
-                parameters["@content"] = content;
-                using (DbConnection conn = SqlHelper.CreateConnection())
-                {
-                    conn.Open();
-                    DbCommand cmd = conn.CreateCommand();
-                    cmd.CommandText = SQL_SAVE_QUERY;
-                    AddParameters(cmd, parameters);
-                    cmd.ExecuteNonQuery();
-                }
+                SqlHelper.ExecuteNonQuery(new string[] { SQL_SAVE_QUERY }, new DbParameter[] {
+                    SqlHelper.Parameter("@name", dialog.QueryName), SqlHelper.Parameter("@remark", dialog.Remark),
+                    SqlHelper.Parameter("@tablename", item.Name), SqlHelper.Parameter("@content", content) });
                 LoadTableList();
                 ShowMessage("查询“" + dialog.QueryName + "”已保存");
             }
@@ -361,11 +361,9 @@ namespace Sky.Tax.Client.SJCX
         /// </summary>
         private void LoadQuery(string name)
         {
-            Dictionary<string, object> parameters = new Dictionary<string, object>();
-            parameters["@name"] = name;
-            DataTable saved = Select(SQL_LOAD_QUERY, parameters);
+            DataTable saved = SqlHelper.ExecuteDatatable(SQL_LOAD_QUERY, SqlHelper.Parameter("@name", name));
             QueryTableItem item;
-            using (MemoryStream stream = new MemoryStream((byte[])saved.Rows[0]["content"]))
+            using (MemoryStream stream = new MemoryStream(Convert.FromBase64String((string)saved.Rows[0]["content"])))
             {
                 item = (QueryTableItem)new BinaryFormatter().Deserialize(stream);
             }
@@ -379,7 +377,7 @@ namespace Sky.Tax.Client.SJCX
                 if (whereItem.Index >= dgFilter.Rows.Count)
                     dgFilter.Rows.Add();
                 DataGridViewRow row = dgFilter.Rows[whereItem.Index];
-                row.Cells[ColumnFilterFieldName.Index].Value = whereItem.FieldName;
+                row.Cells[ColumnFilterFieldName.Index].Value = whereItem.FieldAlias;
                 row.Cells[ColumnFilterCondition.Index].Value = whereItem.FilterOperator;
                 row.Cells[2].Value = whereItem.Logic;
                 row.Cells[ColumnFilterValue.Index].Value = whereItem.FilterValue;
@@ -387,36 +385,10 @@ namespace Sky.Tax.Client.SJCX
             foreach (SortItem sortItem in item.SortItemCollection)
             {
                 sortItem.FieldAlias = cols[sortItem.FieldName].Alias;
-                dgSort.Rows.Add(sortItem.FieldName, sortItem.Sort);
+                dgSort.Rows.Add(sortItem.FieldAlias, sortItem.Sort);
             }
             RefreshFilterRows();
             ShowMessage("已读出查询“" + name + "”");
-        }
-
-        private DataTable Select(string sql, Dictionary<string, object> parameters)
-        {
-            DbDataAdapter adapter = SqlHelper.CreateDataAdapter();
-            using (adapter.SelectCommand.Connection)
-            {
-                adapter.SelectCommand.CommandText = sql;
-                AddParameters(adapter.SelectCommand, parameters);
-                DataTable table = new DataTable();
-                adapter.Fill(table);
-                return table;
-            }
-        }
-
-        private static void AddParameters(DbCommand cmd, Dictionary<string, object> parameters)
-        {
-            if (parameters == null)
-                return;
-            foreach (KeyValuePair<string, object> p in parameters)
-            {
-                DbParameter para = cmd.CreateParameter();
-                para.ParameterName = p.Key;
-                para.Value = p.Value ?? DBNull.Value;
-                cmd.Parameters.Add(para);
-            }
         }
 
         private void btnClose_Click(object sender, EventArgs e)
