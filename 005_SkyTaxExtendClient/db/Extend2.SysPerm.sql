@@ -14,3 +14,16 @@ insert into sysperm values ('911', 'frmHHCBJS', 'Extend_SJZL', '换汇成本计�
 insert into sysperm values ('912', 'frmHHCBQG', 'Extend_SJZL', '换汇成本检查(按批次)', 0, 6, 'Sky.Tax.Extend.Client.dll', 'Sky.Tax.Extend.Client.frmHHCBQG', 'ckbgd', 6, '0804003', 1, 1, null);
 insert into sysperm values ('913', 'frmTSYS', 'Extend_SJZL', '退税预审数据', 0, 6, 'Sky.Tax.Extend.Client.dll', 'Sky.Tax.Extend.Client.frmTSYS', 'ckbgd', 6, '0804004', 1, 1, null);
 insert into sysperm values ('920', 'frmDZHD', 'Extend_SJZL', '对账核对', 0, 6, 'Sky.Tax.Extend.Client.dll', 'Sky.Tax.Extend.Client.frmDZHD', '', 6, '0804010', 1, 1, null);
+insert into sysperm values ('921', 'frmSync_HGSJ', 'Extend_SJZL', '海关数据同步', 0, 6, 'Sky.Tax.Extend.Client.dll', 'Sky.Tax.Extend.Client.frmSync_HGSJ', '', 6, '0804011', 1, 1, null);
+
+-- 海关数据服务(frmSync_HGSJ;stubs/customs_data_service.py)的地址
+insert into categoryvalue values ('900', 'SoftConfig', null, 'URL_HGSJ', '海关数据服务网址', 'http://127.0.0.1:8092/', 900, '900', null);
+-- 海关计量单位与币制代码(EportDecMapper 把报文中的代码译为名称)
+insert into categoryvalue values ('901', 'JLDW', null, '007', '个', '007', 1, '01', null);
+insert into categoryvalue values ('902', 'JLDW', null, '011', '件', '011', 2, '02', null);
+insert into categoryvalue values ('903', 'JLDW', null, '025', '双', '025', 3, '03', null);
+insert into categoryvalue values ('904', 'JLDW', null, '035', '千克', '035', 4, '04', null);
+insert into categoryvalue values ('905', 'JLDW', null, '032', '米', '032', 5, '05', null);
+insert into categoryvalue values ('906', 'BZ', null, '142', '人民币', '142', 1, '01', null);
+insert into categoryvalue values ('907', 'BZ', null, '502', '美元', '502', 2, '02', null);
+insert into categoryvalue values ('908', 'BZ', null, '300', '欧元', '300', 3, '03', null);

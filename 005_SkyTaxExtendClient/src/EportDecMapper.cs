@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Sky.Catch.Model;
+using Sky.Tax.RunTime;
 using Sky.Framework;
 
 namespace Sky.Tax.Extend.Client
@@ -17,6 +17,28 @@ namespace Sky.Tax.Extend.Client
             // statements run in order.
             ElberexCopyRight.Startup();
             old_acctor_mc();
+        }
+
+        /// <summary>海关代码表所在的分类:计量单位(JLDW)与币制(BZ),读自系统库的类别值</summary>
+        private static void old_acctor_mc()
+        {
+            CategoryValueCollections = new Dictionary<string, IDictionary<string, CategoryValue>>();
+            foreach (string id in new string[] { "JLDW", "BZ" })
+            {
+                Dictionary<string, CategoryValue> values = new Dictionary<string, CategoryValue>();
+                foreach (CategoryValue value in new Category(id).Values)
+                    values[value.ItemKey] = value;
+                CategoryValueCollections[id] = values;
+            }
+        }
+
+        /// <summary>代码在分类中的名称;没有时为代码本身</summary>
+        internal static string GetName(string categoryId, string code)
+        {
+            CategoryValue value;
+            if (code != null && CategoryValueCollections[categoryId].TryGetValue(code, out value))
+                return value.DisplayName;
+            return code;
         }
     }
 }

@@ -17,10 +17,12 @@ namespace Sky.Tests
     public class ExtendClientPart2Tests
     {
         /// <summary>System and business databases as the client's build makes them (with both 005 SQL sets), the environment, enterprise and month.</summary>
-        static SqliteHelper Start()
+        static SqliteHelper Start(string customsUrl = null)
         {
             SysDBHelper.SetDbHelper(DataViewTests.Db("017_SkyStartupSingle/db/SysPerm.sql", "008_SkyTaxClient/db/DataView.SysPerm.sql",
                 "005_SkyTaxExtendClient/db/Extend.SysPerm.sql", "005_SkyTaxExtendClient/db/Extend2.SysPerm.sql"));
+            if (customsUrl != null)
+                SysDBHelper.DbHelper.ExecuteNonQuery("update categoryvalue set itemvalue = '" + customsUrl + "' where itemkey = 'URL_HGSJ'");
             TaxRunning.Initial(0, null, VersionType.和畅证券版系统);
             string path = SqliteHelperTests.NewDb();
             SqliteHelper biz = new SqliteHelper(path);
@@ -153,6 +155,42 @@ namespace Sky.Tests
             Set(form, "txtCode_kj", "B1");
             Click(form, "btnSearch_kp");
             Assert.Empty(((DataTable)Find<DataGridView>(form, "dgyblls").DataSource).Rows.Cast<DataRow>());
+            form.Close();
+        }
+    
+        /// <summary>One e-port export declaration of the enterprise 0000000001 with one goods item.</summary>
+        const string Declaration = "<DecMessage><DecHead><EntryId>{0}</EntryId><IEFlag>E</IEFlag><IEDate>{1}</IEDate><TradeCode>0000000001</TradeCode></DecHead>"
+            + "<DecLists><DecList><GNo>1</GNo><CodeTS>6403990000</CodeTS><GName>皮鞋</GName><GUnit>025</GUnit><GQty>100</GQty><DeclTotal>1500.5</DeclTotal><TradeCurr>502</TradeCurr></DecList></DecLists></DecMessage>";
+
+        [Fact]
+        public void CustomsSync_WritesTheDeclarationsOfTheRange_AndEndsInTheMessageWhenTheServiceIsDown()
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+            File.WriteAllText(Path.Combine(folder, "a.xml"), string.Format(Declaration, "530120250000000001", "20250115"));
+            File.WriteAllText(Path.Combine(folder, "b.xml"), string.Format(Declaration, "530120250000000002", "20250215"));
+            var psi = new System.Diagnostics.ProcessStartInfo("python3", "\"" + Path.Combine(DataViewTests.Root, "stubs", "customs_data_service.py") + "\" \"" + folder + "\" 0")
+            { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            System.Diagnostics.Process server = System.Diagnostics.Process.Start(psi);
+            server.BeginErrorReadLine();
+            SqliteHelper biz = Start(server.StandardOutput.ReadLine().Replace("listening on ", ""));
+            Form form = Open("frmSync_HGSJ");
+            Func<string> search = () =>
+            {
+                string before = Hint(form);
+                Click(form, "btnSearch");
+                for (int i = 0; i < 300 && Hint(form) == before; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                return Hint(form);
+            };
+            Assert.Equal("查到 1 项商品", search());
+            Click(form, "btnSync");
+            Assert.Equal("双|1500.5|202501", biz.ExecuteScalarString("select jldw_mc || '|' || mylaj || '|' || sbny from ckbgd where bgdh = '530120250000000001'"));
+            Set(form, "txtBegin", "20250201");
+            Click(form, "btnSearch");
+            Assert.StartsWith("起止日期须为", Hint(form));
+            server.Kill();
+            server.WaitForExit();
+            Set(form, "txtBegin", "20250101");
+            Assert.StartsWith("连接海关数据服务失败", search());
             form.Close();
         }
     }
