@@ -27,3 +27,9 @@ insert into categoryvalue values ('905', 'JLDW', null, '032', '米', '032', 5, '
 insert into categoryvalue values ('906', 'BZ', null, '142', '人民币', '142', 1, '01', null);
 insert into categoryvalue values ('907', 'BZ', null, '502', '美元', '502', 2, '02', null);
 insert into categoryvalue values ('908', 'BZ', null, '300', '欧元', '300', 3, '03', null);
+insert into sysperm values ('930', 'frm_PJ_FPCX', 'Extend_PJ', '发票查询', 0, 6, 'Sky.Tax.Extend.Client.dll', 'Sky.Tax.Extend.Client.PJDY.frm_PJ_FPCX', '', 6, '0805001', 1, 1, null);
+insert into sysperm values ('931', 'frm_FPDC', 'Extend_PJ', '发票数据导出导入', 0, 6, 'Sky.Tax.Extend.Client.dll', 'Sky.Tax.Extend.Client.SJZL.frm_FPDC', '', 6, '0805002', 1, 1, null);
+insert into sysperm values ('932', 'frm_FPSCBQ', 'Extend_PJ', '发票数据生成', 0, 6, 'Sky.Tax.Extend.Client.dll', 'Sky.Tax.Extend.Client.SJZL.frm_FPSCBQ', '', 6, '0805003', 1, 1, null);
+insert into sysperm values ('933', 'frm_GenerateXml', 'Extend_PJ', '生成备案XML', 0, 6, 'Sky.Tax.Extend.Client.dll', 'Sky.Tax.Extend.Client.SJZL.frm_GenerateXml', '', 6, '0805004', 1, 1, null);
+insert into sysperm values ('934', 'frm_SCLLJG', 'Extend_PJ', '生成来料加工数据', 0, 6, 'Sky.Tax.Extend.Client.dll', 'Sky.Tax.Extend.Client.SJZL.frm_SCLLJG', '', 6, '0805005', 1, 1, null);
+insert into sysperm values ('935', 'frm_SCMSCK', 'Extend_PJ', '生成免税出口数据', 0, 6, 'Sky.Tax.Extend.Client.dll', 'Sky.Tax.Extend.Client.SJZL.frm_SCMSCK', '', 6, '0805006', 1, 1, null);

@@ -38,8 +38,8 @@ namespace Sky.Tests
         /// <summary>Export declarations (glh, spdm, US$ FOB, purchase amount) and purchases (glh, spdm, taxable amount) of January, batch 1.</summary>
         static void Declarations(SqliteHelper biz)
         {
-            biz.ExecuteNonQuery("insert into ckbgd (id, glh, bgdh, ckfph, spdm, spmc, mylaj, ckjhje, sbny, pc) values "
-                + "('c1', 'G1', 'B100', 'F001', '1111111111', '布', 1000, 2000, '202501', '1'), ('c2', 'G2', 'B200', 'F002', '2222222222', '鞋', 1000, 3000, '202501', '1')");
+            biz.ExecuteNonQuery("insert into ckbgd (id, sbxh, glh, bgdh, ckfph, ckrq, spdm, spmc, mylaj, ckjhje, sbny, pc) values "
+                + "('c1', 1, 'G1', 'B100', 'F001', '2025-01-10', '1111111111', '布', 1000, 2000, '202501', '1'), ('c2', 2, 'G2', 'B200', 'F002', '2025-01-20', '2222222222', '鞋', 1000, 3000, '202501', '1')");
             biz.ExecuteNonQuery("insert into jkbgd (id, glh, jhpzh, spdm, jsje, sbny, pc) values "
                 + "('j1', 'G1', 'P100', '1111111111', 2000, '202501', '1'), ('j2', 'G2', 'P200', '2222222222', 2500, '202501', '1')");
         }
@@ -192,6 +192,84 @@ namespace Sky.Tests
             Set(form, "txtBegin", "20250101");
             Assert.StartsWith("连接海关数据服务失败", search());
             form.Close();
+        }
+    
+        static object Call(Form form, string method, params object[] args)
+        {
+            return form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+        }
+
+        [Fact]
+        public void InvoiceTools_QueryShowAndExportImportByRange_AndRefuseReversedRanges()
+        {
+            SqliteHelper biz = Start();
+            Declarations(biz);
+            Form query = Open("frm_PJ_FPCX");
+            Click(query, "button1");
+            DataGridView list = Find<DataGridView>(query, "dgv_datalist");
+            Assert.Equal(2, list.Rows.Count);
+            list.CurrentCell = list.Rows[1].Cells[0];
+            Assert.Equal("F002", Find<TextBox>(query, "textBox1").Text);
+            Assert.Equal("B200", Find<TextBox>(query, "textBox2").Text);
+            Find<CheckBox>(query, "checkBox1").Checked = true;
+            Set(query, "textBox27", "F9");
+            Set(query, "textBox28", "F1");
+            Click(query, "button1");
+            Assert.Equal("起始发票号不能大于截止发票号", Hint(query));
+            query.Close();
+
+            Form dc = Open("frm_FPDC");
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
+            Call(dc, "SetFile", file);
+            Set(dc, "txtBegin", "F001");
+            Click(dc, "btnImport");
+            Assert.StartsWith("已导出 1 行", Hint(dc));
+            biz.ExecuteNonQuery("delete from ckbgd");
+            Find<ComboBox>(dc, "dpID").SelectedIndex = 1;
+            Click(dc, "btnImport");
+            Assert.Equal("文件 1 行，范围内 1 行，导入 1 行", Hint(dc));
+            Assert.Equal("B100|1000", biz.ExecuteScalarString("select bgdh || '|' || mylaj from ckbgd where ckfph = 'F001'"));
+            Set(dc, "txtBegin", "F009");
+            Set(dc, "txtEnd", "F001");
+            Click(dc, "btnImport");
+            Assert.Equal("请填写发票号范围，且起始号不能大于截止号", Hint(dc));
+            dc.Close();
+
+            Form sc = Open("frm_SCMSCK");
+            Click(sc, "button1");
+            Assert.Equal("发票 1 张，商品 1 项", Hint(sc));
+            Set(sc, "maskedTextBox1", "20251301");
+            Click(sc, "button1");
+            Assert.StartsWith("出口日期须为 8 位日期", Hint(sc));
+            sc.Close();
+        }
+
+        [Fact]
+        public void InvoiceFiles_GenerateAndSave_AndWriteOneFilingXmlPerInvoice()
+        {
+            SqliteHelper biz = Start();
+            Declarations(biz);
+            Form gen = Open("frm_FPSCBQ");
+            Click(gen, "button1");
+            Assert.Equal("发票 2 张，商品 2 项", Hint(gen));
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+            Call(gen, "Save", file);
+            DataSet saved = new DataSet();
+            saved.ReadXml(file);
+            Assert.Equal(2, saved.Tables["fpmx"].Rows.Count);
+            gen.Close();
+
+            Form xml = Open("frm_GenerateXml");
+            Click(xml, "button2");
+            Assert.Equal("没有可生成的发票，请先查询", Hint(xml));
+            Click(xml, "button1");
+            Find<CheckBox>(xml, "checkBox1").Checked = true;
+            Click(xml, "button2");
+            for (int i = 0; i < 200 && !(Hint(xml) ?? "").StartsWith("写出"); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            string folder = (string)typeof(Sky.Tax.Extend.Client.SJZL.frm_GenerateXml).GetField("_outputFolder", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(xml);
+            Assert.Equal("写出 2 个 XML 文件到 " + folder, Hint(xml));
+            Assert.Contains("spmc=\"鞋\"", File.ReadAllText(Path.Combine(folder, "F002.xml")));
+            xml.Close();
         }
     }
 }
