@@ -80,7 +80,7 @@ insert into colsremark values ('ckbgd', 'adder', '业务创建人', 'varchar(20)
 insert into colsremark values ('ckbgd', 'addtime', '业务创建时间', 'varchar(20)', 0, 0, 1, '', 30, '', '');
 insert into colsremark values ('ckbgd', 'moder', '业务修改人', 'varchar(20)', 0, 0, 1, '', 31, '', '');
 insert into colsremark values ('ckbgd', 'modtime', '业务修改时间', 'varchar(20)', 0, 0, 1, '', 32, '', '');
-insert into colsremark values ('ckbgd', 'delstatus', '删除', 'varchar(2)', 0, 0, 1, '', 33, '', '');
+insert into colsremark values ('ckbgd', 'delstatus', '删除', 'int', 0, 0, 1, '0', 33, '', '');
 insert into colsremark values ('ckbgd', 'datastatus', '数据状态', 'varchar(2)', 0, 0, 1, '', 34, '', '');
 insert into colsremark values ('ckbgd', 'ysbrq', '预申报日期', 'varchar(20)', 0, 0, 1, '', 35, '', '');
 insert into colsremark values ('ckbgd', 'zssbrq', '正式申报日期', 'varchar(20)', 0, 0, 1, '', 36, '', '');
@@ -128,7 +128,7 @@ insert into colsremark values ('jkbgd', 'adder', '业务创建人', 'varchar(20)
 insert into colsremark values ('jkbgd', 'addtime', '业务创建时间', 'varchar(20)', 0, 0, 1, '', 29, '', '');
 insert into colsremark values ('jkbgd', 'moder', '业务修改人', 'varchar(20)', 0, 0, 1, '', 30, '', '');
 insert into colsremark values ('jkbgd', 'modtime', '业务修改时间', 'varchar(20)', 0, 0, 1, '', 31, '', '');
-insert into colsremark values ('jkbgd', 'delstatus', '删除', 'varchar(2)', 0, 0, 1, '', 32, '', '');
+insert into colsremark values ('jkbgd', 'delstatus', '删除', 'int', 0, 0, 1, '0', 32, '', '');
 insert into colsremark values ('jkbgd', 'datastatus', '数据状态', 'varchar(2)', 0, 0, 1, '', 33, '', '');
 insert into colsremark values ('jkbgd', 'ysbrq', '预申报日期', 'varchar(20)', 0, 0, 1, '', 34, '', '');
 insert into colsremark values ('jkbgd', 'zssbrq', '正式申报日期', 'varchar(20)', 0, 0, 1, '', 35, '', '');

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Sky.Tax.ExtFactory;
 using Sky.Tax.Factory;
 using Sky.Tax.RunTime;
+using Sky.Tax.SysPermHelper;
 
 namespace Sky.Tax.Extend.Client
 {
@@ -120,6 +121,11 @@ namespace Sky.Tax.Extend.Client
         public void LoadData()
         {
             dataGridView1.DataSource = Query();
+            dataGridView1.Columns["rowid"].Visible = false;
+            TablesRemark table = TablesRemark.GetTableRemark(_tableName);
+            foreach (DataGridViewColumn column in dataGridView1.Columns)
+                if (table != null && table.Cols[column.Name] != null)
+                    column.HeaderText = table.Cols[column.Name].Alias;
         }
 
         private DataTable Query()

@@ -90,7 +90,9 @@ namespace Sky.Tests
             Set(form, "txtDATA", dir);
             Click(form, "btn_OK");
             Assert.Equal(DialogResult.OK, form.DialogResult);
-            Assert.Equal("backup", Find<TextBox>(Open("FrmSysConfig"), "txtBAK").Text);
+            form = Open("FrmSysConfig");
+            Assert.Equal("backup", Find<TextBox>(form, "txtBAK").Text);
+            form.Close();
 
             form = Open("frmDYConfig");
             Set(form, "txtCpdm_kh", "KH01");
@@ -101,6 +103,7 @@ namespace Sky.Tests
             Click(form, "btnOk");
             form = Open("frmDYConfig");
             Assert.Equal(new[] { "KH01", "2" }, new[] { Find<TextBox>(form, "txtCpdm_kh").Text, Find<TextBox>(form, "txtMs_xjs").Text });
+            form.Close();
 
             form = Open("frmQTConfig");
             Find<RadioButton>(form, "radioButton2").Checked = true;
@@ -110,6 +113,7 @@ namespace Sky.Tests
             form = Open("frmQTConfig");
             Assert.True(Find<RadioButton>(form, "radioButton2").Checked && Find<RadioButton>(form, "radioButton9").Checked && !Find<RadioButton>(form, "radioButton1").Checked);
             Assert.Equal("30", Find<TextBox>(form, "textBox1").Text);
+            form.Close();
 
             form = Open("frmRateSetting");
             Set(form, "ctr_1__sl", "0.13");

@@ -326,12 +326,16 @@ namespace Sky.Tax.Extend.Client.Configs
         }
 
         /// <summary>
-        /// 数据目录下须有业务数据库;保存各路径,并把生产、外贸企业的业务库连接设为该库
+        /// 数据目录下须有业务数据库(文件名不分大小写);保存各路径,并把生产、外贸企业的业务库连接设为该库
         /// </summary>
         private void btn_OK_Click(object sender, System.EventArgs e)
         {
-            string dbFile = System.IO.Path.Combine(txtDATA.Text.Trim(), TAXDBNAME);
-            if (txtDATA.Text.Trim().Length == 0 || !System.IO.File.Exists(dbFile))
+            string dbFile = null;
+            if (txtDATA.Text.Trim().Length > 0 && System.IO.Directory.Exists(txtDATA.Text.Trim()))
+                foreach (string file in System.IO.Directory.GetFiles(txtDATA.Text.Trim()))
+                    if (string.Equals(System.IO.Path.GetFileName(file), TAXDBNAME, System.StringComparison.OrdinalIgnoreCase))
+                        dbFile = file;
+            if (dbFile == null)
             {
                 label14.Text = "数据目录下没有业务数据库" + TAXDBNAME;
                 ShowMessage(label14.Text);
