@@ -313,7 +313,7 @@ namespace Sky.Tax.Client.SysConfigs
             string stamp = DateTime.Now.ToString("yyyyMMddHHmmss");
             string dbFile = TaxRunning.Global.GetGlobalConnectionString();
             string logFolder = TaxRunning.Global.Log.LogFileDirectory;
-            string[] logFiles = Directory.Exists(logFolder) ? Directory.GetFiles(logFolder) : new string[0];
+            string[] logFiles = Directory.Exists(logFolder) ? Directory.GetFiles(logFolder, "*", SearchOption.AllDirectories) : new string[0];
             Label_Msg.Text = STR_BACKUP_RUNNING;
             skyProgressBar_Backup.Maximum = 1 + logFiles.Length;
             skyProgressBar_Backup.Value = 0;
@@ -326,10 +326,11 @@ namespace Sky.Tax.Client.SysConfigs
                 if (logFiles.Length > 0)
                 {
                     string logTarget = Path.Combine(folder, "Log_" + stamp);
-                    Directory.CreateDirectory(logTarget);
                     foreach (string logFile in logFiles)
                     {
-                        File.Copy(logFile, Path.Combine(logTarget, Path.GetFileName(logFile)));
+                        string target = Path.Combine(logTarget, logFile.Substring(logFolder.Length).TrimStart(Path.DirectorySeparatorChar));
+                        Directory.CreateDirectory(Path.GetDirectoryName(target));
+                        File.Copy(logFile, target);
                         skyProgressBar_Backup.Value++;
                         Application.DoEvents();
                     }

@@ -148,7 +148,7 @@ namespace Sky.Tax.Client.SysConfigs
             }
             catch (Exception ex)
             {
-                Label_result.Text = "执行失败：" + ex.Message;
+                Label_result.Text = "执行失败：" + ex.Message.Replace(Environment.NewLine, " ");
                 return;
             }
             skyDataGridView_result.DataSource = result;
