@@ -211,6 +211,7 @@ namespace Sky.Tests
                 log.Show();
                 DataGridView dg = Find<DataGridView>(log, "dg");
                 Assert.Equal(1, dg.Rows.Count);
+                Assert.Equal(1, dg.Rows[0].Cells["编号"].Value);
                 Assert.Equal("admin", dg.Rows[0].Cells["opusr"].Value);
                 Assert.Equal("frmHideFunction", dg.Rows[0].Cells["OpertionCode"].Value);
                 Click(log, "Btn_Restore");

@@ -120,7 +120,7 @@ namespace Sky.Tax.Client.SysConfigs
             this.dg.Name = "dg";
             this.dg.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dg.Size = new System.Drawing.Size(676, 300);
-            this.dg.RowPostPaint += new DataGridViewRowPostPaintEventHandler(this.dg_RowPostPaint);
+            this.dg.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.dg_DataBindingComplete);
             // 
             // Btn_Save
             // 
@@ -190,9 +190,12 @@ namespace Sky.Tax.Client.SysConfigs
             dg.DataSource = table;
         }
 
-        private void dg_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
+        private void dg_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
-            dg.Rows[e.RowIndex].Cells[0].Value = e.RowIndex + 1;
+            foreach (DataGridViewRow row in dg.Rows)
+            {
+                row.Cells[0].Value = row.Index + 1;
+            }
         }
 
         /// <summary>
