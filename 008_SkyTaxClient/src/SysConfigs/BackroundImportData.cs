@@ -58,13 +58,14 @@ namespace Sky.Tax.Client.SysConfigs
                 return msg;
             }
             IDatabaseAccess helper = SqlHelper.Create();
+            SqlHelper sqlHelper = SqlHelper.Instance();
             for (int i = 0; i < source.Rows.Count; i++)
             {
                 DataRow row = source.Rows[i];
                 helper.ExecuteNonQuery(SQL_INSERT,
-                    SqlHelper.Parameter("@spdm", Convert.ToString(row["spdm"]).Trim()),
-                    SqlHelper.Parameter("@qsrq", Convert.ToDateTime(row["qsrq"]).ToString("yyyy-MM-dd HH:mm:ss")),
-                    SqlHelper.Parameter("@jsrq", Convert.ToDateTime(row["jsrq"]).ToString("yyyy-MM-dd HH:mm:ss")));
+                    sqlHelper.Parameter("@spdm", Convert.ToString(row["spdm"]).Trim()),
+                    sqlHelper.Parameter("@qsrq", Convert.ToDateTime(row["qsrq"]).ToString("yyyy-MM-dd HH:mm:ss")),
+                    sqlHelper.Parameter("@jsrq", Convert.ToDateTime(row["jsrq"]).ToString("yyyy-MM-dd HH:mm:ss")));
                 ReportProgress(50 + (i + 1) * 50 / source.Rows.Count);
             }
             return null;
