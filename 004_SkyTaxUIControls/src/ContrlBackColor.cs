@@ -12,7 +12,7 @@ namespace Sky.Tax.UIControls
         /// <summary>
         /// 输入控件文本颜色
         /// </summary>
-        private static readonly Color InputControlText_Value = Color.Gainsboro;
+        private static Color InputControlText_Value = Color.Gainsboro;
         /// <summary>
         /// 获取输入控件文本颜色
         /// </summary>
@@ -30,7 +30,7 @@ namespace Sky.Tax.UIControls
         /// <summary>
         /// 输入控件获取焦点时的颜色
         /// </summary>
-        private static readonly Color InputControlFocus_Value = Color.LightYellow;
+        private static Color InputControlFocus_Value = Color.LightYellow;
         /// <summary>
         /// 获取输入控件获取焦点时的颜色
         /// </summary>
@@ -50,7 +50,7 @@ namespace Sky.Tax.UIControls
         /// <summary>
         /// 用户定义的必须输入的输入控件的默认背景色
         /// </summary>
-        private static readonly Color InputControlMustInput_Value = Color.LightPink;
+        private static Color InputControlMustInput_Value = Color.LightPink;
 
         /// <summary>
         /// 获取用户定义的必须输入的输入控件的默认背景色
@@ -85,7 +85,7 @@ namespace Sky.Tax.UIControls
         /// <summary>
         /// 用户定义的禁止输入控件的默认背景色
         /// </summary>
-        private static readonly Color InputControlDisabled_Value = Color.Gainsboro;
+        private static Color InputControlDisabled_Value = Color.Gainsboro;
 
         /// <summary>
         /// 获取用户定义的禁止输入控件的背景默认色
@@ -135,7 +135,7 @@ namespace Sky.Tax.UIControls
         /// <summary>
         /// 用户定义的输入控件的背景色
         /// </summary>
-        private static readonly Color InputControl_Value = Color.White;
+        private static Color InputControl_Value = Color.White;
         /// <summary>
         /// 获取用户定义的输入控件的背景色
         /// </summary>
@@ -185,6 +185,19 @@ namespace Sky.Tax.UIControls
         }
 
 
+
+        /// <summary>
+        /// 设置输入控件的颜色(界面风格 frmStyle 保存或程序启动时读入的设置):
+        /// 可编辑、必须输入、获得焦点、文本与禁止输入
+        /// </summary>
+        public static void SetInputColors(Color enable, Color mustInput, Color focus, Color text, Color disabled)
+        {
+            InputControl_Value = enable;
+            InputControlMustInput_Value = mustInput;
+            InputControlFocus_Value = focus;
+            InputControlText_Value = text;
+            InputControlDisabled_Value = disabled;
+        }
 
         #region 控件背景色列表
 

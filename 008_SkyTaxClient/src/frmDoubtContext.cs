@@ -1,8 +1,13 @@
+using System;
 using System.ComponentModel;
 using System.Data;
+using System.Data.Common;
 using System.Drawing;
 using System.Windows.Forms;
 
+using Sky.Framework.Helper;
+using Sky.Tax.Factory;
+using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
 
 namespace Sky.Tax.Client
@@ -36,7 +41,7 @@ namespace Sky.Tax.Client
         }
 
         /// <summary>
-        /// Has no setter, so InfoData stays null unless the form fills it.
+        /// 疑点数据:由打开者交给窗体,或由菜单参数所指的疑点表读出
         /// </summary>
         private DataTable m_InfoData;
 
@@ -46,6 +51,93 @@ namespace Sky.Tax.Client
             {
                 return m_InfoData;
             }
+        }
+
+        /// <summary>
+        /// 从菜单打开:显示菜单参数所指的疑点表中当前企业、当前所属期的疑点
+        /// </summary>
+        public frmDoubtContext()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 显示给定的疑点
+        /// </summary>
+        public frmDoubtContext(DataTable infoData)
+            : this()
+        {
+            this.m_InfoData = infoData;
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.skyPanel_content = new System.Windows.Forms.Panel();
+            this.SuspendLayout();
+            // 
+            // skyPanel_content
+            // 
+            this.skyPanel_content.AutoScroll = true;
+            this.skyPanel_content.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.skyPanel_content.Name = "skyPanel_content";
+            this.skyPanel_content.Padding = new System.Windows.Forms.Padding(8);
+            // 
+            // frmDoubtContext
+            // 
+            this.ClientSize = new System.Drawing.Size(600, 400);
+            this.Controls.Add(this.skyPanel_content);
+            this.Name = "frmDoubtContext";
+            this.Text = "疑点内容";
+            this.Load += new System.EventHandler(this.frmDoubtContext_Load);
+            this.ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// 每条疑点一个标签;没有疑点时如实提示
+        /// </summary>
+        private void frmDoubtContext_Load(object sender, EventArgs e)
+        {
+            if (this.m_InfoData == null && this.Perm != null && !string.IsNullOrEmpty(this.Perm.Arguments))
+            {
+                IDatabaseAccess db = SqlHelper.Create();
+                DbParameter sbny = (DbParameter)db.CreateParameter("@sbny", "varchar", 6, "sbny");
+                DbParameter hgqydm = (DbParameter)db.CreateParameter("@hgqydm", "varchar", 10, "hgqydm");
+                sbny.Value = TaxRunning.Global.UserSetting.SBNY;
+                hgqydm.Value = TaxRunning.Global.UserSetting.HGQYDM;
+                this.m_InfoData = db.ExecuteDatatable("select * from " + this.Perm.Arguments
+                    + " where sbny = @sbny and hgqydm = @hgqydm and delstatus = 0", sbny, hgqydm);
+            }
+            this.noDoubt = this.m_InfoData == null || this.m_InfoData.Rows.Count == 0;
+            this.skyPanel_content.Controls.Clear();
+            if (this.noDoubt)
+            {
+                this.skyPanel_content.Controls.Add(NewLabel("没有发现疑点。"));
+                return;
+            }
+            for (int i = this.m_InfoData.Rows.Count - 1; i >= 0; i--)
+            {
+                DataRow row = this.m_InfoData.Rows[i];
+                string text = (i + 1) + ".";
+                foreach (DataColumn col in this.m_InfoData.Columns)
+                {
+                    if (row[col].ToString() != "")
+                        text += "  " + col.ColumnName + "：" + row[col];
+                }
+                this.skyPanel_content.Controls.Add(NewLabel(text));
+            }
+        }
+
+        private Label NewLabel(string text)
+        {
+            Label label = new Label();
+            label.AutoSize = false;
+            label.BackColor = this.LabelBackColor;
+            label.Dock = DockStyle.Top;
+            label.Height = 24;
+            label.Text = text;
+            label.TextAlign = ContentAlignment.MiddleLeft;
+            return label;
         }
     }
 }

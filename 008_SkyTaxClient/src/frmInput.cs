@@ -1,3 +1,5 @@
+using System;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.ComponentModel;
 using Sky.Tax.RunTime.UI;
@@ -67,5 +69,149 @@ namespace Sky.Tax.Client
             set { this._validateInput = value; }
         }
         #endregion
+
+        /// <summary>
+        /// 从菜单打开时以窗体标题为提示信息,菜单参数为要求的输入长度
+        /// </summary>
+        public frmInput()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 以提示信息、要求的输入长度(0 为不限)与正则表达式(空为不限)打开
+        /// </summary>
+        public frmInput(string message, int inputLength, string inputExpression)
+            : this()
+        {
+            this.Message = message;
+            this.InputLength = inputLength;
+            this.InputExpression = inputExpression;
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.lblMessage = new System.Windows.Forms.Label();
+            this.txtInput = new System.Windows.Forms.TextBox();
+            this.btnOK = new System.Windows.Forms.Button();
+            this.btnCancel = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            // 
+            // lblMessage
+            // 
+            this.lblMessage.Location = new System.Drawing.Point(20, 16);
+            this.lblMessage.Name = "lblMessage";
+            this.lblMessage.Size = new System.Drawing.Size(300, 36);
+            // 
+            // txtInput
+            // 
+            this.txtInput.Location = new System.Drawing.Point(20, 56);
+            this.txtInput.Name = "txtInput";
+            this.txtInput.Size = new System.Drawing.Size(300, 21);
+            this.txtInput.TabIndex = 0;
+            this.txtInput.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtInput_KeyPress);
+            // 
+            // btnOK
+            // 
+            this.btnOK.Location = new System.Drawing.Point(154, 92);
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Size = new System.Drawing.Size(80, 26);
+            this.btnOK.TabIndex = 1;
+            this.btnOK.Text = "确定";
+            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
+            // 
+            // btnCancel
+            // 
+            this.btnCancel.Location = new System.Drawing.Point(240, 92);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(80, 26);
+            this.btnCancel.TabIndex = 2;
+            this.btnCancel.Text = "取消";
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
+            // 
+            // frmInput
+            // 
+            this.ClientSize = new System.Drawing.Size(340, 132);
+            this.Controls.Add(this.lblMessage);
+            this.Controls.Add(this.txtInput);
+            this.Controls.Add(this.btnOK);
+            this.Controls.Add(this.btnCancel);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "frmInput";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Load += new System.EventHandler(this.frmInput_Load);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private void frmInput_Load(object sender, EventArgs e)
+        {
+            int length;
+            if (this.Message == null)
+            {
+                this.Message = this.Text;
+                if (this.Perm != null && int.TryParse(this.Perm.Arguments, out length))
+                    this.InputLength = length;
+            }
+            this.lblMessage.Text = this.Message;
+            if (this.InputLength > 0)
+                this.txtInput.MaxLength = this.InputLength;
+            this.ReturnValue = null;
+        }
+
+        /// <summary>
+        /// 没有正则表达式时只接受数字;退格、复制、粘贴照常,回车即确定
+        /// </summary>
+        private void txtInput_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == CHAR_ENTER)
+            {
+                e.Handled = true;
+                btnOK_Click(btnOK, EventArgs.Empty);
+            }
+            else if (e.KeyChar != CHAR_BACK && e.KeyChar != CHAR_PASTE && e.KeyChar != CHAR_COPY
+                && string.IsNullOrEmpty(this.InputExpression) && !char.IsDigit(e.KeyChar))
+            {
+                e.Handled = true;
+            }
+        }
+
+        /// <summary>
+        /// 按长度、正则表达式(没有时为大于 0 的数字)与校验规则检查输入,合格时作为返回结果关闭
+        /// </summary>
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            string input = this.txtInput.Text.Trim();
+            long number;
+            this._error = null;
+            if (input.Length == 0)
+                this._error = "请输入内容。";
+            else if (this.InputLength > 0 && input.Length != this.InputLength)
+                this._error = string.Format("输入的长度应为{0}位。", this.InputLength);
+            else if (string.IsNullOrEmpty(this.InputExpression) ? !(long.TryParse(input, out number) && number > 0)
+                : !Regex.IsMatch(input, this.InputExpression))
+                this._error = "输入的格式不正确。";
+            else if (this._validateInput != null)
+                this._error = this._validateInput(input);
+            if (!string.IsNullOrEmpty(this._error))
+            {
+                ShowMessage(this._error);
+                this.txtInput.Focus();
+                return;
+            }
+            this.ReturnValue = input;
+            this.DialogResult = DialogResult.OK;
+            this.Close();
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            this.ReturnValue = null;
+            this.DialogResult = DialogResult.Cancel;
+            this.Close();
+        }
     }
 }

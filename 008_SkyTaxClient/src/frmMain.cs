@@ -28,6 +28,7 @@ namespace Sky.Tax.Client
             ShowStatus();
             menuMain.ImageList = TaxRunning.Global.PermIcons;
             AddMenuItems(menuMain.Items, TaxRunning.Global.SysPerms, false);
+            SysConfigs.frmStyle.ApplyStyle(this);
             Load += new EventHandler(frmMain_Load);
         }
 

@@ -16,7 +16,7 @@ namespace Sky.Tests
     /// <summary>Data-entry screens (FrmDataView on 004's DataViewControl) and the rules they rest on.</summary>
     public class DataViewTests
     {
-        static string Root
+        internal static string Root
         {
             get
             {
@@ -27,7 +27,7 @@ namespace Sky.Tests
         }
 
         /// <summary>A new SQLite file made from the repository's SQL files, as the client's build makes it.</summary>
-        static SqliteHelper Db(params string[] files)
+        internal static SqliteHelper Db(params string[] files)
         {
             SqliteHelper db = new SqliteHelper(SqliteHelperTests.NewDb());
             foreach (string f in files) db.ExecuteNonQuery(File.ReadAllText(Path.Combine(Root, f)));

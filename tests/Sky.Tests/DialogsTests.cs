@@ -1,0 +1,246 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Sky.Framework.Helper;
+using Sky.Framework.UI;
+using Sky.Tax.Client;
+using Sky.Tax.Client.SysConfigs;
+using Sky.Tax.RunTime;
+using Sky.Tax.SysPermHelper;
+using Sky.Tax.UIControls;
+using ComboBox = System.Windows.Forms.ComboBox;
+using TextBox = System.Windows.Forms.TextBox;
+using Xunit;
+
+namespace Sky.Tests
+{
+    /// <summary>The client's own dialogs: style, tool option, agent licence registration, about, input prompt, guide, survey, doubts.</summary>
+    public class DialogsTests
+    {
+        static SqliteHelper Start()
+        {
+            SysDBHelper.SetDbHelper(DataViewTests.Db("017_SkyStartupSingle/db/SysPerm.sql", "008_SkyTaxClient/db/DataView.SysPerm.sql", "008_SkyTaxClient/db/Dialogs.SysPerm.sql"));
+            TaxRunning.Initial(0, null, VersionType.和畅证券版系统);
+            SqliteHelper biz = DataViewTests.Db("017_SkyStartupSingle/db/TaxMaster.sql", "008_SkyTaxClient/db/DataView.TaxMaster.sql");
+            TaxRunning.Global.SetBizSqlHelper(biz);
+            TaxRunning.Global.Login("admin", "系统管理员");
+            TaxRunning.Global.UserSetting.SBNY = "202501";
+            TaxRunning.Global.UserSetting.HGQYDM = "0000000001";
+            return biz;
+        }
+
+        /// <summary>Creates the screen of a menu row the way the main window does.</summary>
+        static T Open<T>(string permId) where T : Form
+        {
+            TaxPerm perm = new TaxPerm(SysDBHelper.DbHelper.ExecuteDatatable("select * from sysperm where permid = '" + permId + "'").Rows[0]);
+            Form form = (Form)typeof(frmMain).Assembly.CreateInstance(perm.ClassName, false);
+            ((IForm)form).Perm = perm;
+            form.Text = perm.DisplayName;
+            form.Show();
+            return (T)form;
+        }
+
+        static T Field<T>(object form, string name)
+        {
+            for (Type t = form.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(form);
+            }
+            throw new MissingFieldException(form.GetType().Name, name);
+        }
+
+        static void Call(object form, string method, params object[] args)
+        {
+            form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args.Length > 0 ? args : new object[] { form, EventArgs.Empty });
+        }
+
+        static string Hint(Form form)
+        {
+            return Field<Label>(form, "_hintLabel").Text;
+        }
+
+        /// <summary>Runs an action that shows a message box; closes each box as it comes up (no button pressed) and counts them.</summary>
+        static int ClosingMessageBoxes(Action action)
+        {
+            int closed = 0;
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray()) { box.Close(); closed++; }
+                };
+                timer.Start();
+                action();
+            }
+            return closed;
+        }
+
+        [Fact]
+        public void Style_SavesToMappingStyleXml_AndAppliesToInputBoxes_ClearingTheImageWaitsForYes()
+        {
+            Start();
+            string file = TaxRunning.Global.GetFullPath(@"Resources\mapping_style.xml");
+            string kept = File.ReadAllText(file);
+            frmStyle form = Open<frmStyle>("frmStyle");
+            try
+            {
+                Assert.Equal("default", Field<ComboBox>(form, "skyComboBox_Style").SelectedItem);
+                Assert.Equal("LightPink", Field<MyTextBox>(form, "skyTextBox_Textbox_MustInput").Text);
+                Field<MyTextBox>(form, "skyTextBox_Textbox_MustInput").Text = "#FFCC00";
+                Field<MyTextBox>(form, "skyTextBox_MainForm_BackColor").Text = "#336699";
+                Field<ComboBox>(form, "skyComboBox_ImageLayout").SelectedItem = "Stretch";
+                Call(form, "skyButton_Save_Click");
+                Assert.Equal(ColorTranslator.FromHtml("#FFCC00"), ContrlBackColor.InputControlMustInput);
+                string saved = File.ReadAllText(file);
+                Assert.Contains("<mustinput>#FFCC00</mustinput>", saved);
+                Assert.Contains("<backcolor>#336699</backcolor>", saved);
+                Assert.Contains("<imagelayout>Stretch</imagelayout>", saved);
+                Assert.Equal("界面风格已保存。", Hint(form));
+
+                DataTable styles = Field<DataSet>(form, "dsStyle").Tables["style"];
+                styles.Rows[0]["form_backimage"] = "back.png";
+                Assert.Equal(1, ClosingMessageBoxes(() => Call(form, "skyButton_Form_ClearBackImage_Click")));
+                Assert.Equal("back.png", styles.Rows[0]["form_backimage"]);
+            }
+            finally
+            {
+                form.Close();
+                File.WriteAllText(file, kept);
+                frmStyle.ApplyStyle(null);
+            }
+            Assert.Equal(Color.LightPink, ContrlBackColor.InputControlMustInput);
+        }
+
+        [Fact]
+        public void ToolOption_SavesTheChecklistToToolValue()
+        {
+            Start();
+            frmToolOption form = Open<frmToolOption>("frmToolOption");
+            Field<Sky.Tax.UIControls.CheckedListBox>(form, "listviewButton").SetItemChecked(0, true);
+            Assert.Equal(1, ClosingMessageBoxes(() => Call(form, "btnOK_Click")));
+            Assert.Equal("1", Sky.Framework.AppSettings.GetConfigValue("toolValue"));
+            Assert.True(form.IsDisposed);
+        }
+
+        [Fact]
+        public void RegisterDelegate_EveryLicenceFileFailsTheLicenceCheck_AndNoFileIsRefused()
+        {
+            Start();
+            frmRegister_Delegate form = Open<frmRegister_Delegate>("frmRegister_Delegate");
+            try
+            {
+                Call(form, "btn_register_Click");
+                Assert.Equal("请先选择许可证文件。", Hint(form));
+                string lic = Path.Combine(Path.GetTempPath(), "3201960001.lic");
+                File.WriteAllText(lic, "not a licence");
+                Call(form, "ListFiles", (object)new[] { lic });
+                Assert.Equal("3201960001.lic", Field<Sky.Tax.UIControls.DataGridView>(form, "dgv_cplist").Rows[0].Cells[1].Value);
+                Assert.Equal(1, ClosingMessageBoxes(() => Call(form, "btn_register_Click")));
+                Assert.Equal("3201960001\r\n", Field<string>(form, "failCompany"));
+                Assert.Equal("", Field<string>(form, "successCompany"));
+                Assert.False(Directory.Exists(Field<string>(form, "licenseDir")));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void About_ShowsUserVersionAndUnregisteredLicence()
+        {
+            Start();
+            frmAbout form = Open<frmAbout>("frmAbout");
+            try
+            {
+                Assert.Equal("用户：系统管理员（admin）", Field<Label>(form, "labUsrInfo").Text);
+                Assert.Contains("1.0.0", Field<Label>(form, "labVersion").Text);
+                Assert.Equal("注册状态：未注册（没有有效的许可证）", Field<Label>(form, "labRegInfo").Text);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void Input_ChecksLengthAndPattern_ThenReturnsTheValue()
+        {
+            Start();
+            frmInput form = Open<frmInput>("frmInput");
+            try
+            {
+                Assert.Equal(3, form.InputLength);
+                Field<TextBox>(form, "txtInput").Text = "12";
+                Call(form, "btnOK_Click");
+                Assert.Equal("输入的长度应为3位。", form.Error);
+                Assert.Null(form.ReturnValue);
+                Field<TextBox>(form, "txtInput").Text = "000";
+                Call(form, "btnOK_Click");
+                Assert.Equal("输入的格式不正确。", Hint(form));
+                Field<TextBox>(form, "txtInput").Text = "002";
+                Call(form, "btnOK_Click");
+                Assert.Equal("002", form.ReturnValue);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void TaxGuide_AMissingMovieIsABlankPlaceholder()
+        {
+            Start();
+            frmTaxGuide form = Open<frmTaxGuide>("frmTaxGuide");
+            try
+            {
+                AxShockwaveFlashObjects.AxShockwaveFlash flash = Field<AxShockwaveFlashObjects.AxShockwaveFlash>(form, "axShockwaveFlash_Guide");
+                Assert.Equal(TaxRunning.Global.GetFullPath(@"Resources\TaxGuide.swf"), flash.Movie);
+                Assert.False(flash.HasMovie);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void TaxSurvey_ButtonsGoThroughTheTabs()
+        {
+            Start();
+            FrmTaxSurvey form = Open<FrmTaxSurvey>("FrmTaxSurvey");
+            TabControl tabs = Field<TabControl>(form, "tb_Survey");
+            Assert.Equal(new[] { "退税情况", "单证申请情况", "免抵退情况", "出口退税情况" }, tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
+            Call(form, "btn_tsqk_Click");
+            Call(form, "btn_dzsqqk_Click");
+            Assert.Equal("免抵退情况", tabs.SelectedTab.Text);
+            Call(form, "btn_cktsqk_Click");
+            Assert.True(form.IsDisposed);
+        }
+
+        [Fact]
+        public void DoubtContext_ListsTheEnterprisesDoubtsOfTheFilingMonth()
+        {
+            SqliteHelper biz = Start();
+            biz.ExecuteNonQuery("insert into sc_tssh_yd (sbny, pc, sbxh, hgqydm) values ('202501', '001', 1, '0000000001'), ('202412', '001', 2, '0000000001'), ('202501', '001', 3, '0000000002')");
+            frmDoubtContext form = Open<frmDoubtContext>("frmDoubtContext");
+            try
+            {
+                Assert.False(form.NoDoubt);
+                Assert.Equal(1, form.InfoData.Rows.Count);
+                Assert.Contains("sbxh：1", Field<Panel>(form, "skyPanel_content").Controls[0].Text);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+    }
+}
