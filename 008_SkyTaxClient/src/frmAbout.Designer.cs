@@ -92,6 +92,7 @@ namespace Sky.Tax.Client {
 			// 
 			// labLicence
 			// 
+			this.labLicence.AutoEllipsis = true;
 			this.labLicence.Location = new System.Drawing.Point(154, 122);
 			this.labLicence.Name = "labLicence";
 			this.labLicence.Size = new System.Drawing.Size(230, 20);
