@@ -9,6 +9,7 @@ using Sky.Framework.Helper;
 using Sky.Tax.Factory;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
+using Sky.Tax.SysPermHelper;
 
 namespace Sky.Tax.Client
 {
@@ -115,14 +116,20 @@ namespace Sky.Tax.Client
                 this.skyPanel_content.Controls.Add(NewLabel("没有发现疑点。"));
                 return;
             }
+            TablesRemark remark = this.Perm == null ? null : TablesRemark.GetTableRemark(this.Perm.Arguments);
             for (int i = this.m_InfoData.Rows.Count - 1; i >= 0; i--)
             {
                 DataRow row = this.m_InfoData.Rows[i];
                 string text = (i + 1) + ".";
                 foreach (DataColumn col in this.m_InfoData.Columns)
                 {
+                    string caption = col.ColumnName;
+                    if (remark != null)
+                        foreach (ColsRemark c in remark.Cols)
+                            if (c.Name == col.ColumnName)
+                                caption = c.Alias;
                     if (row[col].ToString() != "")
-                        text += "  " + col.ColumnName + "：" + row[col];
+                        text += "  " + caption + "：" + row[col];
                 }
                 this.skyPanel_content.Controls.Add(NewLabel(text));
             }

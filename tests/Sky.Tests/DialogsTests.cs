@@ -235,7 +235,7 @@ namespace Sky.Tests
             {
                 Assert.False(form.NoDoubt);
                 Assert.Equal(1, form.InfoData.Rows.Count);
-                Assert.Contains("sbxh：1", Field<Panel>(form, "skyPanel_content").Controls[0].Text);
+                Assert.Contains("申报序号：1", Field<Panel>(form, "skyPanel_content").Controls[0].Text);
             }
             finally
             {
