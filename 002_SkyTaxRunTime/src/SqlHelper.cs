@@ -1,3 +1,4 @@
+using System.Data.Common;
 using Sky.Framework.Helper;
 
 namespace Sky.Tax.Factory
