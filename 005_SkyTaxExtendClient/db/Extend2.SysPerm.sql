@@ -33,3 +33,20 @@ insert into sysperm values ('932', 'frm_FPSCBQ', 'Extend_PJ', '发票数据生�
 insert into sysperm values ('933', 'frm_GenerateXml', 'Extend_PJ', '生成备案XML', 0, 6, 'Sky.Tax.Extend.Client.dll', 'Sky.Tax.Extend.Client.SJZL.frm_GenerateXml', '', 6, '0805004', 1, 1, null);
 insert into sysperm values ('934', 'frm_SCLLJG', 'Extend_PJ', '生成来料加工数据', 0, 6, 'Sky.Tax.Extend.Client.dll', 'Sky.Tax.Extend.Client.SJZL.frm_SCLLJG', '', 6, '0805005', 1, 1, null);
 insert into sysperm values ('935', 'frm_SCMSCK', 'Extend_PJ', '生成免税出口数据', 0, 6, 'Sky.Tax.Extend.Client.dll', 'Sky.Tax.Extend.Client.SJZL.frm_SCMSCK', '', 6, '0805006', 1, 1, null);
+insert into sysperm values ('940', 'frmScratchedTicketProcess', 'Extend_SJZL', '刮销处理', 0, 6, 'Sky.Tax.Extend.Client.dll', 'Sky.Tax.Extend.Client.frmScratchedTicketProcess', '', 6, '0804020', 1, 1, null);
+insert into sysperm values ('941', 'frmScratchedTicketProcess_DZQQ', 'Extend_SJZL', '单证齐全刮销', 0, 6, 'Sky.Tax.Extend.Client.dll', 'Sky.Tax.Extend.Client.frmScratchedTicketProcess_DZQQ', '', 6, '0804021', 1, 1, null);
+insert into sysperm values ('942', 'frmScratchedTicketProcess_Unscratch', 'Extend_SJZL', '取消刮销', 0, 6, 'Sky.Tax.Extend.Client.dll', 'Sky.Tax.Extend.Client.frmScratchedTicketProcess_Unscratch', '', 6, '0804022', 1, 1, null);
+insert into sysperm values ('943', 'frmYBZKJ_DZQQ', 'Extend_SJZL', '单证齐全刮销(按申报年月)', 0, 6, 'Sky.Tax.Extend.Client.dll', 'Sky.Tax.Extend.Client.frmYBZKJ_DZQQ', '', 6, '0804023', 1, 1, null);
+insert into sysperm values ('944', 'Extend_frmSC_TSSB_DZBQ_CJ0', 'Extend_SJZL', '单证不齐申请', 0, 6, 'Sky.Tax.Extend.Client.dll', 'Sky.Tax.Extend.Client.frmSC_TSSB_DZBQ_CJ0', '', 6, '0804024', 1, 1, null);
+
+-- 刮销窗体(ScratchForm 的派生窗体)按名称取用的 SQL
+create table scratchsql (
+    name varchar(50) primary key,
+    sqltext varchar(2000)
+);
+insert into scratchsql values ('YBZKJ_TSSB_UnScratched_DZQQ', 'select c.id, c.ckfph, c.bgdh, c.ckrq, c.glh, c.spdm, c.spmc, c.cksl, c.mylaj from ckbgd c where c.sbny = @sbny and ifnull(c.bgdh, '''') <> '''' and not exists (select 1 from invoicescratch s where s.bgd_id = c.id) order by c.ckfph, c.spdm');
+insert into scratchsql values ('YBZKJ_TSSB_Scratched_DZQQ', 'select c.ckfph, c.bgdh, c.ckrq, c.glh, c.spdm, c.spmc, c.cksl, c.mylaj, s.scratchno, s.scratchcode, s.scratchtime, s.adder from ckbgd c join invoicescratch s on s.bgd_id = c.id where c.sbny = @sbny and ifnull(c.bgdh, '''') <> '''' order by c.ckfph, c.spdm');
+insert into scratchsql values ('YBZKJ_TSSB_NO_InsertData_DZQQ', 'insert into invoicescratch (id, bgd_id, invoice, scratchno, scratchcode, scratchtime, adder) values (@id, @bgd_id, @invoice, @scratchno, @scratchcode, @scratchtime, @adder)');
+insert into scratchsql values ('TSSB_DZBQ_CJ0_UnApplied', 'select c.id, c.sbxh, c.ckfph, c.ckrq, c.glh, c.spdm, c.spmc, c.cksl, c.mylaj from ckbgd c where c.sbny = @sbny and ifnull(c.bgdh, '''') = '''' and not exists (select 1 from sc_tssb_dzbq_cj0 a where a.sbny = c.sbny and a.sbxh = c.sbxh) order by c.sbxh');
+insert into scratchsql values ('TSSB_DZBQ_CJ0_Applied', 'select a.sbny, a.pc, a.sbxh, c.ckfph, c.spdm, c.spmc, c.mylaj from sc_tssb_dzbq_cj0 a left join ckbgd c on c.sbny = a.sbny and c.sbxh = a.sbxh where a.sbny = @sbny order by a.pc, a.sbxh');
+insert into scratchsql values ('TSSB_DZBQ_CJ0_InsertData', 'insert into sc_tssb_dzbq_cj0 (sbny, pc, sbxh, hgqydm, delstatus, datastatus) values (@sbny, @pc, @sbxh, @hgqydm, ''0'', ''0'')');

@@ -1,11 +1,7 @@
-using Sky.Catch.Model;
 using Sky.Framework.Helper;
-using Sky.Tax.Extend.Client.RunTimes;
 using Sky.Tax.RunTime;
 using System.Windows.Forms;
-using Sky.Catch;
 using Sky.Framework.UI;
-using Sky.Tax.UIControls;
 
 namespace Sky.Tax.Extend.Client {
 	/// <summary>

@@ -26,6 +26,13 @@ namespace Sky.Tax.Extend.Client
 
         private System.ComponentModel.IContainer components = null;
 
+        public frmScratchedTicketProcess_Unscratch()
+        {
+            CancelScratchVisible = true;
+            Name = "frmScratchedTicketProcess_Unscratch";
+            Text = "取消刮销";
+        }
+
 
     }
 }

@@ -1,19 +1,7 @@
-using Sky.Catch.Factory;
-using Sky.Catch.Model;
 using Sky.Framework;
 using Sky.Framework.Helper;
-using Sky.Tax.Extend.Client.Report;
-using Sky.Tax.ExtFactory;
-using Sky.Tax.Model;
-using Sky.Tax.ValidateHandler;
 using System.Windows.Forms;
-using Sky.Platform.Permission;
-using Sky.Tax.CKBGDHandler;
 using Sky.Framework.UI;
-using Sky.Tax.UIControls;
-using Sky.PrintDriver;
-using Sky.Tax.Extend.Client.RunTimes;
-using System.Runtime.Serialization.Formatters.Binary;
 
 namespace Sky.Tax.Extend.Client {
     public partial class frmYBZKJ_DZQQ : ScratchForm {
@@ -22,6 +10,11 @@ namespace Sky.Tax.Extend.Client {
 
         public frmYBZKJ_DZQQ() {
             InitializeComponent();
+        }
+
+        private void InitializeComponent() {
+            this.Name = "frmYBZKJ_DZQQ";
+            this.Text = "单证齐全刮销(按申报年月)";
         }
 
 		/// <summary>

@@ -26,7 +26,7 @@ namespace Sky.Tests
             TaxRunning.Initial(0, null, VersionType.和畅证券版系统);
             string path = SqliteHelperTests.NewDb();
             SqliteHelper biz = new SqliteHelper(path);
-            foreach (string f in new[] { "017_SkyStartupSingle/db/TaxMaster.sql", "008_SkyTaxClient/db/DataView.TaxMaster.sql", "005_SkyTaxExtendClient/db/Extend.TaxMaster.sql", "005_SkyTaxExtendClient/db/Extend2.TaxMaster.sql" })
+            foreach (string f in new[] { "017_SkyStartupSingle/db/TaxMaster.sql", "008_SkyTaxClient/db/DataView.TaxMaster.sql", "008_SkyTaxClient/db/SJCJ_More.TaxMaster.sql", "005_SkyTaxExtendClient/db/Extend.TaxMaster.sql", "005_SkyTaxExtendClient/db/Extend2.TaxMaster.sql" })
                 biz.ExecuteNonQuery(File.ReadAllText(Path.Combine(DataViewTests.Root, f)));
             TaxRunning.Global.SetBizSqlHelper(biz);
             TaxRunning.Global.SetGlobalConnectionString(path);
@@ -270,6 +270,79 @@ namespace Sky.Tests
             Assert.Equal("写出 2 个 XML 文件到 " + folder, Hint(xml));
             Assert.Contains("spmc=\"鞋\"", File.ReadAllText(Path.Combine(folder, "F002.xml")));
             xml.Close();
+        }
+    
+        /// <summary>Clicks a button of a screen whose work ends on a worker thread, and waits for the hint it ends with.</summary>
+        static string ClickAndWait(Form form, string button, string hintStart)
+        {
+            Click(form, button);
+            for (int i = 0; i < 300 && !(Hint(form) ?? "").StartsWith(hintStart); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            return Hint(form);
+        }
+
+        [Fact]
+        public void ScratchTickets_ByInvoiceRangeOnAWorkerThread_AndUnscratch()
+        {
+            SqliteHelper biz = Start();
+            Declarations(biz);
+            Form form = Open("frmScratchedTicketProcess");
+            Set(form, "maskedTextBox1", "F009");
+            Set(form, "maskedTextBox2", "F001");
+            Click(form, "button1");
+            Assert.Equal("请填写出口发票号范围，且起始号不能大于截止号", Hint(form));
+            Set(form, "maskedTextBox1", "F001");
+            Set(form, "maskedTextBox2", "F002");
+            Click(form, "button1");
+            Assert.Equal(2, Find<DataGridView>(form, "dgvBgd").Rows.Count);
+            Click(form, "button2");
+            Assert.Equal("请勾选要处理的报关单", Hint(form));
+            Find<CheckBox>(form, "checkBox1").Checked = true;
+            Assert.StartsWith("已刮销 2 项", ClickAndWait(form, "button2", "已刮销"));
+            Assert.Equal("2", biz.ExecuteScalarString("select count(*) from invoicescratch"));
+            form.Close();
+
+            Form undo = Open("frmScratchedTicketProcess_Unscratch");
+            Set(undo, "maskedTextBox1", "F002");
+            Click(undo, "button1");
+            Find<CheckBox>(undo, "checkBox1").Checked = true;
+            Assert.StartsWith("已取消刮销 1 项", ClickAndWait(undo, "button3", "已取消"));
+            Assert.Equal("F001", biz.ExecuteScalarString("select group_concat(invoice) from invoicescratch"));
+            undo.Close();
+
+            Form dzqq = Open("frmScratchedTicketProcess_DZQQ");
+            Set(dzqq, "textBox1", "B2");
+            Set(dzqq, "textBox2", "K9");
+            Set(dzqq, "textBox3", "DZ");
+            Set(dzqq, "textBox4", "5");
+            Click(dzqq, "button1");
+            Find<CheckBox>(dzqq, "checkBox1").Checked = true;
+            ClickAndWait(dzqq, "button2", "已刮销");
+            Assert.Equal("DZ005|K9", biz.ExecuteScalarString("select scratchno || '|' || scratchcode from invoicescratch where invoice = 'F002'"));
+            dzqq.Close();
+        }
+
+        [Fact]
+        public void ScratchForms_ScratchTheMonthsCompleteRecords_AndApplyTheIncompleteOnes()
+        {
+            SqliteHelper biz = Start();
+            Declarations(biz);
+            biz.ExecuteNonQuery("insert into ckbgd (id, sbxh, glh, ckfph, spdm, mylaj, sbny, pc) values ('c3', 3, 'G3', 'F003', '3333333333', 10, '202501', '1')");
+            Form form = Open("frmYBZKJ_DZQQ");
+            Click(form, "btnScratch");
+            Assert.Equal("请勾选要处理的报关单", Hint(form));
+            Find<CheckBox>(form, "chkAll").Checked = true;
+            Click(form, "btnScratch");
+            Assert.Equal("已处理 2 项", Hint(form));
+            Assert.Equal(2, Find<DataGridView>(form, "dgvScratched").Rows.Count);
+            form.Close();
+
+            Form apply = Open("Extend_frmSC_TSSB_DZBQ_CJ0");
+            Assert.Equal(1, Find<DataGridView>(apply, "dgvUnScratched").Rows.Count);
+            Find<CheckBox>(apply, "chkAll").Checked = true;
+            Find<NumericUpDown>(apply, "numPC").Value = 2;
+            Click(apply, "btnScratch");
+            Assert.Equal("202501|2|3", biz.ExecuteScalarString("select sbny || '|' || pc || '|' || sbxh from sc_tssb_dzbq_cj0"));
+            apply.Close();
         }
     }
 }
