@@ -344,5 +344,22 @@ namespace Sky.Tests
             Assert.Equal("202501|2|3", biz.ExecuteScalarString("select sbny || '|' || pc || '|' || sbxh from sc_tssb_dzbq_cj0"));
             apply.Close();
         }
+    
+        [Fact]
+        public void DeclarationDataByPermission_ListsTheUsersTables_AndKeepsTheLicensedPartsClosed()
+        {
+            SqliteHelper biz = Start();
+            TaxRunning.Global.Login("admin", "系统管理员");
+            Declarations(biz);
+            Form form = Open("frmSBSJGL");
+            ComboBox tables = Find<ComboBox>(form, "comboBox1");
+            tables.SelectedItem = tables.Items.Cast<object>().Single(i => i.ToString() == "出口报关单(ckbgd)");
+            Assert.Equal("202501", Find<ComboBox>(form, "comboBox2").Text);
+            Click(form, "button1");
+            Assert.Equal("2 行", Hint(form));
+            Assert.Single(Find<TabControl>(form, "tabControl1").TabPages.Cast<TabPage>());
+            Assert.False(Find<Button>(form, "button2").Enabled);
+            form.Close();
+        }
     }
 }
