@@ -51,3 +51,16 @@ insert into scratchsql values ('TSSB_DZBQ_CJ0_UnApplied', 'select c.id, c.sbxh, 
 insert into scratchsql values ('TSSB_DZBQ_CJ0_Applied', 'select a.sbny, a.pc, a.sbxh, c.ckfph, c.spdm, c.spmc, c.mylaj from sc_tssb_dzbq_cj0 a left join ckbgd c on c.sbny = a.sbny and c.sbxh = a.sbxh where a.sbny = @sbny order by a.pc, a.sbxh');
 insert into scratchsql values ('TSSB_DZBQ_CJ0_InsertData', 'insert into sc_tssb_dzbq_cj0 (sbny, pc, sbxh, hgqydm, delstatus, datastatus) values (@sbny, @pc, @sbxh, @hgqydm, ''0'', ''0'')');
 insert into sysperm values ('952', 'frmSBSJGL', 'Extend_SJGL', '申报数据管理', 0, 6, 'Sky.Tax.Extend.Client.dll', 'Sky.Tax.Extend.Client.frmSBSJGL', '', 6, '0806001', 1, 1, null);
+insert into sysperm values ('970', 'frmTSYJ_SC', 'Extend_SJZL', '特殊说明表(生产企业)', 0, 6, 'Sky.Tax.Extend.Client.dll', 'Sky.Tax.Extend.Client.frmTSYJ_SC', '', 6, '0804030', 1, 1, null);
+insert into sysperm values ('971', 'frmTSYJ_WM', 'Extend_SJZL', '特殊说明表(外贸企业)', 0, 6, 'Sky.Tax.Extend.Client.dll', 'Sky.Tax.Extend.Client.frmTSYJ_WM', '', 6, '0804031', 1, 1, null);
+-- 特殊说明表的说明类型与发票类型
+insert into categoryvalue values ('910', 'TSYJ_SC', null, '01', '视同自产货物', '01', 1, '01', null);
+insert into categoryvalue values ('911', 'TSYJ_SC', null, '02', '进料加工复出口', '02', 2, '02', null);
+insert into categoryvalue values ('912', 'TSYJ_SC', null, '99', '其他', '99', 3, '03', null);
+insert into categoryvalue values ('913', 'TSYJ_WM', null, '01', '单证延期', '01', 1, '01', null);
+insert into categoryvalue values ('914', 'TSYJ_WM', null, '02', '发票信息不符', '02', 2, '02', null);
+insert into categoryvalue values ('915', 'TSYJ_WM', null, '99', '其他', '99', 3, '03', null);
+insert into categoryvalue values ('916', 'FPLX', null, '01', '增值税专用发票', '01', 1, '01', null);
+insert into categoryvalue values ('917', 'FPLX', null, '02', '海关进口增值税专用缴款书', '02', 2, '02', null);
+insert into categoryvalue values ('918', 'FPLX', null, '03', '普通发票', '03', 3, '03', null);
+insert into sysperm values ('972', 'frmWM_TSETJ', 'Extend_SJZL', '退税额统计(外贸企业)', 0, 6, 'Sky.Tax.Extend.Client.dll', 'Sky.Tax.Extend.Client.frmWM_TSETJ', '', 6, '0804032', 1, 1, null);

@@ -21,3 +21,42 @@ create table invoicescratch (
     scratchtime varchar(20),
     adder varchar(20)
 );
+
+-- 特殊说明表(frmTSYJ_SC、frmTSYJ_WM;说明类型 tydm、发票类型 fplx,说明记在 bz)
+create table sc_tsyj (
+    sbny varchar(6),
+    pc varchar(10),
+    sbxh int,
+    hgqydm varchar(10),
+    tydm varchar(10),
+    fplx varchar(10),
+    bz varchar(200),
+    delstatus int default 0,
+    datastatus int default 0
+);
+create table wm_tsyj (
+    sbny varchar(6),
+    pc varchar(10),
+    sbxh int,
+    hgqydm varchar(10),
+    tydm varchar(10),
+    bz varchar(200),
+    delstatus int default 0,
+    datastatus int default 0
+);
+
+-- 外贸企业退税额统计(frmWM_TSETJ;汇总与明细表格的各列)
+create table wm_tsetj (
+    id varchar(40) primary key,
+    jgh varchar(10),
+    nsrsbh varchar(20),
+    wmr varchar(100),
+    hpmc varchar(100),
+    sl numeric,
+    clsj varchar(20),
+    slshul numeric,
+    jassjzzs numeric,
+    jsjehj numeric,
+    bz varchar(200),
+    sbny varchar(6)
+);

@@ -190,8 +190,8 @@ namespace Sky.Tax.Extend.Client
         {
             _license = TaxRunning.GetLicenseByName(TaxRunning.Global.PATH_LICENSE_FILE);
             _tabPages = new List<TabPage> { tabPage1, tabPage2 };
-            foreach (TabPage page in _tabPages)
-                page.Controls.Add(new Sky.Tax.UIControls.DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, ReadOnly = true, Name = "dgv_" + page.Name });
+            tabPage1.Controls.Add(new Sky.Tax.Extend.Client.Controls.MyDeclareDataView { Dock = DockStyle.Fill, Name = "declareDataView1" });
+            tabPage2.Controls.Add(new Sky.Tax.UIControls.DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, ReadOnly = true, Name = "dgv_" + tabPage2.Name });
             if (_license == null)
             {
                 tabControl1.TabPages.Remove(tabPage2);
@@ -261,7 +261,10 @@ namespace Sky.Tax.Extend.Client
                 if (_dataTable.Columns.Contains(col.Name))
                     _dataTable.Columns[col.Name].Caption = col.Alias;
             }
-            ((System.Windows.Forms.DataGridView)tabPage1.Controls[0]).DataSource = _dataTable;
+            // 出口与进货报关单以关联号互为主从
+            string linked = _tableInfo.TableName == "ckbgd" ? "jkbgd" : _tableInfo.TableName == "jkbgd" ? "ckbgd" : null;
+            DataTable slave = linked == null ? null : sql.ExecuteDatatable("select * from " + linked + " where sbny = @sbny", sql.Parameter("@sbny", comboBox2.Text));
+            ((Sky.Tax.Extend.Client.Controls.MyDeclareDataView)tabPage1.Controls[0]).Initial(_tableInfo.TableRemark, _dataTable, linked == null ? "" : TablesRemark.GetTableRemark(linked).Alias, slave);
             if (_license != null)
             {
                 DataTable zssb = _dataTable.Clone();

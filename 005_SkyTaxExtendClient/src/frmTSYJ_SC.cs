@@ -1,7 +1,6 @@
 using Sky.Framework.Helper;
 using Sky.Tax.Model;
 using Sky.Tax.RunTime;
-using Sky.Tax.UIControls;
 using System.ComponentModel;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
@@ -31,6 +30,31 @@ namespace Sky.Tax.Extend.Client
         static frmTSYJ_SC()
         {
             ElberexCopyRight.Startup();
+        }
+
+        public frmTSYJ_SC()
+        {
+            getTydm = "select itemkey, displayname from categoryvalue where categoryid = @categoryid order by indexid";
+            getfplx = "select itemkey, displayname from categoryvalue where categoryid = @categoryid order by indexid";
+            Name = "frmTSYJ_SC";
+            Text = "特殊说明表(生产企业)";
+        }
+
+        protected override string TableName
+        {
+            get { return "sc_tsyj"; }
+        }
+
+        /// <summary>说明类型:系统库分类 TSYJ_SC 的各项</summary>
+        protected override System.Data.DataTable GetTydm()
+        {
+            return GetCategory(getTydm, "TSYJ_SC");
+        }
+
+        /// <summary>发票类型:系统库分类 FPLX 的各项</summary>
+        protected override System.Data.DataTable GetFplx()
+        {
+            return GetCategory(getfplx, "FPLX");
         }
     }
 }

@@ -1,7 +1,5 @@
-using Sky.Tax.Client.Core.Forms;
 using Sky.Tax.Model;
 using Sky.Tax.RunTime;
-using Sky.Tax.UIControls;
 using System.ComponentModel;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
@@ -27,6 +25,24 @@ namespace Sky.Tax.Extend.Client
 		static frmTSYJ_WM()
 		{
 			ElberexCopyRight.Startup();
+		}
+
+		public frmTSYJ_WM()
+		{
+			getTydm = "select itemkey, displayname from categoryvalue where categoryid = @categoryid order by indexid";
+			Name = "frmTSYJ_WM";
+			Text = "特殊说明表(外贸企业)";
+		}
+
+		protected override string TableName
+		{
+			get { return "wm_tsyj"; }
+		}
+
+		/// <summary>说明类型:系统库分类 TSYJ_WM 的各项</summary>
+		protected override System.Data.DataTable GetTydm()
+		{
+			return GetCategory(getTydm, "TSYJ_WM");
 		}
 	}
 }

@@ -357,8 +357,55 @@ namespace Sky.Tests
             Assert.Equal("202501", Find<ComboBox>(form, "comboBox2").Text);
             Click(form, "button1");
             Assert.Equal("2 行", Hint(form));
+            DataGridView master = Find<DataGridView>(form, "dgv_Master");
+            master.CurrentCell = master.Rows[1].Cells[0];
+            Assert.Equal("P200", ((DataRowView)Find<DataGridView>(form, "dgv_Slave").Rows.Cast<DataGridViewRow>().Single().DataBoundItem)["jhpzh"]);
             Assert.Single(Find<TabControl>(form, "tabControl1").TabPages.Cast<TabPage>());
             Assert.False(Find<Button>(form, "button2").Enabled);
+            form.Close();
+        }
+    
+        [Fact]
+        public void SpecialExplanations_AreSavedPerBatch_AndNeedAType()
+        {
+            SqliteHelper biz = Start();
+            Form form = Open("frmTSYJ_SC");
+            DataGridView grid = Find<DataGridView>(form, "dgvData");
+            ToolStrip bar = Find<ToolStrip>(form, "toolStrip1");
+            bar.Items["tsbAdd"].PerformClick();
+            bar.Items["tsbSave"].PerformClick();
+            Assert.Equal("第 1 条说明没有选说明类型", Hint(form));
+            DataRowView row = (DataRowView)grid.Rows[0].DataBoundItem;
+            row["tydm"] = "02";
+            row["fplx"] = "01";
+            row["bz"] = "来料";
+            bar.Items["tsbSave"].PerformClick();
+            Assert.Equal("已保存 1 条说明", Hint(form));
+            Assert.Equal("202501|1|1|02|01|来料", biz.ExecuteScalarString("select sbny || '|' || pc || '|' || sbxh || '|' || tydm || '|' || fplx || '|' || bz from sc_tsyj"));
+            form.Close();
+        }
+
+        [Fact]
+        public void RefundStatistics_EnteredAndImported_AreSummedPerTaxpayer_AndABadIdIsRefused()
+        {
+            SqliteHelper biz = Start();
+            Form form = Open("frmWM_TSETJ");
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
+            DataTable sheet = new DataTable();
+            foreach (string c in new[] { "货品名称", "税率", "计税金额合计" }) sheet.Columns.Add(c);
+            sheet.Rows.Add("布", "0.13", "1000");
+            sheet.Rows.Add("鞋", "0.13", "500");
+            new ExcelHelper_NPOI().ExportDataTableToExcel(sheet, file);
+            form.GetType().GetMethod("Input", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { file });
+            Set(form, "txtNsrsbh", "1234");
+            Click(form, "btnSave");
+            Assert.Equal("申报数据校验：纳税人识别号须为15至20位字母或数字", Hint(form));
+            Set(form, "txtNsrsbh", "91110000123456789X");
+            Set(form, "txtKhxm", "某外贸公司");
+            Click(form, "btnSave");
+            Assert.Equal("已保存 2 行明细", Hint(form));
+            DataRowView sum = (DataRowView)Find<DataGridView>(form, "dgSummary").Rows[0].DataBoundItem;
+            Assert.Equal("2|1500", sum["fpzs"] + "|" + sum["fpzje"]);
             form.Close();
         }
     }
