@@ -12,14 +12,18 @@ Requests (plain HTTP, names URL-encoded):
   PUT  /upload/NAME        the body is the package; stored as upload/NAME
   GET  /list/new|old       the feedback file names of that format, one a line
   GET  /download/new|old/NAME   the feedback file
+It answers and logs as stubs/update_service.py does (it imports that file from its own folder).
 """
 import os
 import sys
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import unquote, urlsplit
 
+import update_service  # the update-service stand-in beside this file: its reply and request log serve here too
+
 ROOT = "."
 FORMATS = ("new", "old")
+TEXT = "text/plain; charset=utf-8"
 
 
 def local(*parts):
@@ -30,14 +34,8 @@ def local(*parts):
 
 
 class Handler(BaseHTTPRequestHandler):
-    def reply(self, code, body, kind="text/plain; charset=utf-8"):
-        if isinstance(body, str):
-            body = body.encode("utf-8")
-        self.send_response(code)
-        self.send_header("Content-Type", kind)
-        self.send_header("Content-Length", str(len(body)))
-        self.end_headers()
-        self.wfile.write(body)
+    reply = update_service.Handler.reply
+    log_message = update_service.Handler.log_message
 
     def parts(self):
         return [unquote(p) for p in urlsplit(self.path).path.strip("/").split("/")]
@@ -47,11 +45,11 @@ class Handler(BaseHTTPRequestHandler):
         body = self.rfile.read(int(self.headers.get("Content-Length", 0)))
         path = local("upload", parts[1]) if len(parts) == 2 and parts[0] == "upload" else None
         if path is None:
-            return self.reply(404, "not found")
+            return self.reply(404, "not found", TEXT)
         os.makedirs(os.path.dirname(path), exist_ok=True)
         with open(path, "wb") as f:
             f.write(body)
-        self.reply(200, "ok")
+        self.reply(200, "ok", TEXT)
 
     def do_GET(self):
         parts = self.parts()
@@ -59,16 +57,13 @@ class Handler(BaseHTTPRequestHandler):
             folder = os.path.join(ROOT, parts[1])
             names = sorted(n for n in os.listdir(folder) if os.path.isfile(os.path.join(folder, n))) \
                 if os.path.isdir(folder) else []
-            return self.reply(200, "".join(n + "\n" for n in names))
+            return self.reply(200, "".join(n + "\n" for n in names), TEXT)
         if len(parts) == 3 and parts[0] == "download" and parts[1] in FORMATS:
             path = local(parts[1], parts[2])
             if path and os.path.isfile(path):
                 with open(path, "rb") as f:
                     return self.reply(200, f.read(), "application/octet-stream")
-        self.reply(404, "not found")
-
-    def log_message(self, fmt, *args):
-        sys.stderr.write("%s %s\n" % (self.command, self.path))
+        self.reply(404, "not found", TEXT)
 
 
 if __name__ == "__main__":

@@ -41,17 +41,8 @@ namespace Sky.Tax.SJSBHandler
         /// 连接软件设置 URL_Host 所指的申报服务器
         /// </summary>
         public TaxSBCS()
-            : this(TaxRunning.Global.SoftConfigs.URL_Host)
         {
-        }
-
-        /// <summary>
-        /// 连接指定的申报服务器
-        /// </summary>
-        /// <param name="host">服务器地址(主机:端口)</param>
-        public TaxSBCS(string host)
-        {
-            this.host = host;
+            host = TaxRunning.Global.SoftConfigs.URL_Host;
             delimiter = '\n';
             webClientCtl = new WebClientControl();
             webClientCtl.RequestFailed += delegate(object sender, InternetControlEventArgs e) { Raise(_requestFailed, e); };

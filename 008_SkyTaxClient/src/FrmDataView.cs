@@ -122,17 +122,12 @@ namespace Sky.Tax.Client
         {
             if (PhileCtrl.Manager == null || DataList == null || DataList.Rows.Count == 0)
                 return;
-            List<string> rowids = new List<string>();
-            foreach (DataRow row in DataList.Rows)
-                rowids.Add(Convert.ToString(row["rowid"]));
             SJCL.frmMoveData frm = new SJCL.frmMoveData(GetNewSbxhOnMovingData);
             frm.TargetTableName = TableName;
             frm.CurrentRow = CurrentRow;
             frm.DataList = DataList;
             frm.CurrentPC = PC;
             frm.HoldOldData = holdOldData;
-            frm.SQLWhereCurrentRow = CurrentRow == null ? null : "rowid = " + Convert.ToString(CurrentRow["rowid"]);
-            frm.SQLWhereCurrentList = "rowid in (" + string.Join(", ", rowids.ToArray()) + ")";
             frm.MoveDataSuccess += delegate(object sender, Tools.MoveDataSuccessEventArgs e) { PhileCtrl.PC = e.PC; };
             frm.ShowDialog(this);
         }

@@ -8,6 +8,7 @@ using Sky.Tax.Factory;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
 using Sky.Tax.SysPermHelper;
+using Sky.Tax.Client.Config;
 
 namespace Sky.Tax.Client
 {
@@ -140,7 +141,7 @@ namespace Sky.Tax.Client
         /// </summary>
         private void FrmTaxSJTJ_Load(object sender, EventArgs e)
         {
-            string sbny = TaxRunning.Global == null || TaxRunning.Global.UserSetting == null ? null : TaxRunning.Global.UserSetting.SBNY;
+            string sbny = TaxRunning.Global.UserSetting.SBNY;
             ctr_begin_sbny.Text = sbny;
             ctr_end_sbny.Text = sbny;
         }

@@ -18,52 +18,13 @@ namespace Sky.Tests
         /// <summary>The databases as the client's build makes them, with this area's SQL files.</summary>
         static SqliteHelper Start()
         {
-            SqliteHelper biz = DataViewTests.Start();
-            SysDBHelper.DbHelper.ExecuteNonQuery(File.ReadAllText(Path.Combine(DataViewTests.Root, "008_SkyTaxClient/db/SJCL_Tools.SysPerm.sql")));
-            biz.ExecuteNonQuery(File.ReadAllText(Path.Combine(DataViewTests.Root, "008_SkyTaxClient/db/SJCL_Tools.TaxMaster.sql")));
-            return biz;
-        }
-
-        /// <summary>Shows a modal dialog by calling open, and hands it to drive once it is showing.</summary>
-        static void WithDialog<T>(Action open, Action<T> drive) where T : Form
-        {
-            Exception failure = null;
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (dialog == null) return;
-                timer.Stop();
-                try { drive(dialog); }
-                catch (Exception ex) { failure = ex; dialog.Close(); }
-            };
-            timer.Start();
-            open();
-            timer.Dispose();
-            if (failure != null) throw new Exception("driving the dialog failed", failure);
-        }
-
-        /// <summary>Opens the screen of a menu row the way the main window does.</summary>
-        static Form Open(string permId)
-        {
-            TaxPerm perm = new TaxPerm(SysDBHelper.DbHelper.ExecuteDatatable("select * from sysperm where permid = '" + permId + "'").Rows[0]);
-            Form form = (Form)typeof(FrmDataView).Assembly.CreateInstance(perm.ClassName, false);
-            ((Sky.Framework.UI.IForm)form).Perm = perm;
-            form.Show();
-            return form;
+            return DataViewTests.Start("008_SkyTaxClient/db/SJCL_Tools.SysPerm.sql", "008_SkyTaxClient/db/SJCL_Tools.TaxMaster.sql");
         }
 
         /// <summary>Calls a form's own event handler.</summary>
         static void Raise(Form form, string handler, EventArgs e)
         {
             form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, e });
-        }
-
-        /// <summary>The message a modal form shows in its corner (ShowMessage).</summary>
-        static string Hint(Form form)
-        {
-            Type type = form is Sky.Framework.UI.MyModelForm ? typeof(Sky.Framework.UI.MyModelForm) : typeof(Sky.Framework.UI.DockForm);
-            return ((Label)type.GetField("_hintLabel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text;
         }
 
         [Fact]
@@ -73,17 +34,17 @@ namespace Sky.Tests
             SysDBHelper.DbHelper.ExecuteNonQuery("insert into dm_tssh_yd values ('01', '报关单号有误')");
             biz.ExecuteNonQuery("insert into sc_tssb_dzqq (sbny, pc, sbxh, hgqydm, bgdh) values ('202501', '001', 1, '0000000001', '111')");
             biz.ExecuteNonQuery("insert into tssh_yd (sbny, pc, sbxh, hgqydm, tablename, colname, yddm) values ('202501', '001', 1, '0000000001', 'sc_tssb_dzqq', 'bgdh', '')");
-            Form form = Open("frmYDLB");
+            Form form = DataViewTests.OpenForm("frmYDLB");
             try
             {
                 Assert.Equal("001", DataViewTests.Find<ComboBox>(form, "skyComboBox_PC").Text);
                 Assert.Equal(1, DataViewTests.Find<DataGridView>(form, "skyDataGridView_YD").Rows.Count);
-                WithDialog<frmYDTZ>(() => Raise(form, "skyDataGridView_YD_CellDoubleClick", new DataGridViewCellEventArgs(0, 0)), tz =>
+                DataViewTests.WithDialog<frmYDTZ>(() => Raise(form, "skyDataGridView_YD_CellDoubleClick", new DataGridViewCellEventArgs(0, 0)), tz =>
                 {
                     DataViewTests.Find<TextBox>(tz, "ctr_sc_tssb_dzqq__bgdh").Text = "222";
                     DataViewTests.Click(tz, "skyButtonSave");
-                    Assert.Equal("请双击选择异动代码。", Hint(tz));
-                    WithDialog<frmShowYDDM>(() => Raise(tz, "skyTextBoxYD_DoubleClick", EventArgs.Empty), dm => DataViewTests.Click(dm, "btn_OK"));
+                    Assert.Equal("请双击选择异动代码。", DataViewTests.Hint(tz));
+                    DataViewTests.WithDialog<frmShowYDDM>(() => Raise(tz, "skyTextBoxYD_DoubleClick", EventArgs.Empty), dm => DataViewTests.Click(dm, "btn_OK"));
                     DataViewTests.Click(tz, "skyButtonSave");
                 });
                 Assert.Equal("222", biz.ExecuteScalarString("select bgdh from sc_tssb_dzqq"));
@@ -101,7 +62,7 @@ namespace Sky.Tests
         {
             SqliteHelper biz = Start();
             biz.ExecuteNonQuery("insert into tssh_yd (sbny, pc, sbxh, hgqydm, tablename, colname, yddm) values ('202412', '001', 1, '0000000001', 'sc_tssb_dzqq', 'bgdh', '01'), ('202412', '001', 2, '0000000001', 'sc_tssb_dzqq', 'bgdh', '01')");
-            Form form = Open("frmYDLBZY");
+            Form form = DataViewTests.OpenForm("frmYDLBZY");
             try
             {
                 Assert.Equal(2, DataViewTests.Find<DataGridView>(form, "skyDataGridView_YD").Rows.Count);
@@ -125,19 +86,19 @@ namespace Sky.Tests
             new Sky.Framework.AppSettings().SetValue("CatchGlobalConnectionString", SqliteHelperTests.NewDb(File.ReadAllText(Path.Combine(DataViewTests.Root, "008_SkyTaxClient/db/SJCL_Tools.Catch.sql")),
                 "insert into ckbgd values ('202501', '01', 'B1', '2025-01-03', 100), ('202501', '01', 'B2', '2025-01-04', 300)"));
             biz.ExecuteNonQuery("insert into sc_tssb_dzqq (sbny, pc, sbxh, hgqydm, bgdh) values ('202412', '009', 1, '0000000001', 'B1')");
-            Form form = Open("frmSC_QRMDTSJ");
+            Form form = DataViewTests.OpenForm("frmSC_QRMDTSJ");
             try
             {
                 DataViewTests.Find<CheckBox>(form, "checkBox_checkAll").Checked = true;
                 DataViewTests.Click(form, "btn_CjNotSq");
                 DataViewTests.Find<ComboBox>(form, "skyComboBoxTargetPC").Text = "001";
                 DataViewTests.Click(form, "btn_sq");
-                Assert.Equal("报关单号 B1 已申请过。", Hint(form));
+                Assert.Equal("报关单号 B1 已申请过。", DataViewTests.Hint(form));
                 Assert.Equal("0", biz.ExecuteScalarString("select count(*) from sc_tssb_dzqq where pc = '001'"));
 
                 DataViewTests.Find<TextBox>(form, "txt_DzValue").Text = "B2";
                 DataViewTests.Click(form, "btn_CjNotSq");
-                WithDialog<frmFTYBY>(() => DataViewTests.Click(form, "btn_ftyby"), ft =>
+                DataViewTests.WithDialog<frmFTYBY>(() => DataViewTests.Click(form, "btn_ftyby"), ft =>
                 {
                     DataViewTests.Find<TextBox>(ft, "txt_ybyje").Text = "12.5";
                     DataViewTests.Click(ft, "btn_OK");
@@ -159,12 +120,12 @@ namespace Sky.Tests
             biz.ExecuteNonQuery("insert into sc_tssb_dzqq (sbny, pc, sbxh, hgqydm, bgdh) values ('202501', '001', 1, '0000000001', 'NEW'), ('202412', '001', 1, '0000000001', 'KEPT')");
             string old = SqliteHelperTests.NewDb("create table sc_tssb_dzqq (sbym varchar(6), pc varchar(10), sbxh int, hgqydm varchar(10), tsjgdm varchar(10), bgdh varchar(100))",
                 "insert into sc_tssb_dzqq values ('202501', '001', 1, '0000000001', 'T1', 'A1'), ('202501', '001', 2, '0000000001', 'T2', 'A2'), ('202412', '001', 1, '0000000001', 'T1', 'A3')");
-            Form form = Open("frmOldToNew");
+            Form form = DataViewTests.OpenForm("frmOldToNew");
             try
             {
                 DataViewTests.Find<TextBox>(form, "tbFileName").Text = old + ".mdb";
                 DataViewTests.Click(form, "btnImport");
-                Assert.Equal("请选择存在的 Access 数据库文件。", Hint(form));
+                Assert.Equal("请选择存在的 Access 数据库文件。", DataViewTests.Hint(form));
             }
             finally
             {
@@ -186,7 +147,7 @@ namespace Sky.Tests
             {
                 long rowid = Convert.ToInt64(form.CurrentRow["rowid"]);
                 ContextMenuStrip menu = (ContextMenuStrip)typeof(FrmDataView).GetField("CMStrip", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                WithDialog<frmMoveData>(() => menu.Items["CMStrip_Move"].PerformClick(), dialog =>
+                DataViewTests.WithDialog<frmMoveData>(() => menu.Items["CMStrip_Move"].PerformClick(), dialog =>
                 {
                     DataViewTests.Click(dialog, "skyButton_OK");
                     Assert.Equal("请选择或输入目标批次。", DataViewTests.Find<Label>(dialog, "Label_msg").Text);

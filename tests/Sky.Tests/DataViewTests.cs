@@ -35,11 +35,19 @@ namespace Sky.Tests
         }
 
         /// <summary>The system and business databases, the running environment, and the user's enterprise and filing month.</summary>
-        internal static SqliteHelper Start()
+        internal static SqliteHelper Start(params string[] areaFiles)
         {
-            SysDBHelper.SetDbHelper(Db("017_SkyStartupSingle/db/SysPerm.sql", "008_SkyTaxClient/db/DataView.SysPerm.sql"));
+            return Start(null, areaFiles);
+        }
+
+        /// <summary>The same with an area's own *.SysPerm.sql / *.TaxMaster.sql files, and setSys's changes to the system database before the environment reads it.</summary>
+        internal static SqliteHelper Start(Action<SqliteHelper> setSys, params string[] areaFiles)
+        {
+            SqliteHelper sys = Db(new[] { "017_SkyStartupSingle/db/SysPerm.sql", "008_SkyTaxClient/db/DataView.SysPerm.sql" }.Concat(areaFiles.Where(f => f.Contains(".SysPerm."))).ToArray());
+            if (setSys != null) setSys(sys);
+            SysDBHelper.SetDbHelper(sys);
             TaxRunning.Initial(0, null, VersionType.和畅证券版系统);
-            SqliteHelper biz = Db("017_SkyStartupSingle/db/TaxMaster.sql", "008_SkyTaxClient/db/DataView.TaxMaster.sql");
+            SqliteHelper biz = Db(new[] { "017_SkyStartupSingle/db/TaxMaster.sql", "008_SkyTaxClient/db/DataView.TaxMaster.sql" }.Concat(areaFiles.Where(f => f.Contains(".TaxMaster."))).ToArray());
             TaxRunning.Global.SetBizSqlHelper(biz);
             TaxRunning.Global.UserSetting.SBNY = "202501";
             TaxRunning.Global.UserSetting.HGQYDM = "0000000001";
@@ -49,12 +57,17 @@ namespace Sky.Tests
         /// <summary>Opens the screen of a menu row the way the main window does: class by name, the row as its Perm.</summary>
         internal static FrmDataView Open(string permId)
         {
+            return (FrmDataView)OpenForm(permId);
+        }
+
+        internal static Form OpenForm(string permId)
+        {
             TaxPerm perm = new TaxPerm(SysDBHelper.DbHelper.ExecuteDatatable("select * from sysperm where permid = '" + permId + "'").Rows[0]);
             Assert.Equal("Sky.Tax.Client.dll", perm.AssemblyFile);
             Form form = (Form)typeof(FrmDataView).Assembly.CreateInstance(perm.ClassName, false);
             ((IForm)form).Perm = perm;
             form.Show();
-            return (FrmDataView)form;
+            return form;
         }
 
         internal static T Find<T>(Control form, string name) where T : Control
@@ -65,6 +78,36 @@ namespace Sky.Tests
         internal static void Click(Control form, string button)
         {
             Find<Button>(form, button).PerformClick();
+        }
+
+        /// <summary>The message a form shows in its corner (ShowMessage).</summary>
+        internal static string Hint(Form form)
+        {
+            for (Type t = form.GetType(); t != null; t = t.BaseType)
+            {
+                System.Reflection.FieldInfo f = t.GetField("_hintLabel", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly);
+                if (f != null) return ((Label)f.GetValue(form)).Text;
+            }
+            return null;
+        }
+
+        /// <summary>Shows a modal dialog by calling open, and hands it to drive once it is showing.</summary>
+        internal static void WithDialog<T>(Action open, Action<T> drive) where T : Form
+        {
+            Exception failure = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog == null) return;
+                timer.Stop();
+                try { drive(dialog); }
+                catch (Exception ex) { failure = ex; dialog.Close(); }
+            };
+            timer.Start();
+            open();
+            timer.Dispose();
+            if (failure != null) throw new Exception("driving the dialog failed", failure);
         }
 
         static string Status(Control form)

@@ -4,10 +4,8 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Sky.Framework.Helper;
-using Sky.Framework.UI;
 using Sky.Tax.Client.SJCL;
 using Sky.Tax.RunTime;
-using Sky.Tax.SysPermHelper;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using Xunit;
@@ -17,16 +15,6 @@ namespace Sky.Tests
     /// <summary>Declaration upload and feedback download (frmSBSC, frmSBXZ through TaxSBCS) against stubs/declaration_server.py; printing.</summary>
     public class DeclarationTransferTests
     {
-        static string Root
-        {
-            get
-            {
-                DirectoryInfo d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-                while (!File.Exists(Path.Combine(d.FullName, "Sky.slnx"))) d = d.Parent;
-                return d.FullName;
-            }
-        }
-
         static string NewDir()
         {
             string dir = Path.Combine(Path.GetTempPath(), "xfer_" + Guid.NewGuid().ToString("N"));
@@ -34,17 +22,10 @@ namespace Sky.Tests
             return dir;
         }
 
-        static SqliteHelper Db(params string[] files)
-        {
-            SqliteHelper db = new SqliteHelper(SqliteHelperTests.NewDb());
-            foreach (string f in files) db.ExecuteNonQuery(File.ReadAllText(Path.Combine(Root, f)));
-            return db;
-        }
-
         /// <summary>Starts the declaration-server stand-in on a free loopback port; returns its process and host:port.</summary>
         static Process StartServer(string folder, out string host)
         {
-            var psi = new ProcessStartInfo("python3", "\"" + Path.Combine(Root, "stubs", "declaration_server.py") + "\" \"" + folder + "\" 0")
+            var psi = new ProcessStartInfo("python3", "\"" + Path.Combine(DataViewTests.Root, "stubs", "declaration_server.py") + "\" \"" + folder + "\" 0")
             { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
             Process p = Process.Start(psi);
             p.BeginErrorReadLine();
@@ -55,31 +36,10 @@ namespace Sky.Tests
         /// <summary>The system and business databases and the running environment, the server's address set in SysPerm.db.</summary>
         static SqliteHelper Start(string host)
         {
-            SqliteHelper sys = Db("017_SkyStartupSingle/db/SysPerm.sql", "008_SkyTaxClient/db/DataView.SysPerm.sql", "008_SkyTaxClient/db/SJCL_Transfer.SysPerm.sql");
-            sys.ExecuteNonQuery("update categoryvalue set itemvalue = '" + host + "' where itemkey = 'URL_Host'");
-            SysDBHelper.SetDbHelper(sys);
-            TaxRunning.Initial(0, null, VersionType.和畅证券版系统);
+            SqliteHelper biz = DataViewTests.Start(sys => sys.ExecuteNonQuery("update categoryvalue set itemvalue = '" + host + "' where itemkey = 'URL_Host'"),
+                "008_SkyTaxClient/db/SJCL_Transfer.SysPerm.sql", "008_SkyTaxClient/db/SJCL_Package.TaxMaster.sql");
             TaxRunning.Global.Login("admin", "系统管理员");
-            SqliteHelper biz = Db("017_SkyStartupSingle/db/TaxMaster.sql", "008_SkyTaxClient/db/DataView.TaxMaster.sql", "008_SkyTaxClient/db/SJCL_Package.TaxMaster.sql");
-            TaxRunning.Global.SetBizSqlHelper(biz);
-            TaxRunning.Global.UserSetting.SBNY = "202501";
-            TaxRunning.Global.UserSetting.HGQYDM = "0000000001";
             return biz;
-        }
-
-        /// <summary>Opens the screen of a menu row the way the main window does.</summary>
-        static Form Open(string permId)
-        {
-            TaxPerm perm = new TaxPerm(SysDBHelper.DbHelper.ExecuteDatatable("select * from sysperm where permid = '" + permId + "'").Rows[0]);
-            Form form = (Form)typeof(frmSBSC).Assembly.CreateInstance(perm.ClassName, false);
-            ((IForm)form).Perm = perm;
-            form.Show();
-            return form;
-        }
-
-        static T Find<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
         }
 
         [Fact]
@@ -93,19 +53,19 @@ namespace Sky.Tests
             try
             {
                 Start(host);
-                using (Form form = Open("frmSBSC"))
+                using (Form form = DataViewTests.OpenForm("frmSBSC"))
                 {
-                    Sky.Tax.UIControls.ListView list = Find<Sky.Tax.UIControls.ListView>(form, "skyListView_FileNames");
+                    Sky.Tax.UIControls.ListView list = DataViewTests.Find<Sky.Tax.UIControls.ListView>(form, "skyListView_FileNames");
                     Assert.Equal("0000000001_202501_001.zip", list.Items.Cast<ListViewItem>().Single().Text);
-                    Find<Button>(form, "skyButton_Send").PerformClick();
+                    DataViewTests.Find<Button>(form, "skyButton_Send").PerformClick();
                     Assert.Equal(new byte[] { 80, 75, 5, 6, 1, 2 }, File.ReadAllBytes(Path.Combine(serverDir, "upload", "0000000001_202501_001.zip")));
                     Assert.Equal("上传成功", list.Items[0].SubItems[1].Text);
-                    Assert.Equal(1, Find<ProgressBar>(form, "skyProgressBar_Schedule").Value);
+                    Assert.Equal(1, DataViewTests.Find<ProgressBar>(form, "skyProgressBar_Schedule").Value);
 
                     server.Kill();
                     server.WaitForExit();
-                    Find<Button>(form, "skyButton_Send").PerformClick();
-                    Assert.StartsWith("无法连接申报服务器：", Find<Label>(form, "Label_Msg").Text);
+                    DataViewTests.Find<Button>(form, "skyButton_Send").PerformClick();
+                    Assert.StartsWith("无法连接申报服务器：", DataViewTests.Find<Label>(form, "Label_Msg").Text);
                     Assert.Equal("上传失败", list.Items[0].SubItems[1].Text);
                 }
             }
@@ -129,35 +89,27 @@ namespace Sky.Tests
             try
             {
                 Start(host);
-                using (Form form = Open("frmSBXZ"))
+                using (Form form = DataViewTests.OpenForm("frmSBXZ"))
                 {
-                    CheckedListBox list = Find<CheckedListBox>(form, "checkedListBox_Browse");
-                    Find<RadioButton>(form, "skyRadioButton_Old").Checked = true;
-                    Find<Button>(form, "skyButton_Show").PerformClick();
+                    CheckedListBox list = DataViewTests.Find<CheckedListBox>(form, "checkedListBox_Browse");
+                    DataViewTests.Find<RadioButton>(form, "skyRadioButton_Old").Checked = true;
+                    DataViewTests.Find<Button>(form, "skyButton_Show").PerformClick();
                     Assert.Equal(new object[] { "FK_202412.dbf" }, list.Items.Cast<object>().ToArray());
-                    Find<RadioButton>(form, "skyRadioButton_New").Checked = true;
-                    Find<Button>(form, "skyButton_Show").PerformClick();
+                    DataViewTests.Find<RadioButton>(form, "skyRadioButton_New").Checked = true;
+                    DataViewTests.Find<Button>(form, "skyButton_Show").PerformClick();
                     Assert.Equal(2, list.Items.Count);
 
-                    Find<Button>(form, "skyButton_Down").PerformClick();
-                    Assert.Equal("请先查看并选择要下载的反馈文件", Find<Label>(form, "Label_Message").Text);
+                    DataViewTests.Find<Button>(form, "skyButton_Down").PerformClick();
+                    Assert.Equal("请先查看并选择要下载的反馈文件", DataViewTests.Find<Label>(form, "Label_Message").Text);
 
-                    Find<CheckBox>(form, "skyCheckBox_All").Checked = true;
+                    DataViewTests.Find<CheckBox>(form, "skyCheckBox_All").Checked = true;
                     FolderBrowserDialog dialog = (FolderBrowserDialog)form.GetType().GetField("folderBrowserDialog_Down",
                         System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
                     dialog.SelectedPath = target;
-                    var timer = new Timer { Interval = 100 };
-                    timer.Tick += delegate
-                    {
-                        foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Modal).ToArray())
-                            open.AcceptButton.PerformClick();
-                    };
-                    timer.Start();
-                    try { Find<Button>(form, "skyButton_Down").PerformClick(); }
-                    finally { timer.Dispose(); }
+                    AcceptDialogs(form, () => DataViewTests.Find<Button>(form, "skyButton_Down").PerformClick());
                     Assert.Equal("<fk>2</fk>", File.ReadAllText(Path.Combine(target, "FK_202501_2.xml")));
                     Assert.True(File.Exists(Path.Combine(target, "FK_202501_1.xml")));
-                    Assert.Equal(2, Find<ProgressBar>(form, "skyProgressBar_Schedule").Value);
+                    Assert.Equal(2, DataViewTests.Find<ProgressBar>(form, "skyProgressBar_Schedule").Value);
                 }
             }
             finally
@@ -187,19 +139,19 @@ namespace Sky.Tests
             SqliteHelper biz = Start("127.0.0.1:1");
             biz.ExecuteNonQuery("insert into sc_mdsb_mx (sbny, pc, sbxh, hgqydm, delstatus, datastatus) values " +
                 "('202501', '001', 1, '0000000001', 0, ''), ('202501', '001', 2, '0000000001', 0, '1'), ('202501', '002', 7, '0000000001', 0, '')");
-            using (Form form = Open("frmSBSJPrint"))
+            using (Form form = DataViewTests.OpenForm("frmSBSJPrint"))
             {
-                ComboBox pc = Find<ComboBox>(form, "skyComboBox_pc");
+                ComboBox pc = DataViewTests.Find<ComboBox>(form, "skyComboBox_pc");
                 Assert.Equal(new object[] { "001", "002" }, pc.Items.Cast<object>().ToArray());
                 pc.SelectedItem = "001";
-                Assert.Equal("1", Find<Sky.Tax.UIControls.ListView>(form, "lstTableNames").Items.Cast<ListViewItem>().Single().SubItems[1].Text);
+                Assert.Equal("1", DataViewTests.Find<Sky.Tax.UIControls.ListView>(form, "lstTableNames").Items.Cast<ListViewItem>().Single().SubItems[1].Text);
                 SaveFileDialog save = (SaveFileDialog)typeof(frmSBSJPrint).GetField("saveFileDialog",
                     System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
                 save.InitialDirectory = dir;
-                AcceptDialogs(form, () => Find<Button>(form, "btnPrint").PerformClick());
+                AcceptDialogs(form, () => DataViewTests.Find<Button>(form, "btnPrint").PerformClick());
 
                 string file = Path.Combine(dir, "申报数据_202501_001.xls");
-                Assert.Equal("已把 1 个申报数据表写入 " + file, Find<Label>(form, "lbl_msg").Text);
+                Assert.Equal("已把 1 个申报数据表写入 " + file, DataViewTests.Find<Label>(form, "lbl_msg").Text);
                 using (FileStream stream = File.OpenRead(file))
                 {
                     ISheet sheet = new HSSFWorkbook(stream).GetSheet("免抵库申报明细");
@@ -215,11 +167,11 @@ namespace Sky.Tests
         {
             SqliteHelper biz = Start("127.0.0.1:1");
             biz.ExecuteNonQuery("insert into sc_tssb_mx (sbny, pc, sbxh, hgqydm, delstatus, datastatus) values ('202501', '001', 1, '0000000001', 0, '')");
-            using (Form form = Open("frmTZTSDY"))
+            using (Form form = DataViewTests.OpenForm("frmTZTSDY"))
             {
-                Assert.Equal(1, Find<Sky.Tax.UIControls.ListView>(form, "lstTableNames").Items.Count);
-                Find<Button>(form, "btnPrint").PerformClick();
-                Assert.Equal("请选择要打印的申报数据表", Find<Label>(form, "lbl_msg").Text);
+                Assert.Equal(1, DataViewTests.Find<Sky.Tax.UIControls.ListView>(form, "lstTableNames").Items.Count);
+                DataViewTests.Find<Button>(form, "btnPrint").PerformClick();
+                Assert.Equal("请选择要打印的申报数据表", DataViewTests.Find<Label>(form, "lbl_msg").Text);
             }
         }
     }

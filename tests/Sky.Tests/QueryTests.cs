@@ -1,13 +1,10 @@
 using System;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Sky.Framework.Helper;
-using Sky.Framework.UI;
 using Sky.Tax.Client;
-using Sky.Tax.RunTime;
 using Sky.Tax.SysPermHelper;
 using Xunit;
 
@@ -19,38 +16,11 @@ namespace Sky.Tests
         /// <summary>The data-entry screens' databases and running environment, with the SJCX rows and tables, and some rows of sc_tssb_hzbfb.</summary>
         static SqliteHelper Start()
         {
-            SqliteHelper biz = DataViewTests.Start();
-            SysDBHelper.DbHelper.ExecuteNonQuery(File.ReadAllText(Path.Combine(DataViewTests.Root, "008_SkyTaxClient/db/SJCX.SysPerm.sql")));
-            biz.ExecuteNonQuery(File.ReadAllText(Path.Combine(DataViewTests.Root, "008_SkyTaxClient/db/SJCX.TaxMaster.sql")));
+            SqliteHelper biz = DataViewTests.Start("008_SkyTaxClient/db/SJCX.SysPerm.sql", "008_SkyTaxClient/db/SJCX.TaxMaster.sql");
             biz.ExecuteNonQuery("insert into sc_tssb_hzbfb (sbny, pc, sbxh, hgqydm, dzbq_zs) values ('202501', '001', 1, '0000000001', 5), ('202501', '002', 1, '0000000001', 16), "
                 + "('202412', '001', 1, '0000000001', 7), ('202501', '003', 1, '0000000002', 8), ('202501', '001', 2, '0000000001', 3)");
             biz.ExecuteNonQuery("insert into sc_tssb_hzbfb (sbny, pc, sbxh, hgqydm, dzbq_zs, delstatus) values ('202501', '004', 1, '0000000001', 9, 1)");
             return biz;
-        }
-
-        /// <summary>Opens the screen of a menu row as the main window does: class by name, the row as its Perm.</summary>
-        static Form Open(string permId)
-        {
-            TaxPerm perm = new TaxPerm(SysDBHelper.DbHelper.ExecuteDatatable("select * from sysperm where permid = '" + permId + "'").Rows[0]);
-            Form form = (Form)typeof(FrmDataView).Assembly.CreateInstance(perm.ClassName, false);
-            ((IForm)form).Perm = perm;
-            form.Show();
-            return form;
-        }
-
-        static T Find<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
-        static string Hint(Form form)
-        {
-            for (Type t = form.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField("_hintLabel", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (f != null) return ((Label)f.GetValue(form)).Text;
-            }
-            return null;
         }
 
         static void SetRow(DataGridView grid, int row, params object[] values)
@@ -68,43 +38,36 @@ namespace Sky.Tests
         public void IntegratedQuery_FiltersSortsShows_SavesUnderANameAndLoadsItAgain_Resets()
         {
             SqliteHelper biz = Start();
-            Form form = Open("frmIntegratedQuery");
+            Form form = DataViewTests.OpenForm("frmIntegratedQuery");
             try
             {
-                ComboBox table = Find<ComboBox>(form, "cmbTableName");
+                ComboBox table = DataViewTests.Find<ComboBox>(form, "cmbTableName");
                 table.SelectedIndex = table.Items.Cast<DataRowView>().ToList().FindIndex(r => (string)r["value"] == "sc_tssb_hzbfb");
-                DataGridView filter = Find<DataGridView>(form, "dgFilter"), sort = Find<DataGridView>(form, "dgSort"), result = Find<DataGridView>(form, "dgResult");
+                DataGridView filter = DataViewTests.Find<DataGridView>(form, "dgFilter"), sort = DataViewTests.Find<DataGridView>(form, "dgSort"), result = DataViewTests.Find<DataGridView>(form, "dgResult");
                 Assert.Equal(new[] { false, true, true }, filter.Rows.Cast<DataGridViewRow>().Select(r => r.ReadOnly));
                 SetRow(filter, 0, "dzbq_zs", ">=", null, "5");
                 Assert.False(filter.Rows[1].ReadOnly);
                 SetRow(filter, 1, "申报年月", "=", null, "202501");
                 sort.Rows.Add("dzbq_zs", "desc");
-                Find<Button>(form, "btnDisplay").PerformClick();
+                DataViewTests.Find<Button>(form, "btnDisplay").PerformClick();
                 Assert.Equal(new[] { "16", "5" }, Column(result, "dzbq_zs"));
 
-                var timer = new Timer { Interval = 50 };
-                timer.Tick += delegate
+                DataViewTests.WithDialog<Sky.Tax.Client.SJCX.frmSaveQuery>(() => DataViewTests.Find<Button>(form, "btnSave").PerformClick(), save =>
                 {
-                    Form save = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "frmSaveQuery" && f.Visible);
-                    if (save == null) return;
-                    timer.Stop();
-                    Find<TextBox>(save, "skyTextBox1").Text = "大于等于5";
-                    Find<TextBox>(save, "skyTextBox2").Text = "本月";
-                    Find<Button>(save, "skyButton1").PerformClick();
-                };
-                timer.Start();
-                Find<Button>(form, "btnSave").PerformClick();
-                timer.Dispose();
+                    DataViewTests.Find<TextBox>(save, "skyTextBox1").Text = "大于等于5";
+                    DataViewTests.Find<TextBox>(save, "skyTextBox2").Text = "本月";
+                    DataViewTests.Find<Button>(save, "skyButton1").PerformClick();
+                });
                 Assert.Equal("sc_tssb_hzbfb", biz.ExecuteScalar("select tablename from sjcx_query where name = '大于等于5' and remark = '本月'"));
 
-                Find<Button>(form, "btnReset").PerformClick();
+                DataViewTests.Find<Button>(form, "btnReset").PerformClick();
                 Assert.Null(filter.Rows[0].Cells[0].Value);
                 Assert.Equal(0, sort.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
                 Assert.Null(result.DataSource);
 
                 table.SelectedIndex = table.Items.Cast<DataRowView>().ToList().FindIndex(r => r["query"].ToString() == "大于等于5");
                 Assert.Equal("申报年月", filter.Rows[1].Cells[0].Value);
-                Find<Button>(form, "btnDisplay").PerformClick();
+                DataViewTests.Find<Button>(form, "btnDisplay").PerformClick();
                 Assert.Equal(new[] { "16", "5" }, Column(result, "dzbq_zs"));
             }
             finally
@@ -117,19 +80,19 @@ namespace Sky.Tests
         public void IntegratedQuery_RefusesAFilterRowWithNoColumn_OrAValueUnfitForTheColumn()
         {
             Start();
-            Form form = Open("frmIntegratedQuery");
+            Form form = DataViewTests.OpenForm("frmIntegratedQuery");
             try
             {
-                ComboBox table = Find<ComboBox>(form, "cmbTableName");
+                ComboBox table = DataViewTests.Find<ComboBox>(form, "cmbTableName");
                 table.SelectedIndex = table.Items.Cast<DataRowView>().ToList().FindIndex(r => (string)r["value"] == "sc_tssb_hzbfb");
-                DataGridView filter = Find<DataGridView>(form, "dgFilter");
+                DataGridView filter = DataViewTests.Find<DataGridView>(form, "dgFilter");
                 SetRow(filter, 0, null, "=", null, "5");
-                Find<Button>(form, "btnValidate").PerformClick();
-                Assert.Equal("第1行条件没有选择字段", Hint(form));
+                DataViewTests.Find<Button>(form, "btnValidate").PerformClick();
+                Assert.Equal("第1行条件没有选择字段", DataViewTests.Hint(form));
                 SetRow(filter, 0, "dzbq_zs", "=", null, "abc");
-                Find<Button>(form, "btnDisplay").PerformClick();
-                Assert.Equal("第1行条件的值应为整数", Hint(form));
-                Assert.Null(Find<DataGridView>(form, "dgResult").DataSource);
+                DataViewTests.Find<Button>(form, "btnDisplay").PerformClick();
+                Assert.Equal("第1行条件的值应为整数", DataViewTests.Hint(form));
+                Assert.Null(DataViewTests.Find<DataGridView>(form, "dgResult").DataSource);
             }
             finally
             {
@@ -141,19 +104,19 @@ namespace Sky.Tests
         public void Statistics_CountRowsPerTableAndFilingMonthInTheRange_AndRefuseAStartAfterTheEnd()
         {
             Start();
-            Form form = Open("FrmTaxSJTJ");
+            Form form = DataViewTests.OpenForm("FrmTaxSJTJ");
             try
             {
-                Assert.Equal("202501", Find<TextBox>(form, "ctr_begin_sbny").Text);
-                Find<TextBox>(form, "ctr_begin_sbny").Text = "202412";
-                Find<Button>(form, "btn_SPTJ").PerformClick();
-                DataGridView grid = Find<DataGridView>(form, "dgv_Data_SJTJ");
+                Assert.Equal("202501", DataViewTests.Find<TextBox>(form, "ctr_begin_sbny").Text);
+                DataViewTests.Find<TextBox>(form, "ctr_begin_sbny").Text = "202412";
+                DataViewTests.Find<Button>(form, "btn_SPTJ").PerformClick();
+                DataGridView grid = DataViewTests.Find<DataGridView>(form, "dgv_Data_SJTJ");
                 Assert.Equal(new[] { "202412:1", "202501:3" }, ((DataTable)grid.DataSource).Rows.Cast<DataRow>()
                     .Where(r => (string)r["tablename"] == TablesRemark.GetTableRemark("sc_tssb_hzbfb").Alias).Select(r => r["sbny"] + ":" + r["count"]));
 
-                Find<TextBox>(form, "ctr_begin_sbny").Text = "202502";
-                Find<Button>(form, "btn_SPTJ").PerformClick();
-                Assert.Equal("起始申报年月不能大于终止申报年月", Hint(form));
+                DataViewTests.Find<TextBox>(form, "ctr_begin_sbny").Text = "202502";
+                DataViewTests.Find<Button>(form, "btn_SPTJ").PerformClick();
+                Assert.Equal("起始申报年月不能大于终止申报年月", DataViewTests.Hint(form));
             }
             finally
             {
@@ -166,19 +129,19 @@ namespace Sky.Tests
         {
             SqliteHelper biz = Start();
             biz.ExecuteNonQuery("insert into xgm_mshxhzb (sbny, pc, sbxh, hgqydm, nsrmc, dq_ckxsemy) values ('202501', '001', 1, '0000000001', '甲企业', 12.5), ('202501', '002', 1, '0000000002', '乙企业', 7)");
-            Form form = Open("frmXGM_MSHXHZB_Query");
+            Form form = DataViewTests.OpenForm("frmXGM_MSHXHZB_Query");
             try
             {
-                TextBox pc = Find<TextBox>(form, "ctr_xgm_mshxhzb__pc"), name = Find<TextBox>(form, "ctr_xgm_mshxhzb__nsrmc");
+                TextBox pc = DataViewTests.Find<TextBox>(form, "ctr_xgm_mshxhzb__pc"), name = DataViewTests.Find<TextBox>(form, "ctr_xgm_mshxhzb__nsrmc");
                 MethodInfo validated = typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic);
                 pc.Text = "001";
                 validated.Invoke(pc, new object[] { EventArgs.Empty });
-                Assert.Equal(new[] { "202501", "甲企业", "12.5" }, new[] { Find<TextBox>(form, "ctr_xgm_mshxhzb__sbny").Text, name.Text, Find<TextBox>(form, "ctr_xgm_mshxhzb__dq_ckxsemy").Text });
+                Assert.Equal(new[] { "202501", "甲企业", "12.5" }, new[] { DataViewTests.Find<TextBox>(form, "ctr_xgm_mshxhzb__sbny").Text, name.Text, DataViewTests.Find<TextBox>(form, "ctr_xgm_mshxhzb__dq_ckxsemy").Text });
                 Assert.True(name.ReadOnly);
 
                 pc.Text = "002";
                 validated.Invoke(pc, new object[] { EventArgs.Empty });
-                Assert.Equal("批次 002 没有免税核销汇总表", Hint(form));
+                Assert.Equal("批次 002 没有免税核销汇总表", DataViewTests.Hint(form));
                 Assert.Equal("", name.Text);
             }
             finally

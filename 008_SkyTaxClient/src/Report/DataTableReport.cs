@@ -79,7 +79,7 @@ namespace Sky.Tax.Client.Report
         /// <summary>
         /// 各页画在 A4 大小(百分之一英寸)、页边距一英寸的图上
         /// </summary>
-        public List<Image> DrawPages()
+        private List<Image> DrawPages()
         {
             List<Image> images = new List<Image>();
             _nextRow = 0;

@@ -359,8 +359,11 @@ namespace Sky.Tax.Client.SJCL
             }
             if (!holdOldData)
             {
-                sqls.Add(string.Format("update {0} set delstatus = 1 where {1}", targetTableName, skyRadioButtonRow.Checked ? sqlWhereCurrentRow : sqlWhereCurrentList));
-                paras.Add(new DbParameter[0]);
+                foreach (DataRow row in rows)
+                {
+                    sqls.Add(string.Format("update {0} set delstatus = 1 where rowid = @rowid", targetTableName));
+                    paras.Add(new DbParameter[] { SqlHelper.Parameter("@rowid", row["rowid"]) });
+                }
             }
             SqlHelper.ExecuteNonQuery(sqls.ToArray(), paras.ToArray());
             if (MoveDataSuccess != null)

@@ -6,6 +6,7 @@ using Sky.Tax.SJSBHandler;
 using Sky.Framework.Internet;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
+using Sky.Tax.RunTime.Factory;
 using Sky.Tax.UIControls;
 using Sky.Framework;
 

@@ -6,7 +6,9 @@ using Sky.Tax.Factory;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
 using Sky.Tax.SysPermHelper;
+using Sky.Tax.Client.Config;
 using Sky.Framework.Helper;
+using Sky.Tax.Extend.RunTime;
 using Sky.Tax.Catchers.Factory;
 
 namespace Sky.Tax.Client.SJCL

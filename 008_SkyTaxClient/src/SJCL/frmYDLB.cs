@@ -2,10 +2,10 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Sky.Framework;
+using Sky.Tax.CKBGDHandler;
 using Sky.Tax.Factory;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
-using Sky.Tax.CKBGDHandler;
 using Sky.Tax.SBSJSH;
 using Sky.Tax.SysPermHelper;
 using Sky.Tax.UIControls;
@@ -69,8 +69,7 @@ namespace Sky.Tax.Client.SJCL
 
         protected void AddValueItem()
         {
-            // {0} takes the current business value and {1} is left empty. If SQL_FORMAT_ALL_PC is
-            // still null, String.Format throws ArgumentNullException.
+            // {0} takes the current business value and {1} is left empty.
             string sql_pc_yd = String.Format(SQL_FORMAT_ALL_PC, this.GetBussinessValue, "");
             skyComboBox_PC.AddValueItem(sql_pc_yd);
             // The grid is filled only when the combo ends up with a selected batch. An empty

@@ -47,17 +47,6 @@ namespace Sky.Tax.Client.SJCX
         //重新填表列表时不按选择项换表
         private bool _loadingList;
 
-        /// <summary>显示名与值的对照表(下拉列的数据源)</summary>
-        private static DataTable Pairs(params string[] displayAndValue)
-        {
-            DataTable table = new DataTable();
-            table.Columns.Add(STR_DISPLAY_NAME);
-            table.Columns.Add(STR_VALUE_NAME);
-            for (int i = 0; i + 1 < displayAndValue.Length; i += 2)
-                table.Rows.Add(displayAndValue[i], displayAndValue[i + 1]);
-            return table;
-        }
-
         /// <summary>
         /// 可查询的表:表说明中业务库里有的表;未删除的行,当前企业的(表中有这些列时)
         /// </summary>
@@ -87,7 +76,9 @@ namespace Sky.Tax.Client.SJCX
         /// </summary>
         private void LoadTableList()
         {
-            DataTable list = Pairs();
+            DataTable list = new DataTable();
+            list.Columns.Add(STR_DISPLAY_NAME);
+            list.Columns.Add(STR_VALUE_NAME);
             list.Columns.Add("query");
             foreach (TableItem table in _tableList)
                 list.Rows.Add(table.Alias, table.Name, null);

@@ -1,4 +1,7 @@
 using System.Windows.Forms;
+using Sky.OldToNew;
+using Sky.Tax.RunTime;
+using Sky.Tax.Factory;
 
 namespace Sky.Tax.Client.SJCX {
 	public partial class frmSaveQuery : System.Windows.Forms.Form {

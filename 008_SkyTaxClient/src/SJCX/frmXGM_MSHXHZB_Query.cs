@@ -7,7 +7,10 @@ using Sky.Tax.Client.Report;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
 using Sky.Tax.SysPermHelper;
+using Sky.Tax.Client.Config;
+using Sky.Tax.Model;
 using Sky.Tax.Factory;
+using Sky.Framework.Helper;
 
 namespace Sky.Tax.Client.SJCX
 {

@@ -4,6 +4,7 @@ using Sky.Tax.Factory;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
 using Sky.Tax.SysPermHelper;
+using Sky.Tax.Client.Config;
 using Sky.Tax.Client.SJCL;
 using Sky.Tax.SBSJSH;
 
