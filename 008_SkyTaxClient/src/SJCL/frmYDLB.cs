@@ -59,6 +59,7 @@ namespace Sky.Tax.Client.SJCL
         {
             //将当前业务代码添加到业务参数中
             paraStr.AppendOrUpdate(SysInfo.BUSCOMPANYID, this.GetBussinessValue);
+            Label_NY.Text = TaxRunning.Global.UserSetting.SBNY;
 
             //1-获取加载当前的sql，填充到“选择“ComboBox
             AddValueItem();
@@ -233,7 +234,6 @@ namespace Sky.Tax.Client.SJCL
         /// </summary>
         protected void AddDataGridViewData(string pc)
         {
-            Label_NY.Text = TaxRunning.Global.UserSetting.SBNY;
             skyDataGridView_YD.DataSource = Tssh_yd.GetByPc(paraStr[SysInfo.BUSCOMPANYID], pc);
             skyDataGridView_YD.Columns["rowid"].Visible = false;
             Label_msg.Text = string.Format("批次 {0} 共有 {1} 条异动", pc, skyDataGridView_YD.Rows.Count);
