@@ -8,15 +8,18 @@ namespace Sky.Tax.UIControls
     /// <summary>
     /// 代码选择框的下拉查找:代码表的各行为选择框的列表项(代码 名称);录入时列出代码以所录文字开头的行,
     /// 单击一行即选中;离开选择框时按所录代码找到其行,没有这一代码时为不选。
-    /// 找到或没有找到都引发 Resolved(没有时行为 null)
+    /// 找到或没有找到都引发 Resolved(没有时行为 null)。
+    /// 列表放在选择框所在的窗体上、选择框之下,不另开窗口,录入的焦点留在选择框
     /// </summary>
-    public class ComboBoxShowAndHidden : ToolStripDropDown
+    public class ComboBoxShowAndHidden
     {
         private readonly ComboBox _owner;
         private readonly string _codeCol;
         private readonly string _nameCol;
-        private readonly System.Windows.Forms.DataGridView _grid = new System.Windows.Forms.DataGridView();
+        private readonly ListBox _list = new ListBox();
         private DataTable _source;
+        private DataView _view;
+        private readonly System.Collections.Generic.List<DataRow> _shown = new System.Collections.Generic.List<DataRow>();
 
         public event EventHandler<ComboBoxResolvedEventArgs> Resolved;
 
@@ -25,22 +28,15 @@ namespace Sky.Tax.UIControls
             _owner = owner;
             _codeCol = codeCol;
             _nameCol = nameCol;
-            _grid.ReadOnly = true;
-            _grid.AllowUserToAddRows = false;
-            _grid.RowHeadersVisible = false;
-            _grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            _grid.Size = new Size(360, 180);
-            _grid.CellClick += delegate(object sender, DataGridViewCellEventArgs e)
+            _list.Size = new Size(360, 180);
+            _list.TabStop = false;
+            _list.MouseClick += delegate(object sender, MouseEventArgs e)
             {
-                if (e.RowIndex >= 0)
-                    Choose(((DataRowView)_grid.Rows[e.RowIndex].DataBoundItem).Row);
+                int index = _list.IndexFromPoint(e.Location);
+                if (index >= 0)
+                    Choose(_shown[index]);
             };
-            ToolStripControlHost host = new ToolStripControlHost(_grid);
-            host.AutoSize = false;
-            host.Size = _grid.Size;
-            this.Padding = Padding.Empty;
-            this.AutoClose = false;
-            this.Items.Add(host);
+            _list.Visible = false;
             owner.DropDownStyle = ComboBoxStyle.DropDown;
             owner.TextUpdate += delegate { ShowMatches(); };
             owner.Leave += Owner_Leave;
@@ -61,11 +57,19 @@ namespace Sky.Tax.UIControls
                 if (value != null)
                 {
                     foreach (DataRow row in value.Rows)
-                        items.Rows.Add((Convert.ToString(row[_codeCol]) + " " + (_nameCol == null ? "" : Convert.ToString(row[_nameCol]))).Trim(), row[_codeCol]);
+                        items.Rows.Add(RowText(row), row[_codeCol]);
                 }
                 _owner.DataSource = items;
-                _grid.DataSource = value == null ? null : new DataView(value);
+                _view = value == null ? null : new DataView(value);
             }
+        }
+
+        /// <summary>
+        /// 一行的显示:代码 名称
+        /// </summary>
+        private string RowText(DataRow row)
+        {
+            return (Convert.ToString(row[_codeCol]) + " " + (_nameCol == null ? "" : Convert.ToString(row[_nameCol]))).Trim();
         }
 
         /// <summary>
@@ -76,15 +80,34 @@ namespace Sky.Tax.UIControls
             if (_source == null)
                 return;
             string text = _owner.Text.Trim();
-            DataView view = (DataView)_grid.DataSource;
-            view.RowFilter = text.Length == 0 ? "" : string.Format("[{0}] like '{1}%'", _codeCol, text.Replace("'", "''").Replace("[", "[[]").Replace("%", "[%]").Replace("*", "[*]"));
-            if (view.Count == 0)
+            _view.RowFilter = text.Length == 0 ? "" : string.Format("[{0}] like '{1}%'", _codeCol, text.Replace("'", "''").Replace("[", "[[]").Replace("%", "[%]").Replace("*", "[*]"));
+            _list.BeginUpdate();
+            _list.Items.Clear();
+            _shown.Clear();
+            foreach (DataRowView row in _view)
+            {
+                _shown.Add(row.Row);
+                _list.Items.Add(RowText(row.Row));
+            }
+            _list.EndUpdate();
+            if (_view.Count == 0)
             {
                 Close();
                 return;
             }
-            if (!Visible)
-                Show(_owner, new Point(0, _owner.Height));
+            Form form = _owner.FindForm();
+            if (form == null)
+                return;
+            if (_list.Parent != form)
+                form.Controls.Add(_list);
+            _list.Location = form.PointToClient(_owner.PointToScreen(new Point(0, _owner.Height)));
+            _list.Visible = true;
+            _list.BringToFront();
+        }
+
+        private void Close()
+        {
+            _list.Visible = false;
         }
 
         private void Choose(DataRow row)
@@ -100,7 +123,7 @@ namespace Sky.Tax.UIControls
         /// </summary>
         private void Owner_Leave(object sender, EventArgs e)
         {
-            if (Visible && Bounds.Contains(Cursor.Position))
+            if (_list.Visible && _list.ClientRectangle.Contains(_list.PointToClient(Cursor.Position)))
                 return;
             Close();
             string code = _owner.SelectedIndex >= 0 && _owner.Text == _owner.Items[_owner.SelectedIndex].ToString()

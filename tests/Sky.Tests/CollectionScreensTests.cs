@@ -1,0 +1,131 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Sky.Framework.Helper;
+using Sky.Framework.UI;
+using Sky.Tax.Client;
+using Sky.Tax.RunTime;
+using Sky.Tax.SysPermHelper;
+using Sky.Tax.UIControls;
+using Xunit;
+
+namespace Sky.Tests
+{
+    /// <summary>The collection screens of issue 10 (SJCJ bases, frmRDXX, two-view toolbars) and the code lookups they use.</summary>
+    public class CollectionScreensTests
+    {
+        static string Root
+        {
+            get
+            {
+                DirectoryInfo d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+                while (!File.Exists(Path.Combine(d.FullName, "Sky.slnx"))) d = d.Parent;
+                return d.FullName;
+            }
+        }
+
+        static SqliteHelper Db(params string[] files)
+        {
+            SqliteHelper db = new SqliteHelper(SqliteHelperTests.NewDb());
+            foreach (string f in files) db.ExecuteNonQuery(File.ReadAllText(Path.Combine(Root, f)));
+            return db;
+        }
+
+        /// <summary>Both databases as 017's build makes them (with this area's SQL), the running environment, enterprise and month.</summary>
+        static SqliteHelper Start()
+        {
+            SysDBHelper.SetDbHelper(Db("017_SkyStartupSingle/db/SysPerm.sql", "008_SkyTaxClient/db/DataView.SysPerm.sql", "008_SkyTaxClient/db/SJCJ_More.SysPerm.sql"));
+            TaxRunning.Initial(0, null, VersionType.和畅证券版系统);
+            SqliteHelper biz = Db("017_SkyStartupSingle/db/TaxMaster.sql", "008_SkyTaxClient/db/DataView.TaxMaster.sql", "008_SkyTaxClient/db/SJCJ_More.TaxMaster.sql");
+            TaxRunning.Global.SetBizSqlHelper(biz);
+            TaxRunning.Global.UserSetting.SBNY = "202501";
+            TaxRunning.Global.UserSetting.HGQYDM = "0000000001";
+            return biz;
+        }
+
+        /// <summary>Opens a menu row's screen as the main window does: class by name, the row as its Perm.</summary>
+        static Form Open(string permId)
+        {
+            TaxPerm perm = new TaxPerm(SysDBHelper.DbHelper.ExecuteDatatable("select * from sysperm where permid = '" + permId + "'").Rows[0]);
+            Form form = (Form)typeof(FrmDataView).Assembly.CreateInstance(perm.ClassName, false);
+            ((IForm)form).Perm = perm;
+            form.Show();
+            return form;
+        }
+
+        static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        static void Click(Control parent, string button)
+        {
+            Find<Button>(parent, button).PerformClick();
+        }
+
+        /// <summary>Runs the action while a timer answers each message box that opens; returns how many opened.</summary>
+        static int AnsweringMessageBoxes(Action action)
+        {
+            int count = 0;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    if (f.GetType().Name == "MessageBoxForm") { count++; f.Close(); }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+            return count;
+        }
+
+        [Fact]
+        public void TssbCj_Toolbar_CollectsAnotherMonthIntoTargetBatch_FiltersByBatchAndGlh_RefusesWithoutMonth()
+        {
+            SqliteHelper biz = Start();
+            biz.ExecuteNonQuery("insert into wm_tssb_ck (sbny, pc, sbxh, hgqydm, glh) values ('202412', '001', 1, '0000000001', 'G1'), ('202412', '002', 1, '0000000001', 'G2'), ('202412', '001', 2, '0000000002', 'G3')");
+            biz.ExecuteNonQuery("insert into wm_tssb_jh (sbny, pc, sbxh, hgqydm, glh) values ('202412', '001', 1, '0000000001', 'G1'), ('202501', '005', 1, '0000000001', 'G0')");
+            Form form = Open("frmWM_TSSB_CJ");
+            try
+            {
+                ToolStripComboBox sbny = Field<ToolStripComboBox>(form, "cb_sbny"), target = Field<ToolStripComboBox>(form, "targetPC");
+                ToolStripButton cj = Field<ToolStripButton>(form, "btnCJ");
+                Assert.Equal(new[] { "202412" }, sbny.Items.Cast<string>());
+                Assert.Equal(new[] { "005" }, target.Items.Cast<string>());
+
+                Assert.Equal(1, AnsweringMessageBoxes(cj.PerformClick));
+                Assert.Equal(0, biz.DataRowCount("wm_tssb_ck", "sbny = '202501'"));
+
+                sbny.SelectedItem = "202412";
+                target.Text = "005";
+                Assert.Equal(1, AnsweringMessageBoxes(cj.PerformClick));
+                Assert.Equal(2, biz.DataRowCount("wm_tssb_ck", "sbny = '202501' and pc = '005' and hgqydm = '0000000001' and sbxh in (1, 2)"));
+                Assert.Equal(1, biz.DataRowCount("wm_tssb_jh", "sbny = '202501' and pc = '005' and sbxh = 2 and glh = 'G1'"));
+
+                DataViewControl ck = Find<DataViewControl>(form, "PhileCtrlCK"), jh = Find<DataViewControl>(form, "PhileCtrlJH");
+                Assert.Equal(new[] { "005", "005" }, new[] { ck.PC, jh.PC });
+                ToolStripComboBox glh = Field<ToolStripComboBox>(form, "toolStripComboBoxGLH");
+                Assert.Equal(new[] { "", "G1", "G2" }, glh.Items.Cast<string>());
+                glh.SelectedItem = "G1";
+                Assert.Equal(new[] { 1, 1 }, new[] { ck.DataList.DefaultView.Count, jh.DataList.DefaultView.Count });
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+    }
+}
