@@ -127,5 +127,71 @@ namespace Sky.Tests
                 form.Close();
             }
         }
+
+        [Fact]
+        public void CollectionScreens_FromTheirMenuRows_OpenOnTheirOwnTables_AndSave()
+        {
+            SqliteHelper biz = Start();
+            foreach (DataRow row in SysDBHelper.DbHelper.ExecuteDatatable("select permid from sysperm where cast(id as int) between 500 and 514").Rows)
+            {
+                string perm = (string)row[0];
+                FrmDataView form = (FrmDataView)Open(perm);
+                try
+                {
+                    Assert.Equal(perm.Substring(3).ToLowerInvariant(), form.TableName);
+                    if (perm != "frmRDXX" && perm != "frmSC_BYMDTS_STNX")
+                        continue;
+                    Click(form, "btnAdd");
+                    form["pc"].SetValue("001");
+                    if (perm == "frmRDXX")
+                        form["nsrsbh"].SetValue("91330000123456789X");
+                    Click(form, "btnSave");
+                    Assert.Equal(DataStateType.None, form.DataState);
+                }
+                finally
+                {
+                    form.Close();
+                }
+            }
+            Assert.Equal(1, biz.DataRowCount("sc_bymdts_stnx", "sbny = '202501' and pc = '001' and sbxh = 1 and hgqydm = '0000000001'"));
+            Assert.Equal("91330000123456789X", biz.ExecuteScalar("select nsrsbh from rdxx where pc = '001'"));
+        }
+
+        static void Leave(Control c)
+        {
+            typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        [Fact]
+        public void Jcglsjlr_GoodsCodeLookup_TakesAKnownCode_ShowsNothingForAnUnknownOne()
+        {
+            SqliteHelper biz = Start();
+            biz.ExecuteNonQuery("insert into dm_spdm (spdm) values ('8501100010'), ('8501100090')");
+            Form form = Open("frmWM_JCGLSJLR_JSBTS");
+            try
+            {
+                DataViewControl jh = Find<DataViewControl>(form, "PhileCtrlJH");
+                ComboBox_CKSPDM spdm = Find<ComboBox_CKSPDM>(form, "ctr_wm_tssb_jh__spdm");
+                Assert.Same(spdm, jh["spdm"]);
+                Find<Button>(jh, "btnAdd").PerformClick();
+                jh["pc"].SetValue("001");
+
+                spdm.Text = "9999";
+                Leave(spdm);
+                Assert.Equal(new[] { "", "" }, new[] { spdm.Text, spdm.GetValue() });
+                Assert.False(spdm.Object.Exist);
+
+                spdm.Text = "8501100090";
+                Leave(spdm);
+                Assert.Equal("8501100090", spdm.GetValue());
+                Assert.Equal("8501100090", Field<Sky.Tax.Merchandise.Dm_spdm>(form, "_c_spdm").Spdm);
+                Find<Button>(jh, "btnSave").PerformClick();
+                Assert.Equal("8501100090", biz.ExecuteScalar("select spdm from wm_tssb_jh where pc = '001'"));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }
