@@ -193,5 +193,42 @@ namespace Sky.Tests
                 form.Close();
             }
         }
+
+        [Fact]
+        public void Zbtzs_Toolbar_FiltersByBatchAndNoticeNumber_PrintMenuAsksWithTheShownRows()
+        {
+            SqliteHelper biz = Start();
+            biz.ExecuteNonQuery("insert into dz_zbtzs (sbny, pc, sbxh, hgqydm, zbwjbh) values ('202501', '001', 1, '0000000001', 'T1'), ('202501', '001', 2, '0000000001', 'T2'), ('202501', '002', 1, '0000000001', 'T3')");
+            Form form = Open("frmDZ_ZBTZS");
+            try
+            {
+                ToolStripComboBox pc = Field<ToolStripComboBox>(form, "toolStripComboBoxPC"), tzsbh = Field<ToolStripComboBox>(form, "toolStripComboBoxTzsbh");
+                Assert.Equal(new[] { "001", "002" }, pc.Items.Cast<string>());
+                pc.SelectedItem = "001";
+                Assert.Equal(new[] { "", "T1", "T2" }, tzsbh.Items.Cast<string>());
+                tzsbh.SelectedItem = "T2";
+                DataViewControl tzs = Find<DataViewControl>(form, "PhileCtrlTZS");
+                Assert.Equal(1, tzs.DataList.DefaultView.Count);
+
+                string asked = null;
+                Timer timer = new Timer { Interval = 100 };
+                timer.Tick += delegate
+                {
+                    foreach (PrintMessageBox box in Application.OpenForms.OfType<PrintMessageBox>().ToArray())
+                    {
+                        asked = Field<Label>(box, "lblMessage").Text;
+                        Field<Button>(box, "btnNo").PerformClick();
+                    }
+                };
+                timer.Start();
+                try { Field<ToolStripMenuItem>(form, "PrintTZS").PerformClick(); }
+                finally { timer.Dispose(); }
+                Assert.Equal("打印TZS:共1条记录", asked);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }

@@ -28,14 +28,20 @@ namespace Sky.Tax.Client.SJCJ
         }
 
         /// <summary>
-        /// 录入控件的表中某列在当前企业、申报年月下已有的值重填选择框;第一项为空,即不过滤
+        /// 录入控件已读出的记录(当前企业、申报年月、批次)中某列的值(去重、排序)重填选择框;第一项为空,即不过滤
         /// </summary>
         internal static void FillValues(ToolStripComboBox box, DataViewControl view, string col)
         {
-            List<string> values = new List<string>();
+            SortedSet<string> values = new SortedSet<string>();
             values.Add("");
-            if (view.Manager != null && view.Manager.ColAttributes[col] != null)
-                values.AddRange(view.Manager.GetSummaryColValues(col));
+            if (view.Manager != null && view.DataList != null && view.DataList.Columns.Contains(col))
+            {
+                foreach (DataRow row in view.DataList.Rows)
+                {
+                    if (row.RowState != DataRowState.Deleted)
+                        values.Add(Convert.ToString(row[col]).Trim());
+                }
+            }
             Fill(box, values);
         }
 

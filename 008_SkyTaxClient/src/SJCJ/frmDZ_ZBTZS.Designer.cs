@@ -30,6 +30,10 @@ namespace Sky.Tax.Client.SJCJ
             this.PrintBntssb.Text = "Bntssb";
             this.Print.Name = "Print";
             this.Print.Text = "Print";
+            this.PrintTZS.Click += new System.EventHandler(this.PrintTZS_Click);
+            this.PrintTssb.Click += new System.EventHandler(this.PrintTssb_Click);
+            this.PrintBntssb.Click += new System.EventHandler(this.PrintBntssb_Click);
+            this.Print.ButtonClick += new System.EventHandler(this.PrintTZS_Click);
             this.Print.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.PrintTZS, this.PrintTssb, this.PrintBntssb });
             this.toolStripComboBoxPC.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxPC_SelectedIndexChanged);
             this.toolStripComboBoxTzsbh.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxTzsbh_SelectedIndexChanged);

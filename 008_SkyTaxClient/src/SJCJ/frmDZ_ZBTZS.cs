@@ -121,6 +121,69 @@ namespace Sky.Tax.Client.SJCJ
         }
         #region 填模块的读取显示
 
+        /// <summary>
+        /// 本年的指标项目申报清单:当前企业、当前申报年月所在年份的各月
+        /// </summary>
+        private const string GET_BN_SBQD_SQL = "select * from sc_zbxm_sbqd where delstatus = 0 and hgqydm = @hgqydm and substr(sbny, 1, 4) = @year order by sbny, pc, sbxh";
+
+        /// <summary>
+        /// 打印通知书:当前批次(按所选通知书编号过滤)的通知书
+        /// </summary>
+        private void PrintTZS_Click(object sender, EventArgs e)
+        {
+            PrintRows(PrintTZS.Text, PhileCtrlTZS.DataList, PhileCtrlTZS);
+        }
+
+        /// <summary>
+        /// 打印退税申报:当前批次的指标项目申报清单
+        /// </summary>
+        private void PrintTssb_Click(object sender, EventArgs e)
+        {
+            PrintRows(PrintTssb.Text, PhileCtrlSbqd.DataList, PhileCtrlSbqd);
+        }
+
+        /// <summary>
+        /// 打印本年退税申报:本年各月的指标项目申报清单
+        /// </summary>
+        private void PrintBntssb_Click(object sender, EventArgs e)
+        {
+            string sbny = TaxRunning.Global.UserSetting.SBNY;
+            System.Data.DataTable rows = ViewToolbar.Query(sqlHelper, GET_BN_SBQD_SQL, "@hgqydm", TaxRunning.Global.UserSetting.HGQYDM, "@year", sbny.Length >= 4 ? sbny.Substring(0, 4) : sbny);
+            PrintRows(PrintBntssb.Text, rows, PhileCtrlSbqd);
+        }
+
+        /// <summary>
+        /// 打印前询问(可选先预览);预览中可打印,不预览时选择打印机打印
+        /// </summary>
+        private void PrintRows(string title, System.Data.DataTable rows, DataViewControl view)
+        {
+            if (rows == null || view.Manager == null)
+                return;
+            bool preview;
+            using (PrintMessageBox ask = new PrintMessageBox(string.Format("打印{0}:共{1}条记录", title, rows.DefaultView.Count), "打印前预览"))
+            {
+                if (ask.ShowDialog(this) != DialogResult.Yes)
+                    return;
+                preview = ask.b_IsCheck;
+            }
+            using (DataTablePrintDocument doc = new DataTablePrintDocument(title, rows, view.Manager.ColAttributes))
+            {
+                if (preview)
+                {
+                    using (PrintPreviewDialog dialog = new PrintPreviewDialog())
+                    {
+                        dialog.Document = doc;
+                        dialog.ShowDialog(this);
+                    }
+                }
+                else
+                {
+                    using (PrintSeacrh printers = new PrintSeacrh(doc))
+                        printers.ShowDialog(this);
+                }
+            }
+        }
+
         #endregion
         /// <summary>
         /// Virtual here rather than an override, because this form derives from TaxForm instead of
