@@ -158,6 +158,9 @@ insert into sysperm values ('515', 'frmWM_JCGLSJLR_JSBTS', 'SJCJ_WM', 'frmWM_JCG
 -- frmWM_LSLYSFW_YFSJ
 insert into sysperm values ('516', 'frmWM_LSLYSFW_YFSJ', 'SJCJ_WM', 'frmWM_LSLYSFW_YFSJ', 1, 2, 'Sky.Tax.Client.dll', 'Sky.Tax.Client.SJCJ.frmWM_LSLYSFW_YFSJ', '', 1, '0103053', 1, 1, null);
 
+-- frmSC_TSSB_DZQQ_SQ
+insert into sysperm values ('517', 'frmSC_TSSB_DZQQ_SQ', 'SJCJ_SC', '根据报关单号获取电子清册清单', 0, 2, 'Sky.Tax.Client.dll', 'Sky.Tax.Client.SJCJ.frmSC_TSSB_DZQQ_SQ', '', 1, '0102064', 1, 1, null);
+
 -- 出口、进货采集(frmWM_TSSB_CJ 与 frmWM_JCGLSJLR 的两个录入控件):进货明细的商品代码(ctr_wm_tssb_jh__spdm)
 insert into colsremark values ('wm_tssb_jh', 'spdm', '商品代码', 'varchar(20)', 0, 0, 1, '', 7, '', '');
 -- 出口、进货明细的关联号(frmWM_TSSB_CJ 工具栏的关联号选择框)

@@ -230,5 +230,29 @@ namespace Sky.Tests
                 form.Close();
             }
         }
+
+        [Fact]
+        public void DzqqSq_GetsTheListOfADeclarationNumber_RefusesAnEmptyOne()
+        {
+            SqliteHelper biz = Start();
+            biz.ExecuteNonQuery("insert into sc_tssb_dzqq (sbny, pc, sbxh, hgqydm, bgdh) values ('202412', '003', 1, '0000000001', 'B100'), ('202412', '003', 2, '0000000001', 'B100'), ('202412', '003', 3, '0000000001', 'B200')");
+            Form form = Open("frmSC_TSSB_DZQQ_SQ");
+            try
+            {
+                System.Windows.Forms.ComboBox bgdh = Find<System.Windows.Forms.ComboBox>(form, "ComboBox_filter");
+                Assert.Equal(new[] { "B100", "B200" }, bgdh.Items.Cast<string>());
+                int raised = 0;
+                form.GetType().GetEvent("AfterDataQQSQ").AddEventHandler(form, new Sky.Tax.Client.SJCJ.AfterDataQQSQEventHandler(delegate { raised++; }));
+                Assert.Equal(1, AnsweringMessageBoxes(() => Click(form, "btn_sq")));
+                bgdh.Text = "B100";
+                Click(form, "btn_sq");
+                Assert.Equal(2, Find<Sky.Tax.UIControls.DataGridView>(form, "skyDataGridView_showData").Rows.Count);
+                Assert.Equal(new object[] { 1, "202412", "003" }, new object[] { raised, Field<string>(form, "_sbny"), Field<string>(form, "_pc") });
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }

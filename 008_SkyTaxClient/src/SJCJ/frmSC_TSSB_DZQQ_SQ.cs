@@ -7,13 +7,17 @@ using Sky.Tax.RunTime.UI;
 using Sky.Tax.Factory;
 using Sky.Tax.Model;
 using Sky.Tax.UIControls;
-using Sky.Tax.RunTime.Factory;
 
 namespace Sky.Tax.Client.SJCJ
 {
     /// <summary>
     /// 根据报关单号获取电子清册清单
     /// </summary>
+    /// <summary>
+    /// 电子清册清单取到之后
+    /// </summary>
+    public delegate void AfterDataQQSQEventHandler(object sender, System.EventArgs e);
+
     public class frmSC_TSSB_DZQQ_SQ : TaxForm
     {
         
@@ -44,6 +48,127 @@ namespace Sky.Tax.Client.SJCJ
         /// </summary>
         /// <returns>申报年月字符串</returns>
         private string _sbny = string.Empty;
+
+        /// <summary>
+        /// 当前企业的电子清册中已有的报关单号
+        /// </summary>
+        private const string GET_BGDH_SQL = "select distinct bgdh from sc_tssb_dzqq where delstatus = 0 and hgqydm = @hgqydm and bgdh is not null and bgdh <> '' order by bgdh";
+        /// <summary>
+        /// 一个报关单号的电子清册清单
+        /// </summary>
+        private const string GET_QD_SQL = "select sbny, pc, sbxh, bgdh from sc_tssb_dzqq where delstatus = 0 and hgqydm = @hgqydm and bgdh = @bgdh order by sbny, pc, sbxh";
+
+        public frmSC_TSSB_DZQQ_SQ()
+        {
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.skyPanel1 = new System.Windows.Forms.Panel();
+            this.Label1 = new System.Windows.Forms.Label();
+            this.ComboBox_filter = new System.Windows.Forms.ComboBox();
+            this.btn_sq = new System.Windows.Forms.Button();
+            this.skyGroupBox1 = new System.Windows.Forms.GroupBox();
+            this.skyDataGridView_showData = new UIControls.DataGridView();
+            this.skyPanel1.SuspendLayout();
+            this.skyGroupBox1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // Label1
+            // 
+            this.Label1.Location = new System.Drawing.Point(12, 14);
+            this.Label1.Name = "Label1";
+            this.Label1.Size = new System.Drawing.Size(70, 21);
+            this.Label1.Text = "报关单号：";
+            this.Label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // ComboBox_filter
+            // 
+            this.ComboBox_filter.Location = new System.Drawing.Point(86, 14);
+            this.ComboBox_filter.Name = "ComboBox_filter";
+            this.ComboBox_filter.Size = new System.Drawing.Size(220, 21);
+            // 
+            // btn_sq
+            // 
+            this.btn_sq.Location = new System.Drawing.Point(320, 12);
+            this.btn_sq.Name = "btn_sq";
+            this.btn_sq.Size = new System.Drawing.Size(80, 26);
+            this.btn_sq.Text = "获取";
+            this.btn_sq.Click += new System.EventHandler(this.btn_sq_Click);
+            // 
+            // skyPanel1
+            // 
+            this.skyPanel1.Controls.Add(this.Label1);
+            this.skyPanel1.Controls.Add(this.ComboBox_filter);
+            this.skyPanel1.Controls.Add(this.btn_sq);
+            this.skyPanel1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.skyPanel1.Name = "skyPanel1";
+            this.skyPanel1.Size = new System.Drawing.Size(800, 50);
+            // 
+            // skyDataGridView_showData
+            // 
+            this.skyDataGridView_showData.AllowUserToAddRows = false;
+            this.skyDataGridView_showData.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.skyDataGridView_showData.Name = "skyDataGridView_showData";
+            this.skyDataGridView_showData.ReadOnly = true;
+            // 
+            // skyGroupBox1
+            // 
+            this.skyGroupBox1.Controls.Add(this.skyDataGridView_showData);
+            this.skyGroupBox1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.skyGroupBox1.Name = "skyGroupBox1";
+            this.skyGroupBox1.Text = "电子清册清单";
+            // 
+            // frmSC_TSSB_DZQQ_SQ
+            // 
+            this.ClientSize = new System.Drawing.Size(800, 500);
+            this.Controls.Add(this.skyGroupBox1);
+            this.Controls.Add(this.skyPanel1);
+            this.Name = "frmSC_TSSB_DZQQ_SQ";
+            this.Text = "根据报关单号获取电子清册清单";
+            this.Load += new System.EventHandler(this.frmSC_TSSB_DZQQ_SQ_Load);
+            this.skyPanel1.ResumeLayout(false);
+            this.skyGroupBox1.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// 报关单号的选择列表:当前企业电子清册中已有的报关单号(也可直接录入)
+        /// </summary>
+        private void frmSC_TSSB_DZQQ_SQ_Load(object sender, System.EventArgs e)
+        {
+            sqlHelper = new SqlHelper(DataAccessUtils.ConnectionName);
+            ComboBox_filter.Items.Clear();
+            foreach (System.Data.DataRow row in ViewToolbar.Query(sqlHelper, GET_BGDH_SQL, "@hgqydm", TaxRunning.Global.UserSetting.HGQYDM).Rows)
+                ComboBox_filter.Items.Add(System.Convert.ToString(row[0]));
+        }
+
+        /// <summary>
+        /// 获取:列出所录报关单号的电子清册清单,批次与申报年月取自清单,然后引发 AfterDataQQSQ;
+        /// 没有录入报关单号或没有这一报关单号的清单时提示
+        /// </summary>
+        private void btn_sq_Click(object sender, System.EventArgs e)
+        {
+            string bgdh = ComboBox_filter.Text.Trim();
+            if (bgdh.Length == 0)
+            {
+                MessageBox.Show("请录入报关单号", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            System.Data.DataTable rows = ViewToolbar.Query(sqlHelper, GET_QD_SQL, "@hgqydm", TaxRunning.Global.UserSetting.HGQYDM, "@bgdh", bgdh);
+            skyDataGridView_showData.DataSource = rows;
+            if (rows.Rows.Count == 0)
+            {
+                MessageBox.Show(string.Format("没有报关单号为{0}的电子清册清单", bgdh), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            SBNY = System.Convert.ToString(rows.Rows[0]["sbny"]);
+            PC = System.Convert.ToString(rows.Rows[0]["pc"]);
+            if (AfterDataQQSQ != null)
+                AfterDataQQSQ(this, System.EventArgs.Empty);
+        }
 
         #region 属性
 
