@@ -161,6 +161,9 @@ insert into sysperm values ('516', 'frmWM_LSLYSFW_YFSJ', 'SJCJ_WM', 'frmWM_LSLYS
 -- frmSC_TSSB_DZQQ_SQ
 insert into sysperm values ('517', 'frmSC_TSSB_DZQQ_SQ', 'SJCJ_SC', '根据报关单号获取电子清册清单', 0, 2, 'Sky.Tax.Client.dll', 'Sky.Tax.Client.SJCJ.frmSC_TSSB_DZQQ_SQ', '', 1, '0102064', 1, 1, null);
 
+-- frmSC_TSSB_CKCJ
+insert into sysperm values ('518', 'frmSC_TSSB_CKCJ', 'SJCJ_SC', '出口发票采集', 0, 2, 'Sky.Tax.Client.dll', 'Sky.Tax.Client.SJCJ.frmSC_TSSB_CKCJ', '', 1, '0102065', 1, 1, null);
+
 -- 出口、进货采集(frmWM_TSSB_CJ 与 frmWM_JCGLSJLR 的两个录入控件):进货明细的商品代码(ctr_wm_tssb_jh__spdm)
 insert into colsremark values ('wm_tssb_jh', 'spdm', '商品代码', 'varchar(20)', 0, 0, 1, '', 7, '', '');
 -- 出口、进货明细的关联号(frmWM_TSSB_CJ 工具栏的关联号选择框)
@@ -169,4 +172,7 @@ insert into colsremark values ('wm_tssb_jh', 'glh', '关联号', 'varchar(20)', 
 -- 主表与副表的 ZCBBH(frmSC_ZCB_WTJG_GJYCL 工具栏的 ZCBBH 选择框)
 insert into colsremark values ('sc_zcb_zb', 'zcbbh', 'ZCBBH', 'varchar(30)', 0, 0, 1, '', 7, '', '');
 insert into colsremark values ('sc_zcb_wtjg_gjycl', 'zcbbh', 'ZCBBH', 'varchar(30)', 0, 0, 1, '', 7, '', '');
+-- 出口发票采集(frmSC_TSSB_CKCJ):单证补录的出口发票号 ckfph,单证补录采集表中采集的出口发票号 ckfph_cj(frmSC_TSSB_DZBQ_CJ1 修改)
+insert into colsremark values ('sc_tssb_dzbq', 'ckfph', '出口发票号', 'varchar(30)', 0, 0, 1, '', 7, '', '');
+insert into colsremark values ('sc_tssb_dzbq_cj', 'ckfph_cj', '出口发票号', 'varchar(30)', 0, 0, 1, '', 7, '', '');
 

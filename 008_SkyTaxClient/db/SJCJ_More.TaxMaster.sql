@@ -142,4 +142,6 @@ alter table wm_tssb_ck add column glh varchar(20);
 alter table wm_tssb_jh add column glh varchar(20);
 alter table sc_zcb_zb add column zcbbh varchar(30);
 alter table sc_zcb_wtjg_gjycl add column zcbbh varchar(30);
+alter table sc_tssb_dzbq add column ckfph varchar(30);
+alter table sc_tssb_dzbq_cj add column ckfph_cj varchar(30);
 

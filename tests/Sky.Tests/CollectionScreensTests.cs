@@ -254,5 +254,48 @@ namespace Sky.Tests
                 form.Close();
             }
         }
+
+        [Fact]
+        public void Ckcj_CollectsCheckedInvoices_IntoBatch01_EditsAndDeletesCollected_RefusesWithNoneChecked()
+        {
+            SqliteHelper biz = Start();
+            biz.ExecuteNonQuery("insert into sc_tssb_dzbq (sbny, pc, sbxh, hgqydm, ckfph) values ('202412', '001', 1, '0000000001', 'F1'), ('202412', '001', 2, '0000000001', 'F2'), ('202412', '001', 3, '0000000002', 'F3')");
+            Form form = Open("frmSC_TSSB_CKCJ");
+            try
+            {
+                Sky.Tax.UIControls.DataGridView wcj = Find<Sky.Tax.UIControls.DataGridView>(form, "dgvWCJData"), ycj = Find<Sky.Tax.UIControls.DataGridView>(form, "dgvYCJData");
+                DataView waiting = (DataView)wcj.DataSource;
+                Assert.Equal(new[] { "F1", "F2" }, waiting.Cast<DataRowView>().Select(r => (string)r["ckfph"]));
+                Click(form, "btnCJ");
+                Assert.Equal("请勾选要采集的出口发票", Find<Label>(form, "lbl_msg").Text);
+
+                waiting[0]["CheckedCol"] = true;
+                Click(form, "btnCJ");
+                Assert.Equal(1, biz.DataRowCount("sc_tssb_dzbq_cj", "sbny = '202501' and pc = '01' and sbxh = 1 and ckfph_cj = 'F1' and hgqydm = '0000000001'"));
+                Assert.Equal(new[] { "F2" }, ((DataView)wcj.DataSource).Cast<DataRowView>().Select(r => (string)r["ckfph"]));
+
+                DataRow collected = ((DataView)ycj.DataSource)[0].Row;
+                using (Sky.Tax.Client.SJCJ.frmSC_TSSB_DZBQ_CJ1 edit = new Sky.Tax.Client.SJCJ.frmSC_TSSB_DZBQ_CJ1("sc_tssb_dzbq_cj", collected))
+                {
+                    edit.Show();
+                    Find<System.Windows.Forms.TextBox>(edit, "txt_ckfph_cj").Text = " ";
+                    Click(edit, "btnSave");
+                    Assert.Equal("出口发票号不能为空", Find<Label>(edit, "Label_msg").Text);
+                    Find<System.Windows.Forms.TextBox>(edit, "txt_ckfph_cj").Text = "F9";
+                    Click(edit, "btnSave");
+                    Assert.Equal(DialogResult.OK, edit.DialogResult);
+                }
+                Assert.Equal("F9", biz.ExecuteScalar("select ckfph_cj from sc_tssb_dzbq_cj"));
+
+                Find<CheckBox>(form, "chkAllYCJData").Checked = true;
+                Click(form, "btnDeleteYCJData");
+                Assert.Equal(1L, Convert.ToInt64(biz.ExecuteScalar("select delstatus from sc_tssb_dzbq_cj")));
+                Assert.Equal(0, ((DataView)ycj.DataSource).Count);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }

@@ -105,6 +105,21 @@ namespace Sky.Tax.Client.SJCJ
             }
         }
 
+        /// <summary>
+        /// 在业务库上执行带参数的命令,返回影响的行数;参数按 @名称、值 成对给出
+        /// </summary>
+        internal static int Execute(SqlHelper helper, string sql, params object[] nameValues)
+        {
+            using (DbConnection conn = helper.CreateConnection())
+            {
+                conn.Open();
+                DbCommand cmd = conn.CreateCommand();
+                cmd.CommandText = sql;
+                AddParameters(cmd, nameValues);
+                return cmd.ExecuteNonQuery();
+            }
+        }
+
         internal static void AddParameters(DbCommand cmd, object[] nameValues)
         {
             for (int i = 0; i + 1 < nameValues.Length; i += 2)
