@@ -161,19 +161,24 @@ namespace Sky.Tax.Client.SJCJ
         private void LoadData()
         {
             string hgqydm = TaxRunning.Global.UserSetting.HGQYDM;
-            Bind(dgvWCJData, cbxWCJFphm, CKFPH_NAME, ViewToolbar.Query(sqlHelper, GET_WCJ_SQL, "@hgqydm", hgqydm));
-            Bind(dgvYCJData, cbxYCJFphm, "ckfph_cj", ViewToolbar.Query(sqlHelper, GET_YCJ_SQL, "@hgqydm", hgqydm, "@sbny", cbxSBNY.Text));
+            Bind(dgvWCJData, cbxWCJFphm, CKFPH_NAME, ViewToolbar.Query(sqlHelper, GET_WCJ_SQL, "@hgqydm", hgqydm), "sc_tssb_dzbq");
+            Bind(dgvYCJData, cbxYCJFphm, "ckfph_cj", ViewToolbar.Query(sqlHelper, GET_YCJ_SQL, "@hgqydm", hgqydm, "@sbny", cbxSBNY.Text), TABLE_CJ);
         }
 
-        private static void Bind(DataGridView grid, ComboBox fphm, string col, DataTable data)
+        private static void Bind(DataGridView grid, ComboBox fphm, string col, DataTable data, string table)
         {
             data.Columns.Add(CHECK_COL_NAME, typeof(bool)).DefaultValue = false;
             foreach (DataRow row in data.Rows)
                 row[CHECK_COL_NAME] = false;
             data.DefaultView.RowFilter = STR_ALWAYS_TRUE;
             grid.DataSource = data.DefaultView;
+            Sky.Tax.SysPermHelper.TablesRemark remark = Sky.Tax.SysPermHelper.TablesRemark.GetTableRemark(table);
             foreach (DataGridViewColumn column in grid.Columns)
+            {
                 column.ReadOnly = column.Name != CHECK_COL_NAME;
+                Sky.Tax.SysPermHelper.ColsRemark c = remark == null ? null : remark.Cols[column.DataPropertyName];
+                column.HeaderText = column.Name == CHECK_COL_NAME ? "选择" : c != null ? c.Alias : column.HeaderText;
+            }
             if (grid.Columns.Contains("id"))
                 grid.Columns["id"].Visible = false;
             fphm.Items.Clear();
