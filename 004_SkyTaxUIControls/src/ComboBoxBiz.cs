@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Sky.Tax.Factory;
-using Sky.Framework.WinForm;
 
 namespace Sky.Tax.UIControls
 {
@@ -12,6 +11,7 @@ namespace Sky.Tax.UIControls
         private SqlHelper _sqlHelper = new SqlHelper();
         private string _selectCommand;
         private DataRow _dr;
+        private DataTable _rows;
 
         static ComboBoxBiz()
         {
@@ -40,5 +40,31 @@ namespace Sky.Tax.UIControls
         }
 
         #endregion
+
+        /// <summary>
+        /// 初次显示时执行查询:第一列为结果值,第二列(有时)为显示名
+        /// </summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if (string.IsNullOrEmpty(_selectCommand) || Sky.Tax.UITools.DesignHelper.IsDesignMode(this))
+                return;
+            _rows = SqlHelper.Create().ExecuteDatatable(_selectCommand);
+            DataTable items = new DataTable();
+            items.Columns.Add("PC_Name_FIELD");
+            items.Columns.Add("PC_Value_FIELD");
+            foreach (DataRow row in _rows.Rows)
+                items.Rows.Add(Convert.ToString(row[_rows.Columns.Count > 1 ? 1 : 0]), Convert.ToString(row[0]));
+            DataSource = items;
+        }
+
+        /// <summary>
+        /// 所选项的数据行;不选时为 null
+        /// </summary>
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            Object = _rows != null && SelectedIndex >= 0 && SelectedIndex < _rows.Rows.Count ? _rows.Rows[SelectedIndex] : null;
+            base.OnSelectedIndexChanged(e);
+        }
     }
 }

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using Sky.Tax.RunTime;
-using Sky.Tax.RunTime.Enum;
 
 namespace Sky.Tax.UIControls
 {
@@ -30,6 +29,7 @@ namespace Sky.Tax.UIControls
                 // leaves CategoryID unchanged.
                 this._categoryID = value;
                 this._category = new Category(value);
+                FillValues();
             }
         }
 
@@ -44,5 +44,18 @@ namespace Sky.Tax.UIControls
         }
 
         #endregion
+
+        /// <summary>
+        /// 分类的各项类别值为列表项:显示 代码 名称,结果值为代码(itemkey)
+        /// </summary>
+        private void FillValues()
+        {
+            System.Data.DataTable items = new System.Data.DataTable();
+            items.Columns.Add("PC_Name_FIELD");
+            items.Columns.Add("PC_Value_FIELD");
+            foreach (CategoryValue value in _category.Values)
+                items.Rows.Add((value.ItemKey + " " + value.DisplayName).Trim(), value.ItemKey);
+            DataSource = items;
+        }
     }
 }

@@ -87,7 +87,38 @@ namespace Sky.Tax.UIControls
         public DataTable DataSource
         {
             get { return this._dataSource; }
-            set { this._dataSource = value; }
+            set
+            {
+                this._dataSource = value;
+                FillNodes();
+            }
+        }
+
+        /// <summary>
+        /// 数据源的每一行为一个结点:文字取 ColumnText 列,Tag 取 ColumnTag 列(没有时为该行),图标取 ColumnIcon 列
+        /// </summary>
+        private void FillNodes()
+        {
+            BeginUpdate();
+            Nodes.Clear();
+            if (_dataSource != null && !string.IsNullOrEmpty(ColumnText))
+            {
+                foreach (DataRow row in _dataSource.Rows)
+                {
+                    TreeNode node = Nodes.Add(System.Convert.ToString(row[ColumnText]));
+                    node.Tag = string.IsNullOrEmpty(_columnTag) ? (object)row : row[_columnTag];
+                    if (!string.IsNullOrEmpty(_columnIcon))
+                        node.ImageKey = node.SelectedImageKey = System.Convert.ToString(row[_columnIcon]);
+                }
+            }
+            if (_autoExpandAll)
+                ExpandAll();
+            else if (_autoExpandFirstLay)
+            {
+                foreach (TreeNode node in Nodes)
+                    node.Expand();
+            }
+            EndUpdate();
         }
     }
 }
