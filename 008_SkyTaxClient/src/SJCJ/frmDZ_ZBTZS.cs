@@ -166,21 +166,19 @@ namespace Sky.Tax.Client.SJCJ
                     return;
                 preview = ask.b_IsCheck;
             }
-            using (DataTablePrintDocument doc = new DataTablePrintDocument(title, rows, view.Manager.ColAttributes))
+            List<ColAttribute> cols = view.Manager.ColAttributes.FindAll(c => c.Visible && rows.Columns.Contains(c.Name));
+            System.Data.DataTable print = new System.Data.DataTable();
+            foreach (ColAttribute col in cols)
+                print.Columns.Add(col.Name).Caption = col.Alias;
+            foreach (System.Data.DataRowView row in rows.DefaultView)
+                print.Rows.Add(cols.ConvertAll(c => (object)Convert.ToString(row[c.Name])).ToArray());
+            Sky.Tax.Client.Report.DataTableReport report = new Sky.Tax.Client.Report.DataTableReport(title, print);
+            if (preview)
+                report.Preview(this);
+            else
             {
-                if (preview)
-                {
-                    using (PrintPreviewDialog dialog = new PrintPreviewDialog())
-                    {
-                        dialog.Document = doc;
-                        dialog.ShowDialog(this);
-                    }
-                }
-                else
-                {
-                    using (PrintSeacrh printers = new PrintSeacrh(doc))
-                        printers.ShowDialog(this);
-                }
+                using (PrintSeacrh printers = new PrintSeacrh(report.Document))
+                    printers.ShowDialog(this);
             }
         }
 

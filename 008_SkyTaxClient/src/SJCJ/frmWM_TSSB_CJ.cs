@@ -185,17 +185,29 @@ namespace Sky.Tax.Client.SJCJ
         }
 
         /// <summary>
-        /// 采集:所选申报年月的出口与进货明细复制到当前申报年月的目标批次,然后显示这一批次
+        /// 采集:所选申报年月的出口与进货明细复制到当前申报年月的目标批次(没有目标批次时先选择批次),然后显示这一批次
         /// </summary>
         private void btnCJ_Click(object sender, EventArgs e)
         {
             string sbny = cb_sbny.Text.Trim();
-            string pc = targetPC.Text.Trim();
-            if (sbny.Length == 0 || pc.Length == 0)
+            if (sbny.Length == 0)
             {
-                MessageBox.Show(sbny.Length == 0 ? "请选择要采集的申报年月" : "请选择或录入目标批次", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("请选择要采集的申报年月", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
+            if (targetPC.Text.Trim().Length == 0)
+            {
+                List<string> pcs = new List<string>();
+                foreach (object item in targetPC.Items)
+                    pcs.Add(Convert.ToString(item));
+                using (FrmSetPC choose = new FrmSetPC(pcs))
+                {
+                    if (choose.ShowDialog(this) != DialogResult.OK)
+                        return;
+                    targetPC.Text = choose.PC;
+                }
+            }
+            string pc = targetPC.Text.Trim();
             int count = Collect("wm_tssb_ck", sbny, pc) + Collect("wm_tssb_jh", sbny, pc);
             FillToolBar();
             toolStripComboBoxPC.Text = pc;
