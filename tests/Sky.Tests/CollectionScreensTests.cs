@@ -11,29 +11,13 @@ using Sky.Tax.RunTime;
 using Sky.Tax.SysPermHelper;
 using Sky.Tax.UIControls;
 using Xunit;
+using static Sky.Tests.DataViewTests;
 
 namespace Sky.Tests
 {
     /// <summary>The collection screens of issue 10 (SJCJ bases, frmRDXX, two-view toolbars) and the code lookups they use.</summary>
     public class CollectionScreensTests
     {
-        static string Root
-        {
-            get
-            {
-                DirectoryInfo d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-                while (!File.Exists(Path.Combine(d.FullName, "Sky.slnx"))) d = d.Parent;
-                return d.FullName;
-            }
-        }
-
-        static SqliteHelper Db(params string[] files)
-        {
-            SqliteHelper db = new SqliteHelper(SqliteHelperTests.NewDb());
-            foreach (string f in files) db.ExecuteNonQuery(File.ReadAllText(Path.Combine(Root, f)));
-            return db;
-        }
-
         /// <summary>Both databases as 017's build makes them (with this area's SQL), the running environment, enterprise and month.</summary>
         static SqliteHelper Start()
         {
@@ -47,18 +31,13 @@ namespace Sky.Tests
         }
 
         /// <summary>Opens a menu row's screen as the main window does: class by name, the row as its Perm.</summary>
-        static Form Open(string permId)
+        static Form OpenForm(string permId)
         {
             TaxPerm perm = new TaxPerm(SysDBHelper.DbHelper.ExecuteDatatable("select * from sysperm where permid = '" + permId + "'").Rows[0]);
             Form form = (Form)typeof(FrmDataView).Assembly.CreateInstance(perm.ClassName, false);
             ((IForm)form).Perm = perm;
             form.Show();
             return form;
-        }
-
-        static T Find<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
         }
 
         static T Field<T>(object o, string name)
@@ -69,11 +48,6 @@ namespace Sky.Tests
                 if (f != null) return (T)f.GetValue(o);
             }
             throw new MissingFieldException(name);
-        }
-
-        static void Click(Control parent, string button)
-        {
-            Find<Button>(parent, button).PerformClick();
         }
 
         /// <summary>Runs the action while a timer answers each message box that opens; returns how many opened.</summary>
@@ -98,7 +72,7 @@ namespace Sky.Tests
             SqliteHelper biz = Start();
             biz.ExecuteNonQuery("insert into wm_tssb_ck (sbny, pc, sbxh, hgqydm, glh) values ('202412', '001', 1, '0000000001', 'G1'), ('202412', '002', 1, '0000000001', 'G2'), ('202412', '001', 2, '0000000002', 'G3')");
             biz.ExecuteNonQuery("insert into wm_tssb_jh (sbny, pc, sbxh, hgqydm, glh) values ('202412', '001', 1, '0000000001', 'G1'), ('202501', '005', 1, '0000000001', 'G0')");
-            Form form = Open("frmWM_TSSB_CJ");
+            Form form = OpenForm("frmWM_TSSB_CJ");
             try
             {
                 ToolStripComboBox sbny = Field<ToolStripComboBox>(form, "cb_sbny"), target = Field<ToolStripComboBox>(form, "targetPC");
@@ -135,7 +109,7 @@ namespace Sky.Tests
             foreach (DataRow row in SysDBHelper.DbHelper.ExecuteDatatable("select permid from sysperm where cast(id as int) between 500 and 514").Rows)
             {
                 string perm = (string)row[0];
-                FrmDataView form = (FrmDataView)Open(perm);
+                FrmDataView form = (FrmDataView)OpenForm(perm);
                 try
                 {
                     Assert.Equal(perm.Substring(3).ToLowerInvariant(), form.TableName);
@@ -167,7 +141,7 @@ namespace Sky.Tests
         {
             SqliteHelper biz = Start();
             biz.ExecuteNonQuery("insert into dm_spdm (spdm) values ('8501100010'), ('8501100090')");
-            Form form = Open("frmWM_JCGLSJLR_JSBTS");
+            Form form = OpenForm("frmWM_JCGLSJLR_JSBTS");
             try
             {
                 DataViewControl jh = Find<DataViewControl>(form, "PhileCtrlJH");
@@ -199,7 +173,7 @@ namespace Sky.Tests
         {
             SqliteHelper biz = Start();
             biz.ExecuteNonQuery("insert into dz_zbtzs (sbny, pc, sbxh, hgqydm, zbwjbh) values ('202501', '001', 1, '0000000001', 'T1'), ('202501', '001', 2, '0000000001', 'T2'), ('202501', '002', 1, '0000000001', 'T3')");
-            Form form = Open("frmDZ_ZBTZS");
+            Form form = OpenForm("frmDZ_ZBTZS");
             try
             {
                 ToolStripComboBox pc = Field<ToolStripComboBox>(form, "toolStripComboBoxPC"), tzsbh = Field<ToolStripComboBox>(form, "toolStripComboBoxTzsbh");
@@ -236,7 +210,7 @@ namespace Sky.Tests
         {
             SqliteHelper biz = Start();
             biz.ExecuteNonQuery("insert into sc_tssb_dzqq (sbny, pc, sbxh, hgqydm, bgdh) values ('202412', '003', 1, '0000000001', 'B100'), ('202412', '003', 2, '0000000001', 'B100'), ('202412', '003', 3, '0000000001', 'B200')");
-            Form form = Open("frmSC_TSSB_DZQQ_SQ");
+            Form form = OpenForm("frmSC_TSSB_DZQQ_SQ");
             try
             {
                 System.Windows.Forms.ComboBox bgdh = Find<System.Windows.Forms.ComboBox>(form, "ComboBox_filter");
@@ -260,7 +234,7 @@ namespace Sky.Tests
         {
             SqliteHelper biz = Start();
             biz.ExecuteNonQuery("insert into sc_tssb_dzbq (sbny, pc, sbxh, hgqydm, ckfph) values ('202412', '001', 1, '0000000001', 'F1'), ('202412', '001', 2, '0000000001', 'F2'), ('202412', '001', 3, '0000000002', 'F3')");
-            Form form = Open("frmSC_TSSB_CKCJ");
+            Form form = OpenForm("frmSC_TSSB_CKCJ");
             try
             {
                 Sky.Tax.UIControls.DataGridView wcj = Find<Sky.Tax.UIControls.DataGridView>(form, "dgvWCJData"), ycj = Find<Sky.Tax.UIControls.DataGridView>(form, "dgvYCJData");
