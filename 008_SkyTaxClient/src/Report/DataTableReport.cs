@@ -30,6 +30,12 @@ namespace Sky.Tax.Client.Report
             _document.PrintPage += delegate(object sender, PrintPageEventArgs e) { e.HasMorePages = PrintPage(e.Graphics, e.MarginBounds); };
         }
 
+        /// <summary>报表的打印文档(选择打印机直接打印时用)</summary>
+        public PrintDocument Document
+        {
+            get { return _document; }
+        }
+
         /// <summary>标题下、表格上的说明行</summary>
         public List<string> HeaderLines { get; private set; }
 
