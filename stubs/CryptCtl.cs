@@ -15,7 +15,7 @@ namespace Cryp_Ctl
     public class CryptCtl
     {
         /// <summary>The folder that stands for the USB key.</summary>
-        public static string DeviceFolder = "./ukey/";
+        const string DeviceFolder = "ukey";
 
         private bool _opened;
 

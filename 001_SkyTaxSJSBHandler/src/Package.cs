@@ -78,10 +78,6 @@ namespace Sky.Tax.SJSBHandler
         /// USB KEY 的口令;设了口令时报文由 USB KEY 签名
         /// </summary>
         public string UKEYPWD { get; set; }
-        /// <summary>
-        /// 生成XML文件的处理类(可挂其事件)
-        /// </summary>
-        public TaxXML XML { get { return xml; } }
         #endregion
 
         /// <summary>

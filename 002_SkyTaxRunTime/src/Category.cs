@@ -7,7 +7,7 @@ using Sky.Tax.SysPermHelper;
 namespace Sky.Tax.RunTime
 {
     #region 分类
-    /// <summary>分类:系统库 categoryvalue 表中同一 categoryid 的项目(类别值)为一个分类,分类的编号即其 categoryid</summary>
+    /// <summary>分类</summary>
     public class Category : ObjectBase
     {
         const string SQL_CATEGORIES = "select distinct categoryid from categoryvalue where categoryid is not null order by categoryid";
@@ -52,11 +52,6 @@ namespace Sky.Tax.RunTime
                 list.Add(new Category(row[0].ToString()));
             }
             return list;
-        }
-
-        public override string ToString()
-        {
-            return ID;
         }
     }
     #endregion 

@@ -5,7 +5,7 @@ using Sky.Tax.SysPermHelper;
 namespace Sky.Tax.RunTime
 {
     #region 类别值
-    /// <summary>类别值:系统库 categoryvalue 表的一行(列同软件设置 SoftConfig)</summary>
+    /// <summary>类别值</summary>
     public class CategoryValue : SoftConfig
     {
         const string SQL_INSERT = "insert into categoryvalue (id, categoryid, parentid, itemkey, displayname, itemvalue, indexid, sortcode, remark) "

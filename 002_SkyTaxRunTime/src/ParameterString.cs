@@ -1,10 +1,9 @@
 using System.Collections.Generic;
-using System.Text;
 
 namespace Sky.Tax.RunTime
 {
     /// <summary>
-    /// 参数存储:按名称存放的参数值,以 "名称=值;" 的文本形式给出
+    /// 参数存储:按名称存放的参数值
     /// </summary>
     public class ParameterString
     {
@@ -28,16 +27,6 @@ namespace Sky.Tax.RunTime
         public void AppendOrUpdate(string key, object value)
         {
             _items[key] = value == null ? string.Empty : value.ToString();
-        }
-
-        public override string ToString()
-        {
-            StringBuilder text = new StringBuilder();
-            foreach (KeyValuePair<string, string> item in _items)
-            {
-                text.Append(item.Key).Append('=').Append(item.Value).Append(';');
-            }
-            return text.ToString();
         }
     }
 }

@@ -205,24 +205,6 @@ namespace Sky.Tax.Client
         }
 
         /// <summary>
-        /// 备案(不分月份批次)的统计:各申报表已申报行按申报日期,及未申报行的总数(pc 为空)
-        /// </summary>
-        protected DataTable GetStatis_BA()
-        {
-            DataTable table = Statis(t => string.Format(SQL_FORMAT_ZSSB_BA, t, STATUS_ZSSB, CurrentHGQYDM, tableArray[t], baseWhere_zzsb));
-            table.Merge(Statis(t => string.Format(SQL_FORMAT_WZSSB_BA, t, CurrentHGQYDM, STATUS_WZSSB, tableArray[t], baseWhere_wzssb)), false, MissingSchemaAction.Add);
-            return table;
-        }
-
-        /// <summary>
-        /// 异动数据的统计:申报月份各申报表按批次与反馈日期的条数
-        /// </summary>
-        protected DataTable GetStatis_YD(string sbny)
-        {
-            return Statis(t => string.Format(SQL_FORMAT_YD, t, sbny, CurrentHGQYDM, tableArray[t], baseWhere));
-        }
-
-        /// <summary>
         /// 本报文在申报月份未撤销的申报日志
         /// </summary>
         protected DataTable GetSBLog(string sbny)

@@ -1,11 +1,9 @@
 using System;
 using System.ComponentModel;
 using System.Data;
-using System.Data.Common;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Sky.Framework.Helper;
 using Sky.Tax.Factory;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
@@ -42,7 +40,7 @@ namespace Sky.Tax.Client
         }
 
         /// <summary>
-        /// 疑点数据:由打开者交给窗体,或由菜单参数所指的疑点表读出
+        /// Has no setter, so InfoData stays null unless the form fills it.
         /// </summary>
         private DataTable m_InfoData;
 
@@ -60,15 +58,6 @@ namespace Sky.Tax.Client
         public frmDoubtContext()
         {
             InitializeComponent();
-        }
-
-        /// <summary>
-        /// 显示给定的疑点
-        /// </summary>
-        public frmDoubtContext(DataTable infoData)
-            : this()
-        {
-            this.m_InfoData = infoData;
         }
 
         private void InitializeComponent()
@@ -101,13 +90,9 @@ namespace Sky.Tax.Client
         {
             if (this.m_InfoData == null && this.Perm != null && !string.IsNullOrEmpty(this.Perm.Arguments))
             {
-                IDatabaseAccess db = SqlHelper.Create();
-                DbParameter sbny = (DbParameter)db.CreateParameter("@sbny", "varchar", 6, "sbny");
-                DbParameter hgqydm = (DbParameter)db.CreateParameter("@hgqydm", "varchar", 10, "hgqydm");
-                sbny.Value = TaxRunning.Global.UserSetting.SBNY;
-                hgqydm.Value = TaxRunning.Global.UserSetting.HGQYDM;
-                this.m_InfoData = db.ExecuteDatatable("select * from " + this.Perm.Arguments
-                    + " where sbny = @sbny and hgqydm = @hgqydm and delstatus = 0", sbny, hgqydm);
+                SqlHelper db = SqlHelper.Instance();
+                this.m_InfoData = db.ExecuteDatatable("select * from " + this.Perm.Arguments + " where sbny = @sbny and hgqydm = @hgqydm and delstatus = 0",
+                    db.Parameter("@sbny", TaxRunning.Global.UserSetting.SBNY), db.Parameter("@hgqydm", TaxRunning.Global.UserSetting.HGQYDM));
             }
             this.noDoubt = this.m_InfoData == null || this.m_InfoData.Rows.Count == 0;
             this.skyPanel_content.Controls.Clear();

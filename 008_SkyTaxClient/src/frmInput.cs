@@ -78,17 +78,6 @@ namespace Sky.Tax.Client
             InitializeComponent();
         }
 
-        /// <summary>
-        /// 以提示信息、要求的输入长度(0 为不限)与正则表达式(空为不限)打开
-        /// </summary>
-        public frmInput(string message, int inputLength, string inputExpression)
-            : this()
-        {
-            this.Message = message;
-            this.InputLength = inputLength;
-            this.InputExpression = inputExpression;
-        }
-
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();

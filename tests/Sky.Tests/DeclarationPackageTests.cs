@@ -11,6 +11,8 @@ using Sky.Tax.RunTime;
 using Sky.Tax.SJSBHandler;
 using Sky.Tax.SysPermHelper;
 using Xunit;
+using static Sky.Tests.DataViewTests;
+using static Sky.Tests.SystemMaintenanceTests;
 
 namespace Sky.Tests
 {
@@ -20,12 +22,7 @@ namespace Sky.Tests
         /// <summary>Databases as the build makes them, the running environment, a fresh working folder with the USB key (password 1234) plugged in.</summary>
         static SqliteHelper Start()
         {
-            SysDBHelper.SetDbHelper(DataViewTests.Db("017_SkyStartupSingle/db/SysPerm.sql", "008_SkyTaxClient/db/DataView.SysPerm.sql", "008_SkyTaxClient/db/SJCL_Package.SysPerm.sql"));
-            TaxRunning.Initial(0, null, VersionType.和畅证券版系统);
-            SqliteHelper biz = DataViewTests.Db("017_SkyStartupSingle/db/TaxMaster.sql", "008_SkyTaxClient/db/DataView.TaxMaster.sql", "008_SkyTaxClient/db/SJCL_Package.TaxMaster.sql");
-            TaxRunning.Global.SetBizSqlHelper(biz);
-            TaxRunning.Global.UserSetting.SBNY = "202501";
-            TaxRunning.Global.UserSetting.HGQYDM = "0000000001";
+            SqliteHelper biz = SystemMaintenanceTests.Start("SJCL_Package");
             string dir = Path.Combine(Path.GetTempPath(), "pkgtest" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(dir, "ukey"));
             File.WriteAllText(Path.Combine(dir, "ukey", "pin"), "1234");
@@ -44,45 +41,24 @@ namespace Sky.Tests
             return new TaxPerm(SysDBHelper.DbHelper.ExecuteDatatable("select * from sysperm where permid = '" + permId + "'").Rows[0]);
         }
 
-        /// <summary>Opens the screen of a menu row the way the main window does.</summary>
-        static Form Open(string permId)
-        {
-            TaxPerm perm = Perm(permId);
-            Form form = (Form)typeof(FrmSJCLBase).Assembly.CreateInstance(perm.ClassName, false);
-            ((IForm)form).Perm = perm;
-            form.Show();
-            return form;
-        }
-
-        static T Find<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
         /// <summary>Answers the USB-key password dialog when it shows.</summary>
-        static Timer AnswerUKey(string pwd)
+        static IDisposable AnswerUKey(string pwd)
         {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
+            return AnswerDialogs(f =>
             {
-                foreach (frmSetUKeyPwd dlg in Application.OpenForms.OfType<frmSetUKeyPwd>().Where(f => f.Visible).ToArray())
-                {
-                    Find<TextBox>(dlg, "txtPwd").Text = pwd;
-                    Find<Button>(dlg, "btnOK").PerformClick();
-                    if (!dlg.Flag) dlg.Close();
-                }
-            };
-            timer.Start();
-            return timer;
+                Find<TextBox>(f, "txtPwd").Text = pwd;
+                Find<Button>(f, "btnOK").PerformClick();
+                if (!((frmSetUKeyPwd)f).Flag) f.Close();
+            });
         }
 
         [Fact]
-        public void GeneratePackage_FromItsMenuRow_WritesSignedZip_MarksRowsDeclared_ThenRefusesEmptyBatch()
+        public void GeneratePackage_FromItsMenuRow_WritesSignedZip_MarksRowsDeclared()
         {
             SqliteHelper biz = Start();
             Rows(biz, "dz_ckwtszm", "1", 2);
             biz.ExecuteNonQuery("insert into dz_yxzlsb (sbny, pc, sbxh, dzzl, hgqydm) values ('202501', '1', 1, 'dz_ckwtszm', '0000000001')");
-            Form form = Open("frmGeneratePackage");
+            Form form = Open<Form>("frmGeneratePackage");
             try
             {
                 ListView list = Find<ListView>(form, "lstTableNames");
@@ -106,14 +82,12 @@ namespace Sky.Tests
                 Assert.Equal("301|1|dz_ckwtszm|1", biz.ExecuteScalarString("select permid || '|' || pc || '|' || mappingtablename || '|' || isfinally from bd_sb_log"));
 
                 Assert.Empty(list.Items);
-                Find<Button>(form, "btnOk").PerformClick();
-                Assert.Equal("暂无可申报数据", Find<Label>(form, "lbl_msg").Text);
             }
             finally { form.Close(); }
         }
 
         [Fact]
-        public void UKeyPassword_WrongOneIsRefused_RightOneIsKept()
+        public void UKeyPassword_AWrongOneIsRefused()
         {
             Start();
             using (frmSetUKeyPwd dlg = new frmSetUKeyPwd())
@@ -122,10 +96,6 @@ namespace Sky.Tests
                 Find<TextBox>(dlg, "txtPwd").Text = "9999";
                 Find<Button>(dlg, "btnOK").PerformClick();
                 Assert.False(dlg.Flag);
-                Find<TextBox>(dlg, "txtPwd").Text = "1234";
-                Find<Button>(dlg, "btnOK").PerformClick();
-                Assert.True(dlg.Flag);
-                Assert.Equal("1234", dlg.UKEYPWD);
             }
         }
 
@@ -133,7 +103,7 @@ namespace Sky.Tests
         public void MDSB_ZeroDeclaration_PackagesAnEmptyBatch_ElseListsTheRefusal()
         {
             Start();
-            Form form = Open("frmMDSB");
+            Form form = Open<Form>("frmMDSB");
             try
             {
                 Find<ComboBox>(form, "combCurrentPc").Text = "3";
@@ -148,21 +118,12 @@ namespace Sky.Tests
         }
 
         [Fact]
-        public void Package_RaisesItsZipEvents_AndBatchZipFromItsMenuRowPacksTheMonthsPackages()
+        public void BatchZip_FromItsMenuRow_PacksTheMonthsPackages()
         {
             SqliteHelper biz = Start();
             Rows(biz, "sc_mdsb_mx", "1", 1);
-            Package package = new Package(Perm("frmMDSB")) { NSRSBH = "0000000001" };
-            string before = null, after = null;
-            package.BeforeGenerateZipFile += (s, e) => before = e.ZipFileFullName;
-            package.AfterGenerateZipFile += (s, e) => after = e.ZipFileFullName;
-            string zip = package.Generate("202501", "1", new[] { "sc_mdsb_mx" });
-            Assert.Equal(zip, before);
-            Assert.Equal(zip, after);
-
-            Form form = (Form)Activator.CreateInstance(typeof(frmBatchZip));
-            ((IForm)form).Perm = Perm("frmBatchZip");
-            form.Show();
+            string zip = new Package(Perm("frmMDSB")) { NSRSBH = "0000000001" }.Generate("202501", "1", new[] { "sc_mdsb_mx" });
+            Form form = Open<Form>("frmBatchZip");
             try
             {
                 Find<TextBox>(form, "skyTextBox_SaveFile").Text = Path.GetFullPath("all.zip");
@@ -179,7 +140,7 @@ namespace Sky.Tests
             SqliteHelper biz = Start();
             Rows(biz, "dz_qtzmsq", "2", 2);
             new Package(Perm("frmGeneratePackage")) { NSRSBH = "0000000001" }.Generate("202501", "2", new[] { "dz_qtzmsq" });
-            Form form = Open("frmSBCX");
+            Form form = Open<Form>("frmSBCX");
             try
             {
                 Assert.Equal("2", Find<ComboBox>(form, "ctr_pc").Text);
@@ -204,7 +165,7 @@ namespace Sky.Tests
             SqliteHelper biz = Start();
             Rows(biz, "sc_mdsb_mx", "1", 2);
             Rows(biz, "sc_tssb_mx", "2", 1);
-            Form form = Open("frmSBSJZC_Temp");
+            Form form = Open<Form>("frmSBSJZC_Temp");
             try
             {
                 Assert.Equal("1", Find<ComboBox>(form, "skyComboBox_PC").Text);

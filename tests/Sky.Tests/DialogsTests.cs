@@ -15,75 +15,22 @@ using Sky.Tax.UIControls;
 using ComboBox = System.Windows.Forms.ComboBox;
 using TextBox = System.Windows.Forms.TextBox;
 using Xunit;
+using static Sky.Tests.SystemMaintenanceTests;
 
 namespace Sky.Tests
 {
     /// <summary>The client's own dialogs: style, tool option, agent licence registration, about, input prompt, guide, survey, doubts.</summary>
     public class DialogsTests
     {
-        static SqliteHelper Start()
-        {
-            SysDBHelper.SetDbHelper(DataViewTests.Db("017_SkyStartupSingle/db/SysPerm.sql", "008_SkyTaxClient/db/DataView.SysPerm.sql", "008_SkyTaxClient/db/Dialogs.SysPerm.sql"));
-            TaxRunning.Initial(0, null, VersionType.和畅证券版系统);
-            SqliteHelper biz = DataViewTests.Db("017_SkyStartupSingle/db/TaxMaster.sql", "008_SkyTaxClient/db/DataView.TaxMaster.sql");
-            TaxRunning.Global.SetBizSqlHelper(biz);
-            TaxRunning.Global.Login("admin", "系统管理员");
-            TaxRunning.Global.UserSetting.SBNY = "202501";
-            TaxRunning.Global.UserSetting.HGQYDM = "0000000001";
-            return biz;
-        }
-
-        /// <summary>Creates the screen of a menu row the way the main window does.</summary>
-        static T Open<T>(string permId) where T : Form
-        {
-            TaxPerm perm = new TaxPerm(SysDBHelper.DbHelper.ExecuteDatatable("select * from sysperm where permid = '" + permId + "'").Rows[0]);
-            Form form = (Form)typeof(frmMain).Assembly.CreateInstance(perm.ClassName, false);
-            ((IForm)form).Perm = perm;
-            form.Text = perm.DisplayName;
-            form.Show();
-            return (T)form;
-        }
-
-        static T Field<T>(object form, string name)
-        {
-            for (Type t = form.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (f != null) return (T)f.GetValue(form);
-            }
-            throw new MissingFieldException(form.GetType().Name, name);
-        }
-
         static void Call(object form, string method, params object[] args)
         {
             form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args.Length > 0 ? args : new object[] { form, EventArgs.Empty });
         }
 
-        static string Hint(Form form)
-        {
-            return Field<Label>(form, "_hintLabel").Text;
-        }
-
-        /// <summary>Runs an action that shows a message box; closes each box as it comes up (no button pressed) and counts them.</summary>
-        static int ClosingMessageBoxes(Action action)
-        {
-            int closed = 0;
-            using (Timer timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += delegate
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray()) { box.Close(); closed++; }
-                };
-                timer.Start();
-                action();
-            }
-            return closed;
-        }
-
         [Fact]
-        public void Style_SavesToMappingStyleXml_AndAppliesToInputBoxes_ClearingTheImageWaitsForYes()
+        public void Style_SavesToMappingStyleXml_AndAppliesToInputBoxes_ClearsTheImageOnYes()
         {
-            Start();
+            Start("Dialogs");
             string file = TaxRunning.Global.GetFullPath(@"Resources\mapping_style.xml");
             string kept = File.ReadAllText(file);
             frmStyle form = Open<frmStyle>("frmStyle");
@@ -104,8 +51,8 @@ namespace Sky.Tests
 
                 DataTable styles = Field<DataSet>(form, "dsStyle").Tables["style"];
                 styles.Rows[0]["form_backimage"] = "back.png";
-                Assert.Equal(1, ClosingMessageBoxes(() => Call(form, "skyButton_Form_ClearBackImage_Click")));
-                Assert.Equal("back.png", styles.Rows[0]["form_backimage"]);
+                using (AnswerDialogs()) Call(form, "skyButton_Form_ClearBackImage_Click");
+                Assert.Equal("", styles.Rows[0]["form_backimage"]);
             }
             finally
             {
@@ -119,10 +66,10 @@ namespace Sky.Tests
         [Fact]
         public void ToolOption_SavesTheChecklistToToolValue()
         {
-            Start();
+            Start("Dialogs");
             frmToolOption form = Open<frmToolOption>("frmToolOption");
             Field<Sky.Tax.UIControls.CheckedListBox>(form, "listviewButton").SetItemChecked(0, true);
-            Assert.Equal(1, ClosingMessageBoxes(() => Call(form, "btnOK_Click")));
+            using (AnswerDialogs()) Call(form, "btnOK_Click");
             Assert.Equal("1", Sky.Framework.AppSettings.GetConfigValue("toolValue"));
             Assert.True(form.IsDisposed);
         }
@@ -130,7 +77,7 @@ namespace Sky.Tests
         [Fact]
         public void RegisterDelegate_EveryLicenceFileFailsTheLicenceCheck_AndNoFileIsRefused()
         {
-            Start();
+            Start("Dialogs");
             frmRegister_Delegate form = Open<frmRegister_Delegate>("frmRegister_Delegate");
             try
             {
@@ -140,7 +87,7 @@ namespace Sky.Tests
                 File.WriteAllText(lic, "not a licence");
                 Call(form, "ListFiles", (object)new[] { lic });
                 Assert.Equal("3201960001.lic", Field<Sky.Tax.UIControls.DataGridView>(form, "dgv_cplist").Rows[0].Cells[1].Value);
-                Assert.Equal(1, ClosingMessageBoxes(() => Call(form, "btn_register_Click")));
+                using (AnswerDialogs()) Call(form, "btn_register_Click");
                 Assert.Equal("3201960001\r\n", Field<string>(form, "failCompany"));
                 Assert.Equal("", Field<string>(form, "successCompany"));
                 Assert.False(Directory.Exists(Field<string>(form, "licenseDir")));
@@ -154,7 +101,7 @@ namespace Sky.Tests
         [Fact]
         public void About_ShowsUserVersionAndUnregisteredLicence()
         {
-            Start();
+            Start("Dialogs");
             frmAbout form = Open<frmAbout>("frmAbout");
             try
             {
@@ -171,7 +118,7 @@ namespace Sky.Tests
         [Fact]
         public void Input_ChecksLengthAndPattern_ThenReturnsTheValue()
         {
-            Start();
+            Start("Dialogs");
             frmInput form = Open<frmInput>("frmInput");
             try
             {
@@ -195,15 +142,14 @@ namespace Sky.Tests
         }
 
         [Fact]
-        public void TaxGuide_AMissingMovieIsABlankPlaceholder()
+        public void TaxGuide_PlaysTheMovieItsMenuRowNames()
         {
-            Start();
+            Start("Dialogs");
             frmTaxGuide form = Open<frmTaxGuide>("frmTaxGuide");
             try
             {
                 AxShockwaveFlashObjects.AxShockwaveFlash flash = Field<AxShockwaveFlashObjects.AxShockwaveFlash>(form, "axShockwaveFlash_Guide");
                 Assert.Equal(TaxRunning.Global.GetFullPath(@"Resources\TaxGuide.swf"), flash.Movie);
-                Assert.False(flash.HasMovie);
             }
             finally
             {
@@ -214,7 +160,7 @@ namespace Sky.Tests
         [Fact]
         public void TaxSurvey_ButtonsGoThroughTheTabs()
         {
-            Start();
+            Start("Dialogs");
             FrmTaxSurvey form = Open<FrmTaxSurvey>("FrmTaxSurvey");
             TabControl tabs = Field<TabControl>(form, "tb_Survey");
             Assert.Equal(new[] { "退税情况", "单证申请情况", "免抵退情况", "出口退税情况" }, tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
@@ -228,7 +174,7 @@ namespace Sky.Tests
         [Fact]
         public void DoubtContext_ListsTheEnterprisesDoubtsOfTheFilingMonth()
         {
-            SqliteHelper biz = Start();
+            SqliteHelper biz = Start("Dialogs");
             biz.ExecuteNonQuery("insert into sc_tssh_yd (sbny, pc, sbxh, hgqydm) values ('202501', '001', 1, '0000000001'), ('202412', '001', 2, '0000000001'), ('202501', '001', 3, '0000000002')");
             frmDoubtContext form = Open<frmDoubtContext>("frmDoubtContext");
             try

@@ -15,58 +15,58 @@ using Sky.Tax.Client.SysConfigs;
 using Sky.Tax.RunTime;
 using Sky.Tax.SysPermHelper;
 using Xunit;
+using static Sky.Tests.DataViewTests;
 
 namespace Sky.Tests
 {
     /// <summary>System maintenance (系统维护): configuration, backup, operation log, initialisation, code tables, merchandise codes, SQL console, online help.</summary>
     public class SystemMaintenanceTests
     {
-        /// <summary>The system and business databases as the client's build makes them, and the running environment as the splash and login leave it.</summary>
-        static SqliteHelper Start()
+        /// <summary>The databases as the client's build makes them with an area's own rows (008/db/&lt;area&gt;.SysPerm.sql, and its .TaxMaster.sql where there is one), and the running environment as the splash and login leave it.</summary>
+        internal static SqliteHelper Start(string area = "SysConfigs")
         {
-            SysDBHelper.SetDbHelper(DataViewTests.Db("017_SkyStartupSingle/db/SysPerm.sql", "008_SkyTaxClient/db/DataView.SysPerm.sql", "008_SkyTaxClient/db/SysConfigs.SysPerm.sql"));
-            TaxRunning.Initial(0, null, VersionType.和畅证券版系统);
-            SqliteHelper biz = DataViewTests.Db("017_SkyStartupSingle/db/TaxMaster.sql", "008_SkyTaxClient/db/DataView.TaxMaster.sql");
-            TaxRunning.Global.SetBizSqlHelper(biz);
+            SqliteHelper biz = DataViewTests.Start();
+            SysDBHelper.DbHelper.ExecuteNonQuery(File.ReadAllText(Path.Combine(DataViewTests.Root, "008_SkyTaxClient/db/" + area + ".SysPerm.sql")));
+            string bizSql = Path.Combine(DataViewTests.Root, "008_SkyTaxClient/db/" + area + ".TaxMaster.sql");
+            if (File.Exists(bizSql)) biz.ExecuteNonQuery(File.ReadAllText(bizSql));
             TaxRunning.Global.SetGlobalConnectionString((string)new System.Data.Common.DbConnectionStringBuilder { ConnectionString = biz.ConnectionString }["Data Source"]);
             TaxRunning.Global.Login("admin", "系统管理员");
-            TaxRunning.Global.UserSetting.SBNY = "202501";
-            TaxRunning.Global.UserSetting.HGQYDM = "0000000001";
             return biz;
         }
 
-        /// <summary>Creates the screen of a menu row the way the main window does: class by name, the row as its Perm.</summary>
-        static Form Open(string permId)
+        /// <summary>Creates and shows the screen of a menu row the way the main window does: class by name, the row as its Perm.</summary>
+        internal static T Open<T>(string permId) where T : Form
         {
-            TaxPerm perm = new TaxPerm(SysDBHelper.DbHelper.ExecuteDatatable("select * from sysperm where permid = '" + permId + "' and parentid = 'SysConfigs'").Rows[0]);
+            TaxPerm perm = new TaxPerm(SysDBHelper.DbHelper.ExecuteDatatable("select * from sysperm where permid = '" + permId + "'").Rows[0]);
             Form form = (Form)typeof(FrmDataView).Assembly.CreateInstance(perm.ClassName, false);
             ((IForm)form).Perm = perm;
             form.Text = perm.DisplayName;
-            return form;
+            form.Show();
+            return (T)form;
         }
 
-        static T Find<T>(Control form, string name) where T : Control
+        static Form Open(string permId)
         {
-            return (T)form.Controls.Find(name, true).Single();
+            return Open<Form>(permId);
         }
 
-        static void Click(Control form, string button)
-        {
-            Find<Button>(form, button).PerformClick();
-        }
-
-        static string Hint(Form form)
+        internal static T Field<T>(object form, string name)
         {
             for (Type t = form.GetType(); t != null; t = t.BaseType)
             {
-                FieldInfo f = t.GetField("_hintLabel", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (f != null) return ((Label)f.GetValue(form)).Text;
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(form);
             }
-            return null;
+            throw new MissingFieldException(form.GetType().Name, name);
+        }
+
+        internal static string Hint(Form form)
+        {
+            return Field<Label>(form, "_hintLabel").Text;
         }
 
         /// <summary>While running, answers each modal dialog that opens (a message box's first button, Yes or OK, or hands another form to answer) on the UI thread.</summary>
-        static IDisposable AnswerDialogs(Action<Form> answer = null)
+        internal static IDisposable AnswerDialogs(Action<Form> answer = null)
         {
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += delegate
@@ -112,7 +112,6 @@ namespace Sky.Tests
             using (KeepConfig())
             using (Form form = Open("frmDBConfig"))
             {
-                form.Show();
                 Find<TextBox>(form, "txt_dbFileName").Text = bizFile + ".missing";
                 Click(form, "btnConfirm");
                 Assert.Equal("文件不存在：" + bizFile + ".missing", Find<Label>(form, "Label_info").Text);
@@ -137,7 +136,6 @@ namespace Sky.Tests
             using (KeepConfig())
             using (Form form = Open("frmCatchConfig"))
             {
-                form.Show();
                 TextBox path = Find<TextBox>(form, "txt_CatchGlobalConnectionString");
                 path.Text = catcher + ".missing";
                 Click(form, "btnConfirm");
@@ -174,7 +172,6 @@ namespace Sky.Tests
 
                 using (Form form = Open("frmBackup"))
                 {
-                    form.Show();
                     Find<RadioButton>(form, "Ctr_SelfRB").Checked = true;
                     Find<TextBox>(form, "Ctr_BackupDataBasePath").Text = backup + "-none";
                     Click(form, "Btn_Backup");
@@ -192,7 +189,6 @@ namespace Sky.Tests
             if (File.Exists(logFile)) File.Delete(logFile);
             using (Form sql = Open("frmHideFunction"))
             {
-                sql.Show();
                 TextBox text = Find<TextBox>(sql, "skyTextBox_commandText");
                 text.Text = "insert into dm_spdm values ('8471', '2020-01-01 00:00:00', '2099-12-31 00:00:00')";
                 Click(sql, "skyButton_exe");
@@ -208,7 +204,6 @@ namespace Sky.Tests
             biz.ExecuteNonQuery("delete from dm_spdm");
             using (Form log = Open("frmDataBaseManger"))
             {
-                log.Show();
                 DataGridView dg = Find<DataGridView>(log, "dg");
                 Assert.Equal(1, dg.Rows.Count);
                 Assert.Equal(1, dg.Rows[0].Cells["编号"].Value);
@@ -233,7 +228,6 @@ namespace Sky.Tests
             biz.ExecuteNonQuery("insert into dm_spdm values ('8471', '2020-01-01 00:00:00', '2099-12-31 00:00:00')");
             using (Form form = Open("frmInitSystemData"))
             {
-                form.Show();
                 Click(form, "btnOk");
                 Assert.StartsWith("有数据尚未审核，不能进行初始化。", Find<Label>(form, "Label_Info").Text);
                 Assert.Equal(1, biz.DataRowCount("sc_tssb_hzbfb", ""));
@@ -251,7 +245,6 @@ namespace Sky.Tests
             Start();
             using (Form form = Open("frmDMWH"))
             {
-                form.Show();
                 ListView categories = Find<ListView>(form, "listView_Category");
                 Assert.Contains("SoftConfig", categories.Items.Cast<ListViewItem>().Select(i => i.Text));
                 categories.Items.Cast<ListViewItem>().First(i => i.Text == "SoftConfig").Selected = true;
@@ -287,7 +280,6 @@ namespace Sky.Tests
             File.WriteAllBytes(dbf, new byte[32]);
             using (Form form = Open("frmMerchandiseCodeImport"))
             {
-                form.Show();
                 Label message = Find<Label>(form, "Label_Message");
                 Find<TextBox>(form, "skyTextBox_DBFPath").Text = dbf + ".none";
                 Click(form, "skyButton_MerchandiseCodeImport");
@@ -319,7 +311,6 @@ namespace Sky.Tests
             string today = DateTime.Today.ToString("yyyy-MM-dd HH:mm:ss"), yesterday = DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd HH:mm:ss");
             using (FrmDataView form = (FrmDataView)Open("frmMerchandiseCodeManager"))
             {
-                form.Show();
                 ToolStrip bar = Find<ToolStrip>(form, "toolStrip_Merchandise");
                 ToolStripComboBox range = (ToolStripComboBox)bar.Items["toolStripComboBox_Range"];
                 Assert.Equal(2, form.DataList.DefaultView.Count);

@@ -12,6 +12,7 @@ using Sky.Tax.Factory;
 using Sky.Framework;
 using Sky.Tax.RunTime;
 using Sky.Tax.SBSJSH;
+using Sky.Tax.RunTime.Factory;
 using Sky.Tax.SJSBHandler;
 
 namespace Sky.Tax.Client.SJCL
@@ -155,7 +156,6 @@ namespace Sky.Tax.Client.SJCL
         public frmGeneratePackage()
         {
             InitializeComponent();
-            paraStr = new ParameterString();
         }
 
         private void InitializeComponent()
@@ -342,7 +342,6 @@ namespace Sky.Tax.Client.SJCL
         private void LoadPC()
         {
             SB_TIME = txtCurrentSbny.Text.Trim();
-            paraStr.AppendOrUpdate("sbny", SB_TIME);
             LoadStatis(SB_TIME);
             FillPC(combCurrentPc, Tables_WZSSB);
             if (combCurrentPc.Items.Count > 0)
@@ -364,7 +363,6 @@ namespace Sky.Tax.Client.SJCL
         private void combCurrentPc_TextChanged(object sender, EventArgs e)
         {
             CurrentPC = combCurrentPc.Text.Trim();
-            paraStr.AppendOrUpdate("pc", CurrentPC);
             lstTableNames.Items.Clear();
             foreach (DataRow row in Tables_WZSSB.Rows)
             {

@@ -6,10 +6,12 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.Common;
 using System.Windows.Forms;
+using Sky.Framework.Internet;
 using Sky.Tax.RunTime;
 using Sky.Tax.Factory;
 using Sky.Tax.UIControls;
 using Sky.Tax.SysPermHelper;
+using Sky.Tax.RunTime.Factory;
 
 namespace Sky.Tax.Client.SJCL
 {

@@ -1,5 +1,6 @@
 using Sky.Tax.RunTime.UI;
 using Sky.Tax.SysPermHelper;
+using Sky.Tax.Client.Config;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -265,9 +266,7 @@ namespace Sky.Tax.Client.SJCL
         /// </summary>
         private void skyButton_SH_Click(object sender, EventArgs e)
         {
-            string where = skyCheckBox_All.Checked
-                ? string.Format(WHERE_PC, "sbny", ParamStr["sbny"])
-                : string.Format(WHERE, "sbny", ParamStr["sbny"], "pc", ParamStr["pc"]);
+            string where = skyCheckBox_All.Checked ? "sbny = @sbny" : "sbny = @sbny and pc = @pc";
             if (!skyCheckBox_All.Checked && ParamStr["pc"].Length == 0)
             {
                 Label_msg.Text = "暂无可清理的数据";
@@ -278,7 +277,8 @@ namespace Sky.Tax.Client.SJCL
             foreach (string table in TableArray.Keys)
             {
                 sqls.Add(string.Format(SQL_DELETE, table, where));
-                paras.Add(new DbParameter[] { sqlHelper.Parameter("@hgqydm", CurrentHGQYDM), sqlHelper.Parameter("@undeclared", STATUS_WZSSB.ToString()) });
+                paras.Add(new DbParameter[] { sqlHelper.Parameter("@sbny", ParamStr["sbny"]), sqlHelper.Parameter("@pc", ParamStr["pc"]),
+                    sqlHelper.Parameter("@hgqydm", CurrentHGQYDM), sqlHelper.Parameter("@undeclared", STATUS_WZSSB.ToString()) });
             }
             int count = sqlHelper.ExecuteNonQuery(sqls.ToArray(), paras.ToArray());
             LoadPC();

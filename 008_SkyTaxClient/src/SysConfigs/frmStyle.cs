@@ -422,7 +422,7 @@ namespace Sky.Tax.Client.SysConfigs
         }
 
         /// <summary>
-        /// 读入界面设置文件,列出其中的样式并显示正在使用的样式
+        /// Runs when the form is first shown, before the user can change any style.
         /// </summary>
         private void frmStyle_Load(object sender, EventArgs e)
         {
