@@ -14,7 +14,7 @@ namespace Sky.Tax.Client.SysConfigs
     /// </summary>
     public class BackroundImportData : BackgroundWorker
     {
-        const string SQL_INSERT = "insert into dm_spdm (spdm, qsrq, jsrq) values (@spdm, @qsrq, @jsrq)";
+        internal const string SQL_INSERT = "insert into dm_spdm (spdm, qsrq, jsrq) values (@spdm, @qsrq, @jsrq)";
 
         readonly string _dbfFile;
 

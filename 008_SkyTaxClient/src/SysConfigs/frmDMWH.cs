@@ -202,7 +202,6 @@ namespace Sky.Tax.Client.SysConfigs
         {
             if (listView_Category.SelectedItems.Count == 0) return;
             CurrentCategory = new Category(listView_Category.SelectedItems[0].Text);
-            tableList[CurrentCategory.ID] = CurrentCategory;
             CurrentCategoryValue = null;
             dataGridView_CategoryValue.Rows.Clear();
             foreach (CategoryValue value in CurrentCategory.Values)

@@ -39,7 +39,6 @@ namespace Sky.Tax.Client.SysConfigs
 
         const string SQL_SET_JSRQ = "update dm_spdm set jsrq = @jsrq where spdm = @spdm and qsrq = @qsrq";
 
-        const string SQL_INSERT = "insert into dm_spdm (spdm, qsrq, jsrq) values (@spdm, @qsrq, @jsrq)";
 
         static frmMerchandiseCodeManager()
         {
@@ -213,7 +212,7 @@ namespace Sky.Tax.Client.SysConfigs
             Change("替换", row => string.CompareOrdinal(Convert.ToString(row["jsrq"]), Today) >= 0 && string.CompareOrdinal(Convert.ToString(row["qsrq"]), Today) < 0, row =>
             {
                 SetJsrq(row, Yesterday);
-                SqlHelper.Create().ExecuteNonQuery(SQL_INSERT, SqlHelper.Parameter("@spdm", row["spdm"]),
+                SqlHelper.Create().ExecuteNonQuery(BackroundImportData.SQL_INSERT, SqlHelper.Parameter("@spdm", row["spdm"]),
                     SqlHelper.Parameter("@qsrq", Today), SqlHelper.Parameter("@jsrq", row["jsrq"]));
             });
         }
