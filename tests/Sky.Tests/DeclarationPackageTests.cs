@@ -36,11 +36,6 @@ namespace Sky.Tests
                 biz.ExecuteNonQuery("insert into " + table + " (sbny, pc, sbxh, hgqydm) values ('202501', '" + pc + "', " + i + ", '0000000001')");
         }
 
-        static TaxPerm Perm(string permId)
-        {
-            return new TaxPerm(SysDBHelper.DbHelper.ExecuteDatatable("select * from sysperm where permid = '" + permId + "'").Rows[0]);
-        }
-
         /// <summary>Answers the USB-key password dialog when it shows.</summary>
         static IDisposable AnswerUKey(string pwd)
         {

@@ -34,10 +34,15 @@ namespace Sky.Tests
             return biz;
         }
 
+        internal static TaxPerm Perm(string permId)
+        {
+            return new TaxPerm(SysDBHelper.DbHelper.ExecuteDatatable("select * from sysperm where permid = '" + permId + "'").Rows[0]);
+        }
+
         /// <summary>Creates and shows the screen of a menu row the way the main window does: class by name, the row as its Perm.</summary>
         internal static T Open<T>(string permId) where T : Form
         {
-            TaxPerm perm = new TaxPerm(SysDBHelper.DbHelper.ExecuteDatatable("select * from sysperm where permid = '" + permId + "'").Rows[0]);
+            TaxPerm perm = Perm(permId);
             Form form = (Form)typeof(FrmDataView).Assembly.CreateInstance(perm.ClassName, false);
             ((IForm)form).Perm = perm;
             form.Text = perm.DisplayName;
