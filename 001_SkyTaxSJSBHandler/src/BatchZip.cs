@@ -1,10 +1,10 @@
 using Microsoft.Win32;
+using Sky.Tax.Factory;
 using System.Windows.Forms;
 using Sky.Framework.UI;
 using System.Collections.Generic;
 using System.IO;
 using ICSharpCode.SharpZipLib.Zip;
-using Sky.Tax.Factory;
 
 namespace Sky.Tax.SJSBHandler
 {

@@ -1,13 +1,13 @@
-using Cryp_Ctl;
-using Sky.Framework.UI;
-using System;
 using System.Collections.Generic;
-using System.Data.Common;
-using System.IO;
 using Sky.Tax.Factory;
 using Sky.Tax.SJSBHandler;
-using Sky.Tax.Model;
+using Cryp_Ctl;
+using Sky.Framework.UI;
 using Sky.Tax.SysPermHelper;
+using System;
+using System.Data.Common;
+using System.IO;
+using Sky.Tax.Model;
 
 namespace Sky.Tax.SJSBHandler
 {

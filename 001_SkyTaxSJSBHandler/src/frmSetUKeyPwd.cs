@@ -1,9 +1,9 @@
-using Sky.Tax.Factory;
-using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Sky.Framework.UI;
+using Sky.Tax.Factory;
 using Cryp_Ctl;
+using System;
 
 namespace Sky.Tax.SJSBHandler
 {

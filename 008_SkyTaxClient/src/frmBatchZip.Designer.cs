@@ -1,5 +1,5 @@
-using ICSharpCode.SharpZipLib.Zip;
 using System.Windows.Forms;
+using ICSharpCode.SharpZipLib.Zip;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
 

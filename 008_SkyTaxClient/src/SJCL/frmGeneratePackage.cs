@@ -1,19 +1,19 @@
-using System.Net.Sockets;
-using ICSharpCode.SharpZipLib.Zip;
-using Sky.Tax.Model;
-using System;
 using System.Collections.Generic;
-using System.Data;
-using System.IO;
 using System.ComponentModel;
 using System.Windows.Forms;
+using System.Net.Sockets;
 
+using ICSharpCode.SharpZipLib.Zip;
 using Sky.Tax.Factory;
+using Sky.Tax.Model;
 using Sky.Framework;
 using Sky.Tax.RunTime;
 using Sky.Tax.SBSJSH;
 using Sky.Tax.RunTime.Factory;
 using Sky.Tax.SJSBHandler;
+using System;
+using System.Data;
+using System.IO;
 
 namespace Sky.Tax.Client.SJCL
 {

@@ -1,13 +1,14 @@
-using Sky.Tax.Client.SJCJ;
-using Sky.Tax.Model;
-using ICSharpCode.SharpZipLib.Zip;
 using System.ComponentModel;
 using System.Windows.Forms;
+using Sky.Tax.Client.SJCJ;
 using Sky.Tax.Factory;
+using Sky.Tax.Model;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
 using Sky.Tax.SysPermHelper;
 using Sky.Tax.Client.Config;
+
+using ICSharpCode.SharpZipLib.Zip;
 
 namespace Sky.Tax.Client.SJCL
 {

@@ -1,10 +1,10 @@
-using Sky.Tax.Model;
-using Sky.Tax.ValidateHandler;
 using System.ComponentModel;
 using System.Windows.Forms;
 
 
 using Sky.Tax.Factory;
+using Sky.Tax.Model;
+using Sky.Tax.ValidateHandler;
 using Sky.Tax.RunTime;
 
 namespace Sky.Tax.Client.SJCL

@@ -1,17 +1,17 @@
-using Sky.Tax.SJSBHandler;
-using Sky.Tax.SBSJSH;
-using System;
-using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data;
-using System.Data.Common;
 using System.Windows.Forms;
 using Sky.Framework.Internet;
 using Sky.Tax.RunTime;
 using Sky.Tax.Factory;
 using Sky.Tax.UIControls;
+using Sky.Tax.SJSBHandler;
+using Sky.Tax.SBSJSH;
 using Sky.Tax.SysPermHelper;
 using Sky.Tax.RunTime.Factory;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
 
 namespace Sky.Tax.Client.SJCL
 {

@@ -1,14 +1,14 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+using Sky.Tax.Factory;
+using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
 using Sky.Tax.SysPermHelper;
 using Sky.Tax.Client.Config;
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
 using System.Data.Common;
-using System.Windows.Forms;
-using Sky.Tax.Factory;
-using Sky.Tax.RunTime;
 namespace Sky.Tax.Client.SJCL
 {
     //申报数据清理-临时数据
