@@ -1,13 +1,13 @@
-using Cryp_Ctl;
-using Sky.Framework.UI;
-using System;
 using System.Collections.Generic;
-using System.Data.Common;
-using System.IO;
 using Sky.Tax.Factory;
 using Sky.Tax.SJSBHandler;
-using Sky.Tax.Model;
+using Cryp_Ctl;
+using Sky.Framework.UI;
 using Sky.Tax.SysPermHelper;
+using System;
+using System.Data.Common;
+using System.IO;
+using Sky.Tax.Model;
 
 namespace Sky.Tax.SJSBHandler
 {
@@ -78,10 +78,6 @@ namespace Sky.Tax.SJSBHandler
         /// USB KEY 的口令;设了口令时报文由 USB KEY 签名
         /// </summary>
         public string UKEYPWD { get; set; }
-        /// <summary>
-        /// 生成XML文件的处理类(可挂其事件)
-        /// </summary>
-        public TaxXML XML { get { return xml; } }
         #endregion
 
         /// <summary>

@@ -1,18 +1,19 @@
-using System.Net.Sockets;
-using ICSharpCode.SharpZipLib.Zip;
-using Sky.Tax.Model;
-using System;
 using System.Collections.Generic;
-using System.Data;
-using System.IO;
 using System.ComponentModel;
 using System.Windows.Forms;
+using System.Net.Sockets;
 
+using ICSharpCode.SharpZipLib.Zip;
 using Sky.Tax.Factory;
+using Sky.Tax.Model;
 using Sky.Framework;
 using Sky.Tax.RunTime;
 using Sky.Tax.SBSJSH;
+using Sky.Tax.RunTime.Factory;
 using Sky.Tax.SJSBHandler;
+using System;
+using System.Data;
+using System.IO;
 
 namespace Sky.Tax.Client.SJCL
 {
@@ -155,7 +156,6 @@ namespace Sky.Tax.Client.SJCL
         public frmGeneratePackage()
         {
             InitializeComponent();
-            paraStr = new ParameterString();
         }
 
         private void InitializeComponent()
@@ -342,7 +342,6 @@ namespace Sky.Tax.Client.SJCL
         private void LoadPC()
         {
             SB_TIME = txtCurrentSbny.Text.Trim();
-            paraStr.AppendOrUpdate("sbny", SB_TIME);
             LoadStatis(SB_TIME);
             FillPC(combCurrentPc, Tables_WZSSB);
             if (combCurrentPc.Items.Count > 0)
@@ -364,7 +363,6 @@ namespace Sky.Tax.Client.SJCL
         private void combCurrentPc_TextChanged(object sender, EventArgs e)
         {
             CurrentPC = combCurrentPc.Text.Trim();
-            paraStr.AppendOrUpdate("pc", CurrentPC);
             lstTableNames.Items.Clear();
             foreach (DataRow row in Tables_WZSSB.Rows)
             {
