@@ -9,13 +9,7 @@ using Sky.Tax.RunTime.UI;
 using Sky.Tax.Factory;
 using Sky.Tax.SysPermHelper;
 using Sky.Tax.ValidateHandler;
-using Sky.Tax.RunTime.UI.FormTemplet;
-using Sky.Resource;
-using Sky.Tax.RunTime.Extension;
-using Sky.Framework.Entity;
 using System.Linq.Expressions;
-using Sky.Tax.Factory.Dao;
-using Sky.Tax.RunTime.ResourceMgr;
 
 namespace Sky.Tax.UIControls
 {
@@ -89,6 +83,84 @@ namespace Sky.Tax.UIControls
         static FrmSetPC()
         {
             ElberexCopyRight.Startup();
+        }
+
+        /// <summary>
+        /// 选择批次:列出已有的批次,最后一项为最大批次之后的新批次(先选它)
+        /// </summary>
+        public FrmSetPC(System.Collections.Generic.IEnumerable<string> pcs)
+        {
+            InitializeComponent();
+            PCMax = "";
+            foreach (string pc in pcs)
+            {
+                cmbPC.Items.Add(new Sky.Tax.RunTime.NumberControl_PC(pc));
+                if (string.CompareOrdinal(pc, PCMax) > 0)
+                    PCMax = pc;
+            }
+            int max;
+            string next = int.TryParse(PCMax, out max) ? (max + 1).ToString().PadLeft(PCMax.Length, '0') : "001";
+            cmbPC.SelectedIndex = cmbPC.Items.Add(new Sky.Tax.RunTime.NumberControl_PC(next));
+            label2.Text = PCMax.Length == 0 ? "还没有批次" : "已有的最大批次：" + PCMax;
+            PCCollection_Value = cmbPC.Items;
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.groupBox = new System.Windows.Forms.GroupBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.cmbPC = new System.Windows.Forms.ComboBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.label3 = new System.Windows.Forms.Label();
+            this.panel = new System.Windows.Forms.Panel();
+            this.btnOK = new System.Windows.Forms.Button();
+            this.btnCancel = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            this.label1.Location = new System.Drawing.Point(12, 26);
+            this.label1.Size = new System.Drawing.Size(60, 21);
+            this.label1.Text = "批次：";
+            this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.cmbPC.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cmbPC.Location = new System.Drawing.Point(76, 26);
+            this.cmbPC.Name = "cmbPC";
+            this.cmbPC.Size = new System.Drawing.Size(160, 21);
+            this.label2.Location = new System.Drawing.Point(76, 54);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(200, 20);
+            this.label3.Location = new System.Drawing.Point(76, 76);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(200, 20);
+            this.label3.Text = "可选已有的批次或新的批次";
+            this.groupBox.Controls.AddRange(new Control[] { this.label1, this.cmbPC, this.label2, this.label3 });
+            this.groupBox.Dock = DockStyle.Fill;
+            this.groupBox.Text = "选择批次";
+            this.btnOK.Location = new System.Drawing.Point(110, 8);
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Size = new System.Drawing.Size(80, 26);
+            this.btnOK.Text = "确定";
+            this.btnOK.DialogResult = DialogResult.OK;
+            this.btnCancel.DialogResult = DialogResult.Cancel;
+            this.btnCancel.Location = new System.Drawing.Point(200, 8);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(80, 26);
+            this.btnCancel.Text = "取消";
+            this.panel.Controls.Add(this.btnOK);
+            this.panel.Controls.Add(this.btnCancel);
+            this.panel.Dock = DockStyle.Bottom;
+            this.panel.Height = 42;
+            this.AcceptButton = this.btnOK;
+            this.CancelButton = this.btnCancel;
+            this.ClientSize = new System.Drawing.Size(300, 160);
+            this.Controls.Add(this.groupBox);
+            this.Controls.Add(this.panel);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "FrmSetPC";
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.Text = "选择批次";
+            this.ResumeLayout(false);
         }
     }
 }

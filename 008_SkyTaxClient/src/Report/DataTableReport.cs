@@ -30,6 +30,12 @@ namespace Sky.Tax.Client.Report
             _document.PrintPage += delegate(object sender, PrintPageEventArgs e) { e.HasMorePages = PrintPage(e.Graphics, e.MarginBounds); };
         }
 
+        /// <summary>报表的打印文档(选择打印机直接打印时用)</summary>
+        public PrintDocument Document
+        {
+            get { return _document; }
+        }
+
         /// <summary>标题下、表格上的说明行</summary>
         public List<string> HeaderLines { get; private set; }
 
@@ -79,7 +85,7 @@ namespace Sky.Tax.Client.Report
         /// <summary>
         /// 各页画在 A4 大小(百分之一英寸)、页边距一英寸的图上
         /// </summary>
-        public List<Image> DrawPages()
+        private List<Image> DrawPages()
         {
             List<Image> images = new List<Image>();
             _nextRow = 0;

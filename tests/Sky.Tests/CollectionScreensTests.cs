@@ -1,0 +1,275 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Sky.Framework.Helper;
+using Sky.Framework.UI;
+using Sky.Tax.Client;
+using Sky.Tax.RunTime;
+using Sky.Tax.SysPermHelper;
+using Sky.Tax.UIControls;
+using Xunit;
+using static Sky.Tests.DataViewTests;
+
+namespace Sky.Tests
+{
+    /// <summary>The collection screens of issue 10 (SJCJ bases, frmRDXX, two-view toolbars) and the code lookups they use.</summary>
+    public class CollectionScreensTests
+    {
+        /// <summary>Both databases as 017's build makes them (with this area's SQL), the running environment, enterprise and month.</summary>
+        static SqliteHelper Start()
+        {
+            SysDBHelper.SetDbHelper(Db("017_SkyStartupSingle/db/SysPerm.sql", "008_SkyTaxClient/db/DataView.SysPerm.sql", "008_SkyTaxClient/db/SJCJ_More.SysPerm.sql"));
+            TaxRunning.Initial(0, null, VersionType.和畅证券版系统);
+            SqliteHelper biz = Db("017_SkyStartupSingle/db/TaxMaster.sql", "008_SkyTaxClient/db/DataView.TaxMaster.sql", "008_SkyTaxClient/db/SJCJ_More.TaxMaster.sql");
+            TaxRunning.Global.SetBizSqlHelper(biz);
+            TaxRunning.Global.UserSetting.SBNY = "202501";
+            TaxRunning.Global.UserSetting.HGQYDM = "0000000001";
+            return biz;
+        }
+
+        /// <summary>Opens a menu row's screen as the main window does: class by name, the row as its Perm.</summary>
+        static Form OpenForm(string permId)
+        {
+            TaxPerm perm = new TaxPerm(SysDBHelper.DbHelper.ExecuteDatatable("select * from sysperm where permid = '" + permId + "'").Rows[0]);
+            Form form = (Form)typeof(FrmDataView).Assembly.CreateInstance(perm.ClassName, false);
+            ((IForm)form).Perm = perm;
+            form.Show();
+            return form;
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        /// <summary>Runs the action while a timer answers each message box that opens; returns how many opened.</summary>
+        static int AnsweringMessageBoxes(Action action)
+        {
+            int count = 0;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    if (f.GetType().Name == "MessageBoxForm") { count++; f.Close(); }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+            return count;
+        }
+
+        [Fact]
+        public void TssbCj_Toolbar_CollectsAnotherMonthIntoTargetBatch_FiltersByBatchAndGlh_RefusesWithoutMonth()
+        {
+            SqliteHelper biz = Start();
+            biz.ExecuteNonQuery("insert into wm_tssb_ck (sbny, pc, sbxh, hgqydm, glh) values ('202412', '001', 1, '0000000001', 'G1'), ('202412', '002', 1, '0000000001', 'G2'), ('202412', '001', 2, '0000000002', 'G3')");
+            biz.ExecuteNonQuery("insert into wm_tssb_jh (sbny, pc, sbxh, hgqydm, glh) values ('202412', '001', 1, '0000000001', 'G1'), ('202501', '005', 1, '0000000001', 'G0')");
+            Form form = OpenForm("frmWM_TSSB_CJ");
+            try
+            {
+                ToolStripComboBox sbny = Field<ToolStripComboBox>(form, "cb_sbny"), target = Field<ToolStripComboBox>(form, "targetPC");
+                ToolStripButton cj = Field<ToolStripButton>(form, "btnCJ");
+                Assert.Equal(new[] { "202412" }, sbny.Items.Cast<string>());
+                Assert.Equal(new[] { "005" }, target.Items.Cast<string>());
+
+                Assert.Equal(1, AnsweringMessageBoxes(cj.PerformClick));
+                Assert.Equal(0, biz.DataRowCount("wm_tssb_ck", "sbny = '202501'"));
+
+                sbny.SelectedItem = "202412";
+                target.Text = "005";
+                Assert.Equal(1, AnsweringMessageBoxes(cj.PerformClick));
+                Assert.Equal(2, biz.DataRowCount("wm_tssb_ck", "sbny = '202501' and pc = '005' and hgqydm = '0000000001' and sbxh in (1, 2)"));
+                Assert.Equal(1, biz.DataRowCount("wm_tssb_jh", "sbny = '202501' and pc = '005' and sbxh = 2 and glh = 'G1'"));
+
+                DataViewControl ck = Find<DataViewControl>(form, "PhileCtrlCK"), jh = Find<DataViewControl>(form, "PhileCtrlJH");
+                Assert.Equal(new[] { "005", "005" }, new[] { ck.PC, jh.PC });
+                ToolStripComboBox glh = Field<ToolStripComboBox>(form, "toolStripComboBoxGLH");
+                Assert.Equal(new[] { "", "G1", "G2" }, glh.Items.Cast<string>());
+                glh.SelectedItem = "G1";
+                Assert.Equal(new[] { 1, 1 }, new[] { ck.DataList.DefaultView.Count, jh.DataList.DefaultView.Count });
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void CollectionScreens_FromTheirMenuRows_OpenOnTheirOwnTables_AndSave()
+        {
+            SqliteHelper biz = Start();
+            foreach (DataRow row in SysDBHelper.DbHelper.ExecuteDatatable("select permid from sysperm where cast(id as int) between 500 and 514").Rows)
+            {
+                string perm = (string)row[0];
+                FrmDataView form = (FrmDataView)OpenForm(perm);
+                try
+                {
+                    Assert.Equal(perm.Substring(3).ToLowerInvariant(), form.TableName);
+                    if (perm != "frmRDXX" && perm != "frmSC_BYMDTS_STNX")
+                        continue;
+                    Click(form, "btnAdd");
+                    form["pc"].SetValue("001");
+                    if (perm == "frmRDXX")
+                        form["nsrsbh"].SetValue("91330000123456789X");
+                    Click(form, "btnSave");
+                    Assert.Equal(DataStateType.None, form.DataState);
+                }
+                finally
+                {
+                    form.Close();
+                }
+            }
+            Assert.Equal(1, biz.DataRowCount("sc_bymdts_stnx", "sbny = '202501' and pc = '001' and sbxh = 1 and hgqydm = '0000000001'"));
+            Assert.Equal("91330000123456789X", biz.ExecuteScalar("select nsrsbh from rdxx where pc = '001'"));
+        }
+
+        static void Leave(Control c)
+        {
+            typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        [Fact]
+        public void Jcglsjlr_GoodsCodeLookup_TakesAKnownCode_ShowsNothingForAnUnknownOne()
+        {
+            SqliteHelper biz = Start();
+            biz.ExecuteNonQuery("insert into dm_spdm (spdm) values ('8501100010'), ('8501100090')");
+            Form form = OpenForm("frmWM_JCGLSJLR_JSBTS");
+            try
+            {
+                DataViewControl jh = Find<DataViewControl>(form, "PhileCtrlJH");
+                ComboBox_CKSPDM spdm = Find<ComboBox_CKSPDM>(form, "ctr_wm_tssb_jh__spdm");
+                Assert.Same(spdm, jh["spdm"]);
+                Find<Button>(jh, "btnAdd").PerformClick();
+                jh["pc"].SetValue("001");
+
+                spdm.Text = "9999";
+                Leave(spdm);
+                Assert.Equal(new[] { "", "" }, new[] { spdm.Text, spdm.GetValue() });
+                Assert.False(spdm.Object.Exist);
+
+                spdm.Text = "8501100090";
+                Leave(spdm);
+                Assert.Equal("8501100090", spdm.GetValue());
+                Assert.Equal("8501100090", Field<Sky.Tax.Merchandise.Dm_spdm>(form, "_c_spdm").Spdm);
+                Find<Button>(jh, "btnSave").PerformClick();
+                Assert.Equal("8501100090", biz.ExecuteScalar("select spdm from wm_tssb_jh where pc = '001'"));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void Zbtzs_Toolbar_FiltersByBatchAndNoticeNumber_PrintMenuAsksWithTheShownRows()
+        {
+            SqliteHelper biz = Start();
+            biz.ExecuteNonQuery("insert into dz_zbtzs (sbny, pc, sbxh, hgqydm, zbwjbh) values ('202501', '001', 1, '0000000001', 'T1'), ('202501', '001', 2, '0000000001', 'T2'), ('202501', '002', 1, '0000000001', 'T3')");
+            Form form = OpenForm("frmDZ_ZBTZS");
+            try
+            {
+                ToolStripComboBox pc = Field<ToolStripComboBox>(form, "toolStripComboBoxPC"), tzsbh = Field<ToolStripComboBox>(form, "toolStripComboBoxTzsbh");
+                Assert.Equal(new[] { "001", "002" }, pc.Items.Cast<string>());
+                pc.SelectedItem = "001";
+                Assert.Equal(new[] { "", "T1", "T2" }, tzsbh.Items.Cast<string>());
+                tzsbh.SelectedItem = "T2";
+                DataViewControl tzs = Find<DataViewControl>(form, "PhileCtrlTZS");
+                Assert.Equal(1, tzs.DataList.DefaultView.Count);
+
+                string asked = null;
+                Timer timer = new Timer { Interval = 100 };
+                timer.Tick += delegate
+                {
+                    foreach (PrintMessageBox box in Application.OpenForms.OfType<PrintMessageBox>().ToArray())
+                    {
+                        asked = Field<Label>(box, "lblMessage").Text;
+                        Field<Button>(box, "btnNo").PerformClick();
+                    }
+                };
+                timer.Start();
+                try { Field<ToolStripMenuItem>(form, "PrintTZS").PerformClick(); }
+                finally { timer.Dispose(); }
+                Assert.Equal("打印TZS:共1条记录", asked);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void DzqqSq_GetsTheListOfADeclarationNumber_RefusesAnEmptyOne()
+        {
+            SqliteHelper biz = Start();
+            biz.ExecuteNonQuery("insert into sc_tssb_dzqq (sbny, pc, sbxh, hgqydm, bgdh) values ('202412', '003', 1, '0000000001', 'B100'), ('202412', '003', 2, '0000000001', 'B100'), ('202412', '003', 3, '0000000001', 'B200')");
+            Form form = OpenForm("frmSC_TSSB_DZQQ_SQ");
+            try
+            {
+                System.Windows.Forms.ComboBox bgdh = Find<System.Windows.Forms.ComboBox>(form, "ComboBox_filter");
+                Assert.Equal(new[] { "B100", "B200" }, bgdh.Items.Cast<string>());
+                int raised = 0;
+                form.GetType().GetEvent("AfterDataQQSQ").AddEventHandler(form, new Sky.Tax.Client.SJCJ.AfterDataQQSQEventHandler(delegate { raised++; }));
+                Assert.Equal(1, AnsweringMessageBoxes(() => Click(form, "btn_sq")));
+                bgdh.Text = "B100";
+                Click(form, "btn_sq");
+                Assert.Equal(2, Find<Sky.Tax.UIControls.DataGridView>(form, "skyDataGridView_showData").Rows.Count);
+                Assert.Equal(new object[] { 1, "202412", "003" }, new object[] { raised, Field<string>(form, "_sbny"), Field<string>(form, "_pc") });
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void Ckcj_CollectsCheckedInvoices_IntoBatch01_EditsAndDeletesCollected_RefusesWithNoneChecked()
+        {
+            SqliteHelper biz = Start();
+            biz.ExecuteNonQuery("insert into sc_tssb_dzbq (sbny, pc, sbxh, hgqydm, ckfph) values ('202412', '001', 1, '0000000001', 'F1'), ('202412', '001', 2, '0000000001', 'F2'), ('202412', '001', 3, '0000000002', 'F3')");
+            Form form = OpenForm("frmSC_TSSB_CKCJ");
+            try
+            {
+                Sky.Tax.UIControls.DataGridView wcj = Find<Sky.Tax.UIControls.DataGridView>(form, "dgvWCJData"), ycj = Find<Sky.Tax.UIControls.DataGridView>(form, "dgvYCJData");
+                DataView waiting = (DataView)wcj.DataSource;
+                Assert.Equal(new[] { "F1", "F2" }, waiting.Cast<DataRowView>().Select(r => (string)r["ckfph"]));
+                Click(form, "btnCJ");
+                Assert.Equal("请勾选要采集的出口发票", Find<Label>(form, "lbl_msg").Text);
+
+                waiting[0]["CheckedCol"] = true;
+                Click(form, "btnCJ");
+                Assert.Equal(1, biz.DataRowCount("sc_tssb_dzbq_cj", "sbny = '202501' and pc = '01' and sbxh = 1 and ckfph_cj = 'F1' and hgqydm = '0000000001'"));
+                Assert.Equal(new[] { "F2" }, ((DataView)wcj.DataSource).Cast<DataRowView>().Select(r => (string)r["ckfph"]));
+
+                DataRow collected = ((DataView)ycj.DataSource)[0].Row;
+                using (Sky.Tax.Client.SJCJ.frmSC_TSSB_DZBQ_CJ1 edit = new Sky.Tax.Client.SJCJ.frmSC_TSSB_DZBQ_CJ1("sc_tssb_dzbq_cj", collected))
+                {
+                    edit.Show();
+                    Find<System.Windows.Forms.TextBox>(edit, "txt_ckfph_cj").Text = " ";
+                    Click(edit, "btnSave");
+                    Assert.Equal("出口发票号不能为空", Find<Label>(edit, "Label_msg").Text);
+                    Find<System.Windows.Forms.TextBox>(edit, "txt_ckfph_cj").Text = "F9";
+                    Click(edit, "btnSave");
+                    Assert.Equal(DialogResult.OK, edit.DialogResult);
+                }
+                Assert.Equal("F9", biz.ExecuteScalar("select ckfph_cj from sc_tssb_dzbq_cj"));
+
+                Find<CheckBox>(form, "chkAllYCJData").Checked = true;
+                Click(form, "btnDeleteYCJData");
+                Assert.Equal(1L, Convert.ToInt64(biz.ExecuteScalar("select delstatus from sc_tssb_dzbq_cj")));
+                Assert.Equal(0, ((DataView)ycj.DataSource).Count);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+    }
+}
