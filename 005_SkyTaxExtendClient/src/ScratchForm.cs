@@ -145,9 +145,11 @@ namespace Sky.Tax.Extend.Client
             dgvUnScratched.DataSource = un;
             foreach (DataGridViewColumn col in dgvUnScratched.Columns)
                 col.ReadOnly = col.Name != "选择";
+            if (dgvUnScratched.Columns.Contains("id"))
+                dgvUnScratched.Columns["id"].Visible = false;
             dgvScratched.DataSource = sql.ExecuteDatatable(GetSql(Sql_Scratched), sql.Parameter("@sbny", TaxRunning.Global.UserSetting.SBNY));
-            tabUnScratched.Text = "未刮销(" + un.Rows.Count + ")";
-            tabScratched.Text = "已刮销(" + ((DataTable)dgvScratched.DataSource).Rows.Count + ")";
+            tabUnScratched.Text = tabUnScratched.Text.Split('(')[0] + "(" + un.Rows.Count + ")";
+            tabScratched.Text = tabScratched.Text.Split('(')[0] + "(" + ((DataTable)dgvScratched.DataSource).Rows.Count + ")";
         }
 
         private void chkAll_CheckedChanged(object sender, EventArgs e)

@@ -148,6 +148,10 @@ namespace Sky.Tax.Extend.Client
             {
                 if (row.RowState == DataRowState.Deleted)
                     continue;
+                // Mono 的表格下拉列把所选项的显示文字写回单元格:换回其代码
+                row["tydm"] = KeyOf(dgvData.Columns["tydm"], row["tydm"]);
+                if (hasFplx)
+                    row["fplx"] = KeyOf(dgvData.Columns["fplx"], row["fplx"]);
                 if (System.Convert.ToString(row["tydm"]).Length == 0)
                 {
                     ShowMessage("第 " + row["sbxh"] + " 条说明没有选说明类型");
@@ -162,6 +166,16 @@ namespace Sky.Tax.Extend.Client
             sql.ExecuteNonQuery(texts.ToArray(), paras.ToArray());
             tscPC_SelectedIndexChanged(sender, e);
             ShowMessage("已保存 " + (texts.Count - 1) + " 条说明");
+        }
+
+        private static object KeyOf(DataGridViewColumn column, object value)
+        {
+            foreach (DataRow item in ((DataTable)((DataGridViewComboBoxColumn)column).DataSource).Rows)
+            {
+                if (System.Convert.ToString(item["displayname"]) == System.Convert.ToString(value))
+                    return item["itemkey"];
+            }
+            return value;
         }
 
         /// <summary>系统库中某一分类的选项</summary>

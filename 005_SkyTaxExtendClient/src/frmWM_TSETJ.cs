@@ -317,6 +317,7 @@ namespace Sky.Tax.Extend.Client
         private void btnSave_Click(object sender, EventArgs e)
         {
             dgDetail.EndEdit();
+            BindingContext[_detail].EndCurrentEdit();
             string nsrsbh = txtNsrsbh.Text.Trim();
             if (!Regex.IsMatch(nsrsbh, "^[0-9A-Za-z]{15,20}$"))
             {
@@ -331,7 +332,7 @@ namespace Sky.Tax.Extend.Client
             int line = 0;
             foreach (System.Data.DataRow row in _detail.Rows)
             {
-                if (row.RowState == System.Data.DataRowState.Deleted)
+                if (row.RowState == System.Data.DataRowState.Deleted || Array.TrueForAll(row.ItemArray, v => Convert.ToString(v).Trim().Length == 0))
                     continue;
                 line++;
                 decimal number;
