@@ -164,6 +164,9 @@ insert into sysperm values ('517', 'frmSC_TSSB_DZQQ_SQ', 'SJCJ_SC', '根据报�
 -- frmSC_TSSB_CKCJ
 insert into sysperm values ('518', 'frmSC_TSSB_CKCJ', 'SJCJ_SC', '出口发票采集', 0, 2, 'Sky.Tax.Client.dll', 'Sky.Tax.Client.SJCJ.frmSC_TSSB_CKCJ', '', 1, '0102065', 1, 1, null);
 
+-- frmXX_BGDTOSB
+insert into sysperm values ('519', 'frmXX_BGDTOSB', 'SJCJ', '报关单生成申报数据', 1, 2, 'Sky.Tax.Client.dll', 'Sky.Tax.Client.SJCJ.frmXX_BGDTOSB', '', 1, '0100051', 1, 1, null);
+
 -- 出口、进货采集(frmWM_TSSB_CJ 与 frmWM_JCGLSJLR 的两个录入控件):进货明细的商品代码(ctr_wm_tssb_jh__spdm)
 insert into colsremark values ('wm_tssb_jh', 'spdm', '商品代码', 'varchar(20)', 0, 0, 1, '', 7, '', '');
 -- 出口、进货明细的关联号(frmWM_TSSB_CJ 工具栏的关联号选择框)
@@ -175,4 +178,7 @@ insert into colsremark values ('sc_zcb_wtjg_gjycl', 'zcbbh', 'ZCBBH', 'varchar(3
 -- 出口发票采集(frmSC_TSSB_CKCJ):单证补录的出口发票号 ckfph,单证补录采集表中采集的出口发票号 ckfph_cj(frmSC_TSSB_DZBQ_CJ1 修改)
 insert into colsremark values ('sc_tssb_dzbq', 'ckfph', '出口发票号', 'varchar(30)', 0, 0, 1, '', 7, '', '');
 insert into colsremark values ('sc_tssb_dzbq_cj', 'ckfph_cj', '出口发票号', 'varchar(30)', 0, 0, 1, '', 7, '', '');
+-- 报关单信息(frmXX_BGDTOSB 按报关单号、出口日期查询,生成到有报关单号列的申报表)
+insert into colsremark values ('xx_bgd', 'bgdh', '报关单号', 'varchar(30)', 0, 0, 1, '', 7, '', '');
+insert into colsremark values ('xx_bgd', 'ckrq', '出口日期', 'date', 0, 0, 1, '', 8, '', '');
 

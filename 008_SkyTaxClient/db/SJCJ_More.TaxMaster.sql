@@ -144,4 +144,6 @@ alter table sc_zcb_zb add column zcbbh varchar(30);
 alter table sc_zcb_wtjg_gjycl add column zcbbh varchar(30);
 alter table sc_tssb_dzbq add column ckfph varchar(30);
 alter table sc_tssb_dzbq_cj add column ckfph_cj varchar(30);
+alter table xx_bgd add column bgdh varchar(30);
+alter table xx_bgd add column ckrq varchar(10);
 

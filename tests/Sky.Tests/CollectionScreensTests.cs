@@ -271,5 +271,35 @@ namespace Sky.Tests
                 form.Close();
             }
         }
+
+        [Fact]
+        public void BgdToSb_FindsDeclarationsInTheDateRange_GeneratesRowsIntoCheckedForms_RefusesAReversedRange()
+        {
+            SqliteHelper biz = Start();
+            biz.ExecuteNonQuery("insert into xx_bgd (sbny, pc, sbxh, hgqydm, bgdh, ckrq) values ('202501', '002', 1, '0000000001', 'B1', '2025-01-05'), ('202501', '002', 2, '0000000001', 'B2', '2025-02-05')");
+            biz.ExecuteNonQuery("insert into sc_tssb_dzqq (sbny, pc, sbxh, hgqydm, bgdh) values ('202501', '002', 4, '0000000001', 'B0')");
+            Form form = OpenForm("frmXX_BGDTOSB");
+            try
+            {
+                Sky.Tax.UIControls.ListView forms = Find<Sky.Tax.UIControls.ListView>(form, "lv_form");
+                Assert.Contains(forms.Items.Cast<ListViewItem>(), i => i.Name == "sc_tssb_dzqq");
+                System.Windows.Forms.DateTimePicker start = Find<System.Windows.Forms.DateTimePicker>(form, "dtp_ckrqStart"), end = Find<System.Windows.Forms.DateTimePicker>(form, "dtp_ckrqEnd");
+                Assert.Equal(new[] { new DateTime(2025, 1, 1), new DateTime(2025, 1, 31) }, new[] { start.Value.Date, end.Value.Date });
+                start.Value = new DateTime(2025, 2, 1);
+                Click(form, "btn_search");
+                Assert.Equal("开始日期不能晚于结束日期", Find<Label>(form, "lbl_result").Text);
+
+                start.Value = new DateTime(2025, 1, 1);
+                Click(form, "btn_search");
+                Assert.Equal("查到1张报关单", Find<Label>(form, "lbl_result").Text);
+                forms.Items["sc_tssb_dzqq"].Checked = true;
+                Click(form, "btn_generate");
+                Assert.Equal(1, biz.DataRowCount("sc_tssb_dzqq", "sbny = '202501' and pc = '002' and sbxh = 5 and bgdh = 'B1' and hgqydm = '0000000001'"));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }
