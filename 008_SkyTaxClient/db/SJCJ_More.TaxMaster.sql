@@ -147,3 +147,20 @@ alter table sc_tssb_dzbq_cj add column ckfph_cj varchar(30);
 alter table xx_bgd add column bgdh varchar(30);
 alter table xx_bgd add column ckrq varchar(10);
 
+-- 进区设备代码(010 Dm_jqsdq,ComboBox_JQSDQDM 的下拉查找):Dm_jqsdq 所读的列
+create table dm_jqsdq (
+    id varchar(40),
+    spdm varchar(20),
+    spmc varchar(100),
+    dwdm varchar(10),
+    dwmc varchar(20),
+    sz varchar(10),
+    tsl numeric(10,4),
+    zssl varchar(20),
+    bz varchar(200),
+    blbz1 varchar(10),
+    blbz2 varchar(10),
+    blbz3 varchar(10),
+    blbz4 varchar(10)
+);
+
