@@ -167,6 +167,12 @@ insert into sysperm values ('518', 'frmSC_TSSB_CKCJ', 'SJCJ_SC', '出口发票�
 -- frmXX_BGDTOSB
 insert into sysperm values ('519', 'frmXX_BGDTOSB', 'SJCJ', '报关单生成申报数据', 1, 2, 'Sky.Tax.Client.dll', 'Sky.Tax.Client.SJCJ.frmXX_BGDTOSB', '', 1, '0100051', 1, 1, null);
 
+-- frmSC_TSSB_HZBFB_SUB
+insert into sysperm values ('520', 'frmSC_TSSB_HZBFB_SUB', 'SJCJ_SC', '退税申报一览表_分部补录', 1, 2, 'Sky.Tax.Client.dll', 'Sky.Tax.Client.SJCJ.frmSC_TSSB_HZBFB_SUB', '', 1, '0102066', 1, 1, null);
+
+-- frmWM_TSSB_HZB_SUB
+insert into sysperm values ('521', 'frmWM_TSSB_HZB_SUB', 'SJCJ_WM', '外贸企业退税申报汇总表补录', 1, 2, 'Sky.Tax.Client.dll', 'Sky.Tax.Client.SJCJ.frmWM_TSSB_HZB_SUB', '', 1, '0103054', 1, 1, null);
+
 -- 出口、进货采集(frmWM_TSSB_CJ 与 frmWM_JCGLSJLR 的两个录入控件):进货明细的商品代码(ctr_wm_tssb_jh__spdm)
 insert into colsremark values ('wm_tssb_jh', 'spdm', '商品代码', 'varchar(20)', 0, 0, 1, '', 7, '', '');
 -- 出口、进货明细的关联号(frmWM_TSSB_CJ 工具栏的关联号选择框)
@@ -181,4 +187,25 @@ insert into colsremark values ('sc_tssb_dzbq_cj', 'ckfph_cj', '出口发票号',
 -- 报关单信息(frmXX_BGDTOSB 按报关单号、出口日期查询,生成到有报关单号列的申报表)
 insert into colsremark values ('xx_bgd', 'bgdh', '报关单号', 'varchar(30)', 0, 0, 1, '', 7, '', '');
 insert into colsremark values ('xx_bgd', 'ckrq', '出口日期', 'date', 0, 0, 1, '', 8, '', '');
+-- 补录对话框(frmSC_TSSB_HZBFB_SUB、frmWM_TSSB_HZB_SUB)的 ctr_表名__列名 输入所称的列
+insert into colsremark values ('wm_tssb_hzb', 'blzd1', 'blzd1', 'varchar(100)', 0, 0, 1, '', 37, '', '');
+insert into colsremark values ('wm_tssb_hzb', 'blzd2', 'blzd2', 'varchar(100)', 0, 0, 1, '', 38, '', '');
+insert into colsremark values ('sc_tssb_hzbfb', 'sqjz_mdtdje', 'sqjz_mdtdje', 'numeric(18,2)', 0, 0, 1, '', 49, '', '');
+insert into colsremark values ('sc_tssb_hzbfb', 'sqjz_bydkdje', 'sqjz_bydkdje', 'numeric(18,2)', 0, 0, 1, '', 50, '', '');
+insert into colsremark values ('sc_tssb_hzbfb', 'blzd1', 'blzd1', 'varchar(100)', 0, 0, 1, '', 51, '', '');
+insert into colsremark values ('sc_tssb_hzbfb', 'blzd2', 'blzd2', 'varchar(100)', 0, 0, 1, '', 52, '', '');
+insert into colsremark values ('sc_tssb_hzbfb', 'blzd3', 'blzd3', 'varchar(100)', 0, 0, 1, '', 53, '', '');
+insert into colsremark values ('sc_tssb_hzbfb', 'blzd4', 'blzd4', 'varchar(100)', 0, 0, 1, '', 54, '', '');
+insert into tablesremark values ('sc_tssb_hzb', '退税申报汇总表');
+insert into colsremark values ('sc_tssb_hzb', 'sbny', '申报年月', 'yyyymm', 1, 1, 1, '', 1, '', '');
+insert into colsremark values ('sc_tssb_hzb', 'pc', '批次', 'varchar(10)', 1, 1, 1, '', 2, '', '');
+insert into colsremark values ('sc_tssb_hzb', 'sbxh', '申报序号', 'int', 1, 1, 1, '', 3, '', '');
+insert into colsremark values ('sc_tssb_hzb', 'bz', '备注', 'varchar(200)', 0, 0, 1, '', 4, '', '');
+insert into colsremark values ('sc_tssb_hzb', 'blzd1', 'blzd1', 'varchar(100)', 0, 0, 1, '', 5, '', '');
+insert into colsremark values ('sc_tssb_hzb', 'blzd2', 'blzd2', 'varchar(100)', 0, 0, 1, '', 6, '', '');
+insert into colsremark values ('sc_tssb_hzb', 'blzd3', 'blzd3', 'varchar(100)', 0, 0, 1, '', 7, '', '');
+insert into colsremark values ('sc_tssb_hzb', 'blzd4', 'blzd4', 'varchar(100)', 0, 0, 1, '', 8, '', '');
+insert into colsremark values ('sc_tssb_hzb', 'hgqydm', '海关企业代码', 'varchar(10)', 1, 0, 0, '', 9, '', '');
+insert into colsremark values ('sc_tssb_hzb', 'delstatus', 'delstatus', 'int', 0, 0, 0, '0', 10, '', '');
+insert into colsremark values ('sc_tssb_hzb', 'datastatus', 'datastatus', 'varchar(2)', 0, 0, 0, '', 11, '', '');
 

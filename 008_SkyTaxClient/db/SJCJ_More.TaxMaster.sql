@@ -164,3 +164,26 @@ create table dm_jqsdq (
     blbz4 varchar(10)
 );
 
+-- 补录对话框(frmSC_TSSB_HZBFB_SUB、frmWM_TSSB_HZB_SUB)的输入所称的列与表
+alter table wm_tssb_hzb add column blzd1 varchar(100);
+alter table wm_tssb_hzb add column blzd2 varchar(100);
+alter table sc_tssb_hzbfb add column sqjz_mdtdje numeric(18,2);
+alter table sc_tssb_hzbfb add column sqjz_bydkdje numeric(18,2);
+alter table sc_tssb_hzbfb add column blzd1 varchar(100);
+alter table sc_tssb_hzbfb add column blzd2 varchar(100);
+alter table sc_tssb_hzbfb add column blzd3 varchar(100);
+alter table sc_tssb_hzbfb add column blzd4 varchar(100);
+create table sc_tssb_hzb (
+    sbny varchar(6),
+    pc varchar(10),
+    sbxh int,
+    bz varchar(200),
+    blzd1 varchar(100),
+    blzd2 varchar(100),
+    blzd3 varchar(100),
+    blzd4 varchar(100),
+    hgqydm varchar(10),
+    delstatus int default 0,
+    datastatus varchar(2) default ''
+);
+

@@ -301,5 +301,34 @@ namespace Sky.Tests
                 form.Close();
             }
         }
+
+        [Fact]
+        public void HzbfbSub_EditsTheBatchRowsOfBothTables_RefusesAValueOfTheWrongType()
+        {
+            SqliteHelper biz = Start();
+            biz.ExecuteNonQuery("insert into sc_tssb_hzbfb (sbny, pc, sbxh, hgqydm, qtpz_zs, bz) values ('202501', '001', 1, '0000000001', 3, 'A'), ('202501', '002', 1, '0000000001', 4, 'B')");
+            Form form = OpenForm("frmSC_TSSB_HZBFB_SUB");
+            try
+            {
+                System.Windows.Forms.ComboBox pc = Find<System.Windows.Forms.ComboBox>(form, "combCurrentPc");
+                Assert.Equal(new[] { "001", "002" }, pc.Items.Cast<string>());
+                pc.SelectedItem = "002";
+                Control qtpz = Find<Control>(form, "ctr_sc_tssb_hzbfb__qtpz_zs"), blzd1 = Find<Control>(form, "ctr_sc_tssb_hzb__blzd1");
+                Assert.Equal(new[] { "4", "B" }, new[] { qtpz.Text, Find<Control>(form, "ctr_sc_tssb_hzbfb__bz").Text });
+                qtpz.Text = "x";
+                Click(form, "skybtn_save");
+                Assert.Contains("应为整数", Find<Label>(form, "skyLabel_msg").Text);
+                qtpz.Text = "7";
+                blzd1.Text = "补1";
+                Click(form, "skybtn_save");
+                Assert.Equal("已保存", Find<Label>(form, "skyLabel_msg").Text);
+                Assert.Equal(7L, Convert.ToInt64(biz.ExecuteScalar("select qtpz_zs from sc_tssb_hzbfb where pc = '002'")));
+                Assert.Equal(1, biz.DataRowCount("sc_tssb_hzb", "sbny = '202501' and pc = '002' and sbxh = 1 and blzd1 = '补1' and hgqydm = '0000000001'"));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }
