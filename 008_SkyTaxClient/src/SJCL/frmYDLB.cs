@@ -2,10 +2,10 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Sky.Framework;
+using Sky.Tax.CKBGDHandler;
 using Sky.Tax.Factory;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
-using Sky.Tax.CKBGDHandler;
 using Sky.Tax.SBSJSH;
 using Sky.Tax.SysPermHelper;
 using Sky.Tax.UIControls;
@@ -59,6 +59,7 @@ namespace Sky.Tax.Client.SJCL
         {
             //将当前业务代码添加到业务参数中
             paraStr.AppendOrUpdate(SysInfo.BUSCOMPANYID, this.GetBussinessValue);
+            Label_NY.Text = TaxRunning.Global.UserSetting.SBNY;
 
             //1-获取加载当前的sql，填充到“选择“ComboBox
             AddValueItem();
@@ -69,8 +70,7 @@ namespace Sky.Tax.Client.SJCL
 
         protected void AddValueItem()
         {
-            // {0} takes the current business value and {1} is left empty. If SQL_FORMAT_ALL_PC is
-            // still null, String.Format throws ArgumentNullException.
+            // {0} takes the current business value and {1} is left empty.
             string sql_pc_yd = String.Format(SQL_FORMAT_ALL_PC, this.GetBussinessValue, "");
             skyComboBox_PC.AddValueItem(sql_pc_yd);
             // The grid is filled only when the combo ends up with a selected batch. An empty
@@ -234,7 +234,6 @@ namespace Sky.Tax.Client.SJCL
         /// </summary>
         protected void AddDataGridViewData(string pc)
         {
-            Label_NY.Text = TaxRunning.Global.UserSetting.SBNY;
             skyDataGridView_YD.DataSource = Tssh_yd.GetByPc(paraStr[SysInfo.BUSCOMPANYID], pc);
             skyDataGridView_YD.Columns["rowid"].Visible = false;
             Label_msg.Text = string.Format("批次 {0} 共有 {1} 条异动", pc, skyDataGridView_YD.Rows.Count);
