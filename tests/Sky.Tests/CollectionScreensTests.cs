@@ -12,64 +12,19 @@ using Sky.Tax.SysPermHelper;
 using Sky.Tax.UIControls;
 using Xunit;
 using static Sky.Tests.DataViewTests;
+using static Sky.Tests.SystemMaintenanceTests;
 
 namespace Sky.Tests
 {
     /// <summary>The collection screens of issue 10 (SJCJ bases, frmRDXX, two-view toolbars) and the code lookups they use.</summary>
     public class CollectionScreensTests
     {
-        /// <summary>Both databases as 017's build makes them (with this area's SQL), the running environment, enterprise and month.</summary>
-        static SqliteHelper Start()
-        {
-            SysDBHelper.SetDbHelper(Db("017_SkyStartupSingle/db/SysPerm.sql", "008_SkyTaxClient/db/DataView.SysPerm.sql", "008_SkyTaxClient/db/SJCJ_More.SysPerm.sql"));
-            TaxRunning.Initial(0, null, VersionType.和畅证券版系统);
-            SqliteHelper biz = Db("017_SkyStartupSingle/db/TaxMaster.sql", "008_SkyTaxClient/db/DataView.TaxMaster.sql", "008_SkyTaxClient/db/SJCJ_More.TaxMaster.sql");
-            TaxRunning.Global.SetBizSqlHelper(biz);
-            TaxRunning.Global.UserSetting.SBNY = "202501";
-            TaxRunning.Global.UserSetting.HGQYDM = "0000000001";
-            return biz;
-        }
-
-        /// <summary>Opens a menu row's screen as the main window does: class by name, the row as its Perm.</summary>
-        static Form OpenForm(string permId)
-        {
-            TaxPerm perm = new TaxPerm(SysDBHelper.DbHelper.ExecuteDatatable("select * from sysperm where permid = '" + permId + "'").Rows[0]);
-            Form form = (Form)typeof(FrmDataView).Assembly.CreateInstance(perm.ClassName, false);
-            ((IForm)form).Perm = perm;
-            form.Show();
-            return form;
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(name);
-        }
-
-        /// <summary>Runs the action while a timer answers each message box that opens; returns how many opened.</summary>
-        static int AnsweringMessageBoxes(Action action)
-        {
-            int count = 0;
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                    if (f.GetType().Name == "MessageBoxForm") { count++; f.Close(); }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Dispose(); }
-            return count;
-        }
+        static readonly string[] Sql = { "008_SkyTaxClient/db/SJCJ_More.SysPerm.sql", "008_SkyTaxClient/db/SJCJ_More.TaxMaster.sql" };
 
         [Fact]
         public void TssbCj_Toolbar_CollectsAnotherMonthIntoTargetBatch_FiltersByBatchAndGlh_RefusesWithoutMonth()
         {
-            SqliteHelper biz = Start();
+            SqliteHelper biz = DataViewTests.Start(Sql);
             biz.ExecuteNonQuery("insert into wm_tssb_ck (sbny, pc, sbxh, hgqydm, glh) values ('202412', '001', 1, '0000000001', 'G1'), ('202412', '002', 1, '0000000001', 'G2'), ('202412', '001', 2, '0000000002', 'G3')");
             biz.ExecuteNonQuery("insert into wm_tssb_jh (sbny, pc, sbxh, hgqydm, glh) values ('202412', '001', 1, '0000000001', 'G1'), ('202501', '005', 1, '0000000001', 'G0')");
             Form form = OpenForm("frmWM_TSSB_CJ");
@@ -80,12 +35,12 @@ namespace Sky.Tests
                 Assert.Equal(new[] { "202412" }, sbny.Items.Cast<string>());
                 Assert.Equal(new[] { "005" }, target.Items.Cast<string>());
 
-                Assert.Equal(1, AnsweringMessageBoxes(cj.PerformClick));
+                using (AnswerDialogs()) cj.PerformClick();
                 Assert.Equal(0, biz.DataRowCount("wm_tssb_ck", "sbny = '202501'"));
 
                 sbny.SelectedItem = "202412";
                 target.Text = "005";
-                Assert.Equal(1, AnsweringMessageBoxes(cj.PerformClick));
+                using (AnswerDialogs()) cj.PerformClick();
                 Assert.Equal(2, biz.DataRowCount("wm_tssb_ck", "sbny = '202501' and pc = '005' and hgqydm = '0000000001' and sbxh in (1, 2)"));
                 Assert.Equal(1, biz.DataRowCount("wm_tssb_jh", "sbny = '202501' and pc = '005' and sbxh = 2 and glh = 'G1'"));
 
@@ -105,7 +60,7 @@ namespace Sky.Tests
         [Fact]
         public void CollectionScreens_FromTheirMenuRows_OpenOnTheirOwnTables_AndSave()
         {
-            SqliteHelper biz = Start();
+            SqliteHelper biz = DataViewTests.Start(Sql);
             foreach (DataRow row in SysDBHelper.DbHelper.ExecuteDatatable("select permid from sysperm where cast(id as int) between 500 and 514").Rows)
             {
                 string perm = (string)row[0];
@@ -139,7 +94,7 @@ namespace Sky.Tests
         [Fact]
         public void Jcglsjlr_GoodsCodeLookup_TakesAKnownCode_ShowsNothingForAnUnknownOne()
         {
-            SqliteHelper biz = Start();
+            SqliteHelper biz = DataViewTests.Start(Sql);
             biz.ExecuteNonQuery("insert into dm_spdm (spdm) values ('8501100010'), ('8501100090')");
             Form form = OpenForm("frmWM_JCGLSJLR_JSBTS");
             try
@@ -171,7 +126,7 @@ namespace Sky.Tests
         [Fact]
         public void Zbtzs_Toolbar_FiltersByBatchAndNoticeNumber_PrintMenuAsksWithTheShownRows()
         {
-            SqliteHelper biz = Start();
+            SqliteHelper biz = DataViewTests.Start(Sql);
             biz.ExecuteNonQuery("insert into dz_zbtzs (sbny, pc, sbxh, hgqydm, zbwjbh) values ('202501', '001', 1, '0000000001', 'T1'), ('202501', '001', 2, '0000000001', 'T2'), ('202501', '002', 1, '0000000001', 'T3')");
             Form form = OpenForm("frmDZ_ZBTZS");
             try
@@ -185,18 +140,8 @@ namespace Sky.Tests
                 Assert.Equal(1, tzs.DataList.DefaultView.Count);
 
                 string asked = null;
-                Timer timer = new Timer { Interval = 100 };
-                timer.Tick += delegate
-                {
-                    foreach (PrintMessageBox box in Application.OpenForms.OfType<PrintMessageBox>().ToArray())
-                    {
-                        asked = Field<Label>(box, "lblMessage").Text;
-                        Field<Button>(box, "btnNo").PerformClick();
-                    }
-                };
-                timer.Start();
-                try { Field<ToolStripMenuItem>(form, "PrintTZS").PerformClick(); }
-                finally { timer.Dispose(); }
+                using (AnswerDialogs(f => { asked = Field<Label>(f, "lblMessage").Text; Field<Button>(f, "btnNo").PerformClick(); }))
+                    Field<ToolStripMenuItem>(form, "PrintTZS").PerformClick();
                 Assert.Equal("打印TZS:共1条记录", asked);
             }
             finally
@@ -208,7 +153,7 @@ namespace Sky.Tests
         [Fact]
         public void DzqqSq_GetsTheListOfADeclarationNumber_RefusesAnEmptyOne()
         {
-            SqliteHelper biz = Start();
+            SqliteHelper biz = DataViewTests.Start(Sql);
             biz.ExecuteNonQuery("insert into sc_tssb_dzqq (sbny, pc, sbxh, hgqydm, bgdh) values ('202412', '003', 1, '0000000001', 'B100'), ('202412', '003', 2, '0000000001', 'B100'), ('202412', '003', 3, '0000000001', 'B200')");
             Form form = OpenForm("frmSC_TSSB_DZQQ_SQ");
             try
@@ -217,7 +162,8 @@ namespace Sky.Tests
                 Assert.Equal(new[] { "B100", "B200" }, bgdh.Items.Cast<string>());
                 int raised = 0;
                 form.GetType().GetEvent("AfterDataQQSQ").AddEventHandler(form, new Sky.Tax.Client.SJCJ.AfterDataQQSQEventHandler(delegate { raised++; }));
-                Assert.Equal(1, AnsweringMessageBoxes(() => Click(form, "btn_sq")));
+                using (AnswerDialogs()) Click(form, "btn_sq");
+                Assert.Equal(0, raised);
                 bgdh.Text = "B100";
                 Click(form, "btn_sq");
                 Assert.Equal(2, Find<Sky.Tax.UIControls.DataGridView>(form, "skyDataGridView_showData").Rows.Count);
@@ -232,7 +178,7 @@ namespace Sky.Tests
         [Fact]
         public void Ckcj_CollectsCheckedInvoices_IntoBatch01_EditsAndDeletesCollected_RefusesWithNoneChecked()
         {
-            SqliteHelper biz = Start();
+            SqliteHelper biz = DataViewTests.Start(Sql);
             biz.ExecuteNonQuery("insert into sc_tssb_dzbq (sbny, pc, sbxh, hgqydm, ckfph) values ('202412', '001', 1, '0000000001', 'F1'), ('202412', '001', 2, '0000000001', 'F2'), ('202412', '001', 3, '0000000002', 'F3')");
             Form form = OpenForm("frmSC_TSSB_CKCJ");
             try
@@ -275,7 +221,7 @@ namespace Sky.Tests
         [Fact]
         public void BgdToSb_FindsDeclarationsInTheDateRange_GeneratesRowsIntoCheckedForms_RefusesAReversedRange()
         {
-            SqliteHelper biz = Start();
+            SqliteHelper biz = DataViewTests.Start(Sql);
             biz.ExecuteNonQuery("insert into xx_bgd (sbny, pc, sbxh, hgqydm, bgdh, ckrq) values ('202501', '002', 1, '0000000001', 'B1', '2025-01-05'), ('202501', '002', 2, '0000000001', 'B2', '2025-02-05')");
             biz.ExecuteNonQuery("insert into sc_tssb_dzqq (sbny, pc, sbxh, hgqydm, bgdh) values ('202501', '002', 4, '0000000001', 'B0')");
             Form form = OpenForm("frmXX_BGDTOSB");
@@ -305,7 +251,7 @@ namespace Sky.Tests
         [Fact]
         public void HzbfbSub_EditsTheBatchRowsOfBothTables_RefusesAValueOfTheWrongType()
         {
-            SqliteHelper biz = Start();
+            SqliteHelper biz = DataViewTests.Start(Sql);
             biz.ExecuteNonQuery("insert into sc_tssb_hzbfb (sbny, pc, sbxh, hgqydm, qtpz_zs, bz) values ('202501', '001', 1, '0000000001', 3, 'A'), ('202501', '002', 1, '0000000001', 4, 'B')");
             Form form = OpenForm("frmSC_TSSB_HZBFB_SUB");
             try
