@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Sky.Tax.Model;
 using Sky.Tax.Factory;
 using Sky.Tax.RunTime;
+using Sky.Tax.RunTime.Factory;
 using Sky.Tax.UIControls;
 using Sky.Tax.RunTime.UI;
 

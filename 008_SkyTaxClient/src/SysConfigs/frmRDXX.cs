@@ -5,6 +5,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Sky.Tax.Factory;
 using Sky.Tax.UIControls;
+using Sky.Tax.ExcelPrint;
+using Sky.Tax.ExcelPrint.Event;
 
 #endregion
 
