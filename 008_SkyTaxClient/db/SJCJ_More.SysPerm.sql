@@ -209,3 +209,4 @@ insert into colsremark values ('sc_tssb_hzb', 'hgqydm', '海关企业代码', 'v
 insert into colsremark values ('sc_tssb_hzb', 'delstatus', 'delstatus', 'int', 0, 0, 0, '0', 10, '', '');
 insert into colsremark values ('sc_tssb_hzb', 'datastatus', 'datastatus', 'varchar(2)', 0, 0, 0, '', 11, '', '');
 
+insert into sysperm values ('522', 'frmXX_RZXX_ChoiceConfig', 'SJCJ', 'frmXX_RZXX_ChoiceConfig', 1, 2, 'Sky.Tax.Client.dll', 'Sky.Tax.Client.SJCJ.frmXX_RZXX_ChoiceConfig', '', 1, '0100014', 1, 1, null);
