@@ -110,7 +110,15 @@ namespace Sky.Tax.Extend.Client
                 ShowMessage("本申报年月还没有数据");
                 return;
             }
-            dgvData.DataSource = QueryData();
+            DataTable dt = QueryData();
+            Sky.Tax.SysPermHelper.TablesRemark table = Sky.Tax.SysPermHelper.TablesRemark.GetTableRemark(TableName);
+            foreach (ColAttribute col in table == null ? new ColAttributeCollection() : new ColAttributeCollection(table))
+            {
+                if (dt.Columns.Contains(col.Name))
+                    dt.Columns[col.Name].Caption = col.Alias;
+            }
+            dgvData.DataSource = dt;
+            Sky.Tax.Extend.Client.SJZL.ExportJSFPDataTableSchema.ShowCaptions(dgvData);
         }
 
         /// <summary>当前申报年月、所选批次的数据;派生窗体改写为自己的计算</summary>

@@ -33,6 +33,18 @@ namespace Sky.Tax.DataRestore
             }
         }
 
+        private static List<string> Columns(DbCommand cmd, string schema, string table)
+        {
+            List<string> columns = new List<string>();
+            cmd.CommandText = "pragma " + schema + ".table_info(" + table + ")";
+            using (DbDataReader reader = cmd.ExecuteReader())
+            {
+                while (reader.Read())
+                    columns.Add(reader["name"].ToString());
+            }
+            return columns;
+        }
+
         /// <summary>
         /// 把备份中与业务库同名的各表的行替换业务库中的行(一个事务),返回恢复的表数
         /// </summary>
@@ -60,9 +72,16 @@ namespace Sky.Tax.DataRestore
                     cmd.Transaction = trans;
                     foreach (string table in tables)
                     {
+                        // 备份可能来自较早的表结构:只搬两边都有的列
+                        List<string> columns = Columns(cmd, "main", table);
+                        List<string> saved = Columns(cmd, "bak", table);
+                        columns.RemoveAll(delegate(string c) { return !saved.Contains(c); });
+                        string list = string.Join(", ", columns.ToArray());
                         cmd.CommandText = "delete from main." + table;
                         cmd.ExecuteNonQuery();
-                        cmd.CommandText = "insert into main." + table + " select * from bak." + table;
+                        if (columns.Count == 0)
+                            continue;
+                        cmd.CommandText = "insert into main." + table + " (" + list + ") select " + list + " from bak." + table;
                         cmd.ExecuteNonQuery();
                     }
                     trans.Commit();

@@ -315,6 +315,8 @@ namespace Sky.Tax.Extend.Client.PJDY
             this.dateTimePicker3.Name = "dateTimePicker3";
             this.dateTimePicker3.Width = 160;
             this.dateTimePicker3.Format = DateTimePickerFormat.Short;
+            this.dateTimePicker3.ShowCheckBox = true;
+            this.dateTimePicker3.Checked = false;
             this.dateTimePicker3.Enabled = false;
             this.tableLayoutPanel1.Controls.Add(this.label4, 2, 0);
             this.tableLayoutPanel1.Controls.Add(this.dateTimePicker3, 3, 0);
@@ -400,6 +402,8 @@ namespace Sky.Tax.Extend.Client.PJDY
             this.dateTimePicker4.Name = "dateTimePicker4";
             this.dateTimePicker4.Width = 160;
             this.dateTimePicker4.Format = DateTimePickerFormat.Short;
+            this.dateTimePicker4.ShowCheckBox = true;
+            this.dateTimePicker4.Checked = false;
             this.dateTimePicker4.Enabled = false;
             this.tableLayoutPanel2.Controls.Add(this.label14, 2, 1);
             this.tableLayoutPanel2.Controls.Add(this.dateTimePicker4, 3, 1);
@@ -525,6 +529,8 @@ namespace Sky.Tax.Extend.Client.PJDY
             this.dateTimePicker5.Name = "dateTimePicker5";
             this.dateTimePicker5.Width = 160;
             this.dateTimePicker5.Format = DateTimePickerFormat.Short;
+            this.dateTimePicker5.ShowCheckBox = true;
+            this.dateTimePicker5.Checked = false;
             this.dateTimePicker5.Enabled = false;
             this.tableLayoutPanel3.Controls.Add(this.label29, 0, 3);
             this.tableLayoutPanel3.Controls.Add(this.dateTimePicker5, 1, 3);
@@ -644,6 +650,7 @@ namespace Sky.Tax.Extend.Client.PJDY
             HeadData = ds.Tables["fp"];
             BodyData = ds.Tables["fpmx"];
             dgv_datalist.DataSource = HeadData;
+            Sky.Tax.Extend.Client.SJZL.ExportJSFPDataTableSchema.ShowCaptions(dgv_datalist);
             groupBox1.Text = "发票 " + HeadData.Rows.Count + " 张";
             ShowMessage(groupBox1.Text);
         }
@@ -660,6 +667,7 @@ namespace Sky.Tax.Extend.Client.PJDY
             foreach (DataRow row in BodyData.Select("fphm = '" + head["fphm"].ToString().Replace("'", "''") + "'"))
                 dtFPMX.ImportRow(row);
             dataGridView1.DataSource = dtFPMX;
+            Sky.Tax.Extend.Client.SJZL.ExportJSFPDataTableSchema.ShowCaptions(dataGridView1);
             for (int i = 0; i < _fields.GetLength(0); i++)
             {
                 string col = (string)_fields[i, 0];
@@ -669,7 +677,12 @@ namespace Sky.Tax.Extend.Client.PJDY
                 if (picker == null)
                     ((TextBox)_fields[i, 2]).Text = System.Convert.ToString(value);
                 else if (System.DateTime.TryParse(System.Convert.ToString(value), out date) || System.DateTime.TryParseExact(System.Convert.ToString(value), "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out date))
+                {
                     picker.Value = date;
+                    picker.Checked = true;
+                }
+                else
+                    picker.Checked = false;
             }
         }
 

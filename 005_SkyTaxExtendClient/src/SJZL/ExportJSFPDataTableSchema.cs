@@ -45,6 +45,19 @@ namespace Sky.Tax.Extend.Client.SJZL
             return ds;
         }
 
+        /// <summary>表格各列的标题取所绑定表的列标题</summary>
+        internal static void ShowCaptions(System.Windows.Forms.DataGridView grid)
+        {
+            DataTable dt = grid.DataSource as DataTable;
+            if (dt == null)
+                return;
+            foreach (System.Windows.Forms.DataGridViewColumn col in grid.Columns)
+            {
+                if (dt.Columns.Contains(col.DataPropertyName))
+                    col.HeaderText = dt.Columns[col.DataPropertyName].Caption;
+            }
+        }
+
         private static DbParameter[] Parameters(Sky.Tax.Factory.SqlHelper sql, object[] nameValues)
         {
             DbParameter[] paras = new DbParameter[nameValues.Length / 2];

@@ -211,6 +211,8 @@ namespace Sky.Tax.Extend.Client.SJZL
             }
             dataGridView1.DataSource = HeadData;
             dataGridView2.DataSource = BodyData;
+            ExportJSFPDataTableSchema.ShowCaptions(dataGridView1);
+            ExportJSFPDataTableSchema.ShowCaptions(dataGridView2);
             label1.Text = "发票 " + HeadData.Rows.Count + " 张，商品 " + BodyData.Rows.Count + " 项";
             ShowMessage(label1.Text);
         }

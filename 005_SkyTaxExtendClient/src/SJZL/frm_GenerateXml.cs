@@ -147,6 +147,7 @@ namespace Sky.Tax.Extend.Client.SJZL
             HeadData = ds.Tables["fp"];
             _bodyData = ds.Tables["fpmx"];
             dataGridView1.DataSource = HeadData;
+            ExportJSFPDataTableSchema.ShowCaptions(dataGridView1);
             groupBox1.Text = "发票 " + HeadData.Rows.Count + " 张，XML 写入 " + _outputFolder;
         }
 

@@ -214,6 +214,7 @@ namespace Sky.Tax.Extend.Client.SJZL
             _detailTable = ds.Tables["fpmx"];
             BodyData = _detailTable;
             dataGridView1.DataSource = _headTable;
+            ExportJSFPDataTableSchema.ShowCaptions(dataGridView1);
             _message = "发票 " + _headTable.Rows.Count + " 张，商品 " + _detailTable.Rows.Count + " 项";
             label3.Text = _message;
             ShowMessage(_message);
