@@ -74,6 +74,7 @@ namespace Sky.Tax.Extend.Client
             this.dgvData.AutoGenerateColumns = false;
             this.dgvData.Dock = DockStyle.Fill;
             this.dgvData.Name = "dgvData";
+            this.dgvData.CellFormatting += new DataGridViewCellFormattingEventHandler(this.dgvData_CellFormatting);
             // 
             // frmTSYJ
             // 
@@ -166,6 +167,23 @@ namespace Sky.Tax.Extend.Client
             sql.ExecuteNonQuery(texts.ToArray(), paras.ToArray());
             tscPC_SelectedIndexChanged(sender, e);
             ShowMessage("已保存 " + (texts.Count - 1) + " 条说明");
+        }
+
+        /// <summary>下拉列显示代码对应的名称(Mono 的表格下拉列显示的是所存的代码)</summary>
+        private void dgvData_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            DataGridViewComboBoxColumn column = dgvData.Columns[e.ColumnIndex] as DataGridViewComboBoxColumn;
+            if (column == null || e.Value == null)
+                return;
+            foreach (DataRow item in ((DataTable)column.DataSource).Rows)
+            {
+                if (System.Convert.ToString(item["itemkey"]) == System.Convert.ToString(e.Value))
+                {
+                    e.Value = item["displayname"];
+                    e.FormattingApplied = true;
+                    return;
+                }
+            }
         }
 
         private static object KeyOf(DataGridViewColumn column, object value)
