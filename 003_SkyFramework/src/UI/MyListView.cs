@@ -121,7 +121,7 @@ namespace Sky.Framework.UI
 			remove
 			{
 				_afterSelectedIndexChanged=null;
-				this.SelectedIndexChanged -= value;
+				this.SelectedIndexChanged -= OO1OO10OO(value);
 			}
 			add
 			{
@@ -134,11 +134,19 @@ namespace Sky.Framework.UI
 				{
 					if (combined != null)
 						combined(this,new EventArgs());
-					this.SelectedIndexChanged += value;
+					this.SelectedIndexChanged += OO1OO10OO(value);
 				}
 			}
 		}
 		
+        /// <summary>
+        /// 挂到 SelectedIndexChanged 上的处理程序:所加的处理程序本身
+        /// </summary>
+        private static EventHandler OO1OO10OO(EventHandler handler)
+        {
+            return handler;
+        }
+
         static MyListView()
 		{
 			ElberexCopyRight.Startup();
