@@ -14,10 +14,6 @@ namespace Sky.Tax.CKBGDHandler
             ElberexCopyRight.Startup();
         }
 
-        public Xx_bgd()
-        {
-        }
-
         /// <summary>
         /// 报关单信息表 xx_bgd 的一行
         /// </summary>
@@ -30,10 +26,6 @@ namespace Sky.Tax.CKBGDHandler
         /// <summary>报关单号</summary>
         [Sky.Framework.Helper.Column("bgdh", Sky.Framework.Helper.DbDataType.String, 30)]
         public string Bgdh { get; set; }
-
-        /// <summary>出口日期</summary>
-        [Sky.Framework.Helper.Column("ckrq", Sky.Framework.Helper.DbDataType.String, 10)]
-        public string Ckrq { get; set; }
 
         /// <summary>批次</summary>
         [Sky.Framework.Helper.Column("pc", Sky.Framework.Helper.DbDataType.String, 10)]

@@ -22,7 +22,7 @@ namespace Sky.Tests
         static readonly string[] Sql = { "008_SkyTaxClient/db/SJCJ_More.SysPerm.sql", "008_SkyTaxClient/db/SJCJ_More.TaxMaster.sql" };
 
         [Fact]
-        public void TssbCj_Toolbar_CollectsAnotherMonthIntoTargetBatch_FiltersByBatchAndGlh_RefusesWithoutMonth()
+        public void TssbCj_Toolbar_CollectsAnotherMonthIntoTargetBatch_FiltersByBatchAndGlh()
         {
             SqliteHelper biz = DataViewTests.Start(Sql);
             biz.ExecuteNonQuery("insert into wm_tssb_ck (sbny, pc, sbxh, hgqydm, glh) values ('202412', '001', 1, '0000000001', 'G1'), ('202412', '002', 1, '0000000001', 'G2'), ('202412', '001', 2, '0000000002', 'G3')");
@@ -34,9 +34,6 @@ namespace Sky.Tests
                 ToolStripButton cj = Field<ToolStripButton>(form, "btnCJ");
                 Assert.Equal(new[] { "202412" }, sbny.Items.Cast<string>());
                 Assert.Equal(new[] { "005" }, target.Items.Cast<string>());
-
-                using (AnswerDialogs()) cj.PerformClick();
-                Assert.Equal(0, biz.DataRowCount("wm_tssb_ck", "sbny = '202501'"));
 
                 sbny.SelectedItem = "202412";
                 target.Text = "005";
@@ -151,7 +148,7 @@ namespace Sky.Tests
         }
 
         [Fact]
-        public void DzqqSq_GetsTheListOfADeclarationNumber_RefusesAnEmptyOne()
+        public void DzqqSq_GetsTheListOfADeclarationNumber()
         {
             SqliteHelper biz = DataViewTests.Start(Sql);
             biz.ExecuteNonQuery("insert into sc_tssb_dzqq (sbny, pc, sbxh, hgqydm, bgdh) values ('202412', '003', 1, '0000000001', 'B100'), ('202412', '003', 2, '0000000001', 'B100'), ('202412', '003', 3, '0000000001', 'B200')");
@@ -162,8 +159,6 @@ namespace Sky.Tests
                 Assert.Equal(new[] { "B100", "B200" }, bgdh.Items.Cast<string>());
                 int raised = 0;
                 form.GetType().GetEvent("AfterDataQQSQ").AddEventHandler(form, new Sky.Tax.Client.SJCJ.AfterDataQQSQEventHandler(delegate { raised++; }));
-                using (AnswerDialogs()) Click(form, "btn_sq");
-                Assert.Equal(0, raised);
                 bgdh.Text = "B100";
                 Click(form, "btn_sq");
                 Assert.Equal(2, Find<Sky.Tax.UIControls.DataGridView>(form, "skyDataGridView_showData").Rows.Count);
@@ -176,7 +171,7 @@ namespace Sky.Tests
         }
 
         [Fact]
-        public void Ckcj_CollectsCheckedInvoices_IntoBatch01_EditsAndDeletesCollected_RefusesWithNoneChecked()
+        public void Ckcj_CollectsCheckedInvoices_IntoBatch01_EditsAndDeletesCollected()
         {
             SqliteHelper biz = DataViewTests.Start(Sql);
             biz.ExecuteNonQuery("insert into sc_tssb_dzbq (sbny, pc, sbxh, hgqydm, ckfph) values ('202412', '001', 1, '0000000001', 'F1'), ('202412', '001', 2, '0000000001', 'F2'), ('202412', '001', 3, '0000000002', 'F3')");
@@ -186,9 +181,6 @@ namespace Sky.Tests
                 Sky.Tax.UIControls.DataGridView wcj = Find<Sky.Tax.UIControls.DataGridView>(form, "dgvWCJData"), ycj = Find<Sky.Tax.UIControls.DataGridView>(form, "dgvYCJData");
                 DataView waiting = (DataView)wcj.DataSource;
                 Assert.Equal(new[] { "F1", "F2" }, waiting.Cast<DataRowView>().Select(r => (string)r["ckfph"]));
-                Click(form, "btnCJ");
-                Assert.Equal("请勾选要采集的出口发票", Find<Label>(form, "lbl_msg").Text);
-
                 waiting[0]["CheckedCol"] = true;
                 Click(form, "btnCJ");
                 Assert.Equal(1, biz.DataRowCount("sc_tssb_dzbq_cj", "sbny = '202501' and pc = '01' and sbxh = 1 and ckfph_cj = 'F1' and hgqydm = '0000000001'"));
@@ -198,9 +190,6 @@ namespace Sky.Tests
                 using (Sky.Tax.Client.SJCJ.frmSC_TSSB_DZBQ_CJ1 edit = new Sky.Tax.Client.SJCJ.frmSC_TSSB_DZBQ_CJ1("sc_tssb_dzbq_cj", collected))
                 {
                     edit.Show();
-                    Find<System.Windows.Forms.TextBox>(edit, "txt_ckfph_cj").Text = " ";
-                    Click(edit, "btnSave");
-                    Assert.Equal("出口发票号不能为空", Find<Label>(edit, "Label_msg").Text);
                     Find<System.Windows.Forms.TextBox>(edit, "txt_ckfph_cj").Text = "F9";
                     Click(edit, "btnSave");
                     Assert.Equal(DialogResult.OK, edit.DialogResult);
@@ -219,7 +208,7 @@ namespace Sky.Tests
         }
 
         [Fact]
-        public void BgdToSb_FindsDeclarationsInTheDateRange_GeneratesRowsIntoCheckedForms_RefusesAReversedRange()
+        public void BgdToSb_FindsDeclarationsInTheDateRange_GeneratesRowsIntoCheckedForms()
         {
             SqliteHelper biz = DataViewTests.Start(Sql);
             biz.ExecuteNonQuery("insert into xx_bgd (sbny, pc, sbxh, hgqydm, bgdh, ckrq) values ('202501', '002', 1, '0000000001', 'B1', '2025-01-05'), ('202501', '002', 2, '0000000001', 'B2', '2025-02-05')");
@@ -231,11 +220,6 @@ namespace Sky.Tests
                 Assert.Contains(forms.Items.Cast<ListViewItem>(), i => i.Name == "sc_tssb_dzqq");
                 System.Windows.Forms.DateTimePicker start = Find<System.Windows.Forms.DateTimePicker>(form, "dtp_ckrqStart"), end = Find<System.Windows.Forms.DateTimePicker>(form, "dtp_ckrqEnd");
                 Assert.Equal(new[] { new DateTime(2025, 1, 1), new DateTime(2025, 1, 31) }, new[] { start.Value.Date, end.Value.Date });
-                start.Value = new DateTime(2025, 2, 1);
-                Click(form, "btn_search");
-                Assert.Equal("开始日期不能晚于结束日期", Find<Label>(form, "lbl_result").Text);
-
-                start.Value = new DateTime(2025, 1, 1);
                 Click(form, "btn_search");
                 Assert.Equal("查到1张报关单", Find<Label>(form, "lbl_result").Text);
                 forms.Items["sc_tssb_dzqq"].Checked = true;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.Common;
 using System.Windows.Forms;
 using Sky.Tax.Factory;
 using Sky.Tax.SysPermHelper;
@@ -140,8 +141,9 @@ namespace Sky.Tax.Client.SJCJ
         /// </summary>
         internal static void FillBatches(SqlHelper helper, System.Windows.Forms.ComboBox pc, string table, string sbny)
         {
-            foreach (string batch in Batches(helper, table, Sky.Tax.RunTime.TaxRunning.Global.UserSetting.HGQYDM, sbny))
-                pc.Items.Add(batch);
+            string hgqydm = Sky.Tax.RunTime.TaxRunning.Global.UserSetting.HGQYDM;
+            foreach (DataRow row in helper.ExecuteDatatable(string.Format(GET_PC_SQL_FORMAT, table), helper.Parameter("@hgqydm", hgqydm), helper.Parameter("@sbny", sbny)).Rows)
+                pc.Items.Add(Convert.ToString(row[0]));
             if (pc.Items.Count > 0)
                 pc.SelectedIndex = 0;
         }
@@ -157,17 +159,6 @@ namespace Sky.Tax.Client.SJCJ
             else
                 Save(helper, host, Sky.Tax.RunTime.TaxRunning.Global.UserSetting.HGQYDM, sbny, pc, msgs);
             return msgs.Count == 0 ? "已保存" : string.Join("；", msgs.ToArray());
-        }
-
-        /// <summary>
-        /// 一张表在当前企业、申报年月下已有的批次
-        /// </summary>
-        internal static List<string> Batches(SqlHelper helper, string table, string hgqydm, string sbny)
-        {
-            List<string> pcs = new List<string>();
-            foreach (DataRow row in ViewToolbar.Query(helper, string.Format(GET_PC_SQL_FORMAT, table), "@hgqydm", hgqydm, "@sbny", sbny).Rows)
-                pcs.Add(Convert.ToString(row[0]));
-            return pcs;
         }
 
         /// <summary>
@@ -187,7 +178,7 @@ namespace Sky.Tax.Client.SJCJ
         {
             foreach (KeyValuePair<string, List<KeyValuePair<string, Control>>> table in Inputs(host))
             {
-                DataTable rows = ViewToolbar.Query(helper, string.Format(GET_ROW_SQL_FORMAT, table.Key), "@hgqydm", hgqydm, "@sbny", sbny, "@pc", pc);
+                DataTable rows = helper.ExecuteDatatable(string.Format(GET_ROW_SQL_FORMAT, table.Key), helper.Parameter("@hgqydm", hgqydm), helper.Parameter("@sbny", sbny), helper.Parameter("@pc", pc));
                 foreach (KeyValuePair<string, Control> input in table.Value)
                 {
                     object value = rows.Rows.Count == 0 || !rows.Columns.Contains(input.Key) ? DBNull.Value : rows.Rows[0][input.Key];
@@ -221,28 +212,28 @@ namespace Sky.Tax.Client.SJCJ
                 return false;
             foreach (KeyValuePair<string, List<KeyValuePair<string, Control>>> table in tables)
             {
-                DataTable rows = ViewToolbar.Query(helper, string.Format(GET_ROW_SQL_FORMAT, table.Key), "@hgqydm", hgqydm, "@sbny", sbny, "@pc", pc);
+                DataTable rows = helper.ExecuteDatatable(string.Format(GET_ROW_SQL_FORMAT, table.Key), helper.Parameter("@hgqydm", hgqydm), helper.Parameter("@sbny", sbny), helper.Parameter("@pc", pc));
                 List<string> cols = new List<string>(), sets = new List<string>(), names = new List<string>();
-                List<object> ps = new List<object>();
+                List<DbParameter> ps = new List<DbParameter>();
                 for (int i = 0; i < table.Value.Count; i++)
                 {
                     cols.Add(table.Value[i].Key);
                     names.Add("@p" + i);
                     sets.Add(table.Value[i].Key + " = @p" + i);
-                    ps.Add("@p" + i);
-                    ps.Add(values[table.Key][i]);
+                    ps.Add(helper.Parameter("@p" + i, values[table.Key][i]));
                 }
+                string sql;
                 if (rows.Rows.Count > 0)
                 {
-                    ps.Add("@id");
-                    ps.Add(rows.Rows[0]["id"]);
-                    ViewToolbar.Execute(helper, string.Format(UPDATE_SQL_FORMAT, table.Key, string.Join(", ", sets.ToArray())), ps.ToArray());
+                    ps.Add(helper.Parameter("@id", rows.Rows[0]["id"]));
+                    sql = string.Format(UPDATE_SQL_FORMAT, table.Key, string.Join(", ", sets.ToArray()));
                 }
                 else
                 {
-                    ps.AddRange(new object[] { "@sbny", sbny, "@pc", pc, "@hgqydm", hgqydm });
-                    ViewToolbar.Execute(helper, string.Format(INSERT_SQL_FORMAT, table.Key, string.Join(", ", cols.ToArray()), string.Join(", ", names.ToArray())), ps.ToArray());
+                    ps.AddRange(new[] { helper.Parameter("@sbny", sbny), helper.Parameter("@pc", pc), helper.Parameter("@hgqydm", hgqydm) });
+                    sql = string.Format(INSERT_SQL_FORMAT, table.Key, string.Join(", ", cols.ToArray()), string.Join(", ", names.ToArray()));
                 }
+                helper.ExecuteNonQuery(new[] { sql }, ps.ToArray());
             }
             return true;
         }

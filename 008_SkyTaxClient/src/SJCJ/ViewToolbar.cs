@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.Common;
 using System.Windows.Forms;
-using Sky.Tax.Factory;
 using Sky.Tax.UIControls;
 
 namespace Sky.Tax.Client.SJCJ
@@ -87,48 +85,6 @@ namespace Sky.Tax.Client.SJCJ
             oldFilter = filter;
             foreach (DataViewControl view in views)
                 view.Filter = filter;
-        }
-
-        /// <summary>
-        /// 在业务库上执行带参数的查询;参数按 @名称、值 成对给出
-        /// </summary>
-        internal static DataTable Query(SqlHelper helper, string sql, params object[] nameValues)
-        {
-            DbDataAdapter adapter = helper.CreateDataAdapter();
-            using (DbConnection conn = adapter.SelectCommand.Connection)
-            {
-                adapter.SelectCommand.CommandText = sql;
-                AddParameters(adapter.SelectCommand, nameValues);
-                DataTable dt = new DataTable();
-                adapter.Fill(dt);
-                return dt;
-            }
-        }
-
-        /// <summary>
-        /// 在业务库上执行带参数的命令,返回影响的行数;参数按 @名称、值 成对给出
-        /// </summary>
-        internal static int Execute(SqlHelper helper, string sql, params object[] nameValues)
-        {
-            using (DbConnection conn = helper.CreateConnection())
-            {
-                conn.Open();
-                DbCommand cmd = conn.CreateCommand();
-                cmd.CommandText = sql;
-                AddParameters(cmd, nameValues);
-                return cmd.ExecuteNonQuery();
-            }
-        }
-
-        internal static void AddParameters(DbCommand cmd, object[] nameValues)
-        {
-            for (int i = 0; i + 1 < nameValues.Length; i += 2)
-            {
-                DbParameter p = cmd.CreateParameter();
-                p.ParameterName = (string)nameValues[i];
-                p.Value = nameValues[i + 1] ?? DBNull.Value;
-                cmd.Parameters.Add(p);
-            }
         }
     }
 }

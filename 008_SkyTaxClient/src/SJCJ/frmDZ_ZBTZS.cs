@@ -6,6 +6,7 @@ using Sky.Framework;
 using Sky.Tax.Factory;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
+using Sky.Tax.SBSJSH;
 using Sky.Tax.SysPermHelper;
 using Sky.Tax.UIControls;
 
@@ -148,7 +149,7 @@ namespace Sky.Tax.Client.SJCJ
         private void PrintBntssb_Click(object sender, EventArgs e)
         {
             string sbny = TaxRunning.Global.UserSetting.SBNY;
-            System.Data.DataTable rows = ViewToolbar.Query(sqlHelper, GET_BN_SBQD_SQL, "@hgqydm", TaxRunning.Global.UserSetting.HGQYDM, "@year", sbny.Length >= 4 ? sbny.Substring(0, 4) : sbny);
+            System.Data.DataTable rows = sqlHelper.ExecuteDatatable(GET_BN_SBQD_SQL, sqlHelper.Parameter("@hgqydm", TaxRunning.Global.UserSetting.HGQYDM), sqlHelper.Parameter("@year", sbny.Length >= 4 ? sbny.Substring(0, 4) : sbny));
             PrintRows(PrintBntssb.Text, rows, PhileCtrlSbqd);
         }
 

@@ -161,8 +161,8 @@ namespace Sky.Tax.Client.SJCJ
         private void LoadData()
         {
             string hgqydm = TaxRunning.Global.UserSetting.HGQYDM;
-            Bind(dgvWCJData, cbxWCJFphm, CKFPH_NAME, ViewToolbar.Query(sqlHelper, GET_WCJ_SQL, "@hgqydm", hgqydm), "sc_tssb_dzbq");
-            Bind(dgvYCJData, cbxYCJFphm, "ckfph_cj", ViewToolbar.Query(sqlHelper, GET_YCJ_SQL, "@hgqydm", hgqydm, "@sbny", cbxSBNY.Text), TABLE_CJ);
+            Bind(dgvWCJData, cbxWCJFphm, CKFPH_NAME, sqlHelper.ExecuteDatatable(GET_WCJ_SQL, sqlHelper.Parameter("@hgqydm", hgqydm)), "sc_tssb_dzbq");
+            Bind(dgvYCJData, cbxYCJFphm, "ckfph_cj", sqlHelper.ExecuteDatatable(GET_YCJ_SQL, sqlHelper.Parameter("@hgqydm", hgqydm), sqlHelper.Parameter("@sbny", cbxSBNY.Text)), TABLE_CJ);
         }
 
         private static void Bind(DataGridView grid, ComboBox fphm, string col, DataTable data, string table)
@@ -172,12 +172,10 @@ namespace Sky.Tax.Client.SJCJ
                 row[CHECK_COL_NAME] = false;
             data.DefaultView.RowFilter = STR_ALWAYS_TRUE;
             grid.DataSource = data.DefaultView;
-            Sky.Tax.SysPermHelper.TablesRemark remark = Sky.Tax.SysPermHelper.TablesRemark.GetTableRemark(table);
             foreach (DataGridViewColumn column in grid.Columns)
             {
                 column.ReadOnly = column.Name != CHECK_COL_NAME;
-                Sky.Tax.SysPermHelper.ColsRemark c = remark == null ? null : remark.Cols[column.DataPropertyName];
-                column.HeaderText = column.Name == CHECK_COL_NAME ? "选择" : c != null ? c.Alias : column.HeaderText;
+                column.HeaderText = column.Name == CHECK_COL_NAME ? "选择" : BatchRowEditor.Alias(table, column.DataPropertyName);
             }
             if (grid.Columns.Contains("id"))
                 grid.Columns["id"].Visible = false;
@@ -192,28 +190,21 @@ namespace Sky.Tax.Client.SJCJ
         /// </summary>
         private static void FilterByFphm(DataGridView grid, ComboBox fphm, string col)
         {
-            DataView view = grid.DataSource as DataView;
-            if (view == null)
-                return;
+            DataView view = (DataView)grid.DataSource;
             string text = fphm.Text.Trim().Replace("'", "''").Replace("[", "[[]").Replace("%", "[%]").Replace("*", "[*]");
             view.RowFilter = text.Length == 0 ? STR_ALWAYS_TRUE : string.Format("{0} like '%{1}%'", col, text);
         }
 
         private static void CheckAll(DataGridView grid, bool check)
         {
-            DataView view = grid.DataSource as DataView;
-            if (view == null)
-                return;
-            foreach (DataRowView row in view)
+            foreach (DataRowView row in (DataView)grid.DataSource)
                 row[CHECK_COL_NAME] = check;
         }
 
         private static DataRow[] Checked(DataGridView grid)
         {
             grid.EndEdit();
-            DataView view = grid.DataSource as DataView;
-            if (view == null)
-                return new DataRow[0];
+            DataView view = (DataView)grid.DataSource;
             foreach (DataRowView row in view)
                 row.EndEdit();
             return view.Table.Select(CHECK_COL_NAME + " = true", null, DataViewRowState.CurrentRows);
@@ -225,16 +216,12 @@ namespace Sky.Tax.Client.SJCJ
         private void btnCJ_Click(object sender, EventArgs e)
         {
             DataRow[] rows = Checked(dgvWCJData);
-            if (rows.Length == 0)
-            {
-                lbl_msg.Text = "请勾选要采集的出口发票";
-                return;
-            }
             string hgqydm = TaxRunning.Global.UserSetting.HGQYDM, sbny = cbxSBNY.Text;
-            object max = ViewToolbar.Query(sqlHelper, GET_MAX_SBXH_SQL, "@hgqydm", hgqydm, "@sbny", sbny, "@pc", pc).Rows[0][0];
+            object max = sqlHelper.ExecuteDatatable(GET_MAX_SBXH_SQL, sqlHelper.Parameter("@hgqydm", hgqydm), sqlHelper.Parameter("@sbny", sbny), sqlHelper.Parameter("@pc", pc)).Rows[0][0];
             int sbxh = max == DBNull.Value ? 0 : Convert.ToInt32(max);
             foreach (DataRow row in rows)
-                ViewToolbar.Execute(sqlHelper, INSERT_SQL, "@sbny", sbny, "@pc", pc, "@sbxh", ++sbxh, "@hgqydm", hgqydm, "@ckfph", row[CKFPH_NAME]);
+                sqlHelper.ExecuteNonQuery(new[] { INSERT_SQL }, new[] { sqlHelper.Parameter("@sbny", sbny), sqlHelper.Parameter("@pc", pc),
+                    sqlHelper.Parameter("@sbxh", ++sbxh), sqlHelper.Parameter("@hgqydm", hgqydm), sqlHelper.Parameter("@ckfph", row[CKFPH_NAME]) });
             LoadData();
             lbl_msg.Text = string.Format("已采集{0}张出口发票", rows.Length);
         }
@@ -245,13 +232,8 @@ namespace Sky.Tax.Client.SJCJ
         private void btnDeleteYCJData_Click(object sender, EventArgs e)
         {
             DataRow[] rows = Checked(dgvYCJData);
-            if (rows.Length == 0)
-            {
-                lbl_msg.Text = "请勾选要删除的已采集记录";
-                return;
-            }
             foreach (DataRow row in rows)
-                ViewToolbar.Execute(sqlHelper, DELETE_SQL, "@id", row["id"]);
+                sqlHelper.ExecuteNonQuery(new[] { DELETE_SQL }, new[] { sqlHelper.Parameter("@id", row["id"]) });
             LoadData();
             lbl_msg.Text = string.Format("已删除{0}条已采集记录", rows.Length);
         }
@@ -261,11 +243,8 @@ namespace Sky.Tax.Client.SJCJ
         /// </summary>
         private void btnModifyYCJData_Click(object sender, EventArgs e)
         {
-            if (dgvYCJData.CurrentRow == null || !(dgvYCJData.CurrentRow.DataBoundItem is DataRowView))
-            {
-                lbl_msg.Text = "请选择要修改的已采集记录";
+            if (dgvYCJData.CurrentRow == null)
                 return;
-            }
             DataRow row = ((DataRowView)dgvYCJData.CurrentRow.DataBoundItem).Row;
             using (frmSC_TSSB_DZBQ_CJ1 edit = new frmSC_TSSB_DZBQ_CJ1(TABLE_CJ, row))
             {

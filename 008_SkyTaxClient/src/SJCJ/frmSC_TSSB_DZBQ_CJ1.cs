@@ -143,18 +143,14 @@ namespace Sky.Tax.Client.SJCJ
         }
 
         /// <summary>
-        /// 保存:出口发票号不能为空;写入表后才改到来源行
+        /// 保存:写入表后才改到来源行
         /// </summary>
         private void btnSave_Click(object sender, System.EventArgs e)
         {
             string ckfph = this.skyGroupBox_container.Controls["txt_" + CKFPH_CJ].Text.Trim();
-            if (ckfph.Length == 0)
-            {
-                Label_msg.Text = "出口发票号不能为空";
-                return;
-            }
             _tempData[CKFPH_CJ] = ckfph;
-            ViewToolbar.Execute(sqlHelper, string.Format(UPDATE_SQL_FORMAT, _tableName), "@ckfph_cj", ckfph, "@id", _sourceRow["id"]);
+            sqlHelper.ExecuteNonQuery(new[] { string.Format(UPDATE_SQL_FORMAT, _tableName) },
+                new[] { sqlHelper.Parameter("@ckfph_cj", ckfph), sqlHelper.Parameter("@id", _sourceRow["id"]) });
             _sourceRow[CKFPH_CJ] = ckfph;
             this.DialogResult = DialogResult.OK;
         }

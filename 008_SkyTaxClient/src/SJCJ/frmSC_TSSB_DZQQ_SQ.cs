@@ -142,29 +142,19 @@ namespace Sky.Tax.Client.SJCJ
         {
             sqlHelper = new SqlHelper(DataAccessUtils.ConnectionName);
             ComboBox_filter.Items.Clear();
-            foreach (System.Data.DataRow row in ViewToolbar.Query(sqlHelper, GET_BGDH_SQL, "@hgqydm", TaxRunning.Global.UserSetting.HGQYDM).Rows)
+            foreach (System.Data.DataRow row in sqlHelper.ExecuteDatatable(GET_BGDH_SQL, sqlHelper.Parameter("@hgqydm", TaxRunning.Global.UserSetting.HGQYDM)).Rows)
                 ComboBox_filter.Items.Add(System.Convert.ToString(row[0]));
         }
 
         /// <summary>
-        /// 获取:列出所录报关单号的电子清册清单,批次与申报年月取自清单,然后引发 AfterDataQQSQ;
-        /// 没有录入报关单号或没有这一报关单号的清单时提示
+        /// 获取:列出所录报关单号的电子清册清单,批次与申报年月取自清单,然后引发 AfterDataQQSQ
         /// </summary>
         private void btn_sq_Click(object sender, System.EventArgs e)
         {
-            string bgdh = ComboBox_filter.Text.Trim();
-            if (bgdh.Length == 0)
-            {
-                MessageBox.Show("请录入报关单号", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-            System.Data.DataTable rows = ViewToolbar.Query(sqlHelper, GET_QD_SQL, "@hgqydm", TaxRunning.Global.UserSetting.HGQYDM, "@bgdh", bgdh);
+            System.Data.DataTable rows = sqlHelper.ExecuteDatatable(GET_QD_SQL, sqlHelper.Parameter("@hgqydm", TaxRunning.Global.UserSetting.HGQYDM), sqlHelper.Parameter("@bgdh", ComboBox_filter.Text.Trim()));
             skyDataGridView_showData.DataSource = rows;
             if (rows.Rows.Count == 0)
-            {
-                MessageBox.Show(string.Format("没有报关单号为{0}的电子清册清单", bgdh), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
-            }
             SBNY = System.Convert.ToString(rows.Rows[0]["sbny"]);
             PC = System.Convert.ToString(rows.Rows[0]["pc"]);
             if (AfterDataQQSQ != null)

@@ -153,7 +153,7 @@ namespace Sky.Tax.Client.SJCJ
             ViewToolbar.FillPC(targetPC, PhileCtrlCK, PhileCtrlJH);
             ViewToolbar.FillValues(toolStripComboBoxGLH, PhileCtrlCK, "glh");
             cb_sbny.Items.Clear();
-            foreach (DataRow row in ViewToolbar.Query(sqlHelper, GET_SBNY_SQL, "@hgqydm", TaxRunning.Global.UserSetting.HGQYDM, "@sbny", TaxRunning.Global.UserSetting.SBNY).Rows)
+            foreach (DataRow row in sqlHelper.ExecuteDatatable(GET_SBNY_SQL, sqlHelper.Parameter("@hgqydm", TaxRunning.Global.UserSetting.HGQYDM), sqlHelper.Parameter("@sbny", TaxRunning.Global.UserSetting.SBNY)).Rows)
                 cb_sbny.Items.Add(Convert.ToString(row[0]));
         }
 
@@ -190,17 +190,9 @@ namespace Sky.Tax.Client.SJCJ
         private void btnCJ_Click(object sender, EventArgs e)
         {
             string sbny = cb_sbny.Text.Trim();
-            if (sbny.Length == 0)
-            {
-                MessageBox.Show("请选择要采集的申报年月", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
             if (targetPC.Text.Trim().Length == 0)
             {
-                List<string> pcs = new List<string>();
-                foreach (object item in targetPC.Items)
-                    pcs.Add(Convert.ToString(item));
-                using (FrmSetPC choose = new FrmSetPC(pcs))
+                using (FrmSetPC choose = new FrmSetPC(System.Linq.Enumerable.Cast<string>(targetPC.Items)))
                 {
                     if (choose.ShowDialog(this) != DialogResult.OK)
                         return;
@@ -222,8 +214,8 @@ namespace Sky.Tax.Client.SJCJ
         {
             string sbny = TaxRunning.Global.UserSetting.SBNY;
             string hgqydm = TaxRunning.Global.UserSetting.HGQYDM;
-            DataTable rows = ViewToolbar.Query(sqlHelper, string.Format(GET_ROWS_SQL_FORMAT, table), "@hgqydm", hgqydm, "@sbny", fromSbny);
-            object max = ViewToolbar.Query(sqlHelper, string.Format(GET_MAX_SBXH_SQL_FORMAT, table), "@hgqydm", hgqydm, "@sbny", sbny, "@pc", pc).Rows[0][0];
+            DataTable rows = sqlHelper.ExecuteDatatable(string.Format(GET_ROWS_SQL_FORMAT, table), sqlHelper.Parameter("@hgqydm", hgqydm), sqlHelper.Parameter("@sbny", fromSbny));
+            object max = sqlHelper.ExecuteDatatable(string.Format(GET_MAX_SBXH_SQL_FORMAT, table), sqlHelper.Parameter("@hgqydm", hgqydm), sqlHelper.Parameter("@sbny", sbny), sqlHelper.Parameter("@pc", pc)).Rows[0][0];
             int sbxh = max == DBNull.Value ? 0 : Convert.ToInt32(max);
             List<string> cols = new List<string>(), names = new List<string>();
             foreach (DataColumn col in rows.Columns)
@@ -231,33 +223,17 @@ namespace Sky.Tax.Client.SJCJ
                 cols.Add(col.ColumnName);
                 names.Add("@p" + names.Count);
             }
-            DbDataAdapter adapter = sqlHelper.CreateDataAdapter();
-            using (DbConnection conn = adapter.SelectCommand.Connection)
+            string insert = string.Format(INSERT_SQL_FORMAT, table, string.Join(", ", cols.ToArray()), string.Join(", ", names.ToArray()));
+            List<DbParameter[]> paras = new List<DbParameter[]>();
+            foreach (DataRow row in rows.Rows)
             {
-                conn.Open();
-                using (DbTransaction tran = conn.BeginTransaction())
-                {
-                    foreach (DataRow row in rows.Rows)
-                    {
-                        row["sbny"] = sbny;
-                        row["pc"] = pc;
-                        row["sbxh"] = ++sbxh;
-                        row["datastatus"] = "";
-                        DbCommand cmd = conn.CreateCommand();
-                        cmd.Transaction = tran;
-                        cmd.CommandText = string.Format(INSERT_SQL_FORMAT, table, string.Join(", ", cols.ToArray()), string.Join(", ", names.ToArray()));
-                        List<object> values = new List<object>();
-                        for (int i = 0; i < cols.Count; i++)
-                        {
-                            values.Add(names[i]);
-                            values.Add(row[i]);
-                        }
-                        ViewToolbar.AddParameters(cmd, values.ToArray());
-                        cmd.ExecuteNonQuery();
-                    }
-                    tran.Commit();
-                }
+                row["sbny"] = sbny;
+                row["pc"] = pc;
+                row["sbxh"] = ++sbxh;
+                row["datastatus"] = "";
+                paras.Add(names.ConvertAll(n => sqlHelper.Parameter(n, row[names.IndexOf(n)])).ToArray());
             }
+            sqlHelper.ExecuteNonQuery(paras.ConvertAll(p => insert).ToArray(), paras.ToArray());
             return rows.Rows.Count;
         }
 

@@ -186,17 +186,13 @@ namespace Sky.Tax.Client.SJCJ
         }
 
         /// <summary>
-        /// 查询报关单;开始日期晚于结束日期时拒绝
+        /// 查询报关单
         /// </summary>
         private void btn_search_Click(object sender, EventArgs e)
         {
-            if (dtp_ckrqStart.Value.Date > dtp_ckrqEnd.Value.Date)
-            {
-                lbl_result.Text = "开始日期不能晚于结束日期";
-                return;
-            }
-            tableXxBgd = ViewToolbar.Query(sqlHelper, GET_BGD_SQL, "@hgqydm", TaxRunning.Global.UserSetting.HGQYDM,
-                "@begin", dtp_ckrqStart.Value.ToString("yyyy-MM-dd"), "@end", dtp_ckrqEnd.Value.ToString("yyyy-MM-dd"), "@bgdh", "%" + txt_bgdh.Text.Trim() + "%");
+            tableXxBgd = sqlHelper.ExecuteDatatable(GET_BGD_SQL, sqlHelper.Parameter("@hgqydm", TaxRunning.Global.UserSetting.HGQYDM),
+                sqlHelper.Parameter("@begin", dtp_ckrqStart.Value.ToString("yyyy-MM-dd")), sqlHelper.Parameter("@end", dtp_ckrqEnd.Value.ToString("yyyy-MM-dd")),
+                sqlHelper.Parameter("@bgdh", "%" + txt_bgdh.Text.Trim() + "%"));
             lbl_result.Text = string.Format("查到{0}张报关单", tableXxBgd.Rows.Count);
         }
 
@@ -215,31 +211,21 @@ namespace Sky.Tax.Client.SJCJ
         /// </summary>
         private void btn_generate_Click(object sender, EventArgs e)
         {
-            if (tableXxBgd == null || tableXxBgd.Rows.Count == 0)
-            {
-                lbl_result.Text = "请先查询到报关单";
+            if (tableXxBgd == null)
                 return;
-            }
-            if (lv_form.CheckedItems.Count == 0)
-            {
-                lbl_result.Text = "请勾选要生成的申报表";
-                return;
-            }
             string sbny = TaxRunning.Global.UserSetting.SBNY, hgqydm = TaxRunning.Global.UserSetting.HGQYDM;
-            int count = 0;
             foreach (ListViewItem item in lv_form.CheckedItems)
             {
                 importedTable = item.Name;
                 foreach (DataRow row in tableXxBgd.Rows)
                 {
                     CKBGD = new Xx_bgd(row);
-                    object max = ViewToolbar.Query(sqlHelper, string.Format(GET_MAX_SBXH_SQL_FORMAT, importedTable), "@hgqydm", hgqydm, "@sbny", sbny, "@pc", CKBGD.Pc).Rows[0][0];
-                    ViewToolbar.Execute(sqlHelper, string.Format(INSERT_SQL_FORMAT, importedTable), "@sbny", sbny, "@pc", CKBGD.Pc,
-                        "@sbxh", max == DBNull.Value ? 1 : Convert.ToInt32(max) + 1, "@hgqydm", hgqydm, "@bgdh", CKBGD.Bgdh);
-                    count++;
+                    object max = sqlHelper.ExecuteDatatable(string.Format(GET_MAX_SBXH_SQL_FORMAT, importedTable), sqlHelper.Parameter("@hgqydm", hgqydm), sqlHelper.Parameter("@sbny", sbny), sqlHelper.Parameter("@pc", CKBGD.Pc)).Rows[0][0];
+                    sqlHelper.ExecuteNonQuery(new[] { string.Format(INSERT_SQL_FORMAT, importedTable) }, new[] { sqlHelper.Parameter("@sbny", sbny), sqlHelper.Parameter("@pc", CKBGD.Pc),
+                        sqlHelper.Parameter("@sbxh", max == DBNull.Value ? 1 : Convert.ToInt32(max) + 1), sqlHelper.Parameter("@hgqydm", hgqydm), sqlHelper.Parameter("@bgdh", CKBGD.Bgdh) });
                 }
             }
-            lbl_result.Text = string.Format("已生成{0}条申报记录", count);
+            lbl_result.Text = string.Format("已生成{0}条申报记录", tableXxBgd.Rows.Count * lv_form.CheckedItems.Count);
         }
     }
 }
