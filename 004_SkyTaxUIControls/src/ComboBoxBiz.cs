@@ -49,7 +49,7 @@ namespace Sky.Tax.UIControls
             base.OnHandleCreated(e);
             if (string.IsNullOrEmpty(_selectCommand) || Sky.Tax.UITools.DesignHelper.IsDesignMode(this))
                 return;
-            _rows = SqlHelper.Create().ExecuteDatatable(_selectCommand);
+            _rows = _sqlHelper.ExecuteDatatable(_selectCommand);
             DataTable items = new DataTable();
             items.Columns.Add("PC_Name_FIELD");
             items.Columns.Add("PC_Value_FIELD");

@@ -265,13 +265,14 @@ namespace Sky.Tests
         public void RzxxChoiceConfig_HandsTheChosenFileTypeAndDatesToItsCaller()
         {
             DataViewTests.Start(Sql);
-            Form form = OpenForm("frmXX_RZXX_ChoiceConfig");
-            Field<RadioButton>(form, "skyRb_TWX").Checked = true;
-            Field<System.Windows.Forms.DateTimePicker>(form, "dtpBegin").Value = new DateTime(2025, 1, 2);
-            Field<Button>(form, "btn_OK").PerformClick();
-            var dialog = (Sky.Tax.Client.SJCJ.frmXX_RZXX_ChoiceConfig)form;
-            Assert.Equal(new[] { "TWX", "2025-01-02" }, new[] { dialog.FileType, dialog.BeginDate });
-            Assert.Equal(DialogResult.OK, form.DialogResult);
+            using (Form form = OpenForm("frmXX_RZXX_ChoiceConfig"))
+            {
+                Field<RadioButton>(form, "skyRb_TWX").Checked = true;
+                Field<System.Windows.Forms.DateTimePicker>(form, "dtpBegin").Value = new DateTime(2025, 1, 2);
+                Field<Button>(form, "btn_OK").PerformClick();
+                var dialog = (Sky.Tax.Client.SJCJ.frmXX_RZXX_ChoiceConfig)form;
+                Assert.Equal(new[] { "TWX", "2025-01-02", "OK" }, new[] { dialog.FileType, dialog.BeginDate, form.DialogResult.ToString() });
+            }
         }
     }
 }

@@ -149,7 +149,7 @@ namespace Sky.Tax.Client.SJCJ
         private void PrintBntssb_Click(object sender, EventArgs e)
         {
             string sbny = TaxRunning.Global.UserSetting.SBNY;
-            System.Data.DataTable rows = sqlHelper.ExecuteDatatable(GET_BN_SBQD_SQL, sqlHelper.Parameter("@hgqydm", TaxRunning.Global.UserSetting.HGQYDM), sqlHelper.Parameter("@year", sbny.Length >= 4 ? sbny.Substring(0, 4) : sbny));
+            System.Data.DataTable rows = sqlHelper.ExecuteDatatable(GET_BN_SBQD_SQL, sqlHelper.Parameter("@hgqydm", TaxRunning.Global.UserSetting.HGQYDM), sqlHelper.Parameter("@year", sbny.Substring(0, 4)));
             PrintRows(PrintBntssb.Text, rows, PhileCtrlSbqd);
         }
 
@@ -158,8 +158,6 @@ namespace Sky.Tax.Client.SJCJ
         /// </summary>
         private void PrintRows(string title, System.Data.DataTable rows, DataViewControl view)
         {
-            if (rows == null || view.Manager == null)
-                return;
             bool preview;
             using (PrintMessageBox ask = new PrintMessageBox(string.Format("打印{0}:共{1}条记录", title, rows.DefaultView.Count), "打印前预览"))
             {
