@@ -142,7 +142,8 @@ namespace Sky.Tax.Client.SJCJ
         internal static void FillBatches(SqlHelper helper, System.Windows.Forms.ComboBox pc, string table, string sbny)
         {
             string hgqydm = Sky.Tax.RunTime.TaxRunning.Global.UserSetting.HGQYDM;
-            foreach (DataRow row in helper.ExecuteDatatable(string.Format(GET_PC_SQL_FORMAT, table), helper.Parameter("@hgqydm", hgqydm), helper.Parameter("@sbny", sbny)).Rows)
+            foreach (DataRow row in helper.ExecuteDatatable(string.Format(GET_PC_SQL_FORMAT, table),
+                helper.Parameter("@hgqydm", hgqydm), helper.Parameter("@sbny", sbny)).Rows)
                 pc.Items.Add(Convert.ToString(row[0]));
             if (pc.Items.Count > 0)
                 pc.SelectedIndex = 0;
@@ -178,7 +179,8 @@ namespace Sky.Tax.Client.SJCJ
         {
             foreach (KeyValuePair<string, List<KeyValuePair<string, Control>>> table in Inputs(host))
             {
-                DataTable rows = helper.ExecuteDatatable(string.Format(GET_ROW_SQL_FORMAT, table.Key), helper.Parameter("@hgqydm", hgqydm), helper.Parameter("@sbny", sbny), helper.Parameter("@pc", pc));
+                DataTable rows = helper.ExecuteDatatable(string.Format(GET_ROW_SQL_FORMAT, table.Key),
+                    helper.Parameter("@hgqydm", hgqydm), helper.Parameter("@sbny", sbny), helper.Parameter("@pc", pc));
                 foreach (KeyValuePair<string, Control> input in table.Value)
                 {
                     object value = rows.Rows.Count == 0 || !rows.Columns.Contains(input.Key) ? DBNull.Value : rows.Rows[0][input.Key];
@@ -212,7 +214,8 @@ namespace Sky.Tax.Client.SJCJ
                 return false;
             foreach (KeyValuePair<string, List<KeyValuePair<string, Control>>> table in tables)
             {
-                DataTable rows = helper.ExecuteDatatable(string.Format(GET_ROW_SQL_FORMAT, table.Key), helper.Parameter("@hgqydm", hgqydm), helper.Parameter("@sbny", sbny), helper.Parameter("@pc", pc));
+                DataTable rows = helper.ExecuteDatatable(string.Format(GET_ROW_SQL_FORMAT, table.Key),
+                    helper.Parameter("@hgqydm", hgqydm), helper.Parameter("@sbny", sbny), helper.Parameter("@pc", pc));
                 List<string> cols = new List<string>(), sets = new List<string>(), names = new List<string>();
                 List<DbParameter> ps = new List<DbParameter>();
                 for (int i = 0; i < table.Value.Count; i++)

@@ -149,7 +149,8 @@ namespace Sky.Tax.Client.SJCJ
         private void PrintBntssb_Click(object sender, EventArgs e)
         {
             string sbny = TaxRunning.Global.UserSetting.SBNY;
-            System.Data.DataTable rows = sqlHelper.ExecuteDatatable(GET_BN_SBQD_SQL, sqlHelper.Parameter("@hgqydm", TaxRunning.Global.UserSetting.HGQYDM), sqlHelper.Parameter("@year", sbny.Substring(0, 4)));
+            System.Data.DataTable rows = sqlHelper.ExecuteDatatable(GET_BN_SBQD_SQL,
+                sqlHelper.Parameter("@hgqydm", TaxRunning.Global.UserSetting.HGQYDM), sqlHelper.Parameter("@year", sbny.Substring(0, 4)));
             PrintRows(PrintBntssb.Text, rows, PhileCtrlSbqd);
         }
 

@@ -162,7 +162,8 @@ namespace Sky.Tax.Client.SJCJ
         {
             string hgqydm = TaxRunning.Global.UserSetting.HGQYDM;
             Bind(dgvWCJData, cbxWCJFphm, CKFPH_NAME, sqlHelper.ExecuteDatatable(GET_WCJ_SQL, sqlHelper.Parameter("@hgqydm", hgqydm)), "sc_tssb_dzbq");
-            Bind(dgvYCJData, cbxYCJFphm, "ckfph_cj", sqlHelper.ExecuteDatatable(GET_YCJ_SQL, sqlHelper.Parameter("@hgqydm", hgqydm), sqlHelper.Parameter("@sbny", cbxSBNY.Text)), TABLE_CJ);
+            Bind(dgvYCJData, cbxYCJFphm, "ckfph_cj", sqlHelper.ExecuteDatatable(GET_YCJ_SQL,
+                sqlHelper.Parameter("@hgqydm", hgqydm), sqlHelper.Parameter("@sbny", cbxSBNY.Text)), TABLE_CJ);
         }
 
         private static void Bind(DataGridView grid, ComboBox fphm, string col, DataTable data, string table)
@@ -217,7 +218,8 @@ namespace Sky.Tax.Client.SJCJ
         {
             DataRow[] rows = Checked(dgvWCJData);
             string hgqydm = TaxRunning.Global.UserSetting.HGQYDM, sbny = cbxSBNY.Text;
-            object max = sqlHelper.ExecuteDatatable(GET_MAX_SBXH_SQL, sqlHelper.Parameter("@hgqydm", hgqydm), sqlHelper.Parameter("@sbny", sbny), sqlHelper.Parameter("@pc", pc)).Rows[0][0];
+            object max = sqlHelper.ExecuteDatatable(GET_MAX_SBXH_SQL, sqlHelper.Parameter("@hgqydm", hgqydm),
+                sqlHelper.Parameter("@sbny", sbny), sqlHelper.Parameter("@pc", pc)).Rows[0][0];
             int sbxh = max == DBNull.Value ? 0 : Convert.ToInt32(max);
             foreach (DataRow row in rows)
                 sqlHelper.ExecuteNonQuery(new[] { INSERT_SQL }, new[] { sqlHelper.Parameter("@sbny", sbny), sqlHelper.Parameter("@pc", pc),

@@ -151,7 +151,8 @@ namespace Sky.Tax.Client.SJCJ
         /// </summary>
         private void btn_sq_Click(object sender, System.EventArgs e)
         {
-            System.Data.DataTable rows = sqlHelper.ExecuteDatatable(GET_QD_SQL, sqlHelper.Parameter("@hgqydm", TaxRunning.Global.UserSetting.HGQYDM), sqlHelper.Parameter("@bgdh", ComboBox_filter.Text.Trim()));
+            System.Data.DataTable rows = sqlHelper.ExecuteDatatable(GET_QD_SQL,
+                sqlHelper.Parameter("@hgqydm", TaxRunning.Global.UserSetting.HGQYDM), sqlHelper.Parameter("@bgdh", ComboBox_filter.Text.Trim()));
             skyDataGridView_showData.DataSource = rows;
             if (rows.Rows.Count == 0)
                 return;

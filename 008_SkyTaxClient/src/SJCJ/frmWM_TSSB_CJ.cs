@@ -153,7 +153,8 @@ namespace Sky.Tax.Client.SJCJ
             ViewToolbar.FillPC(targetPC, PhileCtrlCK, PhileCtrlJH);
             ViewToolbar.FillValues(toolStripComboBoxGLH, PhileCtrlCK, "glh");
             cb_sbny.Items.Clear();
-            foreach (DataRow row in sqlHelper.ExecuteDatatable(GET_SBNY_SQL, sqlHelper.Parameter("@hgqydm", TaxRunning.Global.UserSetting.HGQYDM), sqlHelper.Parameter("@sbny", TaxRunning.Global.UserSetting.SBNY)).Rows)
+            foreach (DataRow row in sqlHelper.ExecuteDatatable(GET_SBNY_SQL,
+                sqlHelper.Parameter("@hgqydm", TaxRunning.Global.UserSetting.HGQYDM), sqlHelper.Parameter("@sbny", TaxRunning.Global.UserSetting.SBNY)).Rows)
                 cb_sbny.Items.Add(Convert.ToString(row[0]));
         }
 
@@ -214,8 +215,10 @@ namespace Sky.Tax.Client.SJCJ
         {
             string sbny = TaxRunning.Global.UserSetting.SBNY;
             string hgqydm = TaxRunning.Global.UserSetting.HGQYDM;
-            DataTable rows = sqlHelper.ExecuteDatatable(string.Format(GET_ROWS_SQL_FORMAT, table), sqlHelper.Parameter("@hgqydm", hgqydm), sqlHelper.Parameter("@sbny", fromSbny));
-            object max = sqlHelper.ExecuteDatatable(string.Format(GET_MAX_SBXH_SQL_FORMAT, table), sqlHelper.Parameter("@hgqydm", hgqydm), sqlHelper.Parameter("@sbny", sbny), sqlHelper.Parameter("@pc", pc)).Rows[0][0];
+            DataTable rows = sqlHelper.ExecuteDatatable(string.Format(GET_ROWS_SQL_FORMAT, table),
+                sqlHelper.Parameter("@hgqydm", hgqydm), sqlHelper.Parameter("@sbny", fromSbny));
+            object max = sqlHelper.ExecuteDatatable(string.Format(GET_MAX_SBXH_SQL_FORMAT, table),
+                sqlHelper.Parameter("@hgqydm", hgqydm), sqlHelper.Parameter("@sbny", sbny), sqlHelper.Parameter("@pc", pc)).Rows[0][0];
             int sbxh = max == DBNull.Value ? 0 : Convert.ToInt32(max);
             List<string> cols = new List<string>(), names = new List<string>();
             foreach (DataColumn col in rows.Columns)

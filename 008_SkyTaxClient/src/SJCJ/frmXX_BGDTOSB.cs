@@ -220,9 +220,12 @@ namespace Sky.Tax.Client.SJCJ
                 foreach (DataRow row in tableXxBgd.Rows)
                 {
                     CKBGD = new Xx_bgd(row);
-                    object max = sqlHelper.ExecuteDatatable(string.Format(GET_MAX_SBXH_SQL_FORMAT, importedTable), sqlHelper.Parameter("@hgqydm", hgqydm), sqlHelper.Parameter("@sbny", sbny), sqlHelper.Parameter("@pc", CKBGD.Pc)).Rows[0][0];
-                    sqlHelper.ExecuteNonQuery(new[] { string.Format(INSERT_SQL_FORMAT, importedTable) }, new[] { sqlHelper.Parameter("@sbny", sbny), sqlHelper.Parameter("@pc", CKBGD.Pc),
-                        sqlHelper.Parameter("@sbxh", max == DBNull.Value ? 1 : Convert.ToInt32(max) + 1), sqlHelper.Parameter("@hgqydm", hgqydm), sqlHelper.Parameter("@bgdh", CKBGD.Bgdh) });
+                    object max = sqlHelper.ExecuteDatatable(string.Format(GET_MAX_SBXH_SQL_FORMAT, importedTable),
+                        sqlHelper.Parameter("@hgqydm", hgqydm), sqlHelper.Parameter("@sbny", sbny), sqlHelper.Parameter("@pc", CKBGD.Pc)).Rows[0][0];
+                    sqlHelper.ExecuteNonQuery(new[] { string.Format(INSERT_SQL_FORMAT, importedTable) }, new[] { sqlHelper.Parameter("@sbny", sbny),
+                        sqlHelper.Parameter("@pc", CKBGD.Pc),
+                        sqlHelper.Parameter("@sbxh", max == DBNull.Value ? 1 : Convert.ToInt32(max) + 1),
+                            sqlHelper.Parameter("@hgqydm", hgqydm), sqlHelper.Parameter("@bgdh", CKBGD.Bgdh) });
                 }
             }
             lbl_result.Text = string.Format("已生成{0}条申报记录", tableXxBgd.Rows.Count * lv_form.CheckedItems.Count);
