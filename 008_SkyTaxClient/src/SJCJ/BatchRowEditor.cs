@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.Common;
 using System.Windows.Forms;
 using Sky.Tax.Factory;
+using Sky.Tax.RunTime;
 using Sky.Tax.SysPermHelper;
 using Sky.Tax.UIControls;
 
@@ -141,25 +142,11 @@ namespace Sky.Tax.Client.SJCJ
         /// </summary>
         internal static void FillBatches(SqlHelper helper, System.Windows.Forms.ComboBox pc, string table, string sbny)
         {
-            string hgqydm = Sky.Tax.RunTime.TaxRunning.Global.UserSetting.HGQYDM;
             foreach (DataRow row in helper.ExecuteDatatable(string.Format(GET_PC_SQL_FORMAT, table),
-                helper.Parameter("@hgqydm", hgqydm), helper.Parameter("@sbny", sbny)).Rows)
+                helper.Parameter("@hgqydm", TaxRunning.Global.UserSetting.HGQYDM), helper.Parameter("@sbny", sbny)).Rows)
                 pc.Items.Add(Convert.ToString(row[0]));
             if (pc.Items.Count > 0)
                 pc.SelectedIndex = 0;
-        }
-
-        /// <summary>
-        /// 保存所选批次的各输入,返回提示:已保存、请选择批次,或不合类型的输入
-        /// </summary>
-        internal static string SaveBatch(SqlHelper helper, Control host, string sbny, string pc)
-        {
-            List<string> msgs = new List<string>();
-            if (pc.Length == 0)
-                msgs.Add("请选择批次");
-            else
-                Save(helper, host, Sky.Tax.RunTime.TaxRunning.Global.UserSetting.HGQYDM, sbny, pc, msgs);
-            return msgs.Count == 0 ? "已保存" : string.Join("；", msgs.ToArray());
         }
 
         /// <summary>
@@ -175,12 +162,11 @@ namespace Sky.Tax.Client.SJCJ
         /// <summary>
         /// 读出所选批次的行显示在各输入;数值列按 scale 位小数显示(scale 小于 0 时照原样)
         /// </summary>
-        internal static void Load(SqlHelper helper, Control host, string hgqydm, string sbny, string pc, int scale)
+        internal static void Load(SqlHelper helper, Control host, string sbny, string pc, int scale)
         {
             foreach (KeyValuePair<string, List<KeyValuePair<string, Control>>> table in Inputs(host))
             {
-                DataTable rows = helper.ExecuteDatatable(string.Format(GET_ROW_SQL_FORMAT, table.Key),
-                    helper.Parameter("@hgqydm", hgqydm), helper.Parameter("@sbny", sbny), helper.Parameter("@pc", pc));
+                DataTable rows = Row(helper, table.Key, sbny, pc);
                 foreach (KeyValuePair<string, Control> input in table.Value)
                 {
                     object value = rows.Rows.Count == 0 || !rows.Columns.Contains(input.Key) ? DBNull.Value : rows.Rows[0][input.Key];
@@ -190,10 +176,22 @@ namespace Sky.Tax.Client.SJCJ
         }
 
         /// <summary>
-        /// 各输入按其列的类型转换后写回所选批次的行;有不合类型的输入时一张表也不写,msgs 为原因
+        /// 所选批次的行(当前企业、申报年月;没有时为空表)
         /// </summary>
-        internal static bool Save(SqlHelper helper, Control host, string hgqydm, string sbny, string pc, List<string> msgs)
+        private static DataTable Row(SqlHelper helper, string table, string sbny, string pc)
         {
+            return helper.ExecuteDatatable(string.Format(GET_ROW_SQL_FORMAT, table), helper.Parameter("@hgqydm", TaxRunning.Global.UserSetting.HGQYDM),
+                helper.Parameter("@sbny", sbny), helper.Parameter("@pc", pc));
+        }
+
+        /// <summary>
+        /// 各输入按其列的类型转换后写回所选批次的行,返回提示:已保存、请选择批次,或不合类型的输入(有时一张表也不写)
+        /// </summary>
+        internal static string SaveBatch(SqlHelper helper, Control host, string sbny, string pc)
+        {
+            if (pc.Length == 0)
+                return "请选择批次";
+            List<string> msgs = new List<string>();
             Dictionary<string, List<KeyValuePair<string, Control>>> tables = Inputs(host);
             Dictionary<string, List<object>> values = new Dictionary<string, List<object>>();
             foreach (KeyValuePair<string, List<KeyValuePair<string, Control>>> table in tables)
@@ -211,11 +209,10 @@ namespace Sky.Tax.Client.SJCJ
                 }
             }
             if (msgs.Count > 0)
-                return false;
+                return string.Join("；", msgs.ToArray());
             foreach (KeyValuePair<string, List<KeyValuePair<string, Control>>> table in tables)
             {
-                DataTable rows = helper.ExecuteDatatable(string.Format(GET_ROW_SQL_FORMAT, table.Key),
-                    helper.Parameter("@hgqydm", hgqydm), helper.Parameter("@sbny", sbny), helper.Parameter("@pc", pc));
+                DataTable rows = Row(helper, table.Key, sbny, pc);
                 List<string> cols = new List<string>(), sets = new List<string>(), names = new List<string>();
                 List<DbParameter> ps = new List<DbParameter>();
                 for (int i = 0; i < table.Value.Count; i++)
@@ -233,12 +230,12 @@ namespace Sky.Tax.Client.SJCJ
                 }
                 else
                 {
-                    ps.AddRange(new[] { helper.Parameter("@sbny", sbny), helper.Parameter("@pc", pc), helper.Parameter("@hgqydm", hgqydm) });
+                    ps.AddRange(new[] { helper.Parameter("@sbny", sbny), helper.Parameter("@pc", pc), helper.Parameter("@hgqydm", TaxRunning.Global.UserSetting.HGQYDM) });
                     sql = string.Format(INSERT_SQL_FORMAT, table.Key, string.Join(", ", cols.ToArray()), string.Join(", ", names.ToArray()));
                 }
                 helper.ExecuteNonQuery(new[] { sql }, ps.ToArray());
             }
-            return true;
+            return "已保存";
         }
     }
 }

@@ -62,17 +62,18 @@ namespace Sky.Tax.Client.SJCJ
         }
 
         /// <summary>
-        /// 选择框的批次与上次不同时,各录入控件都显示这一批次;返回批次是否改变
+        /// 选择框的批次与上次不同时,各录入控件都显示这一批次,过滤重新开始,按列过滤的选择框按第一个录入控件重填
         /// </summary>
-        internal static bool SetPC(ref string oldPC, ToolStripComboBox box, params DataViewControl[] views)
+        internal static void SetPC(ref string oldPC, ref string oldFilter, ToolStripComboBox box, ToolStripComboBox values, string col, params DataViewControl[] views)
         {
             string pc = box.Text.Trim();
             if (pc == oldPC)
-                return false;
+                return;
             oldPC = pc;
             foreach (DataViewControl view in views)
                 view.PC = pc;
-            return true;
+            oldFilter = string.Empty;
+            FillValues(values, views[0], col);
         }
 
         /// <summary>

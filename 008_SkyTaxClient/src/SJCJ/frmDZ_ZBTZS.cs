@@ -98,10 +98,7 @@ namespace Sky.Tax.Client.SJCJ
         /// </summary>
         private void toolStripComboBoxPC_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (!ViewToolbar.SetPC(ref oldPC, toolStripComboBoxPC, PhileCtrlTZS, PhileCtrlSbqd))
-                return;
-            MSG_OLD = string.Empty;
-            ViewToolbar.FillValues(toolStripComboBoxTzsbh, PhileCtrlTZS, "zbwjbh");
+            ViewToolbar.SetPC(ref oldPC, ref MSG_OLD, toolStripComboBoxPC, toolStripComboBoxTzsbh, "zbwjbh", PhileCtrlTZS, PhileCtrlSbqd);
         }
 
         /// <summary>

@@ -189,8 +189,9 @@ namespace Sky.Tax.Client.SJCJ
             this.skyGroupBox1.Controls.Add(this.panel1);
             BatchRowEditor.LayFrame(this, this.skyGroupBox1, out this.gbCondition, out this.lblCurrentSbny, out this.txtCurrentSbny, out this.lblCurrentPc, out this.combCurrentPc,
                 out this.pnlSplit0, out this.skyPanel1, out this.skyLabel_msg, out this.skybtn_save, out this.skybtn_cancel, out this.skybtn_exist);
-            this.combCurrentPc.SelectedIndexChanged += delegate { BatchRowEditor.Load(SqlHelper, this, TaxRunning.Global.UserSetting.HGQYDM, txtCurrentSbny.Text, CurrentPC, -1); skyLabel_msg.Text = ""; };
-            this.skybtn_cancel.Click += delegate { BatchRowEditor.Load(SqlHelper, this, TaxRunning.Global.UserSetting.HGQYDM, txtCurrentSbny.Text, CurrentPC, -1); skyLabel_msg.Text = ""; };
+            System.EventHandler reload = delegate { BatchRowEditor.Load(SqlHelper, this, txtCurrentSbny.Text, CurrentPC, -1); skyLabel_msg.Text = ""; };
+            this.combCurrentPc.SelectedIndexChanged += reload;
+            this.skybtn_cancel.Click += reload;
             this.skybtn_save.Click += new System.EventHandler(this.skybtn_save_Click);
             this.ClientSize = new System.Drawing.Size(560, 420);
             this.Name = "frmSC_TSSB_HZBFB_SUB";
@@ -309,8 +310,9 @@ namespace Sky.Tax.Client.SJCJ
                 this.skyLabel9, this.ctr_wm_tssb_hzb__blzd3, this.skyLabel10, this.ctr_wm_tssb_hzb__blzd4);
             BatchRowEditor.LayFrame(this, this.skyGroupBox1, out this.gbCondition, out this.lblCurrentSbny, out this.txtCurrentSbny, out this.lblCurrentPc, out this.combCurrentPc,
                 out this.pnlSplit0, out this.skyPanel1, out this.skyLabel_msg, out this.skybtn_save, out this.skybtn_cancel, out this.skybtn_exist);
-            this.combCurrentPc.SelectedIndexChanged += delegate { BatchRowEditor.Load(SqlHelper, this, TaxRunning.Global.UserSetting.HGQYDM, _sbny, CurrentPC, scale); skyLabel_msg.Text = ""; };
-            this.skybtn_cancel.Click += delegate { BatchRowEditor.Load(SqlHelper, this, TaxRunning.Global.UserSetting.HGQYDM, _sbny, CurrentPC, scale); skyLabel_msg.Text = ""; };
+            System.EventHandler reload = delegate { BatchRowEditor.Load(SqlHelper, this, _sbny, CurrentPC, scale); skyLabel_msg.Text = ""; };
+            this.combCurrentPc.SelectedIndexChanged += reload;
+            this.skybtn_cancel.Click += reload;
             this.skybtn_save.Click += new System.EventHandler(this.skybtn_save_Click);
             this.ClientSize = new System.Drawing.Size(560, 270);
             this.Name = "frmWM_TSSB_HZB_SUB";

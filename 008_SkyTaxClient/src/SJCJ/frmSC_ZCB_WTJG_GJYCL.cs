@@ -124,10 +124,7 @@ namespace Sky.Tax.Client.SJCJ
         /// </summary>
         private void toolStripComboBoxPC_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (!ViewToolbar.SetPC(ref oldPC, toolStripComboBoxPC, PhileCtrlZB, PhileCtrlFB))
-                return;
-            MSG_OLD = null;
-            ViewToolbar.FillValues(toolStripComboBoxZCBBH, PhileCtrlZB, "zcbbh");
+            ViewToolbar.SetPC(ref oldPC, ref MSG_OLD, toolStripComboBoxPC, toolStripComboBoxZCBBH, "zcbbh", PhileCtrlZB, PhileCtrlFB);
         }
 
         /// <summary>

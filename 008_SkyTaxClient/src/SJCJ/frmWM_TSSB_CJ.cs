@@ -171,10 +171,7 @@ namespace Sky.Tax.Client.SJCJ
         /// </summary>
         private void toolStripComboBoxPC_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (!ViewToolbar.SetPC(ref oldPC, toolStripComboBoxPC, PhileCtrlCK, PhileCtrlJH))
-                return;
-            MSG_OLD = string.Empty;
-            ViewToolbar.FillValues(toolStripComboBoxGLH, PhileCtrlCK, "glh");
+            ViewToolbar.SetPC(ref oldPC, ref MSG_OLD, toolStripComboBoxPC, toolStripComboBoxGLH, "glh", PhileCtrlCK, PhileCtrlJH);
         }
 
         /// <summary>
