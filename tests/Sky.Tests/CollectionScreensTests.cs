@@ -27,8 +27,7 @@ namespace Sky.Tests
             SqliteHelper biz = DataViewTests.Start(Sql);
             biz.ExecuteNonQuery("insert into wm_tssb_ck (sbny, pc, sbxh, hgqydm, glh) values ('202412', '001', 1, '0000000001', 'G1'), ('202412', '002', 1, '0000000001', 'G2'), ('202412', '001', 2, '0000000002', 'G3')");
             biz.ExecuteNonQuery("insert into wm_tssb_jh (sbny, pc, sbxh, hgqydm, glh) values ('202412', '001', 1, '0000000001', 'G1'), ('202501', '005', 1, '0000000001', 'G0')");
-            Form form = OpenForm("frmWM_TSSB_CJ");
-            try
+            using (Form form = OpenForm("frmWM_TSSB_CJ"))
             {
                 ToolStripComboBox sbny = Field<ToolStripComboBox>(form, "cb_sbny"), target = Field<ToolStripComboBox>(form, "targetPC");
                 ToolStripButton cj = Field<ToolStripButton>(form, "btnCJ");
@@ -48,10 +47,6 @@ namespace Sky.Tests
                 glh.SelectedItem = "G1";
                 Assert.Equal(new[] { 1, 1 }, new[] { ck.DataList.DefaultView.Count, jh.DataList.DefaultView.Count });
             }
-            finally
-            {
-                form.Close();
-            }
         }
 
         [Fact]
@@ -61,8 +56,7 @@ namespace Sky.Tests
             foreach (DataRow row in SysDBHelper.DbHelper.ExecuteDatatable("select permid from sysperm where cast(id as int) between 500 and 514").Rows)
             {
                 string perm = (string)row[0];
-                FrmDataView form = (FrmDataView)OpenForm(perm);
-                try
+                using (FrmDataView form = (FrmDataView)OpenForm(perm))
                 {
                     Assert.Equal(perm.Substring(3).ToLowerInvariant(), form.TableName);
                     if (perm != "frmRDXX" && perm != "frmSC_BYMDTS_STNX")
@@ -73,10 +67,6 @@ namespace Sky.Tests
                         form["nsrsbh"].SetValue("91330000123456789X");
                     Click(form, "btnSave");
                     Assert.Equal(DataStateType.None, form.DataState);
-                }
-                finally
-                {
-                    form.Close();
                 }
             }
             Assert.Equal(1, biz.DataRowCount("sc_bymdts_stnx", "sbny = '202501' and pc = '001' and sbxh = 1 and hgqydm = '0000000001'"));
@@ -93,8 +83,7 @@ namespace Sky.Tests
         {
             SqliteHelper biz = DataViewTests.Start(Sql);
             biz.ExecuteNonQuery("insert into dm_spdm (spdm) values ('8501100010'), ('8501100090')");
-            Form form = OpenForm("frmWM_JCGLSJLR_JSBTS");
-            try
+            using (Form form = OpenForm("frmWM_JCGLSJLR_JSBTS"))
             {
                 DataViewControl jh = Find<DataViewControl>(form, "PhileCtrlJH");
                 ComboBox_CKSPDM spdm = Find<ComboBox_CKSPDM>(form, "ctr_wm_tssb_jh__spdm");
@@ -114,10 +103,6 @@ namespace Sky.Tests
                 Find<Button>(jh, "btnSave").PerformClick();
                 Assert.Equal("8501100090", biz.ExecuteScalar("select spdm from wm_tssb_jh where pc = '001'"));
             }
-            finally
-            {
-                form.Close();
-            }
         }
 
         [Fact]
@@ -125,8 +110,7 @@ namespace Sky.Tests
         {
             SqliteHelper biz = DataViewTests.Start(Sql);
             biz.ExecuteNonQuery("insert into dz_zbtzs (sbny, pc, sbxh, hgqydm, zbwjbh) values ('202501', '001', 1, '0000000001', 'T1'), ('202501', '001', 2, '0000000001', 'T2'), ('202501', '002', 1, '0000000001', 'T3')");
-            Form form = OpenForm("frmDZ_ZBTZS");
-            try
+            using (Form form = OpenForm("frmDZ_ZBTZS"))
             {
                 ToolStripComboBox pc = Field<ToolStripComboBox>(form, "toolStripComboBoxPC"), tzsbh = Field<ToolStripComboBox>(form, "toolStripComboBoxTzsbh");
                 Assert.Equal(new[] { "001", "002" }, pc.Items.Cast<string>());
@@ -141,10 +125,6 @@ namespace Sky.Tests
                     Field<ToolStripMenuItem>(form, "PrintTZS").PerformClick();
                 Assert.Equal("打印TZS:共1条记录", asked);
             }
-            finally
-            {
-                form.Close();
-            }
         }
 
         [Fact]
@@ -152,8 +132,7 @@ namespace Sky.Tests
         {
             SqliteHelper biz = DataViewTests.Start(Sql);
             biz.ExecuteNonQuery("insert into sc_tssb_dzqq (sbny, pc, sbxh, hgqydm, bgdh) values ('202412', '003', 1, '0000000001', 'B100'), ('202412', '003', 2, '0000000001', 'B100'), ('202412', '003', 3, '0000000001', 'B200')");
-            Form form = OpenForm("frmSC_TSSB_DZQQ_SQ");
-            try
+            using (Form form = OpenForm("frmSC_TSSB_DZQQ_SQ"))
             {
                 System.Windows.Forms.ComboBox bgdh = Find<System.Windows.Forms.ComboBox>(form, "ComboBox_filter");
                 Assert.Equal(new[] { "B100", "B200" }, bgdh.Items.Cast<string>());
@@ -164,10 +143,6 @@ namespace Sky.Tests
                 Assert.Equal(2, Find<Sky.Tax.UIControls.DataGridView>(form, "skyDataGridView_showData").Rows.Count);
                 Assert.Equal(new object[] { 1, "202412", "003" }, new object[] { raised, Field<string>(form, "_sbny"), Field<string>(form, "_pc") });
             }
-            finally
-            {
-                form.Close();
-            }
         }
 
         [Fact]
@@ -175,8 +150,7 @@ namespace Sky.Tests
         {
             SqliteHelper biz = DataViewTests.Start(Sql);
             biz.ExecuteNonQuery("insert into sc_tssb_dzbq (sbny, pc, sbxh, hgqydm, ckfph) values ('202412', '001', 1, '0000000001', 'F1'), ('202412', '001', 2, '0000000001', 'F2'), ('202412', '001', 3, '0000000002', 'F3')");
-            Form form = OpenForm("frmSC_TSSB_CKCJ");
-            try
+            using (Form form = OpenForm("frmSC_TSSB_CKCJ"))
             {
                 Sky.Tax.UIControls.DataGridView wcj = Find<Sky.Tax.UIControls.DataGridView>(form, "dgvWCJData"), ycj = Find<Sky.Tax.UIControls.DataGridView>(form, "dgvYCJData");
                 DataView waiting = (DataView)wcj.DataSource;
@@ -201,10 +175,6 @@ namespace Sky.Tests
                 Assert.Equal(1L, Convert.ToInt64(biz.ExecuteScalar("select delstatus from sc_tssb_dzbq_cj")));
                 Assert.Equal(0, ((DataView)ycj.DataSource).Count);
             }
-            finally
-            {
-                form.Close();
-            }
         }
 
         [Fact]
@@ -213,8 +183,7 @@ namespace Sky.Tests
             SqliteHelper biz = DataViewTests.Start(Sql);
             biz.ExecuteNonQuery("insert into xx_bgd (sbny, pc, sbxh, hgqydm, bgdh, ckrq) values ('202501', '002', 1, '0000000001', 'B1', '2025-01-05'), ('202501', '002', 2, '0000000001', 'B2', '2025-02-05')");
             biz.ExecuteNonQuery("insert into sc_tssb_dzqq (sbny, pc, sbxh, hgqydm, bgdh) values ('202501', '002', 4, '0000000001', 'B0')");
-            Form form = OpenForm("frmXX_BGDTOSB");
-            try
+            using (Form form = OpenForm("frmXX_BGDTOSB"))
             {
                 Sky.Tax.UIControls.ListView forms = Find<Sky.Tax.UIControls.ListView>(form, "lv_form");
                 Assert.Contains(forms.Items.Cast<ListViewItem>(), i => i.Name == "sc_tssb_dzqq");
@@ -226,10 +195,6 @@ namespace Sky.Tests
                 Click(form, "btn_generate");
                 Assert.Equal(1, biz.DataRowCount("sc_tssb_dzqq", "sbny = '202501' and pc = '002' and sbxh = 5 and bgdh = 'B1' and hgqydm = '0000000001'"));
             }
-            finally
-            {
-                form.Close();
-            }
         }
 
         [Fact]
@@ -237,8 +202,7 @@ namespace Sky.Tests
         {
             SqliteHelper biz = DataViewTests.Start(Sql);
             biz.ExecuteNonQuery("insert into sc_tssb_hzbfb (sbny, pc, sbxh, hgqydm, qtpz_zs, bz) values ('202501', '001', 1, '0000000001', 3, 'A'), ('202501', '002', 1, '0000000001', 4, 'B')");
-            Form form = OpenForm("frmSC_TSSB_HZBFB_SUB");
-            try
+            using (Form form = OpenForm("frmSC_TSSB_HZBFB_SUB"))
             {
                 System.Windows.Forms.ComboBox pc = Find<System.Windows.Forms.ComboBox>(form, "combCurrentPc");
                 Assert.Equal(new[] { "001", "002" }, pc.Items.Cast<string>());
@@ -254,10 +218,6 @@ namespace Sky.Tests
                 Assert.Equal("已保存", Find<Label>(form, "skyLabel_msg").Text);
                 Assert.Equal(7L, Convert.ToInt64(biz.ExecuteScalar("select qtpz_zs from sc_tssb_hzbfb where pc = '002'")));
                 Assert.Equal(1, biz.DataRowCount("sc_tssb_hzb", "sbny = '202501' and pc = '002' and sbxh = 1 and blzd1 = '补1' and hgqydm = '0000000001'"));
-            }
-            finally
-            {
-                form.Close();
             }
         }
 
