@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.Common;
 using System.Windows.Forms;
 using Sky.Tax.Factory;
+using Sky.Tax.RunTime;
 using Sky.Tax.SysPermHelper;
 using Sky.Tax.UIControls;
 
@@ -140,34 +142,11 @@ namespace Sky.Tax.Client.SJCJ
         /// </summary>
         internal static void FillBatches(SqlHelper helper, System.Windows.Forms.ComboBox pc, string table, string sbny)
         {
-            foreach (string batch in Batches(helper, table, Sky.Tax.RunTime.TaxRunning.Global.UserSetting.HGQYDM, sbny))
-                pc.Items.Add(batch);
+            foreach (DataRow row in helper.ExecuteDatatable(string.Format(GET_PC_SQL_FORMAT, table),
+                helper.Parameter("@hgqydm", TaxRunning.Global.UserSetting.HGQYDM), helper.Parameter("@sbny", sbny)).Rows)
+                pc.Items.Add(Convert.ToString(row[0]));
             if (pc.Items.Count > 0)
                 pc.SelectedIndex = 0;
-        }
-
-        /// <summary>
-        /// 保存所选批次的各输入,返回提示:已保存、请选择批次,或不合类型的输入
-        /// </summary>
-        internal static string SaveBatch(SqlHelper helper, Control host, string sbny, string pc)
-        {
-            List<string> msgs = new List<string>();
-            if (pc.Length == 0)
-                msgs.Add("请选择批次");
-            else
-                Save(helper, host, Sky.Tax.RunTime.TaxRunning.Global.UserSetting.HGQYDM, sbny, pc, msgs);
-            return msgs.Count == 0 ? "已保存" : string.Join("；", msgs.ToArray());
-        }
-
-        /// <summary>
-        /// 一张表在当前企业、申报年月下已有的批次
-        /// </summary>
-        internal static List<string> Batches(SqlHelper helper, string table, string hgqydm, string sbny)
-        {
-            List<string> pcs = new List<string>();
-            foreach (DataRow row in ViewToolbar.Query(helper, string.Format(GET_PC_SQL_FORMAT, table), "@hgqydm", hgqydm, "@sbny", sbny).Rows)
-                pcs.Add(Convert.ToString(row[0]));
-            return pcs;
         }
 
         /// <summary>
@@ -183,11 +162,11 @@ namespace Sky.Tax.Client.SJCJ
         /// <summary>
         /// 读出所选批次的行显示在各输入;数值列按 scale 位小数显示(scale 小于 0 时照原样)
         /// </summary>
-        internal static void Load(SqlHelper helper, Control host, string hgqydm, string sbny, string pc, int scale)
+        internal static void Load(SqlHelper helper, Control host, string sbny, string pc, int scale)
         {
             foreach (KeyValuePair<string, List<KeyValuePair<string, Control>>> table in Inputs(host))
             {
-                DataTable rows = ViewToolbar.Query(helper, string.Format(GET_ROW_SQL_FORMAT, table.Key), "@hgqydm", hgqydm, "@sbny", sbny, "@pc", pc);
+                DataTable rows = Row(helper, table.Key, sbny, pc);
                 foreach (KeyValuePair<string, Control> input in table.Value)
                 {
                     object value = rows.Rows.Count == 0 || !rows.Columns.Contains(input.Key) ? DBNull.Value : rows.Rows[0][input.Key];
@@ -197,10 +176,22 @@ namespace Sky.Tax.Client.SJCJ
         }
 
         /// <summary>
-        /// 各输入按其列的类型转换后写回所选批次的行;有不合类型的输入时一张表也不写,msgs 为原因
+        /// 所选批次的行(当前企业、申报年月;没有时为空表)
         /// </summary>
-        internal static bool Save(SqlHelper helper, Control host, string hgqydm, string sbny, string pc, List<string> msgs)
+        private static DataTable Row(SqlHelper helper, string table, string sbny, string pc)
         {
+            return helper.ExecuteDatatable(string.Format(GET_ROW_SQL_FORMAT, table), helper.Parameter("@hgqydm", TaxRunning.Global.UserSetting.HGQYDM),
+                helper.Parameter("@sbny", sbny), helper.Parameter("@pc", pc));
+        }
+
+        /// <summary>
+        /// 各输入按其列的类型转换后写回所选批次的行,返回提示:已保存、请选择批次,或不合类型的输入(有时一张表也不写)
+        /// </summary>
+        internal static string SaveBatch(SqlHelper helper, Control host, string sbny, string pc)
+        {
+            if (pc.Length == 0)
+                return "请选择批次";
+            List<string> msgs = new List<string>();
             Dictionary<string, List<KeyValuePair<string, Control>>> tables = Inputs(host);
             Dictionary<string, List<object>> values = new Dictionary<string, List<object>>();
             foreach (KeyValuePair<string, List<KeyValuePair<string, Control>>> table in tables)
@@ -218,33 +209,33 @@ namespace Sky.Tax.Client.SJCJ
                 }
             }
             if (msgs.Count > 0)
-                return false;
+                return string.Join("；", msgs.ToArray());
             foreach (KeyValuePair<string, List<KeyValuePair<string, Control>>> table in tables)
             {
-                DataTable rows = ViewToolbar.Query(helper, string.Format(GET_ROW_SQL_FORMAT, table.Key), "@hgqydm", hgqydm, "@sbny", sbny, "@pc", pc);
+                DataTable rows = Row(helper, table.Key, sbny, pc);
                 List<string> cols = new List<string>(), sets = new List<string>(), names = new List<string>();
-                List<object> ps = new List<object>();
+                List<DbParameter> ps = new List<DbParameter>();
                 for (int i = 0; i < table.Value.Count; i++)
                 {
                     cols.Add(table.Value[i].Key);
                     names.Add("@p" + i);
                     sets.Add(table.Value[i].Key + " = @p" + i);
-                    ps.Add("@p" + i);
-                    ps.Add(values[table.Key][i]);
+                    ps.Add(helper.Parameter("@p" + i, values[table.Key][i]));
                 }
+                string sql;
                 if (rows.Rows.Count > 0)
                 {
-                    ps.Add("@id");
-                    ps.Add(rows.Rows[0]["id"]);
-                    ViewToolbar.Execute(helper, string.Format(UPDATE_SQL_FORMAT, table.Key, string.Join(", ", sets.ToArray())), ps.ToArray());
+                    ps.Add(helper.Parameter("@id", rows.Rows[0]["id"]));
+                    sql = string.Format(UPDATE_SQL_FORMAT, table.Key, string.Join(", ", sets.ToArray()));
                 }
                 else
                 {
-                    ps.AddRange(new object[] { "@sbny", sbny, "@pc", pc, "@hgqydm", hgqydm });
-                    ViewToolbar.Execute(helper, string.Format(INSERT_SQL_FORMAT, table.Key, string.Join(", ", cols.ToArray()), string.Join(", ", names.ToArray())), ps.ToArray());
+                    ps.AddRange(new[] { helper.Parameter("@sbny", sbny), helper.Parameter("@pc", pc), helper.Parameter("@hgqydm", TaxRunning.Global.UserSetting.HGQYDM) });
+                    sql = string.Format(INSERT_SQL_FORMAT, table.Key, string.Join(", ", cols.ToArray()), string.Join(", ", names.ToArray()));
                 }
+                helper.ExecuteNonQuery(new[] { sql }, ps.ToArray());
             }
-            return true;
+            return "已保存";
         }
     }
 }

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.Common;
 using System.Windows.Forms;
-using Sky.Tax.Factory;
 using Sky.Tax.UIControls;
 
 namespace Sky.Tax.Client.SJCJ
@@ -64,17 +62,18 @@ namespace Sky.Tax.Client.SJCJ
         }
 
         /// <summary>
-        /// 选择框的批次与上次不同时,各录入控件都显示这一批次;返回批次是否改变
+        /// 选择框的批次与上次不同时,各录入控件都显示这一批次,过滤重新开始,按列过滤的选择框按第一个录入控件重填
         /// </summary>
-        internal static bool SetPC(ref string oldPC, ToolStripComboBox box, params DataViewControl[] views)
+        internal static void SetPC(ref string oldPC, ref string oldFilter, ToolStripComboBox box, ToolStripComboBox values, string col, params DataViewControl[] views)
         {
             string pc = box.Text.Trim();
             if (pc == oldPC)
-                return false;
+                return;
             oldPC = pc;
             foreach (DataViewControl view in views)
                 view.PC = pc;
-            return true;
+            oldFilter = string.Empty;
+            FillValues(values, views[0], col);
         }
 
         /// <summary>
@@ -87,48 +86,6 @@ namespace Sky.Tax.Client.SJCJ
             oldFilter = filter;
             foreach (DataViewControl view in views)
                 view.Filter = filter;
-        }
-
-        /// <summary>
-        /// 在业务库上执行带参数的查询;参数按 @名称、值 成对给出
-        /// </summary>
-        internal static DataTable Query(SqlHelper helper, string sql, params object[] nameValues)
-        {
-            DbDataAdapter adapter = helper.CreateDataAdapter();
-            using (DbConnection conn = adapter.SelectCommand.Connection)
-            {
-                adapter.SelectCommand.CommandText = sql;
-                AddParameters(adapter.SelectCommand, nameValues);
-                DataTable dt = new DataTable();
-                adapter.Fill(dt);
-                return dt;
-            }
-        }
-
-        /// <summary>
-        /// 在业务库上执行带参数的命令,返回影响的行数;参数按 @名称、值 成对给出
-        /// </summary>
-        internal static int Execute(SqlHelper helper, string sql, params object[] nameValues)
-        {
-            using (DbConnection conn = helper.CreateConnection())
-            {
-                conn.Open();
-                DbCommand cmd = conn.CreateCommand();
-                cmd.CommandText = sql;
-                AddParameters(cmd, nameValues);
-                return cmd.ExecuteNonQuery();
-            }
-        }
-
-        internal static void AddParameters(DbCommand cmd, object[] nameValues)
-        {
-            for (int i = 0; i + 1 < nameValues.Length; i += 2)
-            {
-                DbParameter p = cmd.CreateParameter();
-                p.ParameterName = (string)nameValues[i];
-                p.Value = nameValues[i + 1] ?? DBNull.Value;
-                cmd.Parameters.Add(p);
-            }
         }
     }
 }

@@ -6,6 +6,7 @@ using Sky.Framework;
 using Sky.Tax.Factory;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
+using Sky.Tax.SBSJSH;
 using Sky.Tax.SysPermHelper;
 using Sky.Tax.UIControls;
 
@@ -97,10 +98,7 @@ namespace Sky.Tax.Client.SJCJ
         /// </summary>
         private void toolStripComboBoxPC_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (!ViewToolbar.SetPC(ref oldPC, toolStripComboBoxPC, PhileCtrlTZS, PhileCtrlSbqd))
-                return;
-            MSG_OLD = string.Empty;
-            ViewToolbar.FillValues(toolStripComboBoxTzsbh, PhileCtrlTZS, "zbwjbh");
+            ViewToolbar.SetPC(ref oldPC, ref MSG_OLD, toolStripComboBoxPC, toolStripComboBoxTzsbh, "zbwjbh", PhileCtrlTZS, PhileCtrlSbqd);
         }
 
         /// <summary>
@@ -148,7 +146,8 @@ namespace Sky.Tax.Client.SJCJ
         private void PrintBntssb_Click(object sender, EventArgs e)
         {
             string sbny = TaxRunning.Global.UserSetting.SBNY;
-            System.Data.DataTable rows = ViewToolbar.Query(sqlHelper, GET_BN_SBQD_SQL, "@hgqydm", TaxRunning.Global.UserSetting.HGQYDM, "@year", sbny.Length >= 4 ? sbny.Substring(0, 4) : sbny);
+            System.Data.DataTable rows = sqlHelper.ExecuteDatatable(GET_BN_SBQD_SQL,
+                sqlHelper.Parameter("@hgqydm", TaxRunning.Global.UserSetting.HGQYDM), sqlHelper.Parameter("@year", sbny.Substring(0, 4)));
             PrintRows(PrintBntssb.Text, rows, PhileCtrlSbqd);
         }
 
@@ -157,8 +156,6 @@ namespace Sky.Tax.Client.SJCJ
         /// </summary>
         private void PrintRows(string title, System.Data.DataTable rows, DataViewControl view)
         {
-            if (rows == null || view.Manager == null)
-                return;
             bool preview;
             using (PrintMessageBox ask = new PrintMessageBox(string.Format("打印{0}:共{1}条记录", title, rows.DefaultView.Count), "打印前预览"))
             {
