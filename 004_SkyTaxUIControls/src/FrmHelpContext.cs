@@ -3,6 +3,8 @@ using System.Windows.Forms;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
 using Sky.Tax.SysPermHelper;
+using Sky.Tax.Merchandise;
+using Sky.Tax.Factory;
 
 
 namespace Sky.Tax.UIControls

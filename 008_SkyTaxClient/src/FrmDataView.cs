@@ -15,6 +15,7 @@ using Sky.Tax.Factory;
 using Sky.Tax.ValidateHandler;
 using Sky.Tax.ImportHandler;
 using Sky.Tax.Merchandise;
+using Sky.Tax.ExcelPrint;
 
 
 namespace Sky.Tax.Client

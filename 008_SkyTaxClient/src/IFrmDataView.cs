@@ -1,4 +1,5 @@
 using Sky.Tax.UIControls;
+using Sky.Tax.Model;
 
 namespace Sky.Tax.Client
 {

@@ -7,6 +7,7 @@ using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
 using Sky.Tax.SysPermHelper;
 using Sky.Tax.UIControls;
+using Sky.Tax.SBSJSH;
 
 namespace Sky.Tax.Client.SJCJ
 {

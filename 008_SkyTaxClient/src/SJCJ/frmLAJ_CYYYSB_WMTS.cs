@@ -5,6 +5,7 @@ using Sky.Tax.Model;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
 using Sky.Tax.SysPermHelper;
+using Sky.Tax.Client.Config;
 
 namespace Sky.Tax.Client.SJCJ
 {

@@ -7,6 +7,7 @@ using Sky.Tax.RunTime.UI;
 using Sky.Tax.SysPermHelper;
 using Sky.Tax.UIControls;
 using Sky.Framework.Helper;
+using Sky.Tax.Client.Config;
 
 namespace Sky.Tax.Client.SJCJ
 {

@@ -6,6 +6,7 @@ using Sky.Tax.Client;
 using Sky.Tax.RunTime.UI;
 using Sky.Tax.Factory;
 using Sky.Tax.SysPermHelper;
+using Sky.Tax.RunTime.Factory;
 
 namespace Sky.Tax.Client.SJCJ
 {

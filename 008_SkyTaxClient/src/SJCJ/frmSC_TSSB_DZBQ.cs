@@ -7,6 +7,7 @@ using Sky.Tax.Model;
 using Sky.Tax.SysPermHelper;
 using Sky.Tax.RunTime.UI;
 using Sky.Tax.UIControls;
+using Sky.Tax.RunTime.Factory;
 
 namespace Sky.Tax.Client.SJCJ
 {

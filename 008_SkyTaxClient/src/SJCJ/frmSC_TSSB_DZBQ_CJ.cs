@@ -4,6 +4,7 @@ using Sky.Tax.Model;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
 using Sky.Tax.SysPermHelper;
+using Sky.Tax.Client.Tools;
 
 namespace Sky.Tax.Client.SJCJ
 {

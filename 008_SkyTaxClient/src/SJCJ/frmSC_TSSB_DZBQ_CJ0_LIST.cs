@@ -4,6 +4,8 @@ using Sky.Tax.Model;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
 using Sky.Tax.SysPermHelper;
+using Sky.Tax.Client.Tools;
+using Sky.Tax.Client.Config;
 
 namespace Sky.Tax.Client.SJCJ
 {

@@ -4,6 +4,7 @@ using Sky.Tax.Factory;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
 using Sky.Tax.UIControls;
+using Sky.Tax.SBSJSH;
 
 namespace Sky.Tax.Client.SJCJ
 {

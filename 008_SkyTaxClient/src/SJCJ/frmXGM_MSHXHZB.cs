@@ -9,6 +9,8 @@ using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
 using Sky.Tax.SysPermHelper;
 using Sky.Framework.Helper;
+using Sky.Tax.Client.SJCL;
+using Sky.Tax.Client.Config;
 
 namespace Sky.Tax.Client.SJCJ
 {

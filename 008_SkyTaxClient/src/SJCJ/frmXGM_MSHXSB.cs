@@ -5,6 +5,7 @@ using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
 using Sky.Tax.UIControls;
 using Sky.Framework;
+using Sky.Tax.SBSJSH;
 
 namespace Sky.Tax.Client.SJCJ
 {

@@ -5,6 +5,7 @@ using Sky.Tax.RunTime.UI;
 using Sky.Tax.RunTime;
 using System.ComponentModel;
 using Sky.Tax.SysPermHelper;
+using Sky.Tax.Client.Config;
 
 namespace Sky.Tax.Client.SJCJ
 {

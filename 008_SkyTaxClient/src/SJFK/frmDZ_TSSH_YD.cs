@@ -6,6 +6,7 @@ using Sky.Tax.RunTime.UI;
 using Sky.Tax.SysPermHelper;
 using Sky.Tax.UIControls;
 using Sky.Framework;
+using Sky.Tax.SBSJSH;
 
 namespace Sky.Tax.Client.SJFK
 {

@@ -4,6 +4,8 @@ using Sky.Tax.Factory;
 using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
 using Sky.Tax.UIControls;
+using Sky.Tax.SBSJSH;
+using Sky.Tax.SJSBHandler;
 
 namespace Sky.Tax.Client.SJFK
 {

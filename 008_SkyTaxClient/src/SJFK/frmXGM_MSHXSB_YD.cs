@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Sky.Tax.RunTime.UI;
 using Sky.Tax.Factory;
 using Sky.Tax.SysPermHelper;
+using Sky.Tax.RunTime.Factory;
 
 namespace Sky.Tax.Client.SJFK
 {

@@ -5,6 +5,7 @@ using Sky.Tax.RunTime;
 using Sky.Tax.RunTime.UI;
 using Sky.Tax.UIControls;
 using Sky.Tax.Merchandise;
+using Sky.Tax.SBSJSH;
 
 namespace Sky.Tax.Client.SJFK
 {

@@ -7,6 +7,8 @@ using Sky.Tax.Factory;
 using Sky.Tax.RunTime;
 using Sky.Tax.Model;
 using Sky.Tax.SysPermHelper;
+using Sky.Tax.Client.Tools;
+using Sky.Tax.Client.Config;
 namespace Sky.Tax.Client.SysConfigs
 {
     //当前所属期
