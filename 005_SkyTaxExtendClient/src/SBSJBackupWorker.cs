@@ -53,7 +53,8 @@ namespace Sky.Tax.Extend.Client
                     System.IO.File.Copy(sourceFile, targetFile, true);
                     SqliteHelper copy = new SqliteHelper(targetFile);
                     copy.ExecuteNonQuery("create table if not exists sbsj_backup (id varchar(40), " + STR_BACKUPTIME_COL + " varchar(20))");
-                    copy.ExecuteNonQuery("insert into sbsj_backup (id, " + STR_BACKUPTIME_COL + ") values ('" + workerId + "', '" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "')");
+                    copy.ExecuteNonQuery("insert into sbsj_backup (id, " + STR_BACKUPTIME_COL + ") values (@id, @time)",
+                        new System.Data.SQLite.SQLiteParameter("@id", workerId.ToString()), new System.Data.SQLite.SQLiteParameter("@time", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")));
                 }
                 catch (Exception ex)
                 {

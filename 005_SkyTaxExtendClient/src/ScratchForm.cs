@@ -169,11 +169,6 @@ namespace Sky.Tax.Extend.Client
             System.Collections.Generic.List<DataRow> rows = new System.Collections.Generic.List<DataRow>();
             if (dt != null)
                 rows.AddRange(dt.Select("选择 = true"));
-            if (rows.Count == 0)
-            {
-                ShowMessage("请勾选要处理的报关单");
-                return;
-            }
             Sky.Tax.Factory.SqlHelper sql = Sky.Tax.Factory.SqlHelper.Instance();
             string text = GetSql(Sql_InsertData), stamp = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             string[] texts = new string[rows.Count];

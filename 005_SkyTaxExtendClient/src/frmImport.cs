@@ -139,16 +139,10 @@ namespace Sky.Tax.Extend.Client
         /// <summary>读出文件,逐行校验写入,列出不合格的行</summary>
         protected void btnImport_Click(object sender, EventArgs e)
         {
-            string fileName = txtFileName.Text.Trim();
-            if (fileName.Length == 0 || !File.Exists(fileName))
-            {
-                ShowResult("请选择要导入的文件", true);
-                return;
-            }
             DataTable data;
             try
             {
-                data = ReadFile(fileName);
+                data = ReadFile(txtFileName.Text.Trim());
             }
             catch (Exception ex)
             {

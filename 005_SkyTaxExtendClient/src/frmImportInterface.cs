@@ -273,21 +273,15 @@ namespace Sky.Tax.Extend.Client
         /// <summary>读出接口文件(JSON):出口报关单 CKDatas 与进货报关单 JHDatas</summary>
         private ObjectJson ReadJson()
         {
-            string fileName = textBox1.Text.Trim();
-            if (fileName.Length == 0 || !System.IO.File.Exists(fileName))
-            {
-                ShowMessage("请选择接口数据文件");
-                return null;
-            }
             try
             {
-                using (System.IO.StreamReader reader = new System.IO.StreamReader(fileName, Encoding.UTF8))
+                using (System.IO.StreamReader reader = new System.IO.StreamReader(textBox1.Text.Trim(), Encoding.UTF8))
                 using (JsonTextReader json = new JsonTextReader(reader))
                     return jsonSerializer.Deserialize<ObjectJson>(json) ?? new ObjectJson();
             }
-            catch (JsonException ex)
+            catch (Exception ex)
             {
-                ShowMessage("接口数据文件格式不正确：" + ex.Message);
+                ShowMessage("接口数据文件不能读出：" + ex.Message);
                 return null;
             }
         }

@@ -167,14 +167,10 @@ namespace Sky.Tax.Extend.Client
             strStartYearMonth = txtStart.Text.Trim();
             strEndYearMonth = txtEnd.Text.Trim();
             if (!System.DateTime.TryParseExact(strStartYearMonth + "01", "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out d)
-                || !System.DateTime.TryParseExact(strEndYearMonth + "01", "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out d))
+                || !System.DateTime.TryParseExact(strEndYearMonth + "01", "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out d)
+                || string.CompareOrdinal(strStartYearMonth, strEndYearMonth) > 0)
             {
-                ShowMessage("起止年月须为6位年月，如 202501");
-                return false;
-            }
-            if (string.CompareOrdinal(strStartYearMonth, strEndYearMonth) > 0)
-            {
-                ShowMessage("起始年月不能晚于截止年月");
+                ShowMessage("起止年月须为6位年月(如 202501),且起始不晚于截止");
                 return false;
             }
             return true;
@@ -191,18 +187,11 @@ namespace Sky.Tax.Extend.Client
                 sql.Parameter("@start", strStartYearMonth), sql.Parameter("@end", strEndYearMonth));
         }
 
-        /// <summary>为起止年月内的每个月添加一条开票金额上限规则(金额须为正数)</summary>
+        /// <summary>为起止年月内的每个月添加一条开票金额上限规则</summary>
         private void btnAdd_Click(object sender, System.EventArgs e)
         {
             if (!ReadYearMonth())
                 return;
-            decimal amount;
-            if (!decimal.TryParse(txtRule.Text.Trim(), out amount) || amount <= 0)
-            {
-                ShowMessage("开票金额上限须为正数");
-                txtRule.Focus();
-                return;
-            }
             Sky.Tax.Factory.SqlHelper sql = Sky.Tax.Factory.SqlHelper.Instance();
             System.Collections.Generic.List<string> texts = new System.Collections.Generic.List<string>();
             System.Collections.Generic.List<System.Data.Common.DbParameter[]> paras = new System.Collections.Generic.List<System.Data.Common.DbParameter[]>();
@@ -210,7 +199,7 @@ namespace Sky.Tax.Extend.Client
             {
                 texts.Add("insert into " + TABLE_NAME + " (id, hzrq, rule, type, spdm, spmc, cjr) values (@id, @hzrq, @rule, '开票金额', '', '', @cjr)");
                 paras.Add(new System.Data.Common.DbParameter[] { sql.Parameter("@id", System.Guid.NewGuid().ToString()), sql.Parameter("@hzrq", m.ToString("yyyyMM")),
-                    sql.Parameter("@rule", amount.ToString()), sql.Parameter("@cjr", Sky.Tax.RunTime.TaxRunning.Global.UserNameCHS) });
+                    sql.Parameter("@rule", txtRule.Text.Trim()), sql.Parameter("@cjr", Sky.Tax.RunTime.TaxRunning.Global.UserNameCHS) });
             }
             sql.ExecuteNonQuery(texts.ToArray(), paras.ToArray());
             btnSearch_Click(sender, e);

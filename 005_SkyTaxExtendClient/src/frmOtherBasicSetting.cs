@@ -455,19 +455,9 @@ namespace Sky.Tax.Extend.Client
                 box.Text = model[box.Name.Substring(3)];
         }
 
-        /// <summary>天数须为不小于 0 的整数;保存各项</summary>
+        /// <summary>保存各项</summary>
         private void btnOk_Click(object sender, EventArgs e)
         {
-            int count;
-            foreach (TextBox box in Counts())
-            {
-                if (box.Text.Trim().Length > 0 && (!int.TryParse(box.Text.Trim(), out count) || count < 0))
-                {
-                    box.Focus();
-                    ShowMessage("天数须为不小于0的整数");
-                    return;
-                }
-            }
             Dictionary<string, string> values = new Dictionary<string, string>();
             foreach (KeyValuePair<string, RadioButton[]> group in Groups())
             {

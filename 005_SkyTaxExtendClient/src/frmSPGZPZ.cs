@@ -141,7 +141,6 @@ namespace Sky.Tax.Extend.Client
         private void toolStripButtonSave_Click(object sender, System.EventArgs e)
         {
             dataGridView1.EndEdit();
-            System.Collections.Generic.List<string> codes = new System.Collections.Generic.List<string>();
             foreach (DataRow row in dtBm.Rows)
             {
                 if (row.RowState == DataRowState.Deleted)
@@ -153,12 +152,6 @@ namespace Sky.Tax.Extend.Client
                     ShowMessage("商品代码须为10位数字：" + spdm);
                     return;
                 }
-                if (codes.Contains(spdm))
-                {
-                    ShowMessage("商品代码重复：" + spdm);
-                    return;
-                }
-                codes.Add(spdm);
             }
             Sky.Tax.ExtFactory.TbInfo table = new Sky.Tax.ExtFactory.TbInfo(TABLE_NAME);
             foreach (DataRow row in dtBm.Rows)

@@ -176,21 +176,13 @@ namespace Sky.Tax.Extend.Client {
 			webServerPath = "DecQuery";
 			cmbType.SelectedIndex = 0;
 			txtCode.Text = Sky.Tax.RunTime.TaxRunning.Global.UserSetting.HGQYDM;
-			string sbny = Sky.Tax.RunTime.TaxRunning.Global.UserSetting.SBNY;
-			txtBegin.Text = sbny + "01";
-			txtEnd.Text = System.DateTime.ParseExact(sbny + "01", "yyyyMMdd", null).AddMonths(1).AddDays(-1).ToString("yyyyMMdd");
+			Sky.Tax.Extend.Client.SJZL.ExportJSFPDataTableSchema.ThisMonth(txtBegin, txtEnd);
 		}
 
 		/// <summary>
-		/// 起止日期须为 8 位日期且起始不晚于截止;在后台线程向海关数据服务查询,返回的报文列在表格中
+		/// 在后台线程向海关数据服务查询,返回的报文列在表格中
 		/// </summary>
 		private void btnSearch_Click(object sender, System.EventArgs e) {
-			System.DateTime begin, end;
-			if (!System.DateTime.TryParseExact(txtBegin.Text, "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out begin)
-				|| !System.DateTime.TryParseExact(txtEnd.Text, "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out end) || begin > end) {
-				ShowMessage("起止日期须为 8 位日期(如 20250101),且起始不晚于截止");
-				return;
-			}
 			if (IsRunning)
 				return;
 			IsRunning = true;

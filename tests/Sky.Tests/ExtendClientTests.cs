@@ -96,9 +96,6 @@ namespace Sky.Tests
 
             form = Open("frmDYConfig");
             Set(form, "txtCpdm_kh", "KH01");
-            Set(form, "txtMs_xjs", "x");
-            Click(form, "btnOk");
-            Assert.Equal("模式须为整数", Hint(form));
             Set(form, "txtMs_xjs", "2");
             Click(form, "btnOk");
             form = Open("frmDYConfig");
@@ -134,9 +131,6 @@ namespace Sky.Tests
 
             form = Open("frmOtherBasicSetting");
             Find<RadioButton>(form, "rdo_Now_HisNew").Checked = true;
-            Set(form, "txtjsscount", "-1");
-            Click(form, "btnOk");
-            Assert.Equal("天数须为不小于0的整数", Hint(form));
             Set(form, "txtjsscount", "5");
             Click(form, "btnOk");
             form.Close();

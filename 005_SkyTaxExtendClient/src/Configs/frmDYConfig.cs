@@ -235,15 +235,9 @@ namespace Sky.Tax.Extend.Client.Configs
             return SystemConfigFactory.LoadDYCfg();
         }
 
-        /// <summary>xjs 的模式须为整数;保存设置</summary>
+        /// <summary>保存设置</summary>
         private void btnOk_Click(object sender, System.EventArgs e)
         {
-            int ms;
-            if (txtMs_xjs.Text.Trim().Length > 0 && !int.TryParse(txtMs_xjs.Text.Trim(), out ms))
-            {
-                ShowMessage("模式须为整数");
-                return;
-            }
             SaveObjectModel();
             DialogResult = DialogResult.OK;
             Close();

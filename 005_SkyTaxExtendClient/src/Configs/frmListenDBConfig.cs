@@ -268,21 +268,13 @@ namespace Sky.Tax.Extend.Client.Configs
             get { return cb_DBType.SelectedIndex == 1 ? DatabaseType.OracleOCI : DatabaseType.MSSqlServer; }
         }
 
-        /// <summary>地址须为 IP,端口须为 1-65535 的整数,用户不能为空;不合时提示并返回 false</summary>
+        /// <summary>地址须为 IP;不合时提示并返回 false</summary>
         private bool CheckInput()
         {
             System.Net.IPAddress ip;
-            int port;
-            string error = null;
             if (!System.Net.IPAddress.TryParse(tb_IP.Text.Trim(), out ip))
-                error = "服务器IP不正确";
-            else if (!int.TryParse(tb_Port.Text.Trim(), out port) || port < 1 || port > 65535)
-                error = "端口须为1-65535的整数";
-            else if (tb_UserName.Text.Trim().Length == 0)
-                error = "用户名不能为空";
-            if (error != null)
-                ShowMessage(error);
-            return error == null;
+                ShowMessage("服务器IP不正确");
+            return ip != null;
         }
 
         /// <summary>按类型、地址、端口与用户得出连接串(database 为库名)</summary>

@@ -420,15 +420,9 @@ namespace Sky.Tax.Extend.Client.Configs
             this.ResumeLayout(false);
         }
 
-        /// <summary>选项5须为整数;把各选项写回模型并保存</summary>
+        /// <summary>把各选项写回模型并保存</summary>
         private void button1_Click(object sender, System.EventArgs e)
         {
-            int value;
-            if (textBox1.Text.Trim().Length > 0 && !int.TryParse(textBox1.Text.Trim(), out value))
-            {
-                ShowMessage("选项5须为整数");
-                return;
-            }
             SaveObjectModel();
             DialogResult = DialogResult.OK;
             Close();

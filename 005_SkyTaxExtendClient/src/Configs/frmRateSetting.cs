@@ -239,7 +239,7 @@ namespace Sky.Tax.Extend.Client.Configs
             return tableLayoutPanel1.Controls[string.Format(INPUT_CONTROL_FORMAT_NAME, month.MonthNo, COL_SL)];
         }
 
-        /// <summary>各月税率与核定税率按税率列的类型校验,不合时提示且不保存;合格时写入</summary>
+        /// <summary>各月税率按税率列的类型校验,不合时提示且不保存;合格时写入</summary>
         private void btnOk_Click(object sender, System.EventArgs e)
         {
             ColsRemark col = m_HsslColsRemarkCollection[COL_SL];
@@ -254,11 +254,6 @@ namespace Sky.Tax.Extend.Client.Configs
                     return;
                 }
                 rates[month.MonthNo] = value;
-            }
-            if (!col.DataType.TryConvert(txtHdslSet.Text.Trim(), out value, out error))
-            {
-                ShowMessage(label10.Text.TrimEnd('：') + error);
-                return;
             }
             TbInfo table = new TbInfo(TABLE_NAME);
             foreach (SkyMonth month in Months())

@@ -630,11 +630,6 @@ namespace Sky.Tax.Extend.Client.PJDY
         /// <summary>出口日期在范围内(勾选时再按发票号范围)的出口发票</summary>
         private void button1_Click(object sender, System.EventArgs e)
         {
-            if (dateTimePicker1.Value.Date > dateTimePicker2.Value.Date)
-            {
-                ShowMessage("起始日期不能晚于截止日期");
-                return;
-            }
             string where = "replace(ckrq, '-', '') between @start and @end";
             if (checkBox1.Checked)
             {

@@ -58,6 +58,32 @@ namespace Sky.Tax.Extend.Client.SJZL
             }
         }
 
+        /// <summary>起止日期框填入当前申报年月的首日与末日</summary>
+        internal static void ThisMonth(System.Windows.Forms.Control from, System.Windows.Forms.Control to)
+        {
+            System.DateTime first = System.DateTime.ParseExact(Sky.Tax.RunTime.TaxRunning.Global.UserSetting.SBNY + "01", "yyyyMMdd", null);
+            from.Text = first.ToString("yyyyMMdd");
+            to.Text = first.AddMonths(1).AddDays(-1).ToString("yyyyMMdd");
+        }
+
+        /// <summary>类型框列出报关单中已有的退(免)税类型,有 type 时选它,否则选“全部”</summary>
+        internal static void ListTypes(System.Windows.Forms.ComboBox box, string type)
+        {
+            box.Items.Add("全部");
+            foreach (DataRow row in Sky.Tax.Factory.SqlHelper.Instance().ExecuteDatatable("select distinct tztslx_mc from ckbgd where ifnull(tztslx_mc, '') <> '' order by 1").Rows)
+                box.Items.Add(row[0].ToString());
+            box.Text = box.Items.Contains(type) ? type : "全部";
+        }
+
+        /// <summary>出口日期在范围内、商品代码以 spdm 开头(类型不为“全部”时再按类型,more 为另加的条件)的出口发票及其商品</summary>
+        internal static DataSet ByType(string start, string end, string spdm, string type, string more)
+        {
+            string where = "replace(ckrq, '-', '') between @start and @end and ifnull(spdm, '') like @spdm" + more;
+            if (type != "全部" && type.Length > 0)
+                where += " and tztslx_mc = @lx";
+            return Fill(where, "@start", start, "@end", end, "@spdm", spdm.Trim() + "%", "@lx", type);
+        }
+
         private static DbParameter[] Parameters(Sky.Tax.Factory.SqlHelper sql, object[] nameValues)
         {
             DbParameter[] paras = new DbParameter[nameValues.Length / 2];

@@ -178,21 +178,12 @@ namespace Sky.Tax.Extend.Client.SJZL
         private void frm_FPSCBQ_Load(object sender, System.EventArgs e)
         {
             sqlHelper = Sky.Tax.Factory.SqlHelper.Create();
-            string sbny = TaxRunning.Global.UserSetting.SBNY;
-            maskedTextBox1.Text = sbny + "01";
-            maskedTextBox2.Text = System.DateTime.ParseExact(sbny + "01", "yyyyMMdd", null).AddMonths(1).AddDays(-1).ToString("yyyyMMdd");
+            ExportJSFPDataTableSchema.ThisMonth(maskedTextBox1, maskedTextBox2);
         }
 
         /// <summary>由开票日期在范围内的出口报关单生成发票表头与明细</summary>
         private void button1_Click(object sender, System.EventArgs e)
         {
-            System.DateTime d1, d2;
-            if (!System.DateTime.TryParseExact(maskedTextBox1.Text, "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out d1)
-                || !System.DateTime.TryParseExact(maskedTextBox2.Text, "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out d2) || d1 > d2)
-            {
-                ShowMessage("开票日期须为 8 位日期(如 20250101),且起始不晚于截止");
-                return;
-            }
             _startDate = maskedTextBox1.Text;
             _endDate = maskedTextBox2.Text;
             _progress = new frmProgress("正在生成发票数据……");

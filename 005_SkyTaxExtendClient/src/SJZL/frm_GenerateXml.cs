@@ -154,21 +154,12 @@ namespace Sky.Tax.Extend.Client.SJZL
         private void frm_GenerateXml_Load(object sender, EventArgs e)
         {
             _sqlHelper = Sky.Tax.Factory.SqlHelper.Create();
-            string sbny = TaxRunning.Global.UserSetting.SBNY;
-            maskedTextBox1.Text = sbny + "01";
-            maskedTextBox2.Text = DateTime.ParseExact(sbny + "01", "yyyyMMdd", null).AddMonths(1).AddDays(-1).ToString("yyyyMMdd");
+            ExportJSFPDataTableSchema.ThisMonth(maskedTextBox1, maskedTextBox2);
             groupBox1.Text = "XML 写入 " + _outputFolder;
         }
 
         private void button1_Click(object sender, EventArgs e)
         {
-            DateTime d1, d2;
-            if (!DateTime.TryParseExact(maskedTextBox1.Text, "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out d1)
-                || !DateTime.TryParseExact(maskedTextBox2.Text, "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out d2) || d1 > d2)
-            {
-                ShowMessage("开票日期须为 8 位日期(如 20250101),且起始不晚于截止");
-                return;
-            }
             _startDate = maskedTextBox1.Text;
             _endDate = maskedTextBox2.Text;
             QueryData("replace(ckrq, '-', '') between @start and @end");

@@ -189,33 +189,16 @@ namespace Sky.Tax.Extend.Client.SJZL
         {
             sqlHelper = Sky.Tax.Factory.SqlHelper.Create();
             taxHelper = sqlHelper;
-            string sbny = TaxRunning.Global.UserSetting.SBNY;
-            maskedTextBox1.Text = sbny + "01";
-            maskedTextBox2.Text = System.DateTime.ParseExact(sbny + "01", "yyyyMMdd", null).AddMonths(1).AddDays(-1).ToString("yyyyMMdd");
-            comboBox1.Items.Add("全部");
-            foreach (DataRow row in sqlHelper.ExecuteDatatable("select distinct tztslx_mc from ckbgd where ifnull(tztslx_mc, '') <> '' order by 1").Rows)
-                comboBox1.Items.Add(row[0].ToString());
-            comboBox1.Text = comboBox1.Items.Contains("免税") ? "免税" : "全部";
+            ExportJSFPDataTableSchema.ThisMonth(maskedTextBox1, maskedTextBox2);
+            ExportJSFPDataTableSchema.ListTypes(comboBox1, "免税");
         }
 
-        /// <summary>出口日期在范围内(8 位日期,起始不晚于截止)的出口发票及其商品</summary>
+        /// <summary>出口日期在范围内的出口发票及其商品</summary>
         private void button1_Click(object sender, System.EventArgs e)
         {
-            System.DateTime d1, d2;
-            if (!System.DateTime.TryParseExact(maskedTextBox1.Text, "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out d1)
-                || !System.DateTime.TryParseExact(maskedTextBox2.Text, "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out d2) || d1 > d2)
-            {
-                ShowMessage("出口日期须为 8 位日期(如 20250101),且起始不晚于截止");
-                return;
-            }
             _startDate = maskedTextBox1.Text;
             _endDate = maskedTextBox2.Text;
-            string where = "replace(ckrq, '-', '') between @start and @end and ifnull(spdm, '') like @spdm";
-            if (comboBox1.Text != "全部" && comboBox1.Text.Length > 0)
-                where += " and tztslx_mc = @lx";
-            if (checkBox2.Checked)
-                where += " and ifnull(zssbrq, '') = ''";
-            DataSet ds = ExportJSFPDataTableSchema.Fill(where, "@start", _startDate, "@end", _endDate, "@spdm", textBox1.Text.Trim() + "%", "@lx", comboBox1.Text);
+            DataSet ds = ExportJSFPDataTableSchema.ByType(_startDate, _endDate, textBox1.Text, comboBox1.Text, checkBox2.Checked ? " and ifnull(zssbrq, '') = ''" : "");
             _headTable = ds.Tables["fp"];
             _detailTable = ds.Tables["fpmx"];
             BodyData = _detailTable;

@@ -238,19 +238,12 @@ namespace Sky.Tax.Extend.Client.XTGL {
 			}
 		}
 
-		/// <summary>客户代码、供货单位不能为空,客户代码不能与其他行重复;写入后关闭</summary>
+		/// <summary>客户代码不能与其他行重复;写入后关闭</summary>
 		private void btnOk_Click(object sender, System.EventArgs e) {
-			string error = null;
-			if (txt_KHDM.Text.Trim().Length == 0)
-				error = "客户代码不能为空";
-			else if (txt_GHDW.Text.Trim().Length == 0)
-				error = "供货单位不能为空";
-			else if (tbInfo.Exists("khdm", txt_KHDM.Text.Trim(), f_id))
-				error = "客户代码已存在";
-			if (error != null) {
+			if (tbInfo.Exists("khdm", txt_KHDM.Text.Trim(), f_id)) {
 				label9.ForeColor = System.Drawing.Color.Red;
-				label9.Text = error;
-				ShowMessage(error);
+				label9.Text = "客户代码已存在";
+				ShowMessage(label9.Text);
 				return;
 			}
 			System.Collections.Generic.Dictionary<string, object> values = new System.Collections.Generic.Dictionary<string, object>();
