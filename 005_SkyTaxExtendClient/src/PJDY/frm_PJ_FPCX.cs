@@ -297,259 +297,74 @@ namespace Sky.Tax.Extend.Client.PJDY
             this.groupBox2.Dock = DockStyle.Fill;
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.Text = "发票内容";
-            this.tableLayoutPanel1.ColumnCount = 4;
-            this.tableLayoutPanel1.Dock = DockStyle.Top;
-            this.tableLayoutPanel1.AutoSize = true;
-            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
-            this.label3.AutoSize = true;
-            this.label3.Anchor = AnchorStyles.Left;
-            this.label3.Name = "label3";
-            this.textBox1.Name = "textBox1";
-            this.textBox1.Width = 160;
-            this.textBox1.ReadOnly = true;
-            this.tableLayoutPanel1.Controls.Add(this.label3, 0, 0);
-            this.tableLayoutPanel1.Controls.Add(this.textBox1, 1, 0);
-            this.label4.AutoSize = true;
-            this.label4.Anchor = AnchorStyles.Left;
-            this.label4.Name = "label4";
-            this.dateTimePicker3.Name = "dateTimePicker3";
-            this.dateTimePicker3.Width = 160;
-            this.dateTimePicker3.Format = DateTimePickerFormat.Short;
-            this.dateTimePicker3.ShowCheckBox = true;
-            this.dateTimePicker3.Checked = false;
-            this.dateTimePicker3.Enabled = false;
-            this.tableLayoutPanel1.Controls.Add(this.label4, 2, 0);
-            this.tableLayoutPanel1.Controls.Add(this.dateTimePicker3, 3, 0);
-            this.label5.AutoSize = true;
-            this.label5.Anchor = AnchorStyles.Left;
-            this.label5.Name = "label5";
-            this.textBox2.Name = "textBox2";
-            this.textBox2.Width = 160;
-            this.textBox2.ReadOnly = true;
-            this.tableLayoutPanel1.Controls.Add(this.label5, 0, 1);
-            this.tableLayoutPanel1.Controls.Add(this.textBox2, 1, 1);
-            this.label6.AutoSize = true;
-            this.label6.Anchor = AnchorStyles.Left;
-            this.label6.Name = "label6";
-            this.textBox3.Name = "textBox3";
-            this.textBox3.Width = 160;
-            this.textBox3.ReadOnly = true;
-            this.tableLayoutPanel1.Controls.Add(this.label6, 2, 1);
-            this.tableLayoutPanel1.Controls.Add(this.textBox3, 3, 1);
-            this.label7.AutoSize = true;
-            this.label7.Anchor = AnchorStyles.Left;
-            this.label7.Name = "label7";
-            this.textBox4.Name = "textBox4";
-            this.textBox4.Width = 160;
-            this.textBox4.ReadOnly = true;
-            this.tableLayoutPanel1.Controls.Add(this.label7, 0, 2);
-            this.tableLayoutPanel1.Controls.Add(this.textBox4, 1, 2);
-            this.label8.AutoSize = true;
-            this.label8.Anchor = AnchorStyles.Left;
-            this.label8.Name = "label8";
-            this.textBox5.Name = "textBox5";
-            this.textBox5.Width = 160;
-            this.textBox5.ReadOnly = true;
-            this.tableLayoutPanel1.Controls.Add(this.label8, 2, 2);
-            this.tableLayoutPanel1.Controls.Add(this.textBox5, 3, 2);
-            this.label9.AutoSize = true;
-            this.label9.Anchor = AnchorStyles.Left;
-            this.label9.Name = "label9";
-            this.textBox6.Name = "textBox6";
-            this.textBox6.Width = 160;
-            this.textBox6.ReadOnly = true;
-            this.tableLayoutPanel1.Controls.Add(this.label9, 0, 3);
-            this.tableLayoutPanel1.Controls.Add(this.textBox6, 1, 3);
-            this.label10.AutoSize = true;
-            this.label10.Anchor = AnchorStyles.Left;
-            this.label10.Name = "label10";
-            this.textBox7.Name = "textBox7";
-            this.textBox7.Width = 160;
-            this.textBox7.ReadOnly = true;
-            this.tableLayoutPanel1.Controls.Add(this.label10, 2, 3);
-            this.tableLayoutPanel1.Controls.Add(this.textBox7, 3, 3);
-            this.tableLayoutPanel2.ColumnCount = 4;
-            this.tableLayoutPanel2.Dock = DockStyle.Top;
-            this.tableLayoutPanel2.AutoSize = true;
-            this.tableLayoutPanel2.Name = "tableLayoutPanel2";
-            this.label11.AutoSize = true;
-            this.label11.Anchor = AnchorStyles.Left;
-            this.label11.Name = "label11";
-            this.textBox8.Name = "textBox8";
-            this.textBox8.Width = 160;
-            this.textBox8.ReadOnly = true;
-            this.tableLayoutPanel2.Controls.Add(this.label11, 0, 0);
-            this.tableLayoutPanel2.Controls.Add(this.textBox8, 1, 0);
-            this.label12.AutoSize = true;
-            this.label12.Anchor = AnchorStyles.Left;
-            this.label12.Name = "label12";
-            this.textBox9.Name = "textBox9";
-            this.textBox9.Width = 160;
-            this.textBox9.ReadOnly = true;
-            this.tableLayoutPanel2.Controls.Add(this.label12, 2, 0);
-            this.tableLayoutPanel2.Controls.Add(this.textBox9, 3, 0);
-            this.label13.AutoSize = true;
-            this.label13.Anchor = AnchorStyles.Left;
-            this.label13.Name = "label13";
-            this.textBox10.Name = "textBox10";
-            this.textBox10.Width = 160;
-            this.textBox10.ReadOnly = true;
-            this.tableLayoutPanel2.Controls.Add(this.label13, 0, 1);
-            this.tableLayoutPanel2.Controls.Add(this.textBox10, 1, 1);
-            this.label14.AutoSize = true;
-            this.label14.Anchor = AnchorStyles.Left;
-            this.label14.Name = "label14";
-            this.dateTimePicker4.Name = "dateTimePicker4";
-            this.dateTimePicker4.Width = 160;
-            this.dateTimePicker4.Format = DateTimePickerFormat.Short;
-            this.dateTimePicker4.ShowCheckBox = true;
-            this.dateTimePicker4.Checked = false;
-            this.dateTimePicker4.Enabled = false;
-            this.tableLayoutPanel2.Controls.Add(this.label14, 2, 1);
-            this.tableLayoutPanel2.Controls.Add(this.dateTimePicker4, 3, 1);
-            this.label15.AutoSize = true;
-            this.label15.Anchor = AnchorStyles.Left;
-            this.label15.Name = "label15";
-            this.textBox11.Name = "textBox11";
-            this.textBox11.Width = 160;
-            this.textBox11.ReadOnly = true;
-            this.tableLayoutPanel2.Controls.Add(this.label15, 0, 2);
-            this.tableLayoutPanel2.Controls.Add(this.textBox11, 1, 2);
-            this.label16.AutoSize = true;
-            this.label16.Anchor = AnchorStyles.Left;
-            this.label16.Name = "label16";
-            this.textBox12.Name = "textBox12";
-            this.textBox12.Width = 160;
-            this.textBox12.ReadOnly = true;
-            this.tableLayoutPanel2.Controls.Add(this.label16, 2, 2);
-            this.tableLayoutPanel2.Controls.Add(this.textBox12, 3, 2);
-            this.label17.AutoSize = true;
-            this.label17.Anchor = AnchorStyles.Left;
-            this.label17.Name = "label17";
-            this.textBox13.Name = "textBox13";
-            this.textBox13.Width = 160;
-            this.textBox13.ReadOnly = true;
-            this.tableLayoutPanel2.Controls.Add(this.label17, 0, 3);
-            this.tableLayoutPanel2.Controls.Add(this.textBox13, 1, 3);
-            this.label18.AutoSize = true;
-            this.label18.Anchor = AnchorStyles.Left;
-            this.label18.Name = "label18";
-            this.textBox14.Name = "textBox14";
-            this.textBox14.Width = 160;
-            this.textBox14.ReadOnly = true;
-            this.tableLayoutPanel2.Controls.Add(this.label18, 2, 3);
-            this.tableLayoutPanel2.Controls.Add(this.textBox14, 3, 3);
-            this.label19.AutoSize = true;
-            this.label19.Anchor = AnchorStyles.Left;
-            this.label19.Name = "label19";
-            this.textBox15.Name = "textBox15";
-            this.textBox15.Width = 160;
-            this.textBox15.ReadOnly = true;
-            this.tableLayoutPanel2.Controls.Add(this.label19, 0, 4);
-            this.tableLayoutPanel2.Controls.Add(this.textBox15, 1, 4);
-            this.label20.AutoSize = true;
-            this.label20.Anchor = AnchorStyles.Left;
-            this.label20.Name = "label20";
-            this.textBox16.Name = "textBox16";
-            this.textBox16.Width = 160;
-            this.textBox16.ReadOnly = true;
-            this.tableLayoutPanel2.Controls.Add(this.label20, 2, 4);
-            this.tableLayoutPanel2.Controls.Add(this.textBox16, 3, 4);
-            this.label21.AutoSize = true;
-            this.label21.Anchor = AnchorStyles.Left;
-            this.label21.Name = "label21";
-            this.textBox17.Name = "textBox17";
-            this.textBox17.Width = 160;
-            this.textBox17.ReadOnly = true;
-            this.tableLayoutPanel2.Controls.Add(this.label21, 0, 5);
-            this.tableLayoutPanel2.Controls.Add(this.textBox17, 1, 5);
-            this.label22.AutoSize = true;
-            this.label22.Anchor = AnchorStyles.Left;
-            this.label22.Name = "label22";
-            this.textBox18.Name = "textBox18";
-            this.textBox18.Width = 160;
-            this.textBox18.ReadOnly = true;
-            this.tableLayoutPanel2.Controls.Add(this.label22, 2, 5);
-            this.tableLayoutPanel2.Controls.Add(this.textBox18, 3, 5);
-            this.tableLayoutPanel3.ColumnCount = 4;
-            this.tableLayoutPanel3.Dock = DockStyle.Top;
-            this.tableLayoutPanel3.AutoSize = true;
-            this.tableLayoutPanel3.Name = "tableLayoutPanel3";
-            this.label23.AutoSize = true;
-            this.label23.Anchor = AnchorStyles.Left;
-            this.label23.Name = "label23";
-            this.textBox19.Name = "textBox19";
-            this.textBox19.Width = 160;
-            this.textBox19.ReadOnly = true;
-            this.tableLayoutPanel3.Controls.Add(this.label23, 0, 0);
-            this.tableLayoutPanel3.Controls.Add(this.textBox19, 1, 0);
-            this.label24.AutoSize = true;
-            this.label24.Anchor = AnchorStyles.Left;
-            this.label24.Name = "label24";
-            this.textBox20.Name = "textBox20";
-            this.textBox20.Width = 160;
-            this.textBox20.ReadOnly = true;
-            this.tableLayoutPanel3.Controls.Add(this.label24, 2, 0);
-            this.tableLayoutPanel3.Controls.Add(this.textBox20, 3, 0);
-            this.label25.AutoSize = true;
-            this.label25.Anchor = AnchorStyles.Left;
-            this.label25.Name = "label25";
-            this.textBox21.Name = "textBox21";
-            this.textBox21.Width = 160;
-            this.textBox21.ReadOnly = true;
-            this.tableLayoutPanel3.Controls.Add(this.label25, 0, 1);
-            this.tableLayoutPanel3.Controls.Add(this.textBox21, 1, 1);
-            this.label26.AutoSize = true;
-            this.label26.Anchor = AnchorStyles.Left;
-            this.label26.Name = "label26";
-            this.textBox22.Name = "textBox22";
-            this.textBox22.Width = 160;
-            this.textBox22.ReadOnly = true;
-            this.tableLayoutPanel3.Controls.Add(this.label26, 2, 1);
-            this.tableLayoutPanel3.Controls.Add(this.textBox22, 3, 1);
-            this.label27.AutoSize = true;
-            this.label27.Anchor = AnchorStyles.Left;
-            this.label27.Name = "label27";
-            this.textBox23.Name = "textBox23";
-            this.textBox23.Width = 160;
-            this.textBox23.ReadOnly = true;
-            this.tableLayoutPanel3.Controls.Add(this.label27, 0, 2);
-            this.tableLayoutPanel3.Controls.Add(this.textBox23, 1, 2);
-            this.label28.AutoSize = true;
-            this.label28.Anchor = AnchorStyles.Left;
-            this.label28.Name = "label28";
-            this.textBox24.Name = "textBox24";
-            this.textBox24.Width = 160;
-            this.textBox24.ReadOnly = true;
-            this.tableLayoutPanel3.Controls.Add(this.label28, 2, 2);
-            this.tableLayoutPanel3.Controls.Add(this.textBox24, 3, 2);
-            this.label29.AutoSize = true;
-            this.label29.Anchor = AnchorStyles.Left;
-            this.label29.Name = "label29";
-            this.dateTimePicker5.Name = "dateTimePicker5";
-            this.dateTimePicker5.Width = 160;
-            this.dateTimePicker5.Format = DateTimePickerFormat.Short;
-            this.dateTimePicker5.ShowCheckBox = true;
-            this.dateTimePicker5.Checked = false;
-            this.dateTimePicker5.Enabled = false;
-            this.tableLayoutPanel3.Controls.Add(this.label29, 0, 3);
-            this.tableLayoutPanel3.Controls.Add(this.dateTimePicker5, 1, 3);
-            this.label30.AutoSize = true;
-            this.label30.Anchor = AnchorStyles.Left;
-            this.label30.Name = "label30";
-            this.textBox25.Name = "textBox25";
-            this.textBox25.Width = 160;
-            this.textBox25.ReadOnly = true;
-            this.tableLayoutPanel3.Controls.Add(this.label30, 2, 3);
-            this.tableLayoutPanel3.Controls.Add(this.textBox25, 3, 3);
-            this.label31.AutoSize = true;
-            this.label31.Anchor = AnchorStyles.Left;
-            this.label31.Name = "label31";
-            this.textBox26.Name = "textBox26";
-            this.textBox26.Width = 160;
-            this.textBox26.ReadOnly = true;
-            this.tableLayoutPanel3.Controls.Add(this.label31, 0, 4);
-            this.tableLayoutPanel3.Controls.Add(this.textBox26, 1, 4);
+            _fields = new object[,]
+            {
+                { "ckfph", this.label3, this.textBox1 },
+                { "ckrq", this.label4, this.dateTimePicker3 },
+                { "bgdh", this.label5, this.textBox2 },
+                { "glh", this.label6, this.textBox3 },
+                { "hxdh", this.label7, this.textBox4 },
+                { "hgqydm", this.label8, this.textBox5 },
+                { "sbny", this.label9, this.textBox6 },
+                { "pc", this.label10, this.textBox7 },
+                { "tztslx_mc", this.label11, this.textBox8 },
+                { "dlzmh", this.label12, this.textBox9 },
+                { "yqshzmh", this.label13, this.textBox10 },
+                { "ysbrq", this.label14, this.dateTimePicker4 },
+                { "bahth", this.label15, this.textBox11 },
+                { "dzbqbz", this.label16, this.textBox12 },
+                { "source_flag", this.label17, this.textBox13 },
+                { "bmdm", this.label18, this.textBox14 },
+                { "adder", this.label19, this.textBox15 },
+                { "addtime", this.label20, this.textBox16 },
+                { "bz", this.label21, this.textBox17 },
+                { "tsjgdm", this.label22, this.textBox18 },
+                { "hs", this.label23, this.textBox19 },
+                { "cksl", this.label24, this.textBox20 },
+                { "mylaj", this.label25, this.textBox21 },
+                { "ckjhje", this.label26, this.textBox22 },
+                { "ytzzsse", this.label27, this.textBox23 },
+                { "ytxfsse", this.label28, this.textBox24 },
+                { "zssbrq", this.label29, this.dateTimePicker5 },
+                { "shrq", this.label30, this.textBox25 },
+                { "fkrq", this.label31, this.textBox26 }
+            };
+            // 表头区:每行两项(标题与显示值),依次排入三个表格
+            TableLayoutPanel[] panels = { this.tableLayoutPanel1, this.tableLayoutPanel2, this.tableLayoutPanel3 };
+            int[] firsts = { 0, 8, 20, 29 };
+            int textBoxes = 0, pickers = 3;
+            for (int p = 0; p < panels.Length; p++)
+            {
+                panels[p].ColumnCount = 4;
+                panels[p].Dock = DockStyle.Top;
+                panels[p].AutoSize = true;
+                panels[p].Name = "tableLayoutPanel" + (p + 1);
+                for (int i = firsts[p]; i < firsts[p + 1]; i++)
+                {
+                    Label label = (Label)_fields[i, 1];
+                    Control box = (Control)_fields[i, 2];
+                    label.AutoSize = true;
+                    label.Anchor = AnchorStyles.Left;
+                    label.Name = "label" + (i + 3);
+                    box.Width = 160;
+                    DateTimePicker picker = box as DateTimePicker;
+                    if (picker == null)
+                    {
+                        ((TextBox)box).ReadOnly = true;
+                        box.Name = "textBox" + (++textBoxes);
+                    }
+                    else
+                    {
+                        picker.Format = DateTimePickerFormat.Short;
+                        picker.ShowCheckBox = true;
+                        picker.Checked = false;
+                        picker.Enabled = false;
+                        box.Name = "dateTimePicker" + (pickers++);
+                    }
+                    panels[p].Controls.Add(label, (i - firsts[p]) % 2 * 2, (i - firsts[p]) / 2);
+                    panels[p].Controls.Add(box, (i - firsts[p]) % 2 * 2 + 1, (i - firsts[p]) / 2);
+                }
+            }
             this.button2.Dock = DockStyle.Top;
             this.button2.Name = "button2";
             this.button2.Text = "上一张";
@@ -584,38 +399,6 @@ namespace Sky.Tax.Extend.Client.PJDY
         /// <summary>表头区的标题取自出口报关单的列说明;默认列出本申报年月的发票</summary>
         private void frm_PJ_FPCX_Load(object sender, System.EventArgs e)
         {
-            _fields = new object[,]
-            {
-                { "ckfph", this.label3, this.textBox1 },
-                { "ckrq", this.label4, this.dateTimePicker3 },
-                { "bgdh", this.label5, this.textBox2 },
-                { "glh", this.label6, this.textBox3 },
-                { "hxdh", this.label7, this.textBox4 },
-                { "hgqydm", this.label8, this.textBox5 },
-                { "sbny", this.label9, this.textBox6 },
-                { "pc", this.label10, this.textBox7 },
-                { "tztslx_mc", this.label11, this.textBox8 },
-                { "dlzmh", this.label12, this.textBox9 },
-                { "yqshzmh", this.label13, this.textBox10 },
-                { "ysbrq", this.label14, this.dateTimePicker4 },
-                { "bahth", this.label15, this.textBox11 },
-                { "dzbqbz", this.label16, this.textBox12 },
-                { "source_flag", this.label17, this.textBox13 },
-                { "bmdm", this.label18, this.textBox14 },
-                { "adder", this.label19, this.textBox15 },
-                { "addtime", this.label20, this.textBox16 },
-                { "bz", this.label21, this.textBox17 },
-                { "tsjgdm", this.label22, this.textBox18 },
-                { "hs", this.label23, this.textBox19 },
-                { "cksl", this.label24, this.textBox20 },
-                { "mylaj", this.label25, this.textBox21 },
-                { "ckjhje", this.label26, this.textBox22 },
-                { "ytzzsse", this.label27, this.textBox23 },
-                { "ytxfsse", this.label28, this.textBox24 },
-                { "zssbrq", this.label29, this.dateTimePicker5 },
-                { "shrq", this.label30, this.textBox25 },
-                { "fkrq", this.label31, this.textBox26 }
-            };
             Sky.Tax.SysPermHelper.TablesRemark table = Sky.Tax.SysPermHelper.TablesRemark.GetTableRemark("ckbgd");
             for (int i = 0; i < _fields.GetLength(0); i++)
             {
