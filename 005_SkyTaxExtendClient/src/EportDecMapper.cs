@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Sky.Catch.Model;
 using Sky.Tax.RunTime;
 using Sky.Framework;
 

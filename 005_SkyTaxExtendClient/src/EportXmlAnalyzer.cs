@@ -1,3 +1,7 @@
+using Sky.Framework.Helper;
+using Sky.Catch.Model;
+using Sky.Tax.Model;
+using Sky.Tax.Factory;
 using System.Data;
 using System.Xml;
 using Sky.Framework;

@@ -1,3 +1,5 @@
+using Sky.Framework.UI;
+using Sky.Tax.ExtFactory;
 using System.Data;
 using System.Xml;
 

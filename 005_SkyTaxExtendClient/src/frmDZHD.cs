@@ -1,7 +1,10 @@
+using Sky.Catch.Model;
 using Sky.Framework;
 using Sky.Framework.Helper;
 using System.Windows.Forms;
+using Sky.Tax.ExtFactory;
 using Sky.Tax.Model;
+using Sky.Tax.CKBGDHandler;
 using Sky.Framework.UI;
 namespace Sky.Tax.Extend.Client {
 	/// <summary>

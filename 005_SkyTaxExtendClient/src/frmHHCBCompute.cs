@@ -5,6 +5,7 @@ using Sky.Tax.RunTime;
 using Sky.Framework.Helper;
 using Sky.Tax.Extend.Factory;
 using Sky.Tax.Model;
+using Sky.Catch.Model;
 using Sky.Framework.UI;
 using System.ComponentModel;
 

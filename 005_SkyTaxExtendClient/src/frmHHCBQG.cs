@@ -1,5 +1,6 @@
 using Sky.Framework;
 using Sky.Framework.Helper;
+using Sky.Tax.Extend.Client.SJZL;
 using System.Windows.Forms;
 using Sky.Framework.UI;
 using Sky.Tax.ImportHandler;

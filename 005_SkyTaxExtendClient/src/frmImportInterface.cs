@@ -16,6 +16,7 @@ using Newtonsoft.Json.Linq;
 using System.Data.OleDb;
 using Sky.Catch.RunTime;
 using Sky.Tax.RunTime;
+using Sky.Catch.Model;
 using Sky.Tax.SysPermHelper;
 
 namespace Sky.Tax.Extend.Client

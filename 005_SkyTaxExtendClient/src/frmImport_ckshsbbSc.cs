@@ -1,3 +1,4 @@
+using Sky.Catch.Model;
 using Sky.Framework;
 using Sky.Framework.Helper;
 using Sky.Tax.Factory;

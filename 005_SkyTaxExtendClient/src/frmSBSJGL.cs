@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using Sky.Tax.RunTime;
 using Sky.Framework.UI;
 using Sky.Framework.Helper;
+using Sky.Tax.Extend.Factory;
 using Sky.Tax.SysPermHelper;
 using System.Data;
 

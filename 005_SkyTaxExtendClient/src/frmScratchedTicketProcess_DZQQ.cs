@@ -4,9 +4,12 @@ using System.Windows.Forms;
 using Sky.Framework.Helper;
 using Sky.Framework.UI;
 using Sky.Tax.RunTime;
+using Sky.Tax.Extend.Factory;
 
 
 using Sky.Catch.Model;
+using Sky.Tax.Extend.RunTime;
+using Sky.Tax.DataRestore;
 
 
 namespace Sky.Tax.Extend.Client

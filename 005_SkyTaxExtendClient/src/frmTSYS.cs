@@ -1,5 +1,7 @@
+using Sky.Catch.Model;
 using Sky.Framework;
 using Sky.Framework.Helper;
+using Sky.Tax.ExtFactory;
 using Sky.Tax.Model;
 using Sky.Tax.SysPermHelper;
 using System.Windows.Forms;

@@ -1,6 +1,11 @@
+using Sky.Catch.Model;
 using Sky.Framework;
 using Sky.Framework.Helper;
+using Sky.Tax.ExtFactory;
+using Sky.Tax.Model;
+using Sky.Tax.ValidateHandler;
 using System.Windows.Forms;
+using Sky.Tax.CKBGDHandler;
 using Sky.Framework.UI;
 
 namespace Sky.Tax.Extend.Client {

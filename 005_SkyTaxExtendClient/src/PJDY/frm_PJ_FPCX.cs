@@ -3,6 +3,10 @@ using System.Windows.Forms;
 
 using Sky.Tax.RunTime;
 using Sky.Framework.Helper;
+using Sky.Tax.Extend.Factory;
+using Sky.Tax.Model;
+using Sky.Tax.Extend.RunTime;
+using Sky.Catch.Model;
 
 namespace Sky.Tax.Extend.Client.PJDY
 {

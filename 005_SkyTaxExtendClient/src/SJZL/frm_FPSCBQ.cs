@@ -2,10 +2,13 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using Sky.Framework.Helper;
+using Sky.Tax.Extend.Factory;
 
 
 using Sky.Tax.RunTime;
+using Sky.Tax.Extend.RunTime;
 using Sky.Framework.UI;
+using Sky.Catch.Model;
 
 using Sky.Framework;
 

@@ -3,6 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using Sky.Framework.UI;
 using Sky.Tax.RunTime;
+using Sky.Tax.Extend.Factory;
 using Sky.Framework.Helper;
 
 using System.Threading;

@@ -2,6 +2,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.ComponentModel;
 using Sky.Framework.Helper;
+using Sky.Tax.Extend.Factory;
 
 using Sky.Tax.RunTime;
 using Sky.Framework.UI;

@@ -3,6 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using Sky.Framework.Helper;
 using Sky.Tax.RunTime;
+using Sky.Tax.Extend.Factory;
 using Sky.Framework.UI;
 
 namespace Sky.Tax.Extend.Client.SJZL
