@@ -16,25 +16,6 @@ namespace Sky.Tests
     /// <summary>The extend client's (005) screens of issue 13, opened from their menu rows.</summary>
     public class ExtendClientPart2Tests
     {
-        /// <summary>System and business databases as the client's build makes them (with both 005 SQL sets), the environment, enterprise and month.</summary>
-        static SqliteHelper Start(string customsUrl = null)
-        {
-            SysDBHelper.SetDbHelper(DataViewTests.Db("017_SkyStartupSingle/db/SysPerm.sql", "008_SkyTaxClient/db/DataView.SysPerm.sql",
-                "005_SkyTaxExtendClient/db/Extend.SysPerm.sql", "005_SkyTaxExtendClient/db/Extend2.SysPerm.sql"));
-            if (customsUrl != null)
-                SysDBHelper.DbHelper.ExecuteNonQuery("update categoryvalue set itemvalue = '" + customsUrl + "' where itemkey = 'URL_HGSJ'");
-            TaxRunning.Initial(0, null, VersionType.和畅证券版系统);
-            string path = SqliteHelperTests.NewDb();
-            SqliteHelper biz = new SqliteHelper(path);
-            foreach (string f in new[] { "017_SkyStartupSingle/db/TaxMaster.sql", "008_SkyTaxClient/db/DataView.TaxMaster.sql", "008_SkyTaxClient/db/SJCJ_More.TaxMaster.sql", "005_SkyTaxExtendClient/db/Extend.TaxMaster.sql", "005_SkyTaxExtendClient/db/Extend2.TaxMaster.sql" })
-                biz.ExecuteNonQuery(File.ReadAllText(Path.Combine(DataViewTests.Root, f)));
-            TaxRunning.Global.SetBizSqlHelper(biz);
-            TaxRunning.Global.SetGlobalConnectionString(path);
-            TaxRunning.Global.UserSetting.SBNY = "202501";
-            TaxRunning.Global.UserSetting.HGQYDM = "0000000001";
-            return biz;
-        }
-
         /// <summary>Export declarations (glh, spdm, US$ FOB, purchase amount) and purchases (glh, spdm, taxable amount) of January, batch 1.</summary>
         static void Declarations(SqliteHelper biz)
         {
@@ -174,19 +155,12 @@ namespace Sky.Tests
             server.BeginErrorReadLine();
             SqliteHelper biz = Start(server.StandardOutput.ReadLine().Replace("listening on ", ""));
             Form form = Open("frmSync_HGSJ");
-            Func<string> search = () =>
-            {
-                string before = Hint(form);
-                Click(form, "btnSearch");
-                for (int i = 0; i < 300 && Hint(form) == before; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
-                return Hint(form);
-            };
-            Assert.Equal("查到 1 项商品", search());
+            Assert.Equal("查到 1 项商品", ClickAndWait(form, "btnSearch", "查到"));
             Click(form, "btnSync");
             Assert.Equal("双|1500.5|202501", biz.ExecuteScalarString("select jldw_mc || '|' || mylaj || '|' || sbny from ckbgd where bgdh = '530120250000000001'"));
             server.Kill();
             server.WaitForExit();
-            Assert.StartsWith("连接海关数据服务失败", search());
+            Assert.StartsWith("连接海关数据服务失败", ClickAndWait(form, "btnSearch", "连接"));
             form.Close();
         }
     
@@ -255,8 +229,7 @@ namespace Sky.Tests
             Form xml = Open("frm_GenerateXml");
             Click(xml, "button1");
             Find<CheckBox>(xml, "checkBox1").Checked = true;
-            Click(xml, "button2");
-            for (int i = 0; i < 200 && !(Hint(xml) ?? "").StartsWith("写出"); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            ClickAndWait(xml, "button2", "写出");
             string folder = (string)typeof(Sky.Tax.Extend.Client.SJZL.frm_GenerateXml).GetField("_outputFolder", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(xml);
             Assert.Equal("写出 2 个 XML 文件到 " + folder, Hint(xml));
             Assert.Contains("spmc=\"鞋\"", File.ReadAllText(Path.Combine(folder, "F002.xml")));

@@ -18,13 +18,20 @@ namespace Sky.Tests
     /// <summary>The extend client's (005) screens, opened from their menu rows.</summary>
     public class ExtendClientTests
     {
-        /// <summary>System and business databases as the client's build makes them, the running environment, enterprise and month.</summary>
-        static SqliteHelper Start()
+        /// <summary>System and business databases as the client's build makes them (customsUrl: the customs data service's address), the running environment, enterprise and month.</summary>
+        internal static SqliteHelper Start(string customsUrl = null)
         {
-            SysDBHelper.SetDbHelper(DataViewTests.Db("017_SkyStartupSingle/db/SysPerm.sql", "008_SkyTaxClient/db/DataView.SysPerm.sql", "005_SkyTaxExtendClient/db/Extend.SysPerm.sql"));
+            SysDBHelper.SetDbHelper(DataViewTests.Db("017_SkyStartupSingle/db/SysPerm.sql", "008_SkyTaxClient/db/DataView.SysPerm.sql",
+                "005_SkyTaxExtendClient/db/Extend.SysPerm.sql", "005_SkyTaxExtendClient/db/Extend2.SysPerm.sql"));
+            if (customsUrl != null)
+                SysDBHelper.DbHelper.ExecuteNonQuery("update categoryvalue set itemvalue = '" + customsUrl + "' where itemkey = 'URL_HGSJ'");
             TaxRunning.Initial(0, null, VersionType.和畅证券版系统);
-            SqliteHelper biz = DataViewTests.Db("017_SkyStartupSingle/db/TaxMaster.sql", "008_SkyTaxClient/db/DataView.TaxMaster.sql", "005_SkyTaxExtendClient/db/Extend.TaxMaster.sql");
+            string path = SqliteHelperTests.NewDb();
+            SqliteHelper biz = new SqliteHelper(path);
+            foreach (string f in new[] { "017_SkyStartupSingle/db/TaxMaster.sql", "008_SkyTaxClient/db/DataView.TaxMaster.sql", "008_SkyTaxClient/db/SJCJ_More.TaxMaster.sql", "005_SkyTaxExtendClient/db/Extend.TaxMaster.sql", "005_SkyTaxExtendClient/db/Extend2.TaxMaster.sql" })
+                biz.ExecuteNonQuery(File.ReadAllText(Path.Combine(DataViewTests.Root, f)));
             TaxRunning.Global.SetBizSqlHelper(biz);
+            TaxRunning.Global.SetGlobalConnectionString(path);
             TaxRunning.Global.UserSetting.SBNY = "202501";
             TaxRunning.Global.UserSetting.HGQYDM = "0000000001";
             return biz;
