@@ -138,15 +138,10 @@ namespace Sky.Tax.Extend.Client
             return dt;
         }
 
-        /// <summary>批次不能为空,起始序号须为正整数;各记录归入该批次并重排序号(一个事务)</summary>
+        /// <summary>起始序号须为正整数;各记录归入该批次并重排序号(一个事务)</summary>
         private void btnArrange_Click(object sender, EventArgs e)
         {
             int start;
-            if (txtPC.Text.Trim().Length == 0)
-            {
-                ShowResult("批次不能为空", true);
-                return;
-            }
             if (!int.TryParse(txtStart.Text.Trim(), out start) || start < 1)
             {
                 ShowResult("起始序号须为正整数", true);

@@ -311,8 +311,7 @@ namespace Sky.Tax.Extend.Client
         }
 
         /// <summary>
-        /// 纳税人识别号须为 15 至 20 位字母数字,货品名称必填,税率、数量、税额、金额须为数字;
-        /// 合格时以表格中的明细替换该纳税人本月原有的明细
+        /// 纳税人识别号须为 15 至 20 位字母数字;合格时以表格中的明细替换该纳税人本月原有的明细
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
@@ -335,20 +334,6 @@ namespace Sky.Tax.Extend.Client
                 if (row.RowState == System.Data.DataRowState.Deleted || Array.TrueForAll(row.ItemArray, v => Convert.ToString(v).Trim().Length == 0))
                     continue;
                 line++;
-                decimal number;
-                if (Convert.ToString(row["hpmc"]).Trim().Length == 0)
-                {
-                    ShowMessage(Key申报数据校验 + "：第 " + line + " 行没有货品名称");
-                    return;
-                }
-                foreach (string col in new string[] { "sl", "slshul", "jassjzzs", "jsjehj" })
-                {
-                    if (!row.IsNull(col) && !decimal.TryParse(Convert.ToString(row[col]), out number))
-                    {
-                        ShowMessage(Key申报数据校验 + "：第 " + line + " 行的" + dgDetail.Columns["col" + char.ToUpper(col[0]) + col.Substring(1)].HeaderText + "不是数字");
-                        return;
-                    }
-                }
                 texts.Add("insert into wm_tsetj (id, jgh, nsrsbh, wmr, hpmc, sl, clsj, slshul, jassjzzs, jsjehj, bz, sbny) values (@id, @jgh, @nsrsbh, @wmr, @hpmc, @sl, @clsj, @slshul, @jassjzzs, @jsjehj, @bz, @sbny)");
                 paras.Add(new System.Data.Common.DbParameter[] { sqlHelper.Parameter("@id", Guid.NewGuid().ToString()), sqlHelper.Parameter("@jgh", Sky.Tax.RunTime.TaxRunning.Global.UserSetting.HGQYDM),
                     sqlHelper.Parameter("@nsrsbh", nsrsbh), sqlHelper.Parameter("@wmr", txtKhxm.Text.Trim()), sqlHelper.Parameter("@hpmc", row["hpmc"]), sqlHelper.Parameter("@sl", row["sl"]),
