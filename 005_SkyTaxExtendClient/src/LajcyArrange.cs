@@ -130,12 +130,8 @@ namespace Sky.Tax.Extend.Client
 
         private DataTable Query()
         {
-            DataTable dt = new DataTable();
-            using (DbConnection conn = SqlHelper.Create().CreateConnection())
-            using (DbCommand cmd = TbInfo.Command(conn, string.Format(SQL_SELECT, _tableName), "@hgqydm", TaxRunning.Global.UserSetting.HGQYDM, "@sbny", TaxRunning.Global.UserSetting.SBNY))
-            using (DbDataReader reader = cmd.ExecuteReader())
-                dt.Load(reader);
-            return dt;
+            SqlHelper sql = SqlHelper.Instance();
+            return sql.ExecuteDatatable(string.Format(SQL_SELECT, _tableName), sql.Parameter("@hgqydm", TaxRunning.Global.UserSetting.HGQYDM), sql.Parameter("@sbny", TaxRunning.Global.UserSetting.SBNY));
         }
 
         /// <summary>起始序号须为正整数;各记录归入该批次并重排序号(一个事务)</summary>
@@ -148,22 +144,15 @@ namespace Sky.Tax.Extend.Client
                 return;
             }
             DataTable dt = Query();
-            using (DbConnection conn = SqlHelper.Create().CreateConnection())
+            SqlHelper sql = SqlHelper.Instance();
+            string[] texts = new string[dt.Rows.Count];
+            DbParameter[][] paras = new DbParameter[dt.Rows.Count][];
+            for (int i = 0; i < dt.Rows.Count; i++)
             {
-                conn.Open();
-                using (DbTransaction tran = conn.BeginTransaction())
-                {
-                    for (int i = 0; i < dt.Rows.Count; i++)
-                    {
-                        using (DbCommand cmd = TbInfo.Command(conn, string.Format(SQL_ARRANGE, _tableName), "@pc", txtPC.Text.Trim(), "@sbxh", start + i, "@rowid", dt.Rows[i]["rowid"]))
-                        {
-                            cmd.Transaction = tran;
-                            cmd.ExecuteNonQuery();
-                        }
-                    }
-                    tran.Commit();
-                }
+                texts[i] = string.Format(SQL_ARRANGE, _tableName);
+                paras[i] = new DbParameter[] { sql.Parameter("@pc", txtPC.Text.Trim()), sql.Parameter("@sbxh", start + i), sql.Parameter("@rowid", dt.Rows[i]["rowid"]) };
             }
+            sql.ExecuteNonQuery(texts, paras);
             LoadData();
             ShowResult(string.Format("整理{0}条记录", dt.Rows.Count), false);
         }

@@ -344,21 +344,7 @@ namespace Sky.Tax.Extend.Client
             foreach (JKBGDData item in data.JHDatas ?? new List<JKBGDData>())
                 commands.Add(GetInsertCommand(item, TABLE_JKBGD));
             sqlHelper = SqlHelper.Instance();
-            using (System.Data.Common.DbConnection conn = sqlHelper.CreateConnection())
-            {
-                conn.Open();
-                using (System.Data.Common.DbTransaction tran = conn.BeginTransaction())
-                {
-                    foreach (string sql in commands)
-                    {
-                        System.Data.Common.DbCommand cmd = conn.CreateCommand();
-                        cmd.Transaction = tran;
-                        cmd.CommandText = sql;
-                        cmd.ExecuteNonQuery();
-                    }
-                    tran.Commit();
-                }
-            }
+            sqlHelper.ExecuteNonQuery(commands.ToArray(), commands.ConvertAll(c => new System.Data.Common.DbParameter[0]).ToArray());
             importIndex += commands.Count;
             ShowMessage(string.Format("导入{0}条记录", commands.Count));
         }
