@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
-using Sky.Framework.Helper;
 using Sky.Tax.Factory;
 
 namespace Sky.Tax.ExtFactory
@@ -12,12 +11,12 @@ namespace Sky.Tax.ExtFactory
     /// </summary>
     public class TbInfo
     {
-        private readonly IDatabaseAccess _db;
+        private readonly SqlHelper _db;
 
         public TbInfo(string tableName)
         {
             TableName = tableName;
-            _db = SqlHelper.Create();
+            _db = SqlHelper.Instance();
         }
 
         public string TableName { get; private set; }
@@ -32,16 +31,13 @@ namespace Sky.Tax.ExtFactory
         public bool Exists(string column, string value, string exceptId)
         {
             string sql = string.Format("select count(*) from {0} where {1} = @value and id <> @id", TableName, column);
-            using (DbConnection conn = _db.CreateConnection())
-            using (DbCommand cmd = Command(conn, sql, "@value", value, "@id", exceptId ?? ""))
-                return Convert.ToInt32(cmd.ExecuteScalar()) > 0;
+            return Convert.ToInt32(_db.ExecuteDatatable(sql, _db.Parameter("@value", value), _db.Parameter("@id", exceptId ?? "")).Rows[0][0]) > 0;
         }
 
         /// <summary>id 为空时加入一行(新的 id),否则修改该行;返回行的 id</summary>
         public string Save(string id, IDictionary<string, object> values)
         {
             List<string> cols = new List<string>(values.Keys);
-            List<object> args = new List<object>();
             string sql;
             if (string.IsNullOrEmpty(id))
             {
@@ -55,42 +51,17 @@ namespace Sky.Tax.ExtFactory
                     sql += string.Format(", {0} = @{0}", cols[i]);
                 sql += " where id = @id";
             }
-            args.Add("@id");
-            args.Add(id);
+            List<DbParameter> paras = new List<DbParameter> { _db.Parameter("@id", id) };
             foreach (string col in cols)
-            {
-                args.Add("@" + col);
-                args.Add(values[col]);
-            }
-            using (DbConnection conn = _db.CreateConnection())
-            using (DbCommand cmd = Command(conn, sql, args.ToArray()))
-                cmd.ExecuteNonQuery();
+                paras.Add(_db.Parameter("@" + col, values[col] ?? DBNull.Value));
+            _db.ExecuteNonQuery(new[] { sql }, paras.ToArray());
             return id;
         }
 
         /// <summary>删除一行</summary>
         public void Delete(string id)
         {
-            using (DbConnection conn = _db.CreateConnection())
-            using (DbCommand cmd = Command(conn, string.Format("delete from {0} where id = @id", TableName), "@id", id))
-                cmd.ExecuteNonQuery();
-        }
-
-        /// <summary>在连接上(未打开时打开)建立命令;nameValues 为参数名与值,依次成对</summary>
-        internal static DbCommand Command(DbConnection conn, string sql, params object[] nameValues)
-        {
-            if (conn.State != ConnectionState.Open)
-                conn.Open();
-            DbCommand cmd = conn.CreateCommand();
-            cmd.CommandText = sql;
-            for (int i = 0; i < nameValues.Length; i += 2)
-            {
-                DbParameter p = cmd.CreateParameter();
-                p.ParameterName = (string)nameValues[i];
-                p.Value = nameValues[i + 1] ?? DBNull.Value;
-                cmd.Parameters.Add(p);
-            }
-            return cmd;
+            _db.ExecuteNonQuery(new[] { string.Format("delete from {0} where id = @id", TableName) }, new[] { _db.Parameter("@id", id) });
         }
     }
 }
