@@ -160,23 +160,12 @@ namespace Sky.Tax.Extend.Client.XTGL
 			LoadData();
 		}
 
-		/// <summary>保存表格中改过的行:客户代码不能为空、不能重复</summary>
+		/// <summary>保存表格中改过的行</summary>
 		private void btnSave_Click(object sender, System.EventArgs e)
 		{
 			dataGridView1.EndEdit();
 			System.Data.DataTable dt = (System.Data.DataTable)dataGridView1.DataSource;
 			TbInfo table = new TbInfo(TABLE_NAME);
-			foreach (System.Data.DataRow row in dt.Rows)
-			{
-				if (row.RowState != System.Data.DataRowState.Modified)
-					continue;
-				string khdm = System.Convert.ToString(row["khdm"]).Trim();
-				if (khdm.Length == 0 || table.Exists("khdm", khdm, System.Convert.ToString(row["id"])))
-				{
-					ShowMessage(khdm.Length == 0 ? "客户代码不能为空" : "客户代码已存在：" + khdm);
-					return;
-				}
-			}
 			foreach (System.Data.DataRow row in dt.Rows)
 			{
 				if (row.RowState != System.Data.DataRowState.Modified)

@@ -76,7 +76,6 @@ namespace Sky.Tax.Extend.Client.XTGL {
 		    this.label9.Location = new System.Drawing.Point(12, 12);
 		    this.label9.Name = "label9";
 		    this.label9.Size = new System.Drawing.Size(400, 20);
-		    this.label9.Text = "客户代码与供货单位不能为空";
 		    // 
 		    // groupBox1
 		    // 
