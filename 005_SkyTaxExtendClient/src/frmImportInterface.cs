@@ -16,6 +16,7 @@ using Newtonsoft.Json.Linq;
 using System.Data.OleDb;
 using Sky.Catch.RunTime;
 using Sky.Tax.RunTime;
+using Sky.Catch.Model;
 using Sky.Tax.SysPermHelper;
 
 namespace Sky.Tax.Extend.Client
@@ -273,21 +274,15 @@ namespace Sky.Tax.Extend.Client
         /// <summary>读出接口文件(JSON):出口报关单 CKDatas 与进货报关单 JHDatas</summary>
         private ObjectJson ReadJson()
         {
-            string fileName = textBox1.Text.Trim();
-            if (fileName.Length == 0 || !System.IO.File.Exists(fileName))
-            {
-                ShowMessage("请选择接口数据文件");
-                return null;
-            }
             try
             {
-                using (System.IO.StreamReader reader = new System.IO.StreamReader(fileName, Encoding.UTF8))
+                using (System.IO.StreamReader reader = new System.IO.StreamReader(textBox1.Text.Trim(), Encoding.UTF8))
                 using (JsonTextReader json = new JsonTextReader(reader))
                     return jsonSerializer.Deserialize<ObjectJson>(json) ?? new ObjectJson();
             }
-            catch (JsonException ex)
+            catch (Exception ex)
             {
-                ShowMessage("接口数据文件格式不正确：" + ex.Message);
+                ShowMessage("接口数据文件不能读出：" + ex.Message);
                 return null;
             }
         }
@@ -349,21 +344,7 @@ namespace Sky.Tax.Extend.Client
             foreach (JKBGDData item in data.JHDatas ?? new List<JKBGDData>())
                 commands.Add(GetInsertCommand(item, TABLE_JKBGD));
             sqlHelper = SqlHelper.Instance();
-            using (System.Data.Common.DbConnection conn = sqlHelper.CreateConnection())
-            {
-                conn.Open();
-                using (System.Data.Common.DbTransaction tran = conn.BeginTransaction())
-                {
-                    foreach (string sql in commands)
-                    {
-                        System.Data.Common.DbCommand cmd = conn.CreateCommand();
-                        cmd.Transaction = tran;
-                        cmd.CommandText = sql;
-                        cmd.ExecuteNonQuery();
-                    }
-                    tran.Commit();
-                }
-            }
+            sqlHelper.ExecuteNonQuery(commands.ToArray(), commands.ConvertAll(c => new System.Data.Common.DbParameter[0]).ToArray());
             importIndex += commands.Count;
             ShowMessage(string.Format("导入{0}条记录", commands.Count));
         }
