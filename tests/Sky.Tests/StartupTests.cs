@@ -88,7 +88,7 @@ namespace Sky.Tests
         {
             Type program = typeof(frmSplash).Assembly.GetType("Sky.Startup_Single.Program");
             Exception failure = null;
-            var done = new System.Collections.Generic.HashSet<Form>();
+            var done = new System.Collections.Generic.HashSet<Form>(Application.OpenForms.Cast<Form>()); // left open by other tests
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             Stopwatch watch = Stopwatch.StartNew();
             timer.Tick += delegate
