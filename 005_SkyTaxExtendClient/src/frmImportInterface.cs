@@ -327,6 +327,16 @@ namespace Sky.Tax.Extend.Client
             ShowMessage(errors == 0 ? "校验通过" : string.Format("校验未通过，共{0}项", errors));
         }
 
+        /// <summary>文件未给出 id、delstatus 的记录按新记录填写</summary>
+        private static T NewRecord<T>(T item) where T : BaseData
+        {
+            if (string.IsNullOrEmpty(item.ID))
+                item.ID = Guid.NewGuid().ToString();
+            if (string.IsNullOrEmpty(item.Delstatus))
+                item.Delstatus = "0";
+            return item;
+        }
+
         /// <summary>校验通过后把各记录写入出口、进货报关单表(一个事务)</summary>
         private void btnEmport_Click(object sender, EventArgs e)
         {
@@ -340,9 +350,9 @@ namespace Sky.Tax.Extend.Client
             }
             List<string> commands = new List<string>();
             foreach (CKBGDData item in data.CKDatas ?? new List<CKBGDData>())
-                commands.Add(GetInsertCommand(item, TABLE_CKBGD));
+                commands.Add(GetInsertCommand(NewRecord(item), TABLE_CKBGD));
             foreach (JKBGDData item in data.JHDatas ?? new List<JKBGDData>())
-                commands.Add(GetInsertCommand(item, TABLE_JKBGD));
+                commands.Add(GetInsertCommand(NewRecord(item), TABLE_JKBGD));
             sqlHelper = SqlHelper.Instance();
             sqlHelper.ExecuteNonQuery(commands.ToArray(), commands.ConvertAll(c => new System.Data.Common.DbParameter[0]).ToArray());
             importIndex += commands.Count;

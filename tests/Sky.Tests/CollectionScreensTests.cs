@@ -26,13 +26,13 @@ namespace Sky.Tests
         {
             SqliteHelper biz = DataViewTests.Start(Sql);
             biz.ExecuteNonQuery("insert into wm_tssb_ck (sbny, pc, sbxh, hgqydm, glh) values ('202412', '001', 1, '0000000001', 'G1'), ('202412', '002', 1, '0000000001', 'G2'), ('202412', '001', 2, '0000000002', 'G3')");
-            biz.ExecuteNonQuery("insert into wm_tssb_jh (sbny, pc, sbxh, hgqydm, glh) values ('202412', '001', 1, '0000000001', 'G1'), ('202501', '005', 1, '0000000001', 'G0')");
+            biz.ExecuteNonQuery("insert into wm_tssb_jh (sbny, pc, sbxh, hgqydm, glh) values ('202412', '001', 1, '0000000001', 'G1'), ('202501', '005', 1, '0000000001', 'G0'), ('202501', '006', 1, '0000000001', 'G9')");
             using (Form form = OpenForm("frmWM_TSSB_CJ"))
             {
                 ToolStripComboBox sbny = Field<ToolStripComboBox>(form, "cb_sbny"), target = Field<ToolStripComboBox>(form, "targetPC");
                 ToolStripButton cj = Field<ToolStripButton>(form, "btnCJ");
                 Assert.Equal(new[] { "202412" }, sbny.Items.Cast<string>());
-                Assert.Equal(new[] { "005" }, target.Items.Cast<string>());
+                Assert.Equal(new[] { "005", "006" }, target.Items.Cast<string>());
 
                 sbny.SelectedItem = "202412";
                 target.Text = "005";
@@ -46,6 +46,9 @@ namespace Sky.Tests
                 Assert.Equal(new[] { "", "G1", "G2" }, glh.Items.Cast<string>());
                 glh.SelectedItem = "G1";
                 Assert.Equal(new[] { 1, 1 }, new[] { ck.DataList.DefaultView.Count, jh.DataList.DefaultView.Count });
+                Field<ToolStripComboBox>(form, "toolStripComboBoxPC").SelectedItem = "006";
+                Assert.Equal("", glh.Text);
+                Assert.Equal(1, jh.DataList.DefaultView.Count);
             }
         }
 

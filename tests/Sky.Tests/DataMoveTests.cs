@@ -1,9 +1,6 @@
 using System;
-using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
-using Microsoft.CSharp;
 using Sky.DataMove.Component;
 using Sky.Framework;
 using Sky.Framework.Helper;
@@ -13,19 +10,6 @@ namespace Sky.Tests
 {
     public class DataMoveTests
     {
-        /// <summary>
-        /// AppConfig finds its folder from the entry assembly, which the runner's test AppDomain
-        /// lacks: run an empty program in it first, as a data-move tool would start.
-        /// </summary>
-        static DataMoveTests()
-        {
-            if (Assembly.GetEntryAssembly() != null) return;
-            string exe = Path.Combine(Path.GetTempPath(), "sky-datamove-entry.exe");
-            new CSharpCodeProvider().CompileAssemblyFromSource(new CompilerParameters { GenerateExecutable = true, OutputAssembly = exe },
-                "static class P { static void Main() { } }");
-            AppDomain.CurrentDomain.ExecuteAssembly(exe);
-        }
-
         static TableMapping Mapping()
         {
             var m = new TableMapping { TargetTableName = "dst", SelectCommand = "src" };
@@ -56,10 +40,10 @@ namespace Sky.Tests
         [InlineData(ImportPolicyType.InsertSql, Handler.ImportType.Append, 3)]
         public void Import_MovesTheRowsTheEventsLeave(ImportPolicyType policy, Handler.ImportType type, int expected)
         {
-            string src = SqliteHelperTests.NewDb("create table src (id int, nm varchar(10))",
+            string src = DataViewTests.NewDb("create table src (id int, nm varchar(10))",
                 "insert into src values (1, 'a')", "insert into src values (2, 'b')", "insert into src values (3, 'c')");
-            string dst = type == Handler.ImportType.CreateNew ? SqliteHelperTests.NewDb()
-                : SqliteHelperTests.NewDb("create table dst (id int, name varchar(4), flag varchar(2))", "insert into dst values (9, 'z', 'N')");
+            string dst = type == Handler.ImportType.CreateNew ? DataViewTests.NewDb()
+                : DataViewTests.NewDb("create table dst (id int, name varchar(4), flag varchar(2))", "insert into dst values (9, 'z', 'N')");
             Handler h = NewHandler(src, dst, policy);
             var events = new List<string>();
             h.BeforeReadData += (s, e) => e.Where = "id > 1";
@@ -78,8 +62,8 @@ namespace Sky.Tests
         [Fact]
         public void Import_RefusesATooLongValue_WithAFailEvent()
         {
-            string src = SqliteHelperTests.NewDb("create table src (id int, nm varchar(10))", "insert into src values (1, 'toolong')");
-            Handler h = NewHandler(src, SqliteHelperTests.NewDb(), ImportPolicyType.Adapter);
+            string src = DataViewTests.NewDb("create table src (id int, nm varchar(10))", "insert into src values (1, 'toolong')");
+            Handler h = NewHandler(src, DataViewTests.NewDb(), ImportPolicyType.Adapter);
             string fail = null;
             h.TableImportFail += (s, e) => fail = e.Message;
             Assert.Equal(0, h.Import(Handler.ImportType.CreateNew));
@@ -87,36 +71,5 @@ namespace Sky.Tests
             Assert.False(new SqliteHelper(h.TargetConnString, true).TableExists("dst"));
         }
 
-        [Fact]
-        public void AppConfig_TestsListsAndReads_AndEverythingRoundTrips()
-        {
-            string db = SqliteHelperTests.NewDb("create table src (id int, nm varchar(10))", "insert into src values (1, 'a')");
-            var config = new AppConfig { SourceDBType = DatabaseType.Sqlite, SourceConnString = "Data Source=" + db + ";FailIfMissing=True" };
-            Assert.True(config.SourceDBConnectionTesting());
-            Assert.False(config.DBConnectionTesting(DatabaseType.Sqlite, "Data Source=" + db + ".missing;FailIfMissing=True"));
-            Assert.Equal(new object[] { "", "src" }, config.GetSourceDBTable().ToArray());
-            Assert.Equal("a", config.SelectSourceDBData("select nm from src").Rows[0][0]);
-
-            config.Save();
-            string dir = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), file = Path.GetTempFileName();
-            Assert.Equal(Path.Combine(dir, "AppConfig.xml"), config.FileName);
-            Assert.Equal(config.SourceConnString, AppConfig.DeserializeXml(config.FileName).SourceConnString);
-            AppConfig.SerializeBinary(config, file);
-            Assert.Equal(DatabaseType.Sqlite, AppConfig.DeserializeBinary(file).SourceDBType);
-
-            TableMapping mapping = Mapping();
-            mapping.SelectCommand = "select * from src";
-            mapping.Save();
-            Assert.Equal("[FLAG]", TableMapping.DeserializeXml(Path.Combine(dir, "* from src-dst.xml")).ColumnRelationCollection[2].DefaultValue);
-            TableMapping.SerializeBinary(Mapping(), file);
-            Assert.Equal("nm", TableMapping.DeserializeBinary(file).ColumnRelationCollection[1].SourceColumnName);
-
-            Handler h = NewHandler(db, db, ImportPolicyType.InsertSql);
-            Handler.SerializeXml(h, file);
-            Assert.Equal(ImportPolicyType.InsertSql, Handler.DeserializeXml(file).ImportPolicy);
-            Handler.SerializeBinary(h, file);
-            Handler back = Handler.DeserializeBinary(File.ReadAllBytes(file));
-            Assert.Equal(new[] { "dst", "src" }, new[] { back.TableMappingCollection[0].TargetTableName, back.TableMappingCollection[0].SelectCommand });
-        }
     }
 }

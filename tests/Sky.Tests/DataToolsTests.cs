@@ -83,7 +83,7 @@ namespace Sky.Tests
         public void ConfirmCapturedData_WritesTheChosenDeclarationsWithFobLessTheApportionedCharges_AndRefusesATakenNumber()
         {
             SqliteHelper biz = Start();
-            new Sky.Framework.AppSettings().SetValue("CatchGlobalConnectionString", SqliteHelperTests.NewDb(File.ReadAllText(Path.Combine(DataViewTests.Root, "008_SkyTaxClient/db/SJCL_Tools.Catch.sql")),
+            new Sky.Framework.AppSettings().SetValue("CatchGlobalConnectionString", DataViewTests.NewDb(File.ReadAllText(Path.Combine(DataViewTests.Root, "008_SkyTaxClient/db/SJCL_Tools.Catch.sql")),
                 "insert into ckbgd values ('202501', '01', 'B1', '2025-01-03', 100), ('202501', '01', 'B2', '2025-01-04', 300)"));
             biz.ExecuteNonQuery("insert into sc_tssb_dzqq (sbny, pc, sbxh, hgqydm, bgdh) values ('202412', '009', 1, '0000000001', 'B1')");
             Form form = DataViewTests.OpenForm("frmSC_QRMDTSJ");
@@ -118,7 +118,7 @@ namespace Sky.Tests
         {
             SqliteHelper biz = Start();
             biz.ExecuteNonQuery("insert into sc_tssb_dzqq (sbny, pc, sbxh, hgqydm, bgdh) values ('202501', '001', 1, '0000000001', 'NEW'), ('202412', '001', 1, '0000000001', 'KEPT')");
-            string old = SqliteHelperTests.NewDb("create table sc_tssb_dzqq (sbym varchar(6), pc varchar(10), sbxh int, hgqydm varchar(10), tsjgdm varchar(10), bgdh varchar(100))",
+            string old = DataViewTests.NewDb("create table sc_tssb_dzqq (sbym varchar(6), pc varchar(10), sbxh int, hgqydm varchar(10), tsjgdm varchar(10), bgdh varchar(100))",
                 "insert into sc_tssb_dzqq values ('202501', '001', 1, '0000000001', 'T1', 'A1'), ('202501', '001', 2, '0000000001', 'T2', 'A2'), ('202412', '001', 1, '0000000001', 'T1', 'A3')");
             Form form = DataViewTests.OpenForm("frmOldToNew");
             try

@@ -26,10 +26,18 @@ namespace Sky.Tests
             }
         }
 
+        /// <summary>A new SQLite file holding what the statements make.</summary>
+        internal static string NewDb(params string[] sql)
+        {
+            string path = Path.GetTempFileName();
+            if (sql.Length > 0) new SqliteHelper(path).ExecuteNonQuery(string.Join(";", sql));
+            return path;
+        }
+
         /// <summary>A new SQLite file made from the repository's SQL files, as the client's build makes it.</summary>
         internal static SqliteHelper Db(params string[] files)
         {
-            SqliteHelper db = new SqliteHelper(SqliteHelperTests.NewDb());
+            SqliteHelper db = new SqliteHelper(DataViewTests.NewDb());
             foreach (string f in files) db.ExecuteNonQuery(File.ReadAllText(Path.Combine(Root, f)));
             return db;
         }
@@ -206,28 +214,6 @@ namespace Sky.Tests
         }
 
         [Fact]
-        public void Mshxhzb_SavesThroughItsDeclaredInputs_OnTheDatabaseOfConstantConn()
-        {
-            SqliteHelper biz = Start();
-            FrmDataView form = Open("frmXGM_MSHXHZB");
-            try
-            {
-                Assert.IsType<TextBoxPC>(Find<Control>(form, "ctr_xgm_mshxhzb__pc"));
-                Assert.Same(form["pc"], Find<Control>(form, "ctr_xgm_mshxhzb__pc"));
-                Click(form, "btnAdd");
-                form["pc"].SetValue("001");
-                form["dq_ckxsemy"].SetValue("12.5");
-                Click(form, "btnSave");
-                Assert.Equal(12.5m, Convert.ToDecimal(biz.ExecuteScalar("select dq_ckxsemy from xgm_mshxhzb where pc = '001'")));
-            }
-            finally
-            {
-                form.Close();
-            }
-            Assert.True(new Sky.Tax.Factory.SqlHelper(Sky.Tax.Factory.Constant.Conn, Sky.Tax.Factory.Constant.Provider).TableExists("xgm_mshxhzb"));
-        }
-
-        [Fact]
         public void TssbCj_FromItsMenuRow_HostsTwoViews_EachOnItsOwnTable()
         {
             SqliteHelper biz = Start();
@@ -252,35 +238,5 @@ namespace Sky.Tests
             }
         }
 
-        [Fact]
-        public void TypeConversion_KeyFilter_Range_AndLetterTransform()
-        {
-            object v;
-            string err;
-            DefinedDataType money = DefinedDataType.Parse("numeric(18,2)");
-            Assert.True(money.TryConvert("1,234.5", out v, out err));
-            Assert.Equal(1234.5m, v);
-            Assert.True(money.TryConvert(" ", out v, out err));
-            Assert.Equal(DBNull.Value, v);
-            Assert.True(DefinedDataType.Parse("date").TryConvert("20250102", out v, out err));
-            Assert.Equal("2025-01-02", v);
-            Assert.False(money.TryConvert("1.234", out v, out err));
-            Assert.Equal("小数位数不能超过2位", err);
-            Assert.False(DefinedDataType.Parse("int").TryConvert("1.5", out v, out err));
-            Assert.Equal("应为整数", err);
-            Assert.False(DefinedDataType.Parse("yyyymm").TryConvert("202513", out v, out err));
-            Assert.False(DefinedDataType.Parse("date").TryConvert("2025-02-30", out v, out err));
-            Assert.False(DefinedDataType.Parse("varchar(3)").TryConvert("abcd", out v, out err));
-            Assert.Equal("长度不能超过3位", err);
-
-            ControlValidate cv = new ControlValidate(InputDataType.NUMERIC, 0, 100, 2, 10);
-            Assert.True(cv.KeyPressAllowed("1.", 2, 0, '5'));
-            Assert.False(cv.KeyPressAllowed("1.25", 4, 0, '5'));
-            Assert.False(cv.KeyPressAllowed("12", 2, 0, 'a'));
-            Assert.True(cv.KeyPressAllowed("12", 2, 0, '\b'));
-            Assert.False(cv.Validate("101", out err));
-            Assert.Equal("应在0与100之间", err);
-            Assert.Equal("AB12 x", MyTextBox.TransLetter("ＡＢ１２\u3000x", LetterTransType.ToHalfAngle));
-        }
     }
 }

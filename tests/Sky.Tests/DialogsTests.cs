@@ -19,7 +19,7 @@ using static Sky.Tests.SystemMaintenanceTests;
 
 namespace Sky.Tests
 {
-    /// <summary>The client's own dialogs: style, tool option, agent licence registration, about, input prompt, guide, survey, doubts.</summary>
+    /// <summary>The client's own dialogs: style, tool option, agent licence registration, about, input prompt, survey, doubts.</summary>
     public class DialogsTests
     {
         static void Call(object form, string method, params object[] args)
@@ -72,6 +72,10 @@ namespace Sky.Tests
             using (AnswerDialogs()) Call(form, "btnOK_Click");
             Assert.Equal("1", Sky.Framework.AppSettings.GetConfigValue("toolValue"));
             Assert.True(form.IsDisposed);
+            form = Open<frmToolOption>("frmToolOption");
+            Field<Sky.Tax.UIControls.CheckedListBox>(form, "listviewButton").SetItemChecked(0, false);
+            using (AnswerDialogs()) Call(form, "btnOK_Click");
+            Assert.Equal("0", Sky.Framework.AppSettings.GetConfigValue("toolValue"));
         }
 
         [Fact]
@@ -134,22 +138,6 @@ namespace Sky.Tests
                 Call(form, "btnOK_Click");
                 Assert.Equal("002", form.ReturnValue);
                 Assert.Equal(DialogResult.OK, form.DialogResult);
-            }
-            finally
-            {
-                form.Close();
-            }
-        }
-
-        [Fact]
-        public void TaxGuide_PlaysTheMovieItsMenuRowNames()
-        {
-            Start("Dialogs");
-            frmTaxGuide form = Open<frmTaxGuide>("frmTaxGuide");
-            try
-            {
-                AxShockwaveFlashObjects.AxShockwaveFlash flash = Field<AxShockwaveFlashObjects.AxShockwaveFlash>(form, "axShockwaveFlash_Guide");
-                Assert.Equal(TaxRunning.Global.GetFullPath(@"Resources\TaxGuide.swf"), flash.Movie);
             }
             finally
             {

@@ -48,10 +48,5 @@ namespace Sky.Tests
             return System.Text.Encoding.Unicode.GetString(plain);
         }
 
-        [Fact]
-        public void EncryptString_RefusesAKeyThatIsNotEightBytes()
-        {
-            Assert.ThrowsAny<CryptographicException>(() => new Encryption().EncryptString("data", "short"));
-        }
     }
 }

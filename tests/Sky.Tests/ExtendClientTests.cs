@@ -26,7 +26,7 @@ namespace Sky.Tests
             if (customsUrl != null)
                 SysDBHelper.DbHelper.ExecuteNonQuery("update categoryvalue set itemvalue = '" + customsUrl + "' where itemkey = 'URL_HGSJ'");
             TaxRunning.Initial(0, null, VersionType.和畅证券版系统);
-            string path = SqliteHelperTests.NewDb();
+            string path = DataViewTests.NewDb();
             SqliteHelper biz = new SqliteHelper(path);
             foreach (string f in new[] { "017_SkyStartupSingle/db/TaxMaster.sql", "008_SkyTaxClient/db/DataView.TaxMaster.sql", "008_SkyTaxClient/db/SJCJ_More.TaxMaster.sql", "005_SkyTaxExtendClient/db/Extend.TaxMaster.sql", "005_SkyTaxExtendClient/db/Extend2.TaxMaster.sql" })
                 biz.ExecuteNonQuery(File.ReadAllText(Path.Combine(DataViewTests.Root, f)));
@@ -250,7 +250,7 @@ namespace Sky.Tests
                 + "\"JHDatas\":[{\"Glh\":\"G2\",\"Sbxh\":\"3\",\"Sbny\":\"202501\",\"Spmc\":\"O'Neil\"}]}"));
             Click(form, "btnEmport");
             Assert.Equal("导入2条记录", Hint(form));
-            Assert.Equal("B1|2.5", biz.ExecuteScalarString("select bgdh || '|' || cksl from ckbgd where glh = 'G1'"));
+            Assert.Equal("B1|2.5|0|36", biz.ExecuteScalarString("select bgdh || '|' || cksl || '|' || delstatus || '|' || length(id) from ckbgd where glh = 'G1'"));
             Assert.Equal("O'Neil", biz.ExecuteScalarString("select spmc from jkbgd where glh = 'G2'"));
             form.Close();
         }

@@ -137,7 +137,7 @@ namespace Sky.Tests
         public void CatchConfig_SavesTheCatcherDatabase_AndRefusesAMissingFile()
         {
             Start();
-            string catcher = SqliteHelperTests.NewDb();
+            string catcher = DataViewTests.NewDb();
             using (KeepConfig())
             using (Form form = Open("frmCatchConfig"))
             {

@@ -46,7 +46,7 @@ namespace Sky.Tests
             foreach (string f in Directory.GetFiles(bin))
                 if (f.EndsWith(".dll") || f.EndsWith(".so") || f.EndsWith("Sky.UpdateService.exe")) File.Copy(f, Path.Combine(inst, Path.GetFileName(f)));
             string db = Path.Combine(inst, "biz.db");
-            File.Copy(SqliteHelperTests.NewDb("create table dbversion (dbv varchar(10), dbtime datetime, productid int)",
+            File.Copy(DataViewTests.NewDb("create table dbversion (dbv varchar(10), dbtime datetime, productid int)",
                 "insert into dbversion values ('1.0', '2024-01-01 00:00:00', 1)"), db);
             File.WriteAllText(Path.Combine(inst, "SKYDB_UPGRADE_1.xml"), @"<DBSqlCollection>
   <DBSql><DbType>Sqlite</DbType><DBVersion>1.0</DBVersion><KB_ID>K10</KB_ID><Sql>create table t_old (a int)</Sql></DBSql>

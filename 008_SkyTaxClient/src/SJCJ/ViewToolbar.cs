@@ -62,7 +62,7 @@ namespace Sky.Tax.Client.SJCJ
         }
 
         /// <summary>
-        /// 选择框的批次与上次不同时,各录入控件都显示这一批次,过滤重新开始,按列过滤的选择框按第一个录入控件重填
+        /// 选择框的批次与上次不同时,各录入控件都显示这一批次的全部记录,过滤重新开始(按列过滤的选择框清空),按列过滤的选择框按第一个录入控件重填
         /// </summary>
         internal static void SetPC(ref string oldPC, ref string oldFilter, ToolStripComboBox box, ToolStripComboBox values, string col, params DataViewControl[] views)
         {
@@ -71,8 +71,13 @@ namespace Sky.Tax.Client.SJCJ
                 return;
             oldPC = pc;
             foreach (DataViewControl view in views)
+            {
                 view.PC = pc;
+                if (view.Manager != null)
+                    view.Filter = string.Empty;
+            }
             oldFilter = string.Empty;
+            values.Text = string.Empty;
             FillValues(values, views[0], col);
         }
 

@@ -132,11 +132,8 @@ namespace Sky.Tax.Client.SysConfigs
             try
             {
                 //记录状态值及选项;
-                for (int i = 0; i < listviewButton.CheckedItems.Count; i++)
+                for (int i = 0; i < listviewButton.Items.Count; i++)
                 {
-                    // Every pass writes the same "toolValue" key, so only the last pass decides
-                    // what is stored; with no checked items nothing is written and the earlier
-                    // value stays.
                     if (listviewButton.GetItemChecked(i))
                         Framework.PropertyConfig.ReplaceAppSettingValue("toolValue", "1");
                     else
