@@ -1,6 +1,4 @@
-using System;
 using System.Collections.Generic;
-using System.IO;
 using Sky.DataMove.Component;
 using Sky.Framework;
 using Sky.Framework.Helper;

@@ -237,6 +237,5 @@ namespace Sky.Tests
                 form.Close();
             }
         }
-
     }
 }

@@ -62,7 +62,7 @@ namespace Sky.Tax.Client.SJCJ
         }
 
         /// <summary>
-        /// 选择框的批次与上次不同时,各录入控件都显示这一批次的全部记录,过滤重新开始(按列过滤的选择框清空),按列过滤的选择框按第一个录入控件重填
+        /// 选择框的批次与上次不同时,各录入控件都显示这一批次的全部记录,按列过滤的选择框清空并按第一个录入控件重填
         /// </summary>
         internal static void SetPC(ref string oldPC, ref string oldFilter, ToolStripComboBox box, ToolStripComboBox values, string col, params DataViewControl[] views)
         {
