@@ -14,7 +14,7 @@ namespace Sky.Tax.UIControls
         public int cbSize;
         public RECT rcItem;
         public RECT rcButton;
-        public IntPtr stateButton;
+        public int stateButton;
         public IntPtr hwndCombo;
         public IntPtr hwndEdit;
         public IntPtr hwndList;

@@ -15,7 +15,7 @@ namespace Sky.Tax.UIControls
         private string _notDisplayMember;
         private ComboBox_CKSPDMShowAndHidden _comboCKSPDMShowAndHidden;
         private Sky.Tax.Merchandise.Dm_spdm _Dm_cspdmcx = new Sky.Tax.Merchandise.Dm_spdm();
-        private string _dependentValue;
+        private string _dependentValue = string.Empty;
 
         static ComboBox_CKSPDM()
         {
@@ -46,8 +46,7 @@ namespace Sky.Tax.UIControls
         {
             get
             {
-                // Trims on read, so the value must have been set first. The setter stores the raw
-                // string.
+                // Trims on read; empty until set. The setter stores the raw string.
                 return _dependentValue.Trim();
             }
             set

@@ -187,14 +187,15 @@ namespace Sky.Tax.UIControls
                     {
                         this.cboPC.Tag = "noEvent";
                         // An unknown PC is added as-is only when editing is enabled. Otherwise the
-                        // placeholder entry is added and shown instead.
+                        // placeholder entry is added once and shown instead.
                         if (this.PCEnable)
                         {
                             this.cboPC.Items.Add(this.PC);
                         }
                         else
                         {
-                            this.cboPC.Items.Add("未填写的编号");
+                            if (this.cboPC.FindStringExact("未填写的编号") < 0)
+                                this.cboPC.Items.Add("未填写的编号");
                             this.cboPC.Text = "未填写的编号";
                         }
                         this.cboPC.Refresh();
@@ -282,9 +283,10 @@ namespace Sky.Tax.UIControls
                     if (num < 0)
                     {
                         // The "NoThisTag" tag marks this change as programmatic while the
-                        // placeholder is added and selected.
+                        // placeholder is added once and selected.
                         this.cboSummaryCol.Tag = "NoThisTag";
-                        this.cboSummaryCol.Items.Add("未填写编号");
+                        if (this.cboSummaryCol.FindStringExact("未填写编号") < 0)
+                            this.cboSummaryCol.Items.Add("未填写编号");
                         this.cboSummaryCol.Text = "未填写编号";
                         this.cboSummaryCol.ComboBox.Refresh();
                         this.cboSummaryCol.Tag = null;

@@ -30,7 +30,10 @@ namespace Sky.Tax.UIControls
         /// index.
         /// </summary>
         public const int MF_BYPosITION = 1024;
-        public const int MF_BYCOMMAND = 1024;
+        /// <summary>
+        /// 0 is 0x0000; passed as the uFlags of RemoveMenu, it makes uPosition a command identifier.
+        /// </summary>
+        public const int MF_BYCOMMAND = 0;
         public const int WM_ACTIVATE = 6;
         /// <summary>
         /// 274 is 0x0112; its wParam carries the system command that was chosen.

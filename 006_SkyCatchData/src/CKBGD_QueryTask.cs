@@ -12,7 +12,7 @@ namespace Sky.Catch.Data
         /// also the zero values of their enums.
         /// </summary>
         private CKBGD.ColumnNameType _colName=CKBGD.ColumnNameType.B_05;
-        private LogicType _logicType=LogicType.等于;
+        private LogicType _logicType=LogicType.EQ;
         private string _KeyValue = string.Empty;
         private CKBGD.FlagType _flagType = CKBGD.FlagType.All;
 

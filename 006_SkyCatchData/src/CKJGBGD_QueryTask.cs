@@ -9,7 +9,7 @@ namespace Sky.Catch.Data
 		/// key.
 		/// </summary>
 		private CKJGBGD.ColumnNameType _colName=CKJGBGD.ColumnNameType.BGD;
-		private LogicType _logicType=LogicType.等于;
+		private LogicType _logicType=LogicType.EQ;
 		private string _KeyValue = string.Empty;
 
 

@@ -11,7 +11,7 @@ namespace Sky.Catch.Data
         /// Only LogicType and KeyValue exist here, with no column or flag choice; the defaults are
         /// 等于 and an empty key.
         /// </summary>
-        private LogicType _logicType = LogicType.等于;
+        private LogicType _logicType = LogicType.EQ;
         private string _KeyValue = string.Empty;
 
 

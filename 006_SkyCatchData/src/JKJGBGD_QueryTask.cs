@@ -7,7 +7,7 @@ namespace Sky.Catch.Data
 		/// <summary>
 		/// Only LogicType and KeyValue exist here; the defaults are 等于 and an empty key.
 		/// </summary>
-		private LogicType _logicType=LogicType.等于;
+		private LogicType _logicType=LogicType.EQ;
 		private string _KeyValue = string.Empty;
 
 

@@ -44,9 +44,9 @@ namespace Sky.Catch.Data
 
         public object GetValue()
         {
-            // Types are tested in order; any type other than Object, Array, Value or Flag returns
+            // Types are tested in order; any type other than Object, Array, String or Bool returns
             // the number, boxed.
-            return _type == JsonPropertyType.Object ? (object)_object : (_type == JsonPropertyType.Array ? (object)_items : (_type == JsonPropertyType.Value ? (object)_value : (_type == JsonPropertyType.Flag ? (object)_flag : _number)));
+            return _type == JsonPropertyType.Object ? (object)_object : (_type == JsonPropertyType.Array ? (object)_items : (_type == JsonPropertyType.String ? (object)_value : (_type == JsonPropertyType.Bool ? (object)_flag : _number)));
         }
 
         public virtual T GetValue<T>() where T : class

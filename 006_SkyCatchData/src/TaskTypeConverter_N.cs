@@ -7,5 +7,8 @@ namespace Sky.Catch.Data
     /// </summary>
     internal class TaskTypeConverter_N : EnumConverter
     {
+        public TaskTypeConverter_N(System.Type type) : base(type)
+        {
+        }
     }
 }

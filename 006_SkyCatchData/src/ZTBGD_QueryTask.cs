@@ -8,7 +8,7 @@ namespace Sky.Catch.Data
         /// Defaults are column B_1, LogicType 等于 and an empty key.
         /// </summary>
         private ZTBGD.ColumnNameType _colName = ZTBGD.ColumnNameType.B_1;
-        private LogicType _logicType = LogicType.等于;
+        private LogicType _logicType = LogicType.EQ;
         private string _KeyValue = string.Empty;
         /// <summary>
         /// The flag uses CKBGD.FlagType rather than a ZTBGD enum, so its values match

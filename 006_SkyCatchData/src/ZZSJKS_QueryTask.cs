@@ -14,7 +14,7 @@ namespace Sky.Catch.Data
         /// Defaults are column B_01, LogicType 等于 and an empty key.
         /// </summary>
         private ZZSJKS.ColumnNameType _ColumnName = ZZSJKS.ColumnNameType.B_01;
-        private LogicType _logicType = LogicType.等于;
+        private LogicType _logicType = LogicType.EQ;
         private string _KeyValue = string.Empty;
         /// <summary>
         /// Y is value 1 and W is 0, so without this initialiser the flag would start as W, not Y.

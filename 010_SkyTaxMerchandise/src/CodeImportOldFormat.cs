@@ -157,7 +157,7 @@ namespace Sky.Tax.Merchandise
             string cmdtext = "select count(*) from dm_spdm ";
             //执行SQL命令
             object myobj = iHelper.ExecuteScalar(cmdtext);
-            if (myobj != null && int.Parse(myobj.ToString()) > 0 && sourceData != null)
+            if (myobj != null && int.Parse(myobj.ToString()) > 0 && sourceData != null && sourceData.Rows.Count > 0)
             {
                 //数据表不为空
                 DataRow drFirst = sourceData.Rows[0];

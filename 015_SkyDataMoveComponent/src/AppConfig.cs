@@ -314,7 +314,6 @@ namespace Sky.DataMove.Component
                 {
                     formatter.Serialize(fs, obj);
                 }
-                catch { }
                 finally
                 {
                     fs.Close();

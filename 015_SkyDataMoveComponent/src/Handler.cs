@@ -102,7 +102,7 @@ namespace Sky.DataMove.Component
         {
             get
             {
-                if (_currentDirectory == "")
+                if (string.IsNullOrEmpty(_currentDirectory))
                 {
                     _currentDirectory = Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location);
                 }
@@ -159,17 +159,22 @@ namespace Sky.DataMove.Component
 
         #region Event
 
+        [field: NonSerialized]
         public event BeforeReadDataHandler BeforeReadData;
 
         //导入之前
+        [field: NonSerialized]
         public event BeforeImportHandler BeforeImport;
 
         //表导入成功
+        [field: NonSerialized]
         public event ImportSuccessHandler TableImportSuccess;
         //表导入失败
+        [field: NonSerialized]
         public event ImportFailHandler TableImportFail;
 
         //数据导入进度
+        [field: NonSerialized]
         public event ImportProgressHandler ImportProgress;
         #endregion
 
@@ -268,7 +273,7 @@ namespace Sky.DataMove.Component
                     result = new MSSqlHelper(connectionString);
                     break;
                 case DatabaseType.OracleOCI:
-                    result = new MSSqlHelper(connectionString);
+                    result = new OracleHelper(connectionString);
                     break;
                 case DatabaseType.VFP:
                     DBFHelper tmpDBFHelper = new DBFHelper(connectionString, DBFHelper.DBFProviderType.VFPOLEDB);
@@ -338,6 +343,7 @@ namespace Sky.DataMove.Component
                                     + "],源数据库[" + this.SourceDBType + "],目标数据库类型[" + this.TargetDBType + "]。\r\n" + ex.Message
                                     + "\r\n" + adapter.SelectCommand.CommandText));
             }
+            ((IDisposable)databaseAccess).Dispose();
             return result;
         }
 
@@ -432,8 +438,8 @@ namespace Sky.DataMove.Component
                 {
                     if (ValidateSourceData(tableMapping, sourceData, ref error))
                     {
-                        result++;
-                        this.Import(targetDb, type, delWhere, tableMapping, sourceData, maxCount);
+                        if (this.Import(targetDb, type, delWhere, tableMapping, sourceData, maxCount))
+                            result++;
                     }
                     else
                     {
@@ -445,7 +451,7 @@ namespace Sky.DataMove.Component
             return result;
         }
 
-        public void Import(IDatabaseAccess iDatabaseAccess, ImportType type, string delWhere, TableMapping tableMapping, DataTable sourceData, int maxCount)
+        public bool Import(IDatabaseAccess iDatabaseAccess, ImportType type, string delWhere, TableMapping tableMapping, DataTable sourceData, int maxCount)
         {
             int resultCount = 0;
             DataSet ds = new DataSet();
@@ -481,11 +487,13 @@ namespace Sky.DataMove.Component
                         break;
                 }
                 this.OnTableImportSuccess(new ImportSuccessEventArgs(tableName, resultCount));
+                return true;
             }
             catch (Exception ex)
             {
                 this.OnTableImportFail(new ImportFailEventArgs(tableName,
                            "源数据库[" + this.SourceDBType + "],目标数据库类型[" + this.TargetDBType + "]。\r\n" + ex.Message));
+                return false;
             }
         }
 
@@ -815,7 +823,7 @@ namespace Sky.DataMove.Component
         {
             if (!DeleteTable.Contains(tableMapping.TargetTableName))
             {
-                string sql = "delete from " + tableMapping.TargetTableName + " where " + (where.Trim() == "" ? "1=1" : where);
+                string sql = "delete from " + GetFileName(tableMapping.TargetTableName) + " where " + (where.Trim() == "" ? "1=1" : where);
                 ExecuteNonQuery(this.TargetConnString, this.TargetDBType, sql);
                 DeleteTable.Add(tableMapping.TargetTableName, sql);
             }

@@ -108,11 +108,10 @@ namespace Sky.DataMove.Component
         public void Save()
         {
             string fileName = this.SelectCommand;
-            // SelectCommand must contain '*'. Without it LastIndexOf gives -1 and Remove(0, -1)
-            // throws ArgumentOutOfRangeException. For "select * from Orders" this leaves "* from
+            // The name starts after the last '*'. For "select * from Orders" this leaves " from
             // Orders".
-            fileName = fileName.Remove(0, fileName.LastIndexOf("*"));
-            // Continuing the example, with TargetTableName "Ord" the name becomes "* from
+            fileName = fileName.Remove(0, fileName.LastIndexOf("*") + 1);
+            // Continuing the example, with TargetTableName "Ord" the name becomes "from
             // Orders-Ord.xml".
             fileName = fileName.Trim() + "-" + TargetTableName + ".xml";
 
@@ -130,14 +129,13 @@ namespace Sky.DataMove.Component
         public static void SerializeXml(TableMapping obj, string fileName)
         {
             XmlSerializer ser = new XmlSerializer(typeof(TableMapping));
-            // FileMode.Create replaces any existing file. Errors opening the file reach the
-            // caller, because the stream is opened before the try.
+            // FileMode.Create replaces any existing file. Errors opening or writing the file reach
+            // the caller.
             FileStream fs = new FileStream(fileName, FileMode.Create);
             try
             {
                 ser.Serialize(fs, obj);
             }
-            catch { }
             finally
             {
                 fs.Close();
@@ -174,7 +172,6 @@ namespace Sky.DataMove.Component
             {
                 formatter.Serialize(fs, obj);
             }
-            catch { }
             finally
             {
                 fs.Close();

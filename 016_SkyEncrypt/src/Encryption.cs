@@ -17,13 +17,14 @@ namespace Sky.Encrypt
         /// <param name="key"></param>
         public void GenerateFile(string data, string fileName, string key)
         {
+            ////加密
+            string encryptData = this.EncryptString(data, key);
+
             ////档案如果存在就先移除
             if (File.Exists(fileName))
             {
                 File.Delete(fileName);
             }
-            ////加密
-            string encryptData = this.EncryptString(data, key);
 
             ////序列化成档案
             this.SerializeFile(encryptData, fileName);

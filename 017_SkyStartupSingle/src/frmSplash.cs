@@ -193,6 +193,7 @@ namespace Sky.Startup_Single {
                     // Blocks until the updater exits, so the product id and version checks below
                     // see the database as the updater left it.
                     process.WaitForExit();
+                    process.Close();
                 }
 
                 TaxRunning.Global.ReadWebServiceInfo();
@@ -299,6 +300,7 @@ namespace Sky.Startup_Single {
                     process.Start();
                     this.RefeshMsg(" 正在检测更新,请您稍候...");
                     process.WaitForExit();
+                    process.Close();
                 }
                 int newProductId = (int)TaxRunning.Global.VERSION_FLAG;
                 if (bizProductId != newProductId) {

@@ -91,6 +91,7 @@ namespace Sky.Tests
                 DataViewControl jh = Find<DataViewControl>(form, "PhileCtrlJH");
                 ComboBox_CKSPDM spdm = Find<ComboBox_CKSPDM>(form, "ctr_wm_tssb_jh__spdm");
                 Assert.Same(spdm, jh["spdm"]);
+                Assert.Equal("", spdm.DependentValue);
                 Find<Button>(jh, "btnAdd").PerformClick();
                 jh["pc"].SetValue("001");
 

@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Runtime.Serialization;
 using Sky.DataMove.Component;
 using Sky.Framework;
 using Sky.Framework.Helper;
@@ -55,6 +58,37 @@ namespace Sky.Tests
             var rows = new SqliteHelper(dst).ExecuteDatatable("select id, name, flag from dst order by id");
             Assert.Equal(expected, rows.Rows.Count);
             Assert.Equal("3|c|Y", string.Join("|", rows.Select("id = 3")[0].ItemArray));
+        }
+
+        [Fact]
+        public void Recover_IntoATaggedTableName_ReplacesItsRows_AndTheHandlerSavesWithSubscribers()
+        {
+            string src = DataViewTests.NewDb("create table src (id int, nm varchar(10))", "insert into src values (1, 'a')");
+            string dst = DataViewTests.NewDb("create table dst_Y (id int, name varchar(4), flag varchar(2))", "insert into dst_Y values (9, 'z', 'N')");
+            Handler h = NewHandler(src, dst, ImportPolicyType.InsertSql);
+            h.TableMappingCollection[0].TargetTableName = "dst_[FLAG]";
+            string fail = null;
+            h.TableImportFail += (s, e) => fail = e.Message;
+            Assert.Equal(1, h.Import(Handler.ImportType.Recover));
+            Assert.Null(fail);
+            Assert.Equal("1|a|Y", string.Join("|", new SqliteHelper(dst).ExecuteDatatable("select id, name, flag from dst_Y").Rows[0].ItemArray));
+
+            string file = Path.GetTempFileName();
+            Handler.SerializeBinary(h, file);
+            Assert.Equal("dst_[FLAG]", Handler.DeserializeBinary(file).TableMappingCollection[0].TargetTableName);
+            Assert.Equal(DatabaseType.OracleOCI, h.GetDataAccess(DatabaseType.OracleOCI, "Data Source=//127.0.0.1:1521/x;").DBType);
+        }
+
+        class Unmarked : ColumnRelation { }
+
+        [Fact]
+        public void Saving_AMappingThatCannotBeWritten_ReachesTheCaller()
+        {
+            TableMapping m = Mapping();
+            m.ColumnRelationCollection.Add(new Unmarked());
+            string file = Path.GetTempFileName();
+            Assert.Throws<InvalidOperationException>(() => TableMapping.SerializeXml(m, file));
+            Assert.Throws<SerializationException>(() => TableMapping.SerializeBinary(m, file));
         }
 
         [Fact]

@@ -77,6 +77,9 @@ namespace Sky.Tests
 
             biz.ExecuteNonQuery("delete from kp_jess");
             Form restore = Open("frmPackageRestore");
+            int selections = 0;
+            Find<Sky.Framework.UI.MyListView>(restore, "lvPackages").AfterSelectedIndexChanged += (s, e) => selections++;
+            Assert.Equal(0, selections);
             Set(restore, "txtFileName", DataViewTests.Root + "/README.md");
             Click(restore, "btnRestore");
             Assert.StartsWith("不是申报数据备份", Hint(restore));

@@ -34,6 +34,7 @@ namespace Sky.Tests
             Assert.False(import.ValidateSourceData(Source("2019-01-01", "2099-12-31"), "dm", "ks", "js", ref msg));
             Assert.Equal("导入数据的日期范围在现有数据库中已经存在", msg);
             Assert.True(import.ValidateSourceData(Source("2024-07-01", "2099-12-31"), "dm", "ks", "js", ref msg));
+            Assert.True(import.ValidateSourceData(Source("2024-07-01", "2099-12-31").Clone(), "dm", "ks", "js", ref msg));
             Assert.True(import.AjustTargetData(Source("2024-07-01", "2099-12-31"), "dm", "ks", ref msg));
             Assert.Equal(1, biz.DataRowCount("dm_spdm", "spdm='8471' and jsrq='2024-06-30 00:00:00'"));
         }

@@ -3,6 +3,7 @@ using System.CodeDom.Compiler;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -149,17 +150,18 @@ namespace Sky.Tests
                 Directory.CreateDirectory(Path.Combine(server, "files"));
                 Zip(Path.Combine(server, "files", "a.txt.zip"), "a.txt", "new A");
                 Zip(Path.Combine(server, "files", "b.txt.zip"), "b.txt", "new B");
+                Zip(Path.Combine(server, "files", "Sky.Framework.dll.zip"), "Sky.Framework.dll", "new F");
                 string row = "<File><ProductVersionID>{0}</ProductVersionID><MD5>{1}</MD5><FileAddress>{2}</FileAddress><FileName>{3}</FileName>"
                     + "<DownAddress>" + url + "files/{3}.zip</DownAddress><ModifyTime>2024-01-02 10:00:00</ModifyTime><FileVersionID /></File>";
                 string same = string.Format(row, "1.0.0.0", "m0", "\\", "c.txt");
                 File.WriteAllText(Path.Combine(server, "ServerList.xml"), "<ServerList>" + string.Format(row, "1.0.0.1", "m1", "\\", "a.txt")
-                    + string.Format(row, "1.0.0.2", "m2", "\\sub\\", "b.txt") + same + "</ServerList>");
+                    + string.Format(row, "1.0.0.2", "m2", "\\sub\\", "b.txt") + string.Format(row, "1.0.0.2", "m3", "\\", "Sky.Framework.dll") + same + "</ServerList>");
                 File.WriteAllText(Path.Combine(server, "UpdateInfo.txt"), "1.0.0.0\told\n1.0.0.2\tnew: b, more\n");
                 File.WriteAllText(Path.Combine(pathOld, "ServerList.xml"), "<ServerList>" + same + "</ServerList>");
                 File.WriteAllText(Path.Combine(pathOld, "a.txt"), "old A");
 
                 DataTable dt = Download.GetDataTableFromServer(url + "ServerList.xml", Path.Combine(pathOld, "ServerList.xml"));
-                Assert.Equal(2, dt.Rows.Count);
+                Assert.Equal(3, dt.Rows.Count);
                 string[] args = { url, pathOld, "1.0.0.1", "/bin/true" };
                 using (var info = new UpdateInformation(dt, pathOld, args))
                 {
@@ -170,14 +172,40 @@ namespace Sky.Tests
                     Assert.Equal("new: b, more", notes["UpdateInfo"]);
                 }
 
-                var process = new frmProcess(dt, pathOld, args);
-                var worker = new Thread(() => typeof(frmProcess).GetMethod("DownLoad", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(process, null)) { IsBackground = true };
-                worker.Start();
-                Assert.True(worker.Join(60000));
+                // Its load starts the download thread, which closes it when the files are in place.
+                using (var process = new frmProcess(dt, pathOld, args))
+                    Assert.Equal(DialogResult.OK, process.ShowDialog());
                 Assert.Equal("new A", File.ReadAllText(Path.Combine(pathOld, "a.txt")));
+                // No earlier framework file: the downloaded one is moved in.
+                Assert.Equal("new F", File.ReadAllText(Path.Combine(pathOld, "Sky.Framework.dll")));
                 Assert.Equal("new B", File.ReadAllText(Path.Combine(pathOld, "sub", "b.txt")));
                 Assert.False(File.Exists(Path.Combine(pathOld, "a_bak.txt")));
                 Assert.False(Directory.Exists(Path.Combine(pathOld, "temp")));
+            }
+            finally
+            {
+                service.Kill();
+            }
+        }
+
+        [Fact]
+        public void UpdateProcess_FetchesTheListOfTheNewestChangedVersion()
+        {
+            string server = NewDir(), cwd = NewDir();
+            string url;
+            Process service = StartService(server, out url);
+            try
+            {
+                string row = "<File><ProductVersionID>{0}</ProductVersionID><MD5>m</MD5><FileAddress>\\</FileAddress><FileName>{1}</FileName></File>";
+                File.WriteAllText(Path.Combine(server, "ServerList.xml"), "<ServerList>" + string.Format(row, "1.0.0.1", "a.txt") + string.Format(row, "1.0.0.2", "b.txt") + "</ServerList>");
+                File.WriteAllText(Path.Combine(server, "XService.txt"), "URI_GET_VERSION\t" + typeof(frmProcess).Assembly.GetName().Version + "\n");
+                // The service address is also the folder of the new version's list: relative, "http:/host:port/<version>".
+                Process p = Process.Start(new ProcessStartInfo(typeof(frmProcess).Assembly.Location, "\"" + url + "\" \"" + NewDir() + "\" 1.0.0.0 /bin/true")
+                { WorkingDirectory = cwd, UseShellExecute = false });
+                string versions = Path.Combine(cwd, url.Replace("//", "/").TrimEnd('/'));
+                for (int i = 0; i < 300 && !(Directory.Exists(versions) && Directory.GetDirectories(versions).Length > 0); i++) Thread.Sleep(100);
+                p.Kill();
+                Assert.Equal(new[] { "1.0.0.2" }, Directory.GetDirectories(versions).Select(Path.GetFileName));
             }
             finally
             {

@@ -125,15 +125,13 @@ namespace Sky.Framework.UI
 			}
 			add
 			{
-				// Combines with the current list; when the list actually changes, every handler in
-				// it is called once with empty EventArgs, then the new handler is hooked to
-				// SelectedIndexChanged.
+				// Stores the combined list; when the list actually changes, the new handler is hooked
+				// to SelectedIndexChanged.
 				EventHandler tempAfterSelectedIndexChanged = this._afterSelectedIndexChanged;
 				EventHandler combined = (EventHandler)Delegate.Combine(tempAfterSelectedIndexChanged, value);
 				if (tempAfterSelectedIndexChanged != combined)
 				{
-					if (combined != null)
-						combined(this,new EventArgs());
+					this._afterSelectedIndexChanged = combined;
 					this.SelectedIndexChanged += OO1OO10OO(value);
 				}
 			}

@@ -12,9 +12,9 @@ namespace Sky.Framework.UI
 	public partial class MyModelForm : Form, IForm
 	{
 		/// <summary>
-		/// Win32 flag 0x400: RemoveMenu treats uPosition as a command ID, not as a position.
+		/// Win32 flag 0x0000: RemoveMenu treats uPosition as a command ID, not as a position.
 		/// </summary>
-		public const int MF_BYCOMMAND = 1024;
+		public const int MF_BYCOMMAND = 0;
 
 		ISysPerm _perm;
 		LinearGradientMode _linearGradientMode;

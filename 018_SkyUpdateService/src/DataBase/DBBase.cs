@@ -118,7 +118,7 @@ namespace Sky.UpdateService.DataBase
                 {
                     e.Key = dbsql.KB_ID;
                     e.Msg = dbsql.Remark == "" ? "未说明。" : dbsql.Remark;
-                    e.Progress = _affectCount * 100 / SqlList.Count;
+                    e.Progress = (_affectCount + _errorCount) * 100 / SqlList.Count;
 
                     _updateProgess(this, e);
                 }
@@ -126,8 +126,9 @@ namespace Sky.UpdateService.DataBase
                 try
                 {
                     iHelper.ExecuteNonQuery(dbsql.Sql);
+                    AffectCount++;
                 }
-                catch
+                catch (Exception ex)
                 {
                     ErrorCount++;
 
@@ -135,12 +136,9 @@ namespace Sky.UpdateService.DataBase
                     {
                         e.Msg = "更新失败。";
                         _updateProgess(this, e);
-
-                        Log.WriteLog(dbsql.Sql);
                     }
+                    Log.WriteLog(dbsql.Sql, ex.Message);
                 }
-
-                AffectCount++;
             }
         }
 

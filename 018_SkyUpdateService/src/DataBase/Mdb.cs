@@ -57,22 +57,18 @@ namespace Sky.UpdateService.DataBase
         /// </summary>
         public override void BackupDB()
         {
-            try
+            string prefixStr = Path.Combine(Application.StartupPath, DateTime.Now.ToString("yyyy-MM-dd HHmmsss"));
+            string bakMasterFile = prefixStr + ".bak";
+
+            // 备份 Master Database
+            File.Copy(SourceDbFile, bakMasterFile);
+
+            if (!Directory.Exists(Path.GetDirectoryName(TempDBFile)))
             {
-                string prefixStr = Path.Combine(Application.StartupPath, DateTime.Now.ToString("yyyy-MM-dd hhmmsss"));
-                string bakMasterFile = prefixStr + ".bak";
-
-                // 备份 Master Database
-                File.Copy(SourceDbFile, bakMasterFile);
-
-                if (!Directory.Exists(Path.GetDirectoryName(TempDBFile)))
-                {
-                    Directory.CreateDirectory(Path.GetDirectoryName(TempDBFile));
-                }
-
-                File.Copy(SourceDbFile, TempDBFile);
+                Directory.CreateDirectory(Path.GetDirectoryName(TempDBFile));
             }
-            catch { }
+
+            File.Copy(SourceDbFile, TempDBFile);
         }
 
         /// <summary>

@@ -29,9 +29,11 @@ namespace UpdateProcess
             // The trailing backslash lets dir + entry.Name form a path under the folder, and gives
             // the prefix check a folder boundary.
             string dir = directory.EndsWith(@"\") ? directory : directory + @"\";
+            ZipInputStream inputStream = null;
+            FileStream outputStream = null;
             try
             {
-                ZipInputStream inputStream = new ZipInputStream(System.IO.File.OpenRead(zipFileName));
+                inputStream = new ZipInputStream(System.IO.File.OpenRead(zipFileName));
                 string baseFullPath = Path.GetFullPath(dir);
 
                 ZipEntry entry;
@@ -55,7 +57,7 @@ namespace UpdateProcess
                     }
                     if (fileName != string.Empty)
                     {
-                        FileStream outputStream = System.IO.File.Create(dir + entry.Name);
+                        outputStream = System.IO.File.Create(dir + entry.Name);
                         int size = 2048;
                         byte[] data = new byte[size];
 
@@ -78,7 +80,10 @@ namespace UpdateProcess
                     }
 
                     // Runs for folder entries as well as file entries.
-                    System.IO.File.SetLastWriteTime(dir + entry.Name, ModityTime);
+                    if (entry.IsDirectory)
+                        Directory.SetLastWriteTime(dir + entry.Name, ModityTime);
+                    else
+                        System.IO.File.SetLastWriteTime(dir + entry.Name, ModityTime);
                 }
                 inputStream.Close();
             }
@@ -90,6 +95,13 @@ namespace UpdateProcess
                     Sky.UpdateService.Util.Log.WriteToLog(string.Format("文件{0}解压缩失败，异常原因：{1}", zipFileName, ex.Message));
                 }
                 catch { }
+            }
+            finally
+            {
+                if (outputStream != null)
+                    outputStream.Close();
+                if (inputStream != null)
+                    inputStream.Close();
             }
             return result;
         }
@@ -229,8 +241,8 @@ namespace UpdateProcess
         }
 
         /// <summary>
-        /// Gives the server 5 seconds. Any exception leaves oldVersion empty, so the method returns
-        /// false.
+        /// Gives the server 5 seconds. Any exception or an empty answer leaves oldVersion empty, so
+        /// the method returns false.
         /// </summary>
         public bool ValidateVersion(string url)
         {
@@ -241,16 +253,17 @@ namespace UpdateProcess
                 reqUrl = MyFormatUrl.Obj.FormatUriStr(url);
                 HttpWebRequest oReq = (HttpWebRequest)WebRequest.Create(reqUrl);
                 oReq.Timeout = 5000;
-                HttpWebResponse hrs = (HttpWebResponse)oReq.GetResponse();//响应
-                Stream oStream = hrs.GetResponseStream();
-                StreamReader reader = new StreamReader(oStream, Encoding.UTF8);
-                oldVersion = reader.ReadLine();
-                hrs.Close();
+                using (HttpWebResponse hrs = (HttpWebResponse)oReq.GetResponse())//响应
+                {
+                    Stream oStream = hrs.GetResponseStream();
+                    StreamReader reader = new StreamReader(oStream, Encoding.UTF8);
+                    oldVersion = reader.ReadLine();
+                }
             }
             catch (Exception)
             {
             }
-            return oldVersion != string.Empty;
+            return !string.IsNullOrEmpty(oldVersion);
         }
 
         /// <summary>

@@ -56,7 +56,7 @@ namespace UpdateProcess
                         {
                             downFlag = true;
                             findRow = dtDownload.Rows[j];
-                            continue;
+                            break;
                         }
                     }
                     if (downFlag)
@@ -74,14 +74,16 @@ namespace UpdateProcess
                             {
                                 String exeFilePath = Path.Combine(pathNew, "UpdateProcess.exe");
                                 Download.DownLoadFile(args[0].ToString() + "UpdateService/UpdateService/DownLoad/UpdateProcess.exe", exeFilePath, 3, ServerList.firstNewFileSize, false);
-                                Log.WriteLog("WebService版本发生变化:当前版本号:" + currentVersion + ",新版本号:" + result2.ToString() + ",删除启动文件");
-                                File.Delete(Path.Combine(Application.StartupPath, "UpdateProcess.exe"));
+                                Log.WriteLog("WebService版本发生变化:当前版本号:" + currentVersion + ",新版本号:" + result2.ToString() + ",移开启动文件");
+                                string startFile = Path.Combine(Application.StartupPath, "UpdateProcess.exe");
+                                File.Delete(startFile + ".old");
+                                File.Move(startFile, startFile + ".old");
                             }
                         }
                         catch (Exception ex)
                         {
                             Log.WriteLog("请求更新列表失败：" + ex.ToString());
-                            Directory.Delete(Path.Combine(pathNew, findRow["ProductVersionID"].ToString()));
+                            Directory.Delete(Path.Combine(pathNew, findRow["ProductVersionID"].ToString()), true);
                             return;
                         }
                         //2,开始下载文件

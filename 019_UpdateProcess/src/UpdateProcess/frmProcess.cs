@@ -154,17 +154,17 @@ namespace UpdateProcess
                                     MessageBox.Show("升级不成功");
                                 }
                             }
-                        }
-                        else
-                        {
-                            //剪切业务框架
-                            File.Move(pathOld + @"\temp\" + "Sky.Framework.dll", pathOld + "\\" + "Sky.Framework.dll");
-                            foreach (DataRow drr in dtDownload.Rows)
+                            else
                             {
-                                if (drr["FileName"].ToString() == "Sky.Framework.dll")
+                                //剪切业务框架
+                                File.Move(pathOld + @"\temp\" + "Sky.Framework.dll", pathOld + "\\" + "Sky.Framework.dll");
+                                foreach (DataRow drr in dtDownload.Rows)
                                 {
-                                    dtSuccess.Rows.Add(drr.ItemArray);
-                                    break;
+                                    if (drr["FileName"].ToString() == "Sky.Framework.dll")
+                                    {
+                                        dtSuccess.Rows.Add(drr.ItemArray);
+                                        break;
+                                    }
                                 }
                             }
                         }
@@ -269,7 +269,7 @@ namespace UpdateProcess
                         catch { }
                     }
                 }
-                this.DialogResult = DialogResult.OK;
+                this.Invoke((MethodInvoker)delegate { this.DialogResult = DialogResult.OK; });
                 if (!isCanDownLoad || !isCanUpdate)
                 {
                     MessageBox.Show("下载失败，请手动下载软件升级包或者联系客服人员");
@@ -286,6 +286,8 @@ namespace UpdateProcess
             catch (Exception e)
             {
                 MessageBox.Show(e.Message);
+                if (this.DialogResult == DialogResult.None)
+                    this.Invoke((MethodInvoker)delegate { this.DialogResult = DialogResult.Cancel; });
             }
         }
 

@@ -12,7 +12,7 @@ namespace Sky.UpdateService.Util
         /// </summary>
         public static void WriteLog(params string[] msgList)
         {
-            string msg = "UpdateService.exe " + DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss") + Environment.NewLine;
+            string msg = "UpdateService.exe " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + Environment.NewLine;
             string fileName = Path.Combine(System.Windows.Forms.Application.StartupPath, "Error.txt");
             foreach (string msgPart in msgList)
             {
