@@ -43,7 +43,6 @@ namespace UpdateProcess
                     // whole extraction. The throw is caught below, so the method returns false.
                     if (!IsInsideDirectory(baseFullPath, dir + entry.Name))
                     {
-                        inputStream.Close();
                         throw new IOException(string.Format("压缩包条目{0}超出解压目录", entry.Name));
                     }
                     string directoryName = Path.GetDirectoryName(entry.Name);
@@ -85,7 +84,6 @@ namespace UpdateProcess
                     else
                         System.IO.File.SetLastWriteTime(dir + entry.Name, ModityTime);
                 }
-                inputStream.Close();
             }
             catch (Exception ex)
             {
