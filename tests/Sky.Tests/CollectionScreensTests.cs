@@ -19,7 +19,7 @@ namespace Sky.Tests
     /// <summary>The collection screens of issue 10 (SJCJ bases, frmRDXX, two-view toolbars) and the code lookups they use.</summary>
     public class CollectionScreensTests
     {
-        static readonly string[] Sql = { "008_SkyTaxClient/db/SJCJ_More.SysPerm.sql", "008_SkyTaxClient/db/SJCJ_More.TaxMaster.sql" };
+        static readonly string[] Sql = { "Sky.Tax.Client/db/SJCJ_More.SysPerm.sql", "Sky.Tax.Client/db/SJCJ_More.TaxMaster.sql" };
 
         [Fact]
         public void TssbCj_Toolbar_CollectsAnotherMonthIntoTargetBatch_FiltersByBatchAndGlh()

@@ -18,7 +18,7 @@ namespace Sky.Tests
         /// <summary>The databases as the client's build makes them, with this area's SQL files.</summary>
         static SqliteHelper Start()
         {
-            return DataViewTests.Start("008_SkyTaxClient/db/SJCL_Tools.SysPerm.sql", "008_SkyTaxClient/db/SJCL_Tools.TaxMaster.sql");
+            return DataViewTests.Start("Sky.Tax.Client/db/SJCL_Tools.SysPerm.sql", "Sky.Tax.Client/db/SJCL_Tools.TaxMaster.sql");
         }
 
         /// <summary>Calls a form's own event handler.</summary>
@@ -83,7 +83,7 @@ namespace Sky.Tests
         public void ConfirmCapturedData_WritesTheChosenDeclarationsWithFobLessTheApportionedCharges_AndRefusesATakenNumber()
         {
             SqliteHelper biz = Start();
-            new Sky.Framework.AppSettings().SetValue("CatchGlobalConnectionString", DataViewTests.NewDb(File.ReadAllText(Path.Combine(DataViewTests.Root, "008_SkyTaxClient/db/SJCL_Tools.Catch.sql")),
+            new Sky.Framework.AppSettings().SetValue("CatchGlobalConnectionString", DataViewTests.NewDb(File.ReadAllText(Path.Combine(DataViewTests.Root, "Sky.Tax.Client/db/SJCL_Tools.Catch.sql")),
                 "insert into ckbgd values ('202501', '01', 'B1', '2025-01-03', 100), ('202501', '01', 'B2', '2025-01-04', 300)"));
             biz.ExecuteNonQuery("insert into sc_tssb_dzqq (sbny, pc, sbxh, hgqydm, bgdh) values ('202412', '009', 1, '0000000001', 'B1')");
             Form form = DataViewTests.OpenForm("frmSC_QRMDTSJ");

@@ -51,11 +51,11 @@ namespace Sky.Tests
         /// <summary>The same with an area's own *.SysPerm.sql / *.TaxMaster.sql files, and setSys's changes to the system database before the environment reads it.</summary>
         internal static SqliteHelper Start(Action<SqliteHelper> setSys, params string[] areaFiles)
         {
-            SqliteHelper sys = Db(new[] { "017_SkyStartupSingle/db/SysPerm.sql", "008_SkyTaxClient/db/DataView.SysPerm.sql" }.Concat(areaFiles.Where(f => f.Contains(".SysPerm."))).ToArray());
+            SqliteHelper sys = Db(new[] { "Sky.Startup_Single/db/SysPerm.sql", "Sky.Tax.Client/db/DataView.SysPerm.sql" }.Concat(areaFiles.Where(f => f.Contains(".SysPerm."))).ToArray());
             if (setSys != null) setSys(sys);
             SysDBHelper.SetDbHelper(sys);
             TaxRunning.Initial(0, null, VersionType.和畅证券版系统);
-            SqliteHelper biz = Db(new[] { "017_SkyStartupSingle/db/TaxMaster.sql", "008_SkyTaxClient/db/DataView.TaxMaster.sql" }.Concat(areaFiles.Where(f => f.Contains(".TaxMaster."))).ToArray());
+            SqliteHelper biz = Db(new[] { "Sky.Startup_Single/db/TaxMaster.sql", "Sky.Tax.Client/db/DataView.TaxMaster.sql" }.Concat(areaFiles.Where(f => f.Contains(".TaxMaster."))).ToArray());
             TaxRunning.Global.SetBizSqlHelper(biz);
             TaxRunning.Global.UserSetting.SBNY = "202501";
             TaxRunning.Global.UserSetting.HGQYDM = "0000000001";

@@ -37,7 +37,7 @@ namespace Sky.Tests
         static SqliteHelper Start(string host)
         {
             SqliteHelper biz = DataViewTests.Start(sys => sys.ExecuteNonQuery("update categoryvalue set itemvalue = '" + host + "' where itemkey = 'URL_Host'"),
-                "008_SkyTaxClient/db/SJCL_Transfer.SysPerm.sql", "008_SkyTaxClient/db/SJCL_Package.TaxMaster.sql");
+                "Sky.Tax.Client/db/SJCL_Transfer.SysPerm.sql", "Sky.Tax.Client/db/SJCL_Package.TaxMaster.sql");
             TaxRunning.Global.Login("admin", "系统管理员");
             return biz;
         }

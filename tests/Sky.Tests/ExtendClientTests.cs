@@ -21,14 +21,14 @@ namespace Sky.Tests
         /// <summary>System and business databases as the client's build makes them (customsUrl: the customs data service's address), the running environment, enterprise and month.</summary>
         internal static SqliteHelper Start(string customsUrl = null)
         {
-            SysDBHelper.SetDbHelper(DataViewTests.Db("017_SkyStartupSingle/db/SysPerm.sql", "008_SkyTaxClient/db/DataView.SysPerm.sql",
-                "005_SkyTaxExtendClient/db/Extend.SysPerm.sql", "005_SkyTaxExtendClient/db/Extend2.SysPerm.sql"));
+            SysDBHelper.SetDbHelper(DataViewTests.Db("Sky.Startup_Single/db/SysPerm.sql", "Sky.Tax.Client/db/DataView.SysPerm.sql",
+                "Sky.Tax.Extend.Client/db/Extend.SysPerm.sql", "Sky.Tax.Extend.Client/db/Extend2.SysPerm.sql"));
             if (customsUrl != null)
                 SysDBHelper.DbHelper.ExecuteNonQuery("update categoryvalue set itemvalue = '" + customsUrl + "' where itemkey = 'URL_HGSJ'");
             TaxRunning.Initial(0, null, VersionType.和畅证券版系统);
             string path = DataViewTests.NewDb();
             SqliteHelper biz = new SqliteHelper(path);
-            foreach (string f in new[] { "017_SkyStartupSingle/db/TaxMaster.sql", "008_SkyTaxClient/db/DataView.TaxMaster.sql", "008_SkyTaxClient/db/SJCJ_More.TaxMaster.sql", "005_SkyTaxExtendClient/db/Extend.TaxMaster.sql", "005_SkyTaxExtendClient/db/Extend2.TaxMaster.sql" })
+            foreach (string f in new[] { "Sky.Startup_Single/db/TaxMaster.sql", "Sky.Tax.Client/db/DataView.TaxMaster.sql", "Sky.Tax.Client/db/SJCJ_More.TaxMaster.sql", "Sky.Tax.Extend.Client/db/Extend.TaxMaster.sql", "Sky.Tax.Extend.Client/db/Extend2.TaxMaster.sql" })
                 biz.ExecuteNonQuery(File.ReadAllText(Path.Combine(DataViewTests.Root, f)));
             TaxRunning.Global.SetBizSqlHelper(biz);
             TaxRunning.Global.SetGlobalConnectionString(path);

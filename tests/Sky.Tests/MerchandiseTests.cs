@@ -21,7 +21,7 @@ namespace Sky.Tests
         [Fact]
         public void Lookups_AndOldFormatImport_ValidateTheSource_AndCloseTheEarlierRows()
         {
-            SqliteHelper biz = DataViewTests.Start("008_SkyTaxClient/db/SJCJ_More.TaxMaster.sql");
+            SqliteHelper biz = DataViewTests.Start("Sky.Tax.Client/db/SJCJ_More.TaxMaster.sql");
             biz.ExecuteNonQuery("insert into dm_jqsdq (id, spdm, spmc, tsl, zssl) values ('1', '2716000000', '电力', 0.17, '0.17，0.13')");
             biz.ExecuteNonQuery("insert into dm_spdm values ('8471', '2020-01-01 00:00:00', '2099-12-31 00:00:00')");
             Assert.Equal(new[] { "0.17", "0.13" }, Dm_jqsdq.Object("2716000000").ZsslSet);

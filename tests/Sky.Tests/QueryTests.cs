@@ -16,7 +16,7 @@ namespace Sky.Tests
         /// <summary>The data-entry screens' databases and running environment, with the SJCX rows and tables, and some rows of sc_tssb_hzbfb.</summary>
         static SqliteHelper Start()
         {
-            SqliteHelper biz = DataViewTests.Start("008_SkyTaxClient/db/SJCX.SysPerm.sql", "008_SkyTaxClient/db/SJCX.TaxMaster.sql");
+            SqliteHelper biz = DataViewTests.Start("Sky.Tax.Client/db/SJCX.SysPerm.sql", "Sky.Tax.Client/db/SJCX.TaxMaster.sql");
             biz.ExecuteNonQuery("insert into sc_tssb_hzbfb (sbny, pc, sbxh, hgqydm, dzbq_zs) values ('202501', '001', 1, '0000000001', 5), ('202501', '002', 1, '0000000001', 16), "
                 + "('202412', '001', 1, '0000000001', 7), ('202501', '003', 1, '0000000002', 8), ('202501', '001', 2, '0000000001', 3)");
             biz.ExecuteNonQuery("insert into sc_tssb_hzbfb (sbny, pc, sbxh, hgqydm, dzbq_zs, delstatus) values ('202501', '004', 1, '0000000001', 9, 1)");

@@ -25,7 +25,7 @@ namespace Sky.Tests
         {
             DirectoryInfo d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (!File.Exists(Path.Combine(d.FullName, "Sky.slnx"))) d = d.Parent;
-            string built = Path.Combine(d.FullName, "017_SkyStartupSingle", "bin", "Debug");
+            string built = Path.Combine(d.FullName, "Sky.Startup_Single", "bin", "Debug");
             string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             string sys = Path.Combine(dir, "SysPerm.db"), biz = Path.Combine(dir, "TaxMaster.db");

@@ -26,8 +26,8 @@ namespace Sky.Tests
         internal static SqliteHelper Start(string area = "SysConfigs")
         {
             SqliteHelper biz = DataViewTests.Start();
-            SysDBHelper.DbHelper.ExecuteNonQuery(File.ReadAllText(Path.Combine(DataViewTests.Root, "008_SkyTaxClient/db/" + area + ".SysPerm.sql")));
-            string bizSql = Path.Combine(DataViewTests.Root, "008_SkyTaxClient/db/" + area + ".TaxMaster.sql");
+            SysDBHelper.DbHelper.ExecuteNonQuery(File.ReadAllText(Path.Combine(DataViewTests.Root, "Sky.Tax.Client/db/" + area + ".SysPerm.sql")));
+            string bizSql = Path.Combine(DataViewTests.Root, "Sky.Tax.Client/db/" + area + ".TaxMaster.sql");
             if (File.Exists(bizSql)) biz.ExecuteNonQuery(File.ReadAllText(bizSql));
             TaxRunning.Global.SetGlobalConnectionString((string)new System.Data.Common.DbConnectionStringBuilder { ConnectionString = biz.ConnectionString }["Data Source"]);
             TaxRunning.Global.Login("admin", "系统管理员");
