@@ -99,7 +99,7 @@ namespace Sky.Tax.Merchandise
                         string cmd = updateAllCmd.ToString();
                         if (cmd.EndsWith(";")) { cmd = cmd.Substring(0, updateAllCmd.Length - 1); }
 
-                        int i = iHelper.ExecuteNonQuery(cmd);
+                        iHelper.ExecuteNonQuery(cmd);
                         updateAllCmd = new StringBuilder();
 
                         //处理进度信息
@@ -132,9 +132,7 @@ namespace Sky.Tax.Merchandise
             string m_jsrq = qsrq.AddDays(-1).ToString("yyyy-MM-dd HH:mm:ss");
             string mWhere = string.Format("spdm='{0}' and qsrq='{1}' and jsrq>'{2}'", MyString.SqlEncode(spdm), MyString.SqlEncode(m_MaxQsrq), qsrq.AddDays(-1).ToString("yyyy-MM-dd HH:mm:ss"));
 
-            string updateCmd = string.Format("update dm_spdm set jsrq='{0}' where {1}", m_jsrq, mWhere);
-
-            return updateCmd;
+            return string.Format("update dm_spdm set jsrq='{0}' where {1}", m_jsrq, mWhere);
         }
 
         /// <summary>

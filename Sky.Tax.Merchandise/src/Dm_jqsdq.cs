@@ -258,7 +258,7 @@ namespace Sky.Tax.Merchandise
                 if (_value == null || _value[colname] == DBNull.Value)
                     return 0f;
                 else
-                    return (double)double.Parse(_value[colname].ToString());
+                    return double.Parse(_value[colname].ToString());
             }
             catch (Exception ex)
             {
@@ -277,7 +277,7 @@ namespace Sky.Tax.Merchandise
                 if (_value == null || _value[colname] == DBNull.Value)
                     return 0;
                 else
-                    return (int)int.Parse(_value[colname].ToString());
+                    return int.Parse(_value[colname].ToString());
             }
             catch (Exception ex)
             {
