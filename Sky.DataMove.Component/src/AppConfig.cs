@@ -25,13 +25,13 @@ namespace Sky.DataMove.Component
         [NonSerialized]
         private string _fileName = string.Empty;
         /// <summary>
-        /// -1 is the starting type. A type with no case in the switches below falls to default:
+        /// None is the starting type. A type with no case in the switches below falls to default:
         /// GetDBTable returns only the blank entry, DBConnectionTesting returns false and
         /// SelectData returns null.
         /// </summary>
-        private DatabaseType _sourceDBType = (DatabaseType)(-1);
+        private DatabaseType _sourceDBType = DatabaseType.None;
         private string sourceConnString = "";
-        private DatabaseType _targetDBType = (DatabaseType)(-1);
+        private DatabaseType _targetDBType = DatabaseType.None;
         private string targetConnString = "";
         private string _mappingFileDirectory = "";
         private ArrayList _sysConfig = new ArrayList();
@@ -50,9 +50,7 @@ namespace Sky.DataMove.Component
         {
             get
             {
-                string currentDirectory = System.Reflection.Assembly.GetEntryAssembly().Location.ToString();
-                currentDirectory = Path.GetDirectoryName(currentDirectory);
-                return currentDirectory;
+                return Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location);
             }
         }
 
@@ -138,7 +136,7 @@ namespace Sky.DataMove.Component
         /// </summary>
         public ArrayList GetDBTable(string connectionString, DatabaseType type)
         {
-            string filedValue = "";
+            string tableNameColumn = "";
 
             ArrayList result = new ArrayList();
 
@@ -146,7 +144,7 @@ namespace Sky.DataMove.Component
             switch (type)
             {
                 case DatabaseType.Access:
-                    filedValue = "TABLE_NAME";
+                    tableNameColumn = "TABLE_NAME";
                     // Each helper is disposed after the call, so every listing opens its own
                     // connection.
                     using (Helper.MdbHelper helper = new Helper.MdbHelper(connectionString, true))
@@ -155,7 +153,7 @@ namespace Sky.DataMove.Component
                     }
                     break;
                 case DatabaseType.Sqlite:
-                    filedValue = "tbl_name";
+                    tableNameColumn = "tbl_name";
                     using (Helper.SqliteHelper helper = new Helper.SqliteHelper(connectionString, true))
                     {
                         tables = helper.GetTables();
@@ -163,14 +161,14 @@ namespace Sky.DataMove.Component
                     break;
                 case DatabaseType.MSSqlServer:
                 case DatabaseType.SQLServerODBC:
-                    filedValue = "name";
+                    tableNameColumn = "name";
                     using (Helper.MSSqlHelper helper = new Helper.MSSqlHelper(connectionString))
                     {
                         tables = helper.GetTables();
                     }
                     break;
                 case DatabaseType.VFP:
-                    filedValue = "TABLE_NAME";
+                    tableNameColumn = "TABLE_NAME";
                     using (Helper.DBFHelper helper = new Helper.DBFHelper(connectionString, Helper.DBFHelper.DBFProviderType.VFPOLEDB))
                     {
                         tables = helper.GetTables();
@@ -186,7 +184,7 @@ namespace Sky.DataMove.Component
                 {
                     // The DataRow indexer throws ArgumentException if the schema table lacks the
                     // chosen column.
-                    result.Add(dr[filedValue]);
+                    result.Add(dr[tableNameColumn]);
                 }
             }
             // The blank entry always comes first. For tables A and B the result is ["", "A", "B"].

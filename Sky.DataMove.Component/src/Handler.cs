@@ -185,11 +185,11 @@ namespace Sky.DataMove.Component
             this._id = Guid.NewGuid().ToString();
         }
 
-        public Handler(AppConfig _config):this()
+        public Handler(AppConfig config):this()
         {
-            this.FileName = _config.FileName;
-            this.SourceConnString = _config.SourceConnString;
-            this.TargetConnString = _config.TargetConnString;
+            this.FileName = config.FileName;
+            this.SourceConnString = config.SourceConnString;
+            this.TargetConnString = config.TargetConnString;
         }
 
         #endregion
@@ -523,7 +523,7 @@ namespace Sky.DataMove.Component
             result += adapter.Update(resultData);
             progress.Progress = 100;
             this.OnImportProgress(progress);
-            return result;;
+            return result;
         }
 
         protected int ImportByInsertSql(IDatabaseAccess iDatabaseAccess, TableMapping tableMapping, string tableName, DataTable sourceData, int maxCount)

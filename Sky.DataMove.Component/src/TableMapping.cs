@@ -115,10 +115,10 @@ namespace Sky.DataMove.Component
             // Orders-Ord.xml".
             fileName = fileName.Trim() + "-" + TargetTableName + ".xml";
 
-            string currentDirectory = System.Reflection.Assembly.GetEntryAssembly().Location.ToString();
-            currentDirectory = Path.Combine(Path.GetDirectoryName(currentDirectory), fileName);
+            string filePath = System.Reflection.Assembly.GetEntryAssembly().Location;
+            filePath = Path.Combine(Path.GetDirectoryName(filePath), fileName);
 
-            Save(currentDirectory);
+            Save(filePath);
         }
 
         public void Save(string fileName)
