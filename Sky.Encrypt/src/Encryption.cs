@@ -84,11 +84,11 @@ namespace Sky.Encrypt
                 try
                 {
                     CryptoStream cryptoStream = new CryptoStream(mStream, dESCryptoServiceProvider.CreateEncryptor(rgbKey, rgbIV), CryptoStreamMode.Read);
-                    int rByteStreamPosition = cryptoStream.Read(byteBuffer, 0, 100);
-                    while (rByteStreamPosition > 0)
+                    int bytesRead = cryptoStream.Read(byteBuffer, 0, 100);
+                    while (bytesRead > 0)
                     {
-                        fsOut.Write(byteBuffer, 0, rByteStreamPosition);
-                        rByteStreamPosition = cryptoStream.Read(byteBuffer, 0, 100);
+                        fsOut.Write(byteBuffer, 0, bytesRead);
+                        bytesRead = cryptoStream.Read(byteBuffer, 0, 100);
                     }
                 }
                 finally
