@@ -1,4 +1,4 @@
--- 系统数据库 SysPerm.db。017 构建时用 sqlite3 由本文件生成在程序目录(DESIGN.md, Data)。
+-- 系统数据库 SysPerm.db。构建时用 sqlite3 由本文件生成在程序目录。
 -- 读取它的代码:TaxRunning.Initial(软件设置)、TablesRemark.TableCatch(表说明)、
 -- TaxPerm(菜单权限与图标)、frmLogin(用户)、frmCurrentIssue(用户的企业与申报年月)。
 
@@ -28,7 +28,7 @@ create table tablesremark (
 );
 insert into tablesremark values ('dbversion', '数据库版本');
 
--- 列说明(ColsRemark):各业务表的列,由带入各录入窗体的改动加入
+-- 列说明(ColsRemark):各业务表的列,由 Sky.Tax.Client 与 Sky.Tax.Extend.Client 的 db/*.SysPerm.sql 加入
 create table colsremark (
     tablename varchar(50),
     name varchar(50),

@@ -109,7 +109,7 @@ namespace Sky.Startup_Single {
                     dbBizPath = AppSettings.GetConfigValue(AppSettings.TEXT_GLOBAL_CONNECTION_STRING);
                 }
                 if (string.IsNullOrEmpty(dbBizPath) || (!File.Exists(dbBizPath))) {
-                    throw new MyException("数据库路径配置无效，系统退出。", default(ExceptionType));
+                    throw new MyException("数据库路径配置无效，系统退出。", ExceptionType.OPERATION);
                 }
                 SqliteHelper sqliteBizHelper = new SqliteHelper(dbBizPath);
                 errMsg = "";
@@ -230,7 +230,7 @@ namespace Sky.Startup_Single {
                     throw new MyException("初始化版本信息。\r\n" + mEx.Message);
                 }
                 if (string.IsNullOrEmpty(dbBizPath) || (!File.Exists(dbBizPath))) {
-                    throw new MyException("数据库路径配置无效，系统退出。", default(ExceptionType));
+                    throw new MyException("数据库路径配置无效，系统退出。", ExceptionType.OPERATION);
                 }
                 SqliteHelper sqliteBizHelper = new SqliteHelper(dbBizPath);
                 errMsg = "";
