@@ -48,7 +48,7 @@ namespace Sky.UpdateService.DataBase
             //临时数据库
             _tempDBFile = Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), Guid.NewGuid().ToString() + @"\tempMaster.db");
 
-            iHelper = new MdbHelper(TempDBFile, password); ;
+            iHelper = new MdbHelper(TempDBFile, password);
             DbType = DatabaseType.Access;
         }
 

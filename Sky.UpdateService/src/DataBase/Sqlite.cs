@@ -34,11 +34,11 @@ namespace Sky.UpdateService.DataBase
 
         string _tempFile = string.Empty;
 
-        public Sqlite(string fileFath)
+        public Sqlite(string filePath)
         {
             DbType = DatabaseType.Sqlite;
             //数据源路径
-            _sourceDbFile = fileFath;
+            _sourceDbFile = filePath;
 
             //临时数据库
             _tempDBFile = Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), Guid.NewGuid().ToString() + @"\tempMaster.db");
