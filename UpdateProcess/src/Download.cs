@@ -16,9 +16,9 @@ namespace UpdateProcess
     {
         /// <summary>
         /// Never throws. Any failure is logged and returns false, and entries written before the
-        /// failure stay on disk. Every extracted entry gets ModityTime as its last write time.
+        /// failure stay on disk. Every extracted entry gets modifyTime as its last write time.
         /// </summary>
-        public bool Extract(string zipFileName, string directory, DateTime ModityTime)
+        public bool Extract(string zipFileName, string directory, DateTime modifyTime)
         {
             bool result = true;
 
@@ -80,9 +80,9 @@ namespace UpdateProcess
 
                     // Runs for folder entries as well as file entries.
                     if (entry.IsDirectory)
-                        Directory.SetLastWriteTime(dir + entry.Name, ModityTime);
+                        Directory.SetLastWriteTime(dir + entry.Name, modifyTime);
                     else
-                        System.IO.File.SetLastWriteTime(dir + entry.Name, ModityTime);
+                        System.IO.File.SetLastWriteTime(dir + entry.Name, modifyTime);
                 }
             }
             catch (Exception ex)
@@ -200,7 +200,7 @@ namespace UpdateProcess
                     {
                         int pos = str.Split(new char[] { ':' })[0].Length;
 
-                        dr[i] = str.ToString().Substring(pos + 1).Replace("，", ",").Replace("：", ":").Replace("\"", "");
+                        dr[i] = str.Substring(pos + 1).Replace("，", ",").Replace("：", ":").Replace("\"", "");
                     }
                     else
                     {
@@ -286,9 +286,9 @@ namespace UpdateProcess
                 doc.Load(XmlFileName);
                 XmlNode xNode = doc.SelectSingleNode("//appSettings");
                 // "//add" searches the whole document, not only under appSettings.
-                XmlElement xE1 = (XmlElement)xNode.SelectSingleNode("//add[@key='GlobalConnectionString']");
-                if (xE1 == null) return;
-                string DBFileName = xE1.GetAttribute("value");
+                XmlElement addElement = (XmlElement)xNode.SelectSingleNode("//add[@key='GlobalConnectionString']");
+                if (addElement == null) return;
+                string DBFileName = addElement.GetAttribute("value");
 
                 if(!DBFileName.Contains("taxmaster"))
                 {

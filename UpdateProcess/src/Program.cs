@@ -66,15 +66,15 @@ namespace UpdateProcess
                         try
                         {
                             Sky.UpdateService.Util.MyWebService service = new Sky.UpdateService.Util.MyWebService(args[0]);
-                            object result = service.GetXService("URI_GET_UPDATENEW", "ProductVersionID," + findRow["ProductVersionID"].ToString());
-                            object result2 = service.GetXService("URI_GET_VERSION", "");
-                            Download.CreateXmlFile(result.ToString(), Path.Combine(pathNew, @findRow["ProductVersionID"].ToString() + "\\ServerList.xml"));
+                            object serverListXml = service.GetXService("URI_GET_UPDATENEW", "ProductVersionID," + findRow["ProductVersionID"].ToString());
+                            object serviceVersion = service.GetXService("URI_GET_VERSION", "");
+                            Download.CreateXmlFile(serverListXml.ToString(), Path.Combine(pathNew, findRow["ProductVersionID"].ToString() + "\\ServerList.xml"));
                             String currentVersion = Assembly.GetExecutingAssembly().GetName().Version.ToString();
-                            if (!result2.ToString().Equals(currentVersion))
+                            if (!serviceVersion.ToString().Equals(currentVersion))
                             {
                                 String exeFilePath = Path.Combine(pathNew, "UpdateProcess.exe");
-                                Download.DownLoadFile(args[0].ToString() + "UpdateService/UpdateService/DownLoad/UpdateProcess.exe", exeFilePath, 3, ServerList.firstNewFileSize, false);
-                                Log.WriteLog("WebService版本发生变化:当前版本号:" + currentVersion + ",新版本号:" + result2.ToString() + ",移开启动文件");
+                                Download.DownLoadFile(args[0] + "UpdateService/UpdateService/DownLoad/UpdateProcess.exe", exeFilePath, 3, ServerList.firstNewFileSize, false);
+                                Log.WriteLog("WebService版本发生变化:当前版本号:" + currentVersion + ",新版本号:" + serviceVersion.ToString() + ",移开启动文件");
                                 string startFile = Path.Combine(Application.StartupPath, "UpdateProcess.exe");
                                 File.Delete(startFile + ".old");
                                 File.Move(startFile, startFile + ".old");

@@ -9,14 +9,14 @@ namespace UpdateProcess
         private DataTable dtDownload = null;
         private string pathOld = string.Empty;
         private string[] args = null;
-        public UpdateInformation(DataTable dt, string str, string[] argsInfo)
+        public UpdateInformation(DataTable dt, string path, string[] argsInfo)
         {
             InitializeComponent();
             Load += new EventHandler(UpdateInformation_Load);
             btnOK.Click += new EventHandler(btnOK_Click);
 
             dtDownload = dt;
-            pathOld = str;
+            pathOld = path;
             args = argsInfo;
         }
 

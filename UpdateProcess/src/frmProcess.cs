@@ -70,7 +70,6 @@ namespace UpdateProcess
                 DataTable dtSuccess = dtDownload.Clone();
                 foreach (DataRow item in dtDownload.Rows)
                 {
-                    int u = item["FileAddress"].ToString().Length;
                     try
                     {
                         string relativePath = item["FileAddress"].ToString() + item["FileName"].ToString();
@@ -79,11 +78,11 @@ namespace UpdateProcess
                             throw new InvalidOperationException(string.Format("文件路径超出程序目录：{0}", relativePath));
                         }
                         //下载文件
-                        bool IsGetUrl = df.Download(item["DownAddress"].ToString(), temp + item["FileAddress"].ToString() + item["FileName"].ToString() + ".zip", item["FileName"].ToString(), ref isCanDownLoad);
+                        bool isDownloaded = df.Download(item["DownAddress"].ToString(), temp + item["FileAddress"].ToString() + item["FileName"].ToString() + ".zip", item["FileName"].ToString(), ref isCanDownLoad);
 
-                        bool IsUnZip = dl.Extract(temp + item["FileAddress"].ToString() + item["FileName"].ToString() + ".zip", temp + item["FileAddress"].ToString(), Convert.ToDateTime(item["ModifyTime"].ToString()));
-                        item["issuccess"] = IsUnZip && IsGetUrl ? true : false;
-                        if (!(IsGetUrl && IsUnZip))//只要有一个不成功，则不更新
+                        bool isExtracted = dl.Extract(temp + item["FileAddress"].ToString() + item["FileName"].ToString() + ".zip", temp + item["FileAddress"].ToString(), Convert.ToDateTime(item["ModifyTime"].ToString()));
+                        item["issuccess"] = isExtracted && isDownloaded;
+                        if (!(isDownloaded && isExtracted))//只要有一个不成功，则不更新
                         {
                             isCanUpdate = false;
                         }
@@ -325,7 +324,7 @@ namespace UpdateProcess
                             {
                                 //获取版本号
                                 //版本号规则：主版本号.次版本号.编译号.修订号
-                                if (dl.BDVersion(item["FileVersionID"].ToString(), versionInfo.FileVersion.ToString()))
+                                if (dl.BDVersion(item["FileVersionID"].ToString(), versionInfo.FileVersion))
                                 {
                                     FileInfo fileInfoBak = new FileInfo(pathOld + item["FileAddress"].ToString() + item["FileName"].ToString());
                                     string bakFile = fileInfoBak.FullName.Substring(0, fileInfoBak.FullName.Length - fileInfoBak.Extension.Length) + "_bak" + fileInfoBak.Extension;
