@@ -45,7 +45,7 @@ namespace Sky.Tax.Client.SJCJ
         /// <summary>
         /// Starts empty, so the first filter text always counts as changed.
         /// </summary>
-        private string MSG_OLD=string.Empty;
+        private string oldFilter=string.Empty;
         /// <summary>
         /// Previous key value, compared against to detect a key change.
         /// </summary>
@@ -98,7 +98,7 @@ namespace Sky.Tax.Client.SJCJ
         /// </summary>
         private void toolStripComboBoxPC_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ViewToolbar.SetPC(ref oldPC, ref MSG_OLD, toolStripComboBoxPC, toolStripComboBoxTzsbh, "zbwjbh", PhileCtrlTZS, PhileCtrlSbqd);
+            ViewToolbar.SetPC(ref oldPC, ref oldFilter, toolStripComboBoxPC, toolStripComboBoxTzsbh, "zbwjbh", PhileCtrlTZS, PhileCtrlSbqd);
         }
 
         /// <summary>
@@ -106,7 +106,7 @@ namespace Sky.Tax.Client.SJCJ
         /// </summary>
         private void toolStripComboBoxTzsbh_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ViewToolbar.SetFilter(ref MSG_OLD, ViewToolbar.Filter("zbwjbh", toolStripComboBoxTzsbh.Text), PhileCtrlTZS);
+            ViewToolbar.SetFilter(ref oldFilter, ViewToolbar.Filter("zbwjbh", toolStripComboBoxTzsbh.Text), PhileCtrlTZS);
         }
 
         #endregion

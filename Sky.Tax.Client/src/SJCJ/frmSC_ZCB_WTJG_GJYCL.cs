@@ -37,8 +37,7 @@ namespace Sky.Tax.Client.SJCJ
         /// </summary>
         protected Dm_spdm _c_spdm = new Dm_spdm();
 
-        private string MSG_OLD;
-        private string MSG_NEW;
+        private string oldFilter;
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.ToolStrip skyToolStrip;
@@ -124,7 +123,7 @@ namespace Sky.Tax.Client.SJCJ
         /// </summary>
         private void toolStripComboBoxPC_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ViewToolbar.SetPC(ref oldPC, ref MSG_OLD, toolStripComboBoxPC, toolStripComboBoxZCBBH, "zcbbh", PhileCtrlZB, PhileCtrlFB);
+            ViewToolbar.SetPC(ref oldPC, ref oldFilter, toolStripComboBoxPC, toolStripComboBoxZCBBH, "zcbbh", PhileCtrlZB, PhileCtrlFB);
         }
 
         /// <summary>
@@ -132,8 +131,7 @@ namespace Sky.Tax.Client.SJCJ
         /// </summary>
         private void toolStripComboBoxZCBBH_SelectedIndexChanged(object sender, EventArgs e)
         {
-            MSG_NEW = ViewToolbar.Filter("zcbbh", toolStripComboBoxZCBBH.Text);
-            ViewToolbar.SetFilter(ref MSG_OLD, MSG_NEW, PhileCtrlZB, PhileCtrlFB);
+            ViewToolbar.SetFilter(ref oldFilter, ViewToolbar.Filter("zcbbh", toolStripComboBoxZCBBH.Text), PhileCtrlZB, PhileCtrlFB);
         }
         /// <summary>
         /// 在控件初始化处理

@@ -34,7 +34,7 @@ namespace Sky.Tax.Client.SJCJ
 
         protected Dm_spdm _c_spdm = new Dm_spdm();
         //快速过滤用的字符串
-        private string MSG_OLD=string.Empty;
+        private string oldFilter=string.Empty;
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.ToolStrip skyToolStrip;
@@ -171,7 +171,7 @@ namespace Sky.Tax.Client.SJCJ
         /// </summary>
         private void toolStripComboBoxPC_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ViewToolbar.SetPC(ref oldPC, ref MSG_OLD, toolStripComboBoxPC, toolStripComboBoxGLH, "glh", PhileCtrlCK, PhileCtrlJH);
+            ViewToolbar.SetPC(ref oldPC, ref oldFilter, toolStripComboBoxPC, toolStripComboBoxGLH, "glh", PhileCtrlCK, PhileCtrlJH);
         }
 
         /// <summary>
@@ -179,7 +179,7 @@ namespace Sky.Tax.Client.SJCJ
         /// </summary>
         private void toolStripComboBoxGLH_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ViewToolbar.SetFilter(ref MSG_OLD, ViewToolbar.Filter("glh", toolStripComboBoxGLH.Text), PhileCtrlCK, PhileCtrlJH);
+            ViewToolbar.SetFilter(ref oldFilter, ViewToolbar.Filter("glh", toolStripComboBoxGLH.Text), PhileCtrlCK, PhileCtrlJH);
         }
 
         /// <summary>
