@@ -16,7 +16,7 @@ namespace Sky.Tax.Client.SJCJ
         /// <summary>
         /// Protected so that the foreign trade subclass shares the same helper.
         /// </summary>
-        protected SqlHelper lr;
+        protected SqlHelper sqlHelper;
 
         /// <summary>
         /// Runs once for this type before first use.

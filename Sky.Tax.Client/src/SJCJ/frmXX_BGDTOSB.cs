@@ -36,9 +36,9 @@ namespace Sky.Tax.Client.SJCJ
         private System.Windows.Forms.Button btn_all;
 
         /// <summary>
-        /// Starts false; the name is used as spelled.
+        /// Whether 全选 last checked every 申报表 in the list; starts false.
         /// </summary>
-        private bool ckecked = false;
+        private bool allChecked = false;
         /// <summary>
         /// 进口报关单临时表
         /// </summary>
@@ -201,9 +201,9 @@ namespace Sky.Tax.Client.SJCJ
         /// </summary>
         private void btn_all_Click(object sender, EventArgs e)
         {
-            ckecked = !ckecked;
+            allChecked = !allChecked;
             foreach (ListViewItem item in lv_form.Items)
-                item.Checked = ckecked;
+                item.Checked = allChecked;
         }
 
         /// <summary>
