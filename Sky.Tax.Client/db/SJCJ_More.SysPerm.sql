@@ -1,4 +1,4 @@
--- 带入构建的其余数据采集窗体(issue 10)的表说明、列说明与菜单权限;列同 DataView.SysPerm.sql:代码所称的列加各申报表共有的键与状态列
+-- 其余数据采集窗体的表说明、列说明与菜单权限;列同 DataView.SysPerm.sql:代码所称的列加各申报表共有的键与状态列
 
 -- frmSC_BYMDTS_SBMX
 insert into tablesremark values ('sc_bymdts_sbmx', '不予免抵退税申报_申报明细');

@@ -1,4 +1,4 @@
--- 带入构建的其余数据采集窗体(issue 10)的业务表;列为代码所称的列加各申报表共有的键与状态列
+-- 其余数据采集窗体的业务表;列为代码所称的列加各申报表共有的键与状态列
 
 create table sc_bymdts_sbmx (
     sbny varchar(6),
@@ -147,7 +147,7 @@ alter table sc_tssb_dzbq_cj add column ckfph_cj varchar(30);
 alter table xx_bgd add column bgdh varchar(30);
 alter table xx_bgd add column ckrq varchar(10);
 
--- 进区设备代码(010 Dm_jqsdq,ComboBox_JQSDQDM 的下拉查找):Dm_jqsdq 所读的列
+-- 进区设备代码(Sky.Tax.Merchandise 的 Dm_jqsdq,ComboBox_JQSDQDM 的下拉查找):Dm_jqsdq 所读的列
 create table dm_jqsdq (
     id varchar(40),
     spdm varchar(20),
