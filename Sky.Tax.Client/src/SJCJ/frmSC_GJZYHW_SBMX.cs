@@ -12,8 +12,7 @@ using Sky.Tax.Client.Config;
 namespace Sky.Tax.Client.SJCJ
 {
     /// <summary>
-    /// Declaration detail form. The class name differs from the file name, so search by class name
-    /// rather than by file.
+    /// Declaration detail form.
     /// </summary>
     public class frmSC_GJZYHW_SBMX : FrmDataView
     {
