@@ -43,7 +43,7 @@ namespace Sky.Tax.Client.SJCJ
         //副表读模块标志
         private bool _flag_Tzs = false;
         /// <summary>
-        /// Starts empty, so the first filter text always counts as changed.
+        /// Filter last set on the notice view; starts empty (no filter).
         /// </summary>
         private string oldFilter=string.Empty;
         /// <summary>
