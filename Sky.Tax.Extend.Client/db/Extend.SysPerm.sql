@@ -1,5 +1,5 @@
 -- 扩展客户端(005)的菜单权限、设置与表说明;由 017 的构建在 DataView.SysPerm.sql 之后执行。
--- 菜单 id 800-899(issue 12 的窗体)。导入窗体的参数为其导入的表。
+-- 菜单 id 800-899。导入窗体的参数为其导入的表。
 
 insert into sysperm values ('800', 'Extend', '', '扩展功能', -1, 6, '', '', '', 6, '08', 1, 1, null);
 insert into sysperm values ('801', 'Extend_Configs', 'Extend', '设置', -1, 6, '', '', '', 6, '0801', 1, 1, null);
