@@ -100,11 +100,11 @@ namespace Sky.Tax.Extend.Client
             // fields such as tztslx are not properties and never appear in the statement.
             System.Reflection.PropertyInfo[] properties = typeof(T).GetProperties();
             string sql = "insert into {0}({1}) values ({2});";
-            StringBuilder sb = new StringBuilder();
-            StringBuilder sb1 = new StringBuilder();
+            StringBuilder columnList = new StringBuilder();
+            StringBuilder valueList = new StringBuilder();
             foreach (System.Reflection.PropertyInfo t in properties)
             {
-                sb.AppendFormat("{0},", t.Name);
+                columnList.AppendFormat("{0},", t.Name);
                 // The check compares PropertyType.Name, which is "Double", "Decimal" or "Int32",
                 // so only double and decimal values go out bare. An int property gives "int32",
                 // fails the check and is written quoted like a string.
@@ -113,19 +113,18 @@ namespace Sky.Tax.Extend.Client
                     // Numbers are formatted with the current culture. Under a culture that uses a
                     // comma as the decimal mark, 1.5 prints as "1,5", which adds a column to the
                     // values list.
-                    sb1.AppendFormat("{0},", (t.GetValue(obj, null) == null) ? 0 : t.GetValue(obj, null));
+                    valueList.AppendFormat("{0},", (t.GetValue(obj, null) == null) ? 0 : t.GetValue(obj, null));
                 }
                 else
                 {
                     // Doubling each single quote keeps a value such as O'Neil inside its literal
                     // ('O''Neil'). A null becomes '' rather than NULL.
-                    sb1.AppendFormat("'{0}',", (t.GetValue(obj, null) == null) ? "" : t.GetValue(obj, null).ToString().Replace("'", "''"));
+                    valueList.AppendFormat("'{0}',", (t.GetValue(obj, null) == null) ? "" : t.GetValue(obj, null).ToString().Replace("'", "''"));
                 }
             }
             // Trim(',') removes the one trailing comma from each list. For a type with properties
             // A (string "x") and B (double 2), the result is: insert into t(A,B) values ('x',2);
-            string result = string.Format(sql, tablename, sb.ToString().Trim(','), sb1.ToString().Trim(','));
-            return result;
+            return string.Format(sql, tablename, columnList.ToString().Trim(','), valueList.ToString().Trim(','));
         }
 
         /// <summary>
@@ -143,11 +142,11 @@ namespace Sky.Tax.Extend.Client
             // GetDataSource reads config to build its columns. It must be set before that call.
             config = new Config(tablename, tablename);
 
-            DataTable ess = GetDataSource<T>(list);
+            DataTable source = GetDataSource<T>(list);
             // SetImport is expected to prepare the importer field for this table before any row is
             // validated below.
             SetImport(tablename);
-            foreach (DataRow item in ess.Rows)
+            foreach (DataRow item in source.Rows)
             {
                 List<ValidateMessage> validateResults = new List<ValidateMessage>();
                 // Each row is validated alone with index 0, so any message prefixed "源数据第1行"
@@ -171,7 +170,7 @@ namespace Sky.Tax.Extend.Client
                     }
                 }
                 // 业务要求：报关单号和代理证明号不能同时存在
-                if (ess.Columns.Contains("报关单号") && ess.Columns.Contains("代理证明号"))
+                if (source.Columns.Contains("报关单号") && source.Columns.Contains("代理证明号"))
                 {
                     if (!string.IsNullOrEmpty(item["报关单号"].ToString()) && !string.IsNullOrEmpty(item["代理证明号"].ToString()))
                     {
