@@ -35,10 +35,10 @@ namespace Sky.Tax.Extend.Client {
 		/// Non-generic Hashtables store keys and values as object, so every read needs a cast. A
 		/// missing key returns null rather than throwing.
 		/// </summary>
-		private System.Collections.Hashtable jkbgd_145;
-		private System.Collections.Hashtable ckbgd_129;
+		private System.Collections.Hashtable jkbgdSums;
+		private System.Collections.Hashtable ckbgdSums;
 		/// <summary>
-		/// These fields share the _145 suffix with jkbgd_145.
+		/// These fields share the _145 suffix.
 		/// </summary>
 		private string L08_145;
 		private string R09_145;
@@ -204,10 +204,10 @@ namespace Sky.Tax.Extend.Client {
 		}
 
 		private void btnSearch_kp_Click(object sender, System.EventArgs e) {
-			jkbgd_145 = SumByGlh("jkbgd", "jsje");
-			ckbgd_129 = SumByGlh("ckbgd", "ckjhje");
-			dgyblks.DataSource = Differences("jkbgd", "jhpzh", txtCode_kp.Text, "jsje", jkbgd_145, ckbgd_129);
-			dgyblls.DataSource = Differences("ckbgd", "bgdh", txtCode_kj.Text, "ckjhje", ckbgd_129, jkbgd_145);
+			jkbgdSums = SumByGlh("jkbgd", "jsje");
+			ckbgdSums = SumByGlh("ckbgd", "ckjhje");
+			dgyblks.DataSource = Differences("jkbgd", "jhpzh", txtCode_kp.Text, "jsje", jkbgdSums, ckbgdSums);
+			dgyblls.DataSource = Differences("ckbgd", "bgdh", txtCode_kj.Text, "ckjhje", ckbgdSums, jkbgdSums);
 			ShowMessage("进货凭证不符 " + dgyblks.Rows.Count + " 行，出口报关单不符 " + dgyblls.Rows.Count + " 行");
 		}
 

@@ -43,14 +43,14 @@ namespace Sky.Tax.Extend.Client
         private TabControl tabControl1;
         private Sky.Framework.Helper.ExcelHelper_NPOI _excelHelper = new Sky.Framework.Helper.ExcelHelper_NPOI();
         private Sky.Framework.Helper.IDatabaseAccess _sqlHelper;
-        private readonly string _discountFilePath;
+        private readonly string _hhcbFilePath;
         private DataGridViewCellStyle _cellStyle = new DataGridViewCellStyle();
         private NumericUpDown numPC;
         #endregion
 
         protected frmHHCBCompute()
         {
-            _discountFilePath = System.IO.Path.Combine(Sky.Tax.RunTime.TaxRunning.Global.GetFullPath(ConfigTable.Common["data"].ToString()), "换汇成本.xls");
+            _hhcbFilePath = System.IO.Path.Combine(Sky.Tax.RunTime.TaxRunning.Global.GetFullPath(ConfigTable.Common["data"].ToString()), "换汇成本.xls");
             _cellStyle.ForeColor = System.Drawing.Color.Red;
             InitializeComponent();
         }
@@ -220,8 +220,8 @@ namespace Sky.Tax.Extend.Client
             }
             DataTable all = detail.Copy();
             all.TableName = "hhcb";
-            _excelHelper.ExportDataTableToExcel(all, _discountFilePath);
-            ShowMessage("已导出到 " + _discountFilePath);
+            _excelHelper.ExportDataTableToExcel(all, _hhcbFilePath);
+            ShowMessage("已导出到 " + _hhcbFilePath);
         }
 
         #region protected_Properties
@@ -270,7 +270,7 @@ namespace Sky.Tax.Extend.Client
         {
             get
             {
-                return ConfigTable.Current_SSQ_Y + FormatQuarter(ConfigTable.Current_SSQ_Q); ;
+                return ConfigTable.Current_SSQ_Y + FormatQuarter(ConfigTable.Current_SSQ_Q);
             }
         }
 

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace Sky.Tax.Extend.Client
 {
     /// <summary>
-    /// 汇划成本计算
+    /// 换汇成本计算
     /// </summary>
     public class frmHHCBJS : frmSBSJZC
     {

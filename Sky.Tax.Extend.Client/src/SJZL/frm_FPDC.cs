@@ -42,9 +42,9 @@ namespace Sky.Tax.Extend.Client.SJZL
         /// <summary>
         /// Readonly, so these can be set only here or in a constructor.
         /// </summary>
-        private readonly string sqlText1;
-        private readonly string sqlText2;
-        private readonly string sqlText3;
+        private readonly string sqlSelect;
+        private readonly string sqlDelete;
+        private readonly string sqlExists;
         private readonly string sqlText4;
         private readonly string sqlText5;
         private readonly string sqlText6;
@@ -73,10 +73,10 @@ namespace Sky.Tax.Extend.Client.SJZL
         {
             m_TableName = "ckbgd";
             m_ImportTable = "ckbgd";
-            // 1 按发票号(及报关单号)范围取出;2 自动修正时删去发票已有的行;3 发票的某项商品是否已有
-            sqlText1 = "select * from ckbgd where ckfph between @fpb and @fpe and (@bgb = '' or bgdh between @bgb and @bge) order by ckfph, spdm";
-            sqlText2 = "delete from ckbgd where ckfph = @ckfph";
-            sqlText3 = "select count(*) from ckbgd where ckfph = @ckfph and spdm = @spdm";
+            // 按发票号(及报关单号)范围取出;自动修正时删去发票已有的行;发票的某项商品是否已有
+            sqlSelect = "select * from ckbgd where ckfph between @fpb and @fpe and (@bgb = '' or bgdh between @bgb and @bge) order by ckfph, spdm";
+            sqlDelete = "delete from ckbgd where ckfph = @ckfph";
+            sqlExists = "select count(*) from ckbgd where ckfph = @ckfph and spdm = @spdm";
             InitializeComponent();
         }
 
@@ -256,7 +256,7 @@ namespace Sky.Tax.Extend.Client.SJZL
             progressBar1.Value = 0;
             if (dpID.SelectedIndex == 0)
             {
-                DataTable dt = sql.ExecuteDatatable(sqlText1, sql.Parameter("@fpb", fpb), sql.Parameter("@fpe", fpe), sql.Parameter("@bgb", bgb), sql.Parameter("@bge", bge));
+                DataTable dt = sql.ExecuteDatatable(sqlSelect, sql.Parameter("@fpb", fpb), sql.Parameter("@fpe", fpe), sql.Parameter("@bgb", bgb), sql.Parameter("@bge", bge));
                 if (checkBox1.Checked)
                 {
                     foreach (DataRow row in dt.Select("isnull(bgdh, '') = ''"))
@@ -291,8 +291,8 @@ namespace Sky.Tax.Extend.Client.SJZL
                 if (checkBox1.Checked && bg.Length == 0)
                     continue;
                 if (chkAutoFix.Checked)
-                    sqlHelper.ExecuteNonQuery(sqlText2, sql.Parameter("@ckfph", no));
-                else if (sql.ExecuteDatatable(sqlText3, sql.Parameter("@ckfph", no), sql.Parameter("@spdm", source.Columns.Contains(spdm) ? row[spdm] : "")).Rows[0][0].ToString() != "0")
+                    sqlHelper.ExecuteNonQuery(sqlDelete, sql.Parameter("@ckfph", no));
+                else if (sql.ExecuteDatatable(sqlExists, sql.Parameter("@ckfph", no), sql.Parameter("@spdm", source.Columns.Contains(spdm) ? row[spdm] : "")).Rows[0][0].ToString() != "0")
                     continue;
                 rows.ImportRow(row);
             }
