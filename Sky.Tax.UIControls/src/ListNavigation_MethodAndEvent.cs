@@ -19,57 +19,57 @@ namespace Sky.Tax.UIControls
         private void InitializeComponent()
         {
             this._navigationHelper = new NavigationHelper();
-            this.toolStripButton1 = new ToolStripButton("首条");
-            this.toolStripButton2 = new ToolStripButton("上条");
-            this.toolStripButton3 = new ToolStripButton("下条");
-            this.toolStripButton4 = new ToolStripButton("末条");
+            this.btnFirst = new ToolStripButton("首条");
+            this.btnPrev = new ToolStripButton("上条");
+            this.btnNext = new ToolStripButton("下条");
+            this.btnLast = new ToolStripButton("末条");
             this.toolStripSeparator1 = new ToolStripSeparator();
-            this.toolStripLabel1 = new ToolStripLabel("批次:");
+            this.lblPC = new ToolStripLabel("批次:");
             this.cboPC = new PCComboBox();
             this.toolStripSeparator2 = new ToolStripSeparator();
-            this.toolStripComboBox1 = new ToolStripComboBox();
-            this.toolStripTextBox1 = new ToolStripTextBox();
-            this.toolStripButton6 = new ToolStripButton("查找");
-            this.toolStripButton5 = new ToolStripButton("过滤");
+            this.cboSearchCol = new ToolStripComboBox();
+            this.txtSearchValue = new ToolStripTextBox();
+            this.btnFind = new ToolStripButton("查找");
+            this.btnFiltration = new ToolStripButton("过滤");
             this.toolStripSeparator3 = new ToolStripSeparator();
-            this.toolStripButton7 = new ToolStripButton("重排序号");
+            this.btnResort = new ToolStripButton("重排序号");
             this.btnDataImport = new ToolStripButton("导入");
             this.toolStripSeparator4 = new ToolStripSeparator();
-            this.toolStripComboBox3 = new ToolStripComboBox();
-            this.toolStripLabel2 = new ToolStripLabel();
+            this.cboLayout = new ToolStripComboBox();
+            this.lblRecord = new ToolStripLabel();
             this.SuspendLayout();
-            this.toolStripButton1.Click += delegate { Orientate(FirstRow); };
-            this.toolStripButton2.Click += delegate { Orientate(PrevRow); };
-            this.toolStripButton3.Click += delegate { Orientate(NextRow); };
-            this.toolStripButton4.Click += delegate { Orientate(LastRow); };
+            this.btnFirst.Click += delegate { Orientate(FirstRow); };
+            this.btnPrev.Click += delegate { Orientate(PrevRow); };
+            this.btnNext.Click += delegate { Orientate(NextRow); };
+            this.btnLast.Click += delegate { Orientate(LastRow); };
             this.cboPC.Name = "cboPC";
             this.cboPC.SelectedIndexChanged += new EventHandler(this.cboPC_Changed);
             this.cboPC.KeyDown += new KeyEventHandler(this.cboPC_KeyDown);
-            this.toolStripComboBox1.Name = "cboSearchCol";
-            this.toolStripComboBox1.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.toolStripComboBox1.AutoSize = false;
-            this.toolStripComboBox1.Width = 100;
-            this.toolStripTextBox1.Name = "txtSearchValue";
-            this.toolStripTextBox1.AutoSize = false;
-            this.toolStripTextBox1.Size = new System.Drawing.Size(100, 23);
-            this.toolStripTextBox1.TextBox.MinimumSize = new System.Drawing.Size(100, 20);
-            this.toolStripTextBox1.BorderStyle = BorderStyle.FixedSingle;
-            this.toolStripButton6.Click += new EventHandler(this.btnFind_Click);
-            this.toolStripButton5.Click += new EventHandler(this.btnFiltration_Click);
-            this.toolStripButton7.Click += new EventHandler(this.btnResort_Click);
+            this.cboSearchCol.Name = "cboSearchCol";
+            this.cboSearchCol.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cboSearchCol.AutoSize = false;
+            this.cboSearchCol.Width = 100;
+            this.txtSearchValue.Name = "txtSearchValue";
+            this.txtSearchValue.AutoSize = false;
+            this.txtSearchValue.Size = new System.Drawing.Size(100, 23);
+            this.txtSearchValue.TextBox.MinimumSize = new System.Drawing.Size(100, 20);
+            this.txtSearchValue.BorderStyle = BorderStyle.FixedSingle;
+            this.btnFind.Click += new EventHandler(this.btnFind_Click);
+            this.btnFiltration.Click += new EventHandler(this.btnFiltration_Click);
+            this.btnResort.Click += new EventHandler(this.btnResort_Click);
             this.btnDataImport.Click += new EventHandler(this.btnDataImport_Click);
-            this.toolStripComboBox3.Name = "cboLayout";
-            this.toolStripComboBox3.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.toolStripComboBox3.Items.AddRange(new object[] { "自动排列", "左右两列", "左右三列", "上下单列", "上下两列", "上下三列" });
-            this.toolStripComboBox3.SelectedIndex = 0;
-            this.toolStripComboBox3.SelectedIndexChanged += new EventHandler(this.cboLayout_Changed);
-            this.toolStripLabel2.Name = "lblRecord";
+            this.cboLayout.Name = "cboLayout";
+            this.cboLayout.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cboLayout.Items.AddRange(new object[] { "自动排列", "左右两列", "左右三列", "上下单列", "上下两列", "上下三列" });
+            this.cboLayout.SelectedIndex = 0;
+            this.cboLayout.SelectedIndexChanged += new EventHandler(this.cboLayout_Changed);
+            this.lblRecord.Name = "lblRecord";
             this.Items.AddRange(new ToolStripItem[] {
-                this.toolStripButton1, this.toolStripButton2, this.toolStripButton3, this.toolStripButton4,
-                this.toolStripSeparator1, this.toolStripLabel1, this.cboPC,
-                this.toolStripSeparator2, this.toolStripComboBox1, this.toolStripTextBox1, this.toolStripButton6, this.toolStripButton5,
-                this.toolStripSeparator3, this.toolStripButton7, this.btnDataImport,
-                this.toolStripSeparator4, this.toolStripComboBox3, this.toolStripLabel2 });
+                this.btnFirst, this.btnPrev, this.btnNext, this.btnLast,
+                this.toolStripSeparator1, this.lblPC, this.cboPC,
+                this.toolStripSeparator2, this.cboSearchCol, this.txtSearchValue, this.btnFind, this.btnFiltration,
+                this.toolStripSeparator3, this.btnResort, this.btnDataImport,
+                this.toolStripSeparator4, this.cboLayout, this.lblRecord });
             this.GripStyle = ToolStripGripStyle.Hidden;
             this.Name = "ListNavigation";
             this.ResumeLayout(false);
@@ -96,18 +96,18 @@ namespace Sky.Tax.UIControls
             _colAttributes = colAttributes;
             DisplayPC = colAttributes[ColsRemark.COL_PC_DM] != null;
             PCEnable = DisplayPC && isTable;
-            this.toolStripLabel1.Visible = this.cboPC.Visible = DisplayPC;
+            this.lblPC.Visible = this.cboPC.Visible = DisplayPC;
             this.cboPC.DropDownStyle = PCEnable ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
-            this.toolStripButton7.Visible = isTable && colAttributes["sbxh"] != null;
+            this.btnResort.Visible = isTable && colAttributes["sbxh"] != null;
             this.btnDataImport.Visible = isTable;
-            this.toolStripComboBox1.Items.Clear();
+            this.cboSearchCol.Items.Clear();
             foreach (ColAttribute col in colAttributes)
             {
                 if (col.Visible)
-                    this.toolStripComboBox1.Items.Add(col);
+                    this.cboSearchCol.Items.Add(col);
             }
-            if (this.toolStripComboBox1.Items.Count > 0)
-                this.toolStripComboBox1.SelectedIndex = 0;
+            if (this.cboSearchCol.Items.Count > 0)
+                this.cboSearchCol.SelectedIndex = 0;
             if (EndInitial != null)
                 EndInitial(this, EventArgs.Empty);
         }
@@ -123,7 +123,7 @@ namespace Sky.Tax.UIControls
         /// <summary>显示当前记录序号与记录数</summary>
         public void SetRecordInfo(int index, int count)
         {
-            this.toolStripLabel2.Text = string.Format("{0}/{1}", index + 1, count);
+            this.lblRecord.Text = string.Format("{0}/{1}", index + 1, count);
         }
 
         private void Orientate(OrientationRowEventHandler handler)
@@ -153,9 +153,9 @@ namespace Sky.Tax.UIControls
 
         private void btnFind_Click(object sender, EventArgs e)
         {
-            ColAttribute col = this.toolStripComboBox1.SelectedItem as ColAttribute;
+            ColAttribute col = this.cboSearchCol.SelectedItem as ColAttribute;
             if (col != null && Find != null)
-                Find(this, new FindDataEventArgs(col.Name, this.toolStripTextBox1.Text.Trim()));
+                Find(this, new FindDataEventArgs(col.Name, this.txtSearchValue.Text.Trim()));
         }
 
         /// <summary>
@@ -163,11 +163,11 @@ namespace Sky.Tax.UIControls
         /// </summary>
         private void btnFiltration_Click(object sender, EventArgs e)
         {
-            ColAttribute col = this.toolStripComboBox1.SelectedItem as ColAttribute;
+            ColAttribute col = this.cboSearchCol.SelectedItem as ColAttribute;
             if (col == null || Filtration == null)
                 return;
-            FilterExpression = this.toolStripTextBox1.Text.Trim().Length == 0 ? "" :
-                string.Format("Convert({0}, 'System.String') like '%{1}%'", col.Name, EscapeLike(this.toolStripTextBox1.Text.Trim()));
+            FilterExpression = this.txtSearchValue.Text.Trim().Length == 0 ? "" :
+                string.Format("Convert({0}, 'System.String') like '%{1}%'", col.Name, EscapeLike(this.txtSearchValue.Text.Trim()));
             Filtration(this, new DataRowEventArgs());
         }
 
@@ -207,7 +207,7 @@ namespace Sky.Tax.UIControls
             ReadAlignmentType[] types = { ReadAlignmentType.NonColumn, ReadAlignmentType.LeftRight, ReadAlignmentType.LeftRightThree,
                                           ReadAlignmentType.TopBottomSingle, ReadAlignmentType.TopBottomDouble, ReadAlignmentType.TopBottomThree };
             if (ReadAlignmentChanged != null)
-                ReadAlignmentChanged(this, new ReadAlignmentChangedEventArgs(types[this.toolStripComboBox3.SelectedIndex]));
+                ReadAlignmentChanged(this, new ReadAlignmentChangedEventArgs(types[this.cboLayout.SelectedIndex]));
         }
 
         /// <summary>

@@ -13,12 +13,12 @@ namespace Sky.Tax.UIControls
 
         private NavigationHelper _navigationHelper;
         private PCComboBox cboPC;
-        private ToolStripButton toolStripButton1;
-        private ToolStripButton toolStripButton2;
-        private ToolStripButton toolStripButton3;
-        private ToolStripButton toolStripButton4;
+        private ToolStripButton btnFirst;
+        private ToolStripButton btnPrev;
+        private ToolStripButton btnNext;
+        private ToolStripButton btnLast;
         private ToolStripButton btnDataImport;//数据导入
-        private ToolStripButton toolStripButton5;
+        private ToolStripButton btnFiltration;
         private ToolStripSeparator toolStripSeparator1;
         private ToolStripSeparator toolStripSeparator2;
         private ToolStripSeparator toolStripSeparator3;
@@ -26,15 +26,15 @@ namespace Sky.Tax.UIControls
         private ToolStripSeparator toolStripSeparator5;
         private ToolStripSeparator toolStripSeparator6;
         private ToolStripSeparator toolStripSeparator7;
-        private ToolStripComboBox toolStripComboBox1;
-        private ToolStripTextBox toolStripTextBox1;
-        private ToolStripButton toolStripButton6;
+        private ToolStripComboBox cboSearchCol;
+        private ToolStripTextBox txtSearchValue;
+        private ToolStripButton btnFind;
         private ToolStripComboBox toolStripComboBox2;
         private ToolStripButton btnLocalityRead;//开启根据客户端读取
-        private ToolStripComboBox toolStripComboBox3;
-        private ToolStripLabel toolStripLabel1;
-        private ToolStripLabel toolStripLabel2;
-        private ToolStripButton toolStripButton7;
+        private ToolStripComboBox cboLayout;
+        private ToolStripLabel lblPC;
+        private ToolStripLabel lblRecord;
+        private ToolStripButton btnResort;
         private ToolStripLabel lblSummaryCol;
         private ToolStripComboBox cboSummaryCol;
         #endregion
