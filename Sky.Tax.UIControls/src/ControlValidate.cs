@@ -25,10 +25,10 @@ namespace Sky.Tax.UIControls
         internal const char CHAR_COPY = '\u0003';
         internal const char CHAR_ENTER = '\r';
 
-        private string pattern1;
-        private string pattern2;
-        private string pattern3;
-        private string pattern4;
+        private string intPattern;
+        private string numericPattern;
+        private string yyyymmPattern;
+        private string numberStringPattern;
         private string pattern5;
         private string pattern6;
         private string pattern7;
@@ -55,10 +55,10 @@ namespace Sky.Tax.UIControls
             MaxValue_Value = maxValue;
             Rigor_Value = rigor;
             MaxLength_Value = maxLength;
-            pattern1 = "^-?[0-9]*$";
-            pattern2 = rigor > 0 ? "^-?[0-9]*(\\.[0-9]{0," + rigor + "})?$" : "^-?[0-9]*(\\.[0-9]*)?$";
-            pattern3 = "^[0-9]{0,6}$";
-            pattern4 = "^[0-9]*$";
+            intPattern = "^-?[0-9]*$";
+            numericPattern = rigor > 0 ? "^-?[0-9]*(\\.[0-9]{0," + rigor + "})?$" : "^-?[0-9]*(\\.[0-9]*)?$";
+            yyyymmPattern = "^[0-9]{0,6}$";
+            numberStringPattern = "^[0-9]*$";
         }
 
         /// <summary>
@@ -73,14 +73,14 @@ namespace Sky.Tax.UIControls
             switch (DataType_Value)
             {
                 case InputDataType.INT:
-                    return System.Text.RegularExpressions.Regex.IsMatch(result, pattern1);
+                    return System.Text.RegularExpressions.Regex.IsMatch(result, intPattern);
                 case InputDataType.NUMERIC:
                 case InputDataType.MONEY:
-                    return System.Text.RegularExpressions.Regex.IsMatch(result, pattern2);
+                    return System.Text.RegularExpressions.Regex.IsMatch(result, numericPattern);
                 case InputDataType.YYYYMM:
-                    return System.Text.RegularExpressions.Regex.IsMatch(result, pattern3);
+                    return System.Text.RegularExpressions.Regex.IsMatch(result, yyyymmPattern);
                 case InputDataType.NUMBERSTRING:
-                    return System.Text.RegularExpressions.Regex.IsMatch(result, pattern4);
+                    return System.Text.RegularExpressions.Regex.IsMatch(result, numberStringPattern);
                 default:
                     return true;
             }
