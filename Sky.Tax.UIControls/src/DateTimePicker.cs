@@ -191,7 +191,7 @@ namespace Sky.Tax.UIControls
         /// </summary>
         public bool AlwaysDisabled { get; set; }
 
-        private string value0;
+        private string _validateExpression;
 
         private string _resultValue;
 
@@ -210,20 +210,20 @@ namespace Sky.Tax.UIControls
         /// </summary>
         public string ValidateExpression
         {
-            // The expression is stored in value0 and its remark in value1.
-            get { return value0; }
-            set { value0 = value; }
+            // The expression is stored in _validateExpression and its remark in _validateExpressionRemark.
+            get { return _validateExpression; }
+            set { _validateExpression = value; }
         }
 
-        private string value1;
+        private string _validateExpressionRemark;
         /// <summary>
         /// Get/Set IDataBoundControl验证的表达式的说明
         /// 应字段中文+包含的关键字 如：报表期 yyyyMMdd
         /// </summary>
         public string ValidateExpressionRemark
         {
-            get { return value1; }
-            set { value1 = value; }
+            get { return _validateExpressionRemark; }
+            set { _validateExpressionRemark = value; }
         }
 
         private AttributeCollection _attributes;
