@@ -55,9 +55,9 @@ namespace Sky.Tax.UIControls
         /// <summary>
         /// 选中结果值等于给定值的一项;没有这一项时为不选
         /// </summary>
-        public void SetValue(object vaule)
+        public void SetValue(object value)
         {
-            string v = Sky.Framework.Tools.StringTools.NoNUll(vaule).Trim();
+            string v = Sky.Framework.Tools.StringTools.NoNUll(value).Trim();
             int index = -1;
             for (int i = 0; i < this.Items.Count; i++)
             {

@@ -54,12 +54,12 @@ namespace Sky.Tax.UIControls
             return this.Text.Trim();
         }
 
-        public void SetValue(object vaule)
+        public void SetValue(object value)
         {
-            if (vaule is System.DateTime)
-                this.Text = ((System.DateTime)vaule).ToString("yyyy-MM-dd");
+            if (value is System.DateTime)
+                this.Text = ((System.DateTime)value).ToString("yyyy-MM-dd");
             else
-                this.Text = Sky.Framework.Tools.StringTools.NoNUll(vaule);
+                this.Text = Sky.Framework.Tools.StringTools.NoNUll(value);
             _resultValue = GetValue();
         }
 

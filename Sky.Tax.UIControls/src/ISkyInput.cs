@@ -142,7 +142,7 @@ namespace Sky.Tax.UIControls
         /// <summary>
         /// 设置值
         /// </summary>
-        void SetValue(object vaule);
+        void SetValue(object value);
 
         /// <summary>
         /// 置空

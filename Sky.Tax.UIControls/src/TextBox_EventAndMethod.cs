@@ -42,12 +42,12 @@ namespace Sky.Tax.UIControls
             return this.Text.Trim();
         }
 
-        public void SetValue(object vaule)
+        public void SetValue(object value)
         {
-            if (vaule is decimal && DefinedDataType != null)
-                this.Text = ((decimal)vaule).ToString("F" + DefinedDataType.Scale, System.Globalization.CultureInfo.InvariantCulture);
+            if (value is decimal && DefinedDataType != null)
+                this.Text = ((decimal)value).ToString("F" + DefinedDataType.Scale, System.Globalization.CultureInfo.InvariantCulture);
             else
-                this.Text = Sky.Framework.Tools.StringTools.NoNUll(vaule);
+                this.Text = Sky.Framework.Tools.StringTools.NoNUll(value);
         }
 
         public void SetNull()
