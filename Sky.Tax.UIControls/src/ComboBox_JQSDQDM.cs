@@ -17,7 +17,7 @@ namespace Sky.Tax.UIControls
         private SqlHelper _sqlHelper = new SqlHelper();
         private ComboBox_JQSDQDMShowAndHidden _comboJQSDQDMShowAndHidden;
 
-        private Dm_jqsdq _dm_hqsdqdm = new Dm_jqsdq();
+        private Dm_jqsdq _dm_jqsdq = new Dm_jqsdq();
 
         static ComboBox_JQSDQDM()
         {
@@ -48,8 +48,8 @@ namespace Sky.Tax.UIControls
         public Dm_jqsdq Object
         {
             // Holds the region code object. Only this control replaces it.
-            get { return this._dm_hqsdqdm; }
-            private set { this._dm_hqsdqdm = value; }
+            get { return this._dm_jqsdq; }
+            private set { this._dm_jqsdq = value; }
         }
 
 

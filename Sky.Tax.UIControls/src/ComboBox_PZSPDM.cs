@@ -16,7 +16,7 @@ namespace Sky.Tax.UIControls
         const string KEY_LAST_LOAD_TIME = "KEY_LAST_LOAD_TIME";
         private SqlHelper _sqlHelper = new SqlHelper();
         private ComboBox_PZSPDMShowAndHidden _comboPZSPDMShowAndHidden;
-        private Dm_pzspdm _dm_cspdmcx = new Dm_pzspdm();
+        private Dm_pzspdm _dm_pzspdm = new Dm_pzspdm();
 
         static ComboBox_PZSPDM()
         {
@@ -49,8 +49,8 @@ namespace Sky.Tax.UIControls
         /// </summary>
         public Dm_pzspdm Object
         {
-            get { return this._dm_cspdmcx; }
-            private set { this._dm_cspdmcx = value; }
+            get { return this._dm_pzspdm; }
+            private set { this._dm_pzspdm = value; }
         }
 
         /// <summary>

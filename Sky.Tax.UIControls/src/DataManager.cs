@@ -251,7 +251,7 @@ namespace Sky.Tax.UIControls
             // read at least once.
             get
             {
-                return _dataTable.Columns.Contains("pc");
+                return _dataTable.Columns.Contains(ColsRemark.COL_PC_DM);
             }
         }
 

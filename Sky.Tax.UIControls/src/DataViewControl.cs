@@ -130,14 +130,14 @@ namespace Sky.Tax.UIControls
         private string _summaryColValue;
 
         private ToolStripContainer toolStripContainer1;
-        private GroupBox groupBox21;
+        private GroupBox groupBoxDataList;
         private DataListControl dataListControl1;
-        private GroupBox groupBox2;
+        private GroupBox groupBoxSingleData;
         private Splitter splitter1;
         private CURDToolBar2 curdBar;
         private Sky.Tax.UIControls.FieldsControl fieldsControl1;
         private Sky.Framework.UI.MyDockPanel c1DockingTabMain;
-        private Label label1;
+        private Label lblMessage;
 
         public GetNewSNXH GetNewValue { get; set; }
 
@@ -156,8 +156,8 @@ namespace Sky.Tax.UIControls
         private void SetName()
         {
             // 录入区与列表的标题:未设置时取表的标题
-            groupBox2.Text = string.IsNullOrEmpty(_singleDataText) ? _dataManager.TableRemark.Alias : _singleDataText;
-            groupBox21.Text = string.IsNullOrEmpty(_dataListText) ? "数据列表" : _dataListText;
+            groupBoxSingleData.Text = string.IsNullOrEmpty(_singleDataText) ? _dataManager.TableRemark.Alias : _singleDataText;
+            groupBoxDataList.Text = string.IsNullOrEmpty(_dataListText) ? "数据列表" : _dataListText;
         }
         #endregion
         #region Control

@@ -45,13 +45,13 @@ namespace Sky.Tax.UIControls
             this.components = new System.ComponentModel.Container();
             this.toolStripContainer1 = new ToolStripContainer();
             this._listNavigation = new ListNavigation();
-            this.groupBox21 = new GroupBox();
+            this.groupBoxDataList = new GroupBox();
             this.dataListControl1 = new DataListControl();
             this.splitter1 = new Splitter();
-            this.groupBox2 = new GroupBox();
+            this.groupBoxSingleData = new GroupBox();
             this.fieldsControl1 = new FieldsControl();
             this.curdBar = new CURDToolBar2();
-            this.label1 = new Label();
+            this.lblMessage = new Label();
             this.toolStripContainer1.SuspendLayout();
             this.SuspendLayout();
 
@@ -72,13 +72,13 @@ namespace Sky.Tax.UIControls
             this.dataListControl1.Dock = DockStyle.Fill;
             this.dataListControl1.Name = "dataListControl1";
             this.dataListControl1.CurrentRowChanged += new CurrentRowChangedEventHandler(this.dataListControl1_CurrentRowChanged);
-            this.groupBox21.Controls.Add(this.dataListControl1);
-            this.groupBox21.Dock = DockStyle.Left;
-            this.groupBox21.Name = "groupBox21";
-            this.groupBox21.Width = _dataListWidth;
+            this.groupBoxDataList.Controls.Add(this.dataListControl1);
+            this.groupBoxDataList.Dock = DockStyle.Left;
+            this.groupBoxDataList.Name = "groupBox21";
+            this.groupBoxDataList.Width = _dataListWidth;
             this.splitter1.Dock = DockStyle.Left;
             this.splitter1.Name = "splitter1";
-            this.splitter1.ControlToHide = this.groupBox21;
+            this.splitter1.ControlToHide = this.groupBoxDataList;
 
             this.fieldsControl1.Dock = DockStyle.Fill;
             this.fieldsControl1.Name = "fieldsControl1";
@@ -91,9 +91,9 @@ namespace Sky.Tax.UIControls
             this.fieldsControl1.ShowHintInfo += delegate(object sender, ShowHintInfoEventArgs e) { if (ShowHintInfo != null) ShowHintInfo(this, e); };
             this.fieldsControl1.ShowTxtHelperOnCtrlRight += new ShowHintInfoEventHandler(this.fieldsControl1_ShowTxtHelper);
             this.fieldsControl1.PaintBackground += delegate(object sender, PaintEventArgs e) { if (AfterPaintBackground != null) AfterPaintBackground(this, e); };
-            this.groupBox2.Controls.Add(this.fieldsControl1);
-            this.groupBox2.Dock = DockStyle.Fill;
-            this.groupBox2.Name = "groupBox2";
+            this.groupBoxSingleData.Controls.Add(this.fieldsControl1);
+            this.groupBoxSingleData.Dock = DockStyle.Fill;
+            this.groupBoxSingleData.Name = "groupBox2";
 
             this.curdBar.Dock = DockStyle.Bottom;
             this.curdBar.Name = "curdBar";
@@ -106,16 +106,16 @@ namespace Sky.Tax.UIControls
             this.curdBar.AfterBeginEdit += delegate(object sender, EventArgs e) { if (CURDBarBeginEdit != null) CURDBarBeginEdit(this, e); };
             this.curdBar.AfterEndEdit += delegate(object sender, EventArgs e) { if (CURDBarEndEdit != null) CURDBarEndEdit(this, e); };
 
-            this.label1.Dock = DockStyle.Bottom;
-            this.label1.Name = "label1";
-            this.label1.Height = 22;
-            this.label1.TextAlign = ContentAlignment.MiddleLeft;
+            this.lblMessage.Dock = DockStyle.Bottom;
+            this.lblMessage.Name = "label1";
+            this.lblMessage.Height = 22;
+            this.lblMessage.TextAlign = ContentAlignment.MiddleLeft;
 
-            this.toolStripContainer1.ContentPanel.Controls.Add(this.groupBox2);
+            this.toolStripContainer1.ContentPanel.Controls.Add(this.groupBoxSingleData);
             this.toolStripContainer1.ContentPanel.Controls.Add(this.splitter1);
-            this.toolStripContainer1.ContentPanel.Controls.Add(this.groupBox21);
+            this.toolStripContainer1.ContentPanel.Controls.Add(this.groupBoxDataList);
             this.toolStripContainer1.ContentPanel.Controls.Add(this.curdBar);
-            this.toolStripContainer1.ContentPanel.Controls.Add(this.label1);
+            this.toolStripContainer1.ContentPanel.Controls.Add(this.lblMessage);
             this.toolStripContainer1.Dock = DockStyle.Fill;
             this.toolStripContainer1.Name = "toolStripContainer1";
             this.Controls.Add(this.toolStripContainer1);
@@ -154,8 +154,8 @@ namespace Sky.Tax.UIControls
                 fieldsControl1.SetDataState(DataStateType.None, null);
                 dataListControl1.Initial(_dataManager.TableRemark, _dataManager.ColAttributes);
                 _listNavigation.Initial(_dataManager.TableRemark, _dataManager.ColAttributes, isTable);
-                groupBox21.Visible = splitter1.Visible = _dataListVisible;
-                groupBox21.Width = _dataListWidth;
+                groupBoxDataList.Visible = splitter1.Visible = _dataListVisible;
+                groupBoxDataList.Width = _dataListWidth;
                 _listNavigation.Visible = _listNavigationVisible;
                 curdBar.Visible = _curdBarVisible && isTable;
                 curdBar.Enabled = _curdBarEnabled;
@@ -237,8 +237,8 @@ namespace Sky.Tax.UIControls
         {
             _state = state;
             _entryData = state != DataStateType.None;
-            label1.ForeColor = SystemColors.ControlText;
-            label1.Text = state == DataStateType.New ? TEXT_NEW : (state == DataStateType.Modify ? TEXT_MODIFY : "");
+            lblMessage.ForeColor = SystemColors.ControlText;
+            lblMessage.Text = state == DataStateType.New ? TEXT_NEW : (state == DataStateType.Modify ? TEXT_MODIFY : "");
             dataListControl1.Enabled = !_entryData;
             _listNavigation.Enabled = !_entryData;
             fieldsControl1.SetDataState(state, values);
@@ -350,8 +350,8 @@ namespace Sky.Tax.UIControls
                 e.IsContinue = false;
                 e.MsgList.AddRange(msgs);
                 _message = string.Join("；", msgs.ToArray());
-                label1.ForeColor = Color.Red;
-                label1.Text = _message;
+                lblMessage.ForeColor = Color.Red;
+                lblMessage.Text = _message;
                 return;
             }
             _message = "";
@@ -396,7 +396,7 @@ namespace Sky.Tax.UIControls
                     return;
                 }
             }
-            label1.Text = "没有找到符合条件的记录";
+            lblMessage.Text = "没有找到符合条件的记录";
         }
 
         private void _listNavigation_Filtration(object sender, DataRowEventArgs e)
@@ -473,8 +473,8 @@ namespace Sky.Tax.UIControls
                 return;
             List<string> msgs = ImportData(data);
             FetchData();
-            label1.ForeColor = msgs.Count == 0 ? SystemColors.ControlText : Color.Red;
-            label1.Text = msgs.Count == 0 ? string.Format("导入{0}条记录", data.Rows.Count) : string.Join("；", msgs.ToArray());
+            lblMessage.ForeColor = msgs.Count == 0 ? SystemColors.ControlText : Color.Red;
+            lblMessage.Text = msgs.Count == 0 ? string.Format("导入{0}条记录", data.Rows.Count) : string.Join("；", msgs.ToArray());
         }
 
         /// <summary>
