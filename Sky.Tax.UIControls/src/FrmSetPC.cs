@@ -21,7 +21,7 @@ namespace Sky.Tax.UIControls
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.GroupBox groupBox;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label lblPCMax;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.Button btnCancel;
@@ -101,7 +101,7 @@ namespace Sky.Tax.UIControls
             int max;
             string next = int.TryParse(PCMax, out max) ? (max + 1).ToString().PadLeft(PCMax.Length, '0') : "001";
             cmbPC.SelectedIndex = cmbPC.Items.Add(new Sky.Tax.RunTime.NumberControl_PC(next));
-            label2.Text = PCMax.Length == 0 ? "还没有批次" : "已有的最大批次：" + PCMax;
+            lblPCMax.Text = PCMax.Length == 0 ? "还没有批次" : "已有的最大批次：" + PCMax;
             PCCollection_Value = cmbPC.Items;
         }
 
@@ -111,7 +111,7 @@ namespace Sky.Tax.UIControls
             this.groupBox = new System.Windows.Forms.GroupBox();
             this.label1 = new System.Windows.Forms.Label();
             this.cmbPC = new System.Windows.Forms.ComboBox();
-            this.label2 = new System.Windows.Forms.Label();
+            this.lblPCMax = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.panel = new System.Windows.Forms.Panel();
             this.btnOK = new System.Windows.Forms.Button();
@@ -125,14 +125,14 @@ namespace Sky.Tax.UIControls
             this.cmbPC.Location = new System.Drawing.Point(76, 26);
             this.cmbPC.Name = "cmbPC";
             this.cmbPC.Size = new System.Drawing.Size(160, 21);
-            this.label2.Location = new System.Drawing.Point(76, 54);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(200, 20);
+            this.lblPCMax.Location = new System.Drawing.Point(76, 54);
+            this.lblPCMax.Name = "label2";
+            this.lblPCMax.Size = new System.Drawing.Size(200, 20);
             this.label3.Location = new System.Drawing.Point(76, 76);
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(200, 20);
             this.label3.Text = "可选已有的批次或新的批次";
-            this.groupBox.Controls.AddRange(new Control[] { this.label1, this.cmbPC, this.label2, this.label3 });
+            this.groupBox.Controls.AddRange(new Control[] { this.label1, this.cmbPC, this.lblPCMax, this.label3 });
             this.groupBox.Dock = DockStyle.Fill;
             this.groupBox.Text = "选择批次";
             this.btnOK.Location = new System.Drawing.Point(110, 8);
