@@ -37,10 +37,6 @@ namespace Sky.Tax.UIControls
         public event EventHandler AfterSelectedIndexChanged;
 
         /// <summary>
-        /// Runs once per AppDomain, before the first ListView is created or any static member is
-        /// used.
-        /// </summary>
-        /// <summary>
         /// 选中项改变后引发 AfterSelectedIndexChanged
         /// </summary>
         protected override void OnSelectedIndexChanged(EventArgs e)
@@ -50,6 +46,10 @@ namespace Sky.Tax.UIControls
                 AfterSelectedIndexChanged(this, e);
         }
 
+        /// <summary>
+        /// Runs once per AppDomain, before the first ListView is created or any static member is
+        /// used.
+        /// </summary>
         static ListView()
         {
             ElberexCopyRight.Startup();
