@@ -11,15 +11,13 @@ namespace Sky.Tax.UIControls
     public class MyTextBox : System.Windows.Forms.TextBox
     {
         /// <summary>
-        /// Decimal built from all-ones 96-bit magnitude with the sign bit set: equal to
         /// decimal.MinValue, so the default minimum imposes no lower bound.
         /// </summary>
-        public static readonly decimal MIN_LIMIT = new decimal(-1, -1, -1, true, 0);
+        public static readonly decimal MIN_LIMIT = decimal.MinValue;
         /// <summary>
-        /// Same magnitude with a positive sign: equal to decimal.MaxValue, so the default maximum
-        /// imposes no upper bound.
+        /// decimal.MaxValue, so the default maximum imposes no upper bound.
         /// </summary>
-        public static readonly decimal MAX_LIMIT =new decimal(-1, -1, -1, false, 0);
+        public static readonly decimal MAX_LIMIT =decimal.MaxValue;
 
         //TextBox控件的辅助器
         private ControlValidate ControlValidate_Value = null;
@@ -162,7 +160,7 @@ namespace Sky.Tax.UIControls
         }
 	
         //控件输入严谨性
-        private int MaxLength_Value = 0;
+        private int Rigor_Value = 0;
 
 
         /// <summary>
@@ -172,13 +170,12 @@ namespace Sky.Tax.UIControls
         {
             get
             {
-                // Rigor reads and writes the field named MaxLength_Value; it is not the base
-                // TextBox.MaxLength.
-                return MaxLength_Value;
+                // Rigor has its own field; it is not the base TextBox.MaxLength.
+                return Rigor_Value;
             }
             set
             {
-                MaxLength_Value = value;
+                Rigor_Value = value;
             }
         }
         #endregion
