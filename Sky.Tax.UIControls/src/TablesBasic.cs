@@ -26,7 +26,7 @@ namespace Sky.Tax.UIControls
         private ColsRemarkCollection _colsRemarkCollection;
 
         private int _operateUser;
-        private DataRow _l_DataRow;
+        private DataRow _currentRow;
 
         /// <summary>
         /// Startup runs before StaticInitialize, so the shared initialization sees a started
@@ -216,7 +216,7 @@ namespace Sky.Tax.UIControls
         {
             DataRow row = _dataTable.NewRow();
             _newDataStack[guid] = row;
-            L_DataRow = row;
+            CurrentRow = row;
             return row;
         }
 
@@ -229,7 +229,7 @@ namespace Sky.Tax.UIControls
         /// <summary>设置当前行</summary>
         public void SetCurrentRow(DataRow row)
         {
-            L_DataRow = row;
+            CurrentRow = row;
         }
 
         /// <summary>本表的列(行中有的)</summary>
@@ -259,7 +259,7 @@ namespace Sky.Tax.UIControls
             row[IPrimary.Name] = Execute(string.Format("insert into {0} ({1}) values ({2})", TableRemark.Name, string.Join(", ", names.ToArray()), string.Join(", ", paras.ToArray())), ps, true);
             row.Table.Rows.Add(row);
             row.AcceptChanges();
-            L_DataRow = row;
+            CurrentRow = row;
         }
 
         /// <summary>
@@ -297,8 +297,8 @@ namespace Sky.Tax.UIControls
             else
                 Execute(string.Format("delete from {0} where rowid = @rowid", TableRemark.Name), ps, false);
             row.Table.Rows.Remove(row);
-            if (L_DataRow == row)
-                L_DataRow = null;
+            if (CurrentRow == row)
+                CurrentRow = null;
         }
 
         /// <summary>
@@ -381,11 +381,11 @@ namespace Sky.Tax.UIControls
             // A row counts as available only when it exists and is not marked Deleted.
             get
             {
-                if (this._l_DataRow == null)
+                if (this._currentRow == null)
                 {
                     return false;
                 }
-                if (this._l_DataRow.RowState == DataRowState.Deleted)
+                if (this._currentRow.RowState == DataRowState.Deleted)
                 {
                     return false;
                 }
@@ -401,7 +401,7 @@ namespace Sky.Tax.UIControls
             // Unlike IsAvail, a row marked Deleted still counts as existing here.
             get
             {
-                if (this._l_DataRow == null)
+                if (this._currentRow == null)
                 {
                     return false;
                 }
@@ -420,7 +420,7 @@ namespace Sky.Tax.UIControls
                 // column formats the value from the current row.
                 if (Exist)
                 {
-                    return (IPrimary.Literal(this._l_DataRow));
+                    return (IPrimary.Literal(this._currentRow));
                 }
                 return "";
             }
@@ -444,11 +444,11 @@ namespace Sky.Tax.UIControls
         /// <summary>
         /// 获取当前数据表的行
         /// </summary>
-        public DataRow L_DataRow
+        public DataRow CurrentRow
         {
-            get { return _l_DataRow; }
+            get { return _currentRow; }
             // Only derived table classes may change the current row.
-            protected set { _l_DataRow = value; }
+            protected set { _currentRow = value; }
         }
     }
 }
