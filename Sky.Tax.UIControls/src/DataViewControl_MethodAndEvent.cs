@@ -74,7 +74,7 @@ namespace Sky.Tax.UIControls
             this.dataListControl1.CurrentRowChanged += new CurrentRowChangedEventHandler(this.dataListControl1_CurrentRowChanged);
             this.groupBoxDataList.Controls.Add(this.dataListControl1);
             this.groupBoxDataList.Dock = DockStyle.Left;
-            this.groupBoxDataList.Name = "groupBox21";
+            this.groupBoxDataList.Name = "groupBoxDataList";
             this.groupBoxDataList.Width = _dataListWidth;
             this.splitter1.Dock = DockStyle.Left;
             this.splitter1.Name = "splitter1";
@@ -93,7 +93,7 @@ namespace Sky.Tax.UIControls
             this.fieldsControl1.PaintBackground += delegate(object sender, PaintEventArgs e) { if (AfterPaintBackground != null) AfterPaintBackground(this, e); };
             this.groupBoxSingleData.Controls.Add(this.fieldsControl1);
             this.groupBoxSingleData.Dock = DockStyle.Fill;
-            this.groupBoxSingleData.Name = "groupBox2";
+            this.groupBoxSingleData.Name = "groupBoxSingleData";
 
             this.curdBar.Dock = DockStyle.Bottom;
             this.curdBar.Name = "curdBar";

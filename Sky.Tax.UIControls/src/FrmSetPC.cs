@@ -126,7 +126,7 @@ namespace Sky.Tax.UIControls
             this.cmbPC.Name = "cmbPC";
             this.cmbPC.Size = new System.Drawing.Size(160, 21);
             this.lblPCMax.Location = new System.Drawing.Point(76, 54);
-            this.lblPCMax.Name = "label2";
+            this.lblPCMax.Name = "lblPCMax";
             this.lblPCMax.Size = new System.Drawing.Size(200, 20);
             this.label3.Location = new System.Drawing.Point(76, 76);
             this.label3.Name = "label3";
