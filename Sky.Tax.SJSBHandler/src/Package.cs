@@ -36,7 +36,7 @@ namespace Sky.Tax.SJSBHandler
         /// <summary>
         /// FileList returns this dictionary itself, so callers share and can change its contents.
         /// </summary>
-        Dictionary<string, string> _sjjbwjfrc;
+        Dictionary<string, string> _fileList;
         List<string> fileSizeList;
         /// <summary>
         /// PdfZipList and FileSizeList hand out these same lists, not copies.
@@ -61,7 +61,7 @@ namespace Sky.Tax.SJSBHandler
         /// <summary>
         /// 获取已经“打了7z包”的数据包名称集合
         /// </summary>
-        public Dictionary<string, string> FileList { get { return _sjjbwjfrc; } }
+        public Dictionary<string, string> FileList { get { return _fileList; } }
         /// <summary>
         /// 获取批量压缩后压缩包总大小列表
         /// </summary>
@@ -92,7 +92,7 @@ namespace Sky.Tax.SJSBHandler
             Perm = perm;
             sqlHelper = new SqlHelper(Constant.Conn, Constant.Provider);
             xml = new TaxXML(perm);
-            _sjjbwjfrc = new Dictionary<string, string>();
+            _fileList = new Dictionary<string, string>();
             fileSizeList = new List<string>();
             pdfZipList = new List<string>();
         }
@@ -115,7 +115,7 @@ namespace Sky.Tax.SJSBHandler
             string zipFile = generateZip.CreateZipFile(sbny, pc);
             if (zipFile == null)
                 return null;
-            _sjjbwjfrc[Path.GetFileName(zipFile)] = zipFile;
+            _fileList[Path.GetFileName(zipFile)] = zipFile;
 
             string sbtime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             List<string> sqls = new List<string>();

@@ -20,13 +20,13 @@ namespace Sky.Tax.SJSBHandler
         #region Variable Definition
         private static SqlHelper sqlHelper;
 
-        private string strMyFilePath;//生成XML文件目标目录
+        private string xmlDirectory;//生成XML文件目标目录
         public string NSRSBH { get; }
         #endregion
 
-        public RDXX(string myFilePath, string nsrsbh)
+        public RDXX(string xmlDirectory, string nsrsbh)
         {
-            strMyFilePath = myFilePath;
+            this.xmlDirectory = xmlDirectory;
             NSRSBH = nsrsbh;
             if (sqlHelper == null)
                 sqlHelper = new SqlHelper(Constant.Conn, Constant.Provider);

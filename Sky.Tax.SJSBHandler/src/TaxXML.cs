@@ -60,9 +60,9 @@ namespace Sky.Tax.SJSBHandler
         /// <summary>
         /// The array is returned by reference, so callers of TableNameList can change its elements.
         /// </summary>
-        private string[] tableName;
+        private string[] tableNames;
 
-        public string[] TableNameList { get { return tableName; } }
+        public string[] TableNameList { get { return tableNames; } }
 
         /// <summary>
         /// 申报月份批次中未申报(数据状态为空或已更新)的行
@@ -73,7 +73,7 @@ namespace Sky.Tax.SJSBHandler
         {
             srcPerm_SJCL = perm;
             sqlHelper = new SqlHelper(Constant.Conn, Constant.Provider);
-            tableName = new List<string>(perm.ZipTables.Keys).ToArray();
+            tableNames = new List<string>(perm.ZipTables.Keys).ToArray();
         }
 
         /// <summary>
