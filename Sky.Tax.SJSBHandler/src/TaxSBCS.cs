@@ -20,9 +20,9 @@ namespace Sky.Tax.SJSBHandler
         InternetControlHandler _uploadFailed;
         InternetControlHandler _downloadFailed;
         /// <summary>
-        /// Matches Package.TEMPDIRECTORYZIP; if one of them changes, change the other too.
+        /// The folder Package writes the packages to.
         /// </summary>
-        string tempDirectory = "./temp/zip/";
+        string tempDirectory = Package.TEMPDIRECTORYZIP;
         /// <summary>
         /// Controls whether temp files are deleted; it defaults to false.
         /// </summary>
