@@ -24,7 +24,7 @@ namespace Sky.Tax.RunTime.UI
         /// </summary>
         protected string GetBussinessValue
         {
-            get { return ((RunningBase)RunningBase.Global).UserSetting.HGQYDM; }
+            get { return RunningBase.Global.UserSetting.HGQYDM; }
         }
     }
 }
