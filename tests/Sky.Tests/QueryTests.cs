@@ -54,9 +54,9 @@ namespace Sky.Tests
 
                 DataViewTests.WithDialog<Sky.Tax.Client.SJCX.frmSaveQuery>(() => DataViewTests.Find<Button>(form, "btnSave").PerformClick(), save =>
                 {
-                    DataViewTests.Find<TextBox>(save, "skyTextBox1").Text = "大于等于5";
-                    DataViewTests.Find<TextBox>(save, "skyTextBox2").Text = "本月";
-                    DataViewTests.Find<Button>(save, "skyButton1").PerformClick();
+                    DataViewTests.Find<TextBox>(save, "skyTextBox_Name").Text = "大于等于5";
+                    DataViewTests.Find<TextBox>(save, "skyTextBox_Remark").Text = "本月";
+                    DataViewTests.Find<Button>(save, "skyButton_OK").PerformClick();
                 });
                 Assert.Equal("sc_tssb_hzbfb", biz.ExecuteScalar("select tablename from sjcx_query where name = '大于等于5' and remark = '本月'"));
 

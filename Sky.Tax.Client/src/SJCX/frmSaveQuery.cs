@@ -15,19 +15,19 @@ namespace Sky.Tax.Client.SJCX
         /// <summary>查询名称</summary>
         public string QueryName
         {
-            get { return skyTextBox1.Text.Trim(); }
+            get { return skyTextBox_Name.Text.Trim(); }
         }
 
         /// <summary>查询说明</summary>
         public string Remark
         {
-            get { return skyTextBox2.Text.Trim(); }
+            get { return skyTextBox_Remark.Text.Trim(); }
         }
 
         /// <summary>有名称才能确定</summary>
-        private void skyTextBox1_TextChanged(object sender, EventArgs e)
+        private void skyTextBox_Name_TextChanged(object sender, EventArgs e)
         {
-            skyButton1.Enabled = QueryName.Length > 0;
+            skyButton_OK.Enabled = QueryName.Length > 0;
         }
     }
 }
