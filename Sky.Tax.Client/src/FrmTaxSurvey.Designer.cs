@@ -40,7 +40,7 @@ namespace Sky.Tax.Client {
 
 		private System.Windows.Forms.Panel skyPanel2;
 
-		private System.Windows.Forms.Button skyButton3;
+		private System.Windows.Forms.Button skyButton_Close;
 
 		private System.Windows.Forms.TabPage tbp_cktsqk;
 
@@ -72,7 +72,7 @@ namespace Sky.Tax.Client {
 			this.pan_cktsqk = new System.Windows.Forms.Panel();
 			this.btn_cktsqk = new System.Windows.Forms.Button();
 			this.skyPanel2 = new System.Windows.Forms.Panel();
-			this.skyButton3 = new System.Windows.Forms.Button();
+			this.skyButton_Close = new System.Windows.Forms.Button();
 			this.tb_Survey.SuspendLayout();
 			this.skyPanel2.SuspendLayout();
 			this.SuspendLayout();
@@ -161,13 +161,13 @@ namespace Sky.Tax.Client {
 			// 
 			// skyPanel2
 			// 
-			this.skyButton3.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
-			this.skyButton3.Location = new System.Drawing.Point(700, 8);
-			this.skyButton3.Name = "skyButton3";
-			this.skyButton3.Size = new System.Drawing.Size(80, 26);
-			this.skyButton3.Text = "关闭";
-			this.skyButton3.Click += new System.EventHandler(this.skyButton3_Click);
-			this.skyPanel2.Controls.Add(this.skyButton3);
+			this.skyButton_Close.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+			this.skyButton_Close.Location = new System.Drawing.Point(700, 8);
+			this.skyButton_Close.Name = "skyButton_Close";
+			this.skyButton_Close.Size = new System.Drawing.Size(80, 26);
+			this.skyButton_Close.Text = "关闭";
+			this.skyButton_Close.Click += new System.EventHandler(this.skyButton_Close_Click);
+			this.skyPanel2.Controls.Add(this.skyButton_Close);
 			this.skyPanel2.Dock = System.Windows.Forms.DockStyle.Bottom;
 			this.skyPanel2.Name = "skyPanel2";
 			this.skyPanel2.Size = new System.Drawing.Size(800, 42);

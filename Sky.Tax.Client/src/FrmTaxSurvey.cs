@@ -25,7 +25,7 @@ namespace Sky.Tax.Client {
 			Close();
 		}
 
-		private void skyButton3_Click(object sender, EventArgs e) {
+		private void skyButton_Close_Click(object sender, EventArgs e) {
 			Close();
 		}
 	}

@@ -68,12 +68,12 @@ namespace Sky.Tests
         {
             Start("Dialogs");
             frmToolOption form = Open<frmToolOption>("frmToolOption");
-            Field<Sky.Tax.UIControls.CheckedListBox>(form, "listviewButton").SetItemChecked(0, true);
+            Field<Sky.Tax.UIControls.CheckedListBox>(form, "checkedListBox_Options").SetItemChecked(0, true);
             using (AnswerDialogs()) Call(form, "btnOK_Click");
             Assert.Equal("1", Sky.Framework.AppSettings.GetConfigValue("toolValue"));
             Assert.True(form.IsDisposed);
             form = Open<frmToolOption>("frmToolOption");
-            Field<Sky.Tax.UIControls.CheckedListBox>(form, "listviewButton").SetItemChecked(0, false);
+            Field<Sky.Tax.UIControls.CheckedListBox>(form, "checkedListBox_Options").SetItemChecked(0, false);
             using (AnswerDialogs()) Call(form, "btnOK_Click");
             Assert.Equal("0", Sky.Framework.AppSettings.GetConfigValue("toolValue"));
         }

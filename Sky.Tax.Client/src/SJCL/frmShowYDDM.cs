@@ -10,7 +10,7 @@ namespace Sky.Tax.Client.SJCL
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.GroupBox groupBox1;
-        private System.Windows.Forms.DataGridView dataGridView1;
+        private System.Windows.Forms.DataGridView dataGridView_YDDM;
         private System.Windows.Forms.Button btn_OK;
         private System.Windows.Forms.Button btn_No;
 
@@ -40,11 +40,11 @@ namespace Sky.Tax.Client.SJCL
             this.components = new System.ComponentModel.Container();
             this.label1 = new System.Windows.Forms.Label();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.dataGridView1 = new System.Windows.Forms.DataGridView();
+            this.dataGridView_YDDM = new System.Windows.Forms.DataGridView();
             this.btn_OK = new System.Windows.Forms.Button();
             this.btn_No = new System.Windows.Forms.Button();
             this.groupBox1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView_YDDM)).BeginInit();
             this.SuspendLayout();
             // 
             // label1
@@ -54,24 +54,24 @@ namespace Sky.Tax.Client.SJCL
             this.label1.Size = new System.Drawing.Size(400, 20);
             this.label1.Text = "请选择异动代码：";
             // 
-            // dataGridView1
+            // dataGridView_YDDM
             // 
-            this.dataGridView1.AllowUserToAddRows = false;
-            this.dataGridView1.AllowUserToDeleteRows = false;
-            this.dataGridView1.AutoGenerateColumns = false;
-            this.dataGridView1.Columns.Add(new DataGridViewTextBoxColumn { Name = "dm", HeaderText = "异动代码", DataPropertyName = "Dm", Width = 90 });
-            this.dataGridView1.Columns.Add(new DataGridViewTextBoxColumn { Name = "mc", HeaderText = "异动名称", DataPropertyName = "Mc", Width = 280 });
-            this.dataGridView1.Location = new System.Drawing.Point(8, 18);
-            this.dataGridView1.Size = new System.Drawing.Size(400, 194);
-            this.dataGridView1.Name = "dataGridView1";
-            this.dataGridView1.ReadOnly = true;
-            this.dataGridView1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dataGridView1.TabIndex = 0;
-            this.dataGridView1.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellDoubleClick);
+            this.dataGridView_YDDM.AllowUserToAddRows = false;
+            this.dataGridView_YDDM.AllowUserToDeleteRows = false;
+            this.dataGridView_YDDM.AutoGenerateColumns = false;
+            this.dataGridView_YDDM.Columns.Add(new DataGridViewTextBoxColumn { Name = "dm", HeaderText = "异动代码", DataPropertyName = "Dm", Width = 90 });
+            this.dataGridView_YDDM.Columns.Add(new DataGridViewTextBoxColumn { Name = "mc", HeaderText = "异动名称", DataPropertyName = "Mc", Width = 280 });
+            this.dataGridView_YDDM.Location = new System.Drawing.Point(8, 18);
+            this.dataGridView_YDDM.Size = new System.Drawing.Size(400, 194);
+            this.dataGridView_YDDM.Name = "dataGridView_YDDM";
+            this.dataGridView_YDDM.ReadOnly = true;
+            this.dataGridView_YDDM.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dataGridView_YDDM.TabIndex = 0;
+            this.dataGridView_YDDM.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView_YDDM_CellDoubleClick);
             // 
             // groupBox1
             // 
-            this.groupBox1.Controls.Add(this.dataGridView1);
+            this.groupBox1.Controls.Add(this.dataGridView_YDDM);
             this.groupBox1.Location = new System.Drawing.Point(12, 30);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Size = new System.Drawing.Size(416, 220);
@@ -109,16 +109,16 @@ namespace Sky.Tax.Client.SJCL
             this.Text = "异动代码";
             this.Load += new System.EventHandler(this.frmShowYDDM_Load);
             this.groupBox1.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView_YDDM)).EndInit();
             this.ResumeLayout(false);
         }
 
         private void frmShowYDDM_Load(object sender, System.EventArgs e)
         {
-            dataGridView1.DataSource = SysBaseCodeEngineUtils.GetCollection<Dm_tssh_yd>();
+            dataGridView_YDDM.DataSource = SysBaseCodeEngineUtils.GetCollection<Dm_tssh_yd>();
         }
 
-        private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void dataGridView_YDDM_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex >= 0)
                 btn_OK_Click(sender, e);
@@ -129,9 +129,9 @@ namespace Sky.Tax.Client.SJCL
         /// </summary>
         private void btn_OK_Click(object sender, System.EventArgs e)
         {
-            if (dataGridView1.CurrentRow == null)
+            if (dataGridView_YDDM.CurrentRow == null)
                 return;
-            YDDM = ((Dm_tssh_yd)dataGridView1.CurrentRow.DataBoundItem).Dm;
+            YDDM = ((Dm_tssh_yd)dataGridView_YDDM.CurrentRow.DataBoundItem).Dm;
             DialogResult = DialogResult.OK;
         }
     }

@@ -20,7 +20,7 @@ namespace Sky.Tax.Client.SysConfigs
 
         private System.Windows.Forms.Button btnClose;
 
-        private Sky.Tax.UIControls.CheckedListBox listviewButton;
+        private Sky.Tax.UIControls.CheckedListBox checkedListBox_Options;
 
         private System.Windows.Forms.Panel skyPanel_splite0;
 
@@ -36,7 +36,7 @@ namespace Sky.Tax.Client.SysConfigs
             this.components = new System.ComponentModel.Container();
             this.skyGroupBox = new System.Windows.Forms.GroupBox();
             this.Label2 = new System.Windows.Forms.Label();
-            this.listviewButton = new Sky.Tax.UIControls.CheckedListBox();
+            this.checkedListBox_Options = new Sky.Tax.UIControls.CheckedListBox();
             this.skyPanel_splite0 = new System.Windows.Forms.Panel();
             this.btnOK = new System.Windows.Forms.Button();
             this.btnClose = new System.Windows.Forms.Button();
@@ -50,19 +50,19 @@ namespace Sky.Tax.Client.SysConfigs
             this.Label2.Size = new System.Drawing.Size(260, 20);
             this.Label2.Text = "选择要使用的在线帮助：";
             // 
-            // listviewButton
+            // checkedListBox_Options
             // 
-            this.listviewButton.CheckOnClick = true;
-            this.listviewButton.Items.AddRange(new object[] { "在线帮助" });
-            this.listviewButton.Location = new System.Drawing.Point(16, 48);
-            this.listviewButton.Name = "listviewButton";
-            this.listviewButton.Size = new System.Drawing.Size(260, 100);
-            this.listviewButton.TabIndex = 0;
+            this.checkedListBox_Options.CheckOnClick = true;
+            this.checkedListBox_Options.Items.AddRange(new object[] { "在线帮助" });
+            this.checkedListBox_Options.Location = new System.Drawing.Point(16, 48);
+            this.checkedListBox_Options.Name = "checkedListBox_Options";
+            this.checkedListBox_Options.Size = new System.Drawing.Size(260, 100);
+            this.checkedListBox_Options.TabIndex = 0;
             // 
             // skyGroupBox
             // 
             this.skyGroupBox.Controls.Add(this.Label2);
-            this.skyGroupBox.Controls.Add(this.listviewButton);
+            this.skyGroupBox.Controls.Add(this.checkedListBox_Options);
             this.skyGroupBox.Location = new System.Drawing.Point(12, 12);
             this.skyGroupBox.Name = "skyGroupBox";
             this.skyGroupBox.Size = new System.Drawing.Size(292, 164);
@@ -118,7 +118,7 @@ namespace Sky.Tax.Client.SysConfigs
         /// </summary>
         private void frmToolOption_Load(object sender, EventArgs e)
         {
-            listviewButton.SetItemChecked(0, Sky.Framework.AppSettings.GetConfigValue("toolValue") == "1");
+            checkedListBox_Options.SetItemChecked(0, Sky.Framework.AppSettings.GetConfigValue("toolValue") == "1");
         }
         #region 事件方法
 
@@ -132,9 +132,9 @@ namespace Sky.Tax.Client.SysConfigs
             try
             {
                 //记录状态值及选项;
-                for (int i = 0; i < listviewButton.Items.Count; i++)
+                for (int i = 0; i < checkedListBox_Options.Items.Count; i++)
                 {
-                    if (listviewButton.GetItemChecked(i))
+                    if (checkedListBox_Options.GetItemChecked(i))
                         Framework.PropertyConfig.ReplaceAppSettingValue("toolValue", "1");
                     else
                         Framework.PropertyConfig.ReplaceAppSettingValue("toolValue", "0");
