@@ -66,10 +66,10 @@ namespace Sky.Tests
             try
             {
                 Assert.Equal(2, DataViewTests.Find<DataGridView>(form, "skyDataGridView_YD").Rows.Count);
-                DataViewTests.Click(form, "skyButton_Print");
+                DataViewTests.Click(form, "skyButton_Move");
                 Assert.Equal("请输入与所列批次不同的目标批次。", DataViewTests.Find<Label>(form, "Label_msg").Text);
                 DataViewTests.Find<TextBox>(form, "txt_Target_PC").Text = "005";
-                DataViewTests.Click(form, "skyButton_Print");
+                DataViewTests.Click(form, "skyButton_Move");
                 Assert.Equal("2", biz.ExecuteScalarString("select count(*) from tssh_yd where sbny = '202501' and pc = '005'"));
                 Assert.Equal("202501", DataViewTests.Find<ComboBox>(form, "skyComboBox_SBNY").Text);
             }

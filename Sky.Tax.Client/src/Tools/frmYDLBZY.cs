@@ -22,7 +22,7 @@ namespace Sky.Tax.Client.Tools
         private System.Windows.Forms.Label Label_NY;
         private Sky.Tax.UIControls.DataGridView skyDataGridView_YD;
         private System.Windows.Forms.Label Label_msg;
-        private System.Windows.Forms.Button skyButton_Print;
+        private System.Windows.Forms.Button skyButton_Move;
         private System.Windows.Forms.Label label2;
         protected Sky.Tax.UIControls.MyTextBox txt_Target_PC;
         private System.Windows.Forms.Label label1;
@@ -48,7 +48,7 @@ namespace Sky.Tax.Client.Tools
         private ParameterString paraStr;
 
         //版本类型
-        private VersionType v;
+        private VersionType versionType;
 
         /// <summary>
         /// Runs once for this type before first use.
@@ -75,7 +75,7 @@ namespace Sky.Tax.Client.Tools
             this.Label_NY = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.txt_Target_PC = new Sky.Tax.UIControls.MyTextBox();
-            this.skyButton_Print = new System.Windows.Forms.Button();
+            this.skyButton_Move = new System.Windows.Forms.Button();
             this.skyDataGridView_YD = new Sky.Tax.UIControls.DataGridView();
             this.Label_msg = new System.Windows.Forms.Label();
             this.skyGroupBox_Paras.SuspendLayout();
@@ -146,14 +146,14 @@ namespace Sky.Tax.Client.Tools
             this.txt_Target_PC.Size = new System.Drawing.Size(80, 21);
             this.txt_Target_PC.TabIndex = 2;
             // 
-            // skyButton_Print
+            // skyButton_Move
             // 
-            this.skyButton_Print.Location = new System.Drawing.Point(624, 19);
-            this.skyButton_Print.Name = "skyButton_Print";
-            this.skyButton_Print.Size = new System.Drawing.Size(80, 26);
-            this.skyButton_Print.TabIndex = 3;
-            this.skyButton_Print.Text = "转移";
-            this.skyButton_Print.Click += new System.EventHandler(this.skyButton_Print_Click);
+            this.skyButton_Move.Location = new System.Drawing.Point(624, 19);
+            this.skyButton_Move.Name = "skyButton_Move";
+            this.skyButton_Move.Size = new System.Drawing.Size(80, 26);
+            this.skyButton_Move.TabIndex = 3;
+            this.skyButton_Move.Text = "转移";
+            this.skyButton_Move.Click += new System.EventHandler(this.skyButton_Move_Click);
             // 
             // skyGroupBox_Paras
             // 
@@ -165,7 +165,7 @@ namespace Sky.Tax.Client.Tools
             this.skyGroupBox_Paras.Controls.Add(this.Label_NY);
             this.skyGroupBox_Paras.Controls.Add(this.label2);
             this.skyGroupBox_Paras.Controls.Add(this.txt_Target_PC);
-            this.skyGroupBox_Paras.Controls.Add(this.skyButton_Print);
+            this.skyGroupBox_Paras.Controls.Add(this.skyButton_Move);
             this.skyGroupBox_Paras.Dock = System.Windows.Forms.DockStyle.Top;
             this.skyGroupBox_Paras.Name = "skyGroupBox_Paras";
             this.skyGroupBox_Paras.Size = new System.Drawing.Size(760, 56);
@@ -207,7 +207,7 @@ namespace Sky.Tax.Client.Tools
             SqlHelper = new SqlHelper();
             paraStr = new ParameterString();
             paraStr.AppendOrUpdate(SysInfo.BUSCOMPANYID, this.GetBussinessValue);
-            v = TaxRunning.Global.AppVersionType;
+            versionType = TaxRunning.Global.AppVersionType;
             Label_NY.Text = TaxRunning.Global.UserSetting.SBNY;
             FillValues(skyComboBox_SBNY, "select distinct sbny from tssh_yd where delstatus = 0 and hgqydm = @hgqydm order by sbny", SqlHelper.Parameter("@hgqydm", paraStr[SysInfo.BUSCOMPANYID]));
         }
@@ -245,7 +245,7 @@ namespace Sky.Tax.Client.Tools
         /// <summary>
         /// 把所列的异动转到当前申报年月的目标批次
         /// </summary>
-        private void skyButton_Print_Click(object sender, System.EventArgs e)
+        private void skyButton_Move_Click(object sender, System.EventArgs e)
         {
             string target = txt_Target_PC.Text.Trim();
             if (skyComboBox_PC.Text.Length == 0)
