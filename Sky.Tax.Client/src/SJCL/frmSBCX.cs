@@ -420,11 +420,8 @@ namespace Sky.Tax.Client.SJCL
         {
             get
             {
-                string newWhere = string.Empty;
                 // Always ends in ";"; when Tag is null or not a string, the result is just ";".
-                newWhere = this.lstTableNames.Tag as string + ";";
-
-                return newWhere;
+                return this.lstTableNames.Tag as string + ";";
             }
         }
     }

@@ -24,7 +24,7 @@ namespace Sky.Tax.Client.SJCX
                 dr = new DataGridViewRow();
                 dgFilter.Rows.Add(dr);
 
-                dgFilter.Rows[i].Cells[2].Value = "and";
+                dgFilter.Rows[i].Cells[ColumnFilterLogic.Index].Value = "and";
 
                 // Only the first row can be edited at start; the others are greyed out and
                 // read-only.
@@ -175,7 +175,7 @@ namespace Sky.Tax.Client.SJCX
                 return;
             dgFilter.Rows.RemoveAt(e.RowIndex);
             int i = dgFilter.Rows.Add();
-            dgFilter.Rows[i].Cells[2].Value = "and";
+            dgFilter.Rows[i].Cells[ColumnFilterLogic.Index].Value = "and";
             RefreshFilterRows();
         }
 
@@ -259,7 +259,7 @@ namespace Sky.Tax.Client.SJCX
                     text = col.Name + " " + condition + " " + name;
                     parameters.Add(SqlHelper.Parameter(name, condition == "like" ? "%" + value + "%" : parameter));
                 }
-                string logic = Convert.ToString(row.Cells[2].Value);
+                string logic = Convert.ToString(row.Cells[ColumnFilterLogic.Index].Value);
                 where += where.Length == 0 ? text : " " + logic + " " + text;
                 WhereItem whereItem = new WhereItem();
                 whereItem.FieldName = col.Name;
@@ -370,7 +370,7 @@ namespace Sky.Tax.Client.SJCX
                 DataGridViewRow row = dgFilter.Rows[whereItem.Index];
                 row.Cells[ColumnFilterFieldName.Index].Value = whereItem.FieldAlias;
                 row.Cells[ColumnFilterCondition.Index].Value = whereItem.FilterOperator;
-                row.Cells[2].Value = whereItem.Logic;
+                row.Cells[ColumnFilterLogic.Index].Value = whereItem.Logic;
                 row.Cells[ColumnFilterValue.Index].Value = whereItem.FilterValue;
             }
             foreach (SortItem sortItem in item.SortItemCollection)
