@@ -1,5 +1,5 @@
 -- 系统数据库 SysPerm.db。构建时用 sqlite3 由本文件生成在程序目录。
--- 读取它的代码:TaxRunning.Initial(软件设置)、TablesRemark.TableCatch(表说明)、
+-- 读取它的代码:TaxRunning.Initial(软件设置)、TablesRemark.TableCache(表说明)、
 -- TaxPerm(菜单权限与图标)、frmLogin(用户)、frmCurrentIssue(用户的企业与申报年月)。
 
 -- 软件设置(SoftConfig / SoftConfigCollection,按 itemkey 查找)

@@ -132,7 +132,7 @@ namespace Sky.Startup_Single {
                 TaxRunning.Global.SetBizSqlHelper(sqliteBizHelper);
                 this.RefeshMsg(" 正在系加载统信息,请您稍候...");
                 try {
-                    List<TablesRemark> tableRemarkList = TablesRemark.TableCatch;
+                    List<TablesRemark> tableRemarkList = TablesRemark.TableCache;
                     // An empty table list only shows a message. Start-up continues.
                     if (tableRemarkList.Count == 0) {
                         MyMessageBox.ShowInformation("数据表表个数未0,请核实。");
@@ -251,7 +251,7 @@ namespace Sky.Startup_Single {
                 TaxRunning.Global.SetBizSqlHelper(sqliteBizHelper);
                 this.RefeshMsg(" 正在系加载统信息,请您稍候...");
                 try {
-                    List<TablesRemark> tableRemarkList = TablesRemark.TableCatch;
+                    List<TablesRemark> tableRemarkList = TablesRemark.TableCache;
                     if (tableRemarkList.Count == 0) {
                         MyMessageBox.ShowInformation("数据表表个数未0,请核实。");
                     }

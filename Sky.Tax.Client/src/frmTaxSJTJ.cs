@@ -174,7 +174,7 @@ namespace Sky.Tax.Client
             result.Columns.Add("count", typeof(int)).Caption = "记录数";
             SqlHelper sqlHelper = new SqlHelper();
             string hgqydm = TaxRunning.Global.UserSetting.HGQYDM;
-            foreach (TablesRemark table in TablesRemark.TableCatch)
+            foreach (TablesRemark table in TablesRemark.TableCache)
             {
                 if (table.Cols["sbny"] == null || !sqlHelper.TableExists(table.Name))
                     continue;

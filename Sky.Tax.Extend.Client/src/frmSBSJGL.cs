@@ -201,7 +201,7 @@ namespace Sky.Tax.Extend.Client
             }
             IDatabaseAccess biz = Sky.Tax.Factory.SqlHelper.Create();
             List<string> tables = new List<string>();
-            foreach (TablesRemark table in TablesRemark.TableCatch)
+            foreach (TablesRemark table in TablesRemark.TableCache)
             {
                 if (biz.TableExists(table.Name) && table.Cols["sbny"] != null)
                     tables.Add(table.Name);

@@ -59,7 +59,7 @@ namespace Sky.OldToNew
         {
             IDatabaseAccess source = _handler.GetDataAccess(_handler.SourceDBType, _handler.SourceConnString);
             _handler.TableMappingCollection.Clear();
-            foreach (TablesRemark table in TablesRemark.TableCatch)
+            foreach (TablesRemark table in TablesRemark.TableCache)
             {
                 if (table.Cols["hgqydm"] != null && table.Cols["sbny"] != null && source.TableExists(table.Name))
                     _handler.TableMappingCollection.Add(Mapping(table));

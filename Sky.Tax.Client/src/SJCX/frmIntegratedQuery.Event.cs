@@ -53,7 +53,7 @@ namespace Sky.Tax.Client.SJCX
         private void frmIntegratedQuery_Load(object sender, EventArgs e)
         {
             _tableList = new List<TableItem>();
-            foreach (TablesRemark table in TablesRemark.TableCatch)
+            foreach (TablesRemark table in TablesRemark.TableCache)
             {
                 if (!SqlHelper.TableExists(table.Name))
                     continue;

@@ -119,7 +119,7 @@ namespace Sky.Tax.Client.SysConfigs {
         {
             IDatabaseAccess helper = SqlHelper.Create();
             List<string> tables = new List<string>();
-            foreach (TablesRemark table in TablesRemark.TableCatch)
+            foreach (TablesRemark table in TablesRemark.TableCache)
             {
                 if (!helper.TableExists(table.Name) || tables.Contains(table.Name)) continue;
                 foreach (IDataColumn column in helper.GetDbSchemaTable(table.Name).ColumnCollection)

@@ -9,9 +9,9 @@ namespace Sky.Tax.SysPermHelper
     /// </summary>
     public class TablesRemark
     {
-        private static List<TablesRemark> _tableCatch;
+        private static List<TablesRemark> _tableCache;
         //表说明读自的系统库访问组件;系统库换了就重读
-        private static object _catchSource;
+        private static object _cacheSource;
 
         /// <summary>表名(小写)</summary>
         public string Name { get; private set; }
@@ -25,17 +25,17 @@ namespace Sky.Tax.SysPermHelper
         /// <summary>
         /// 系统库中全部表的说明,首次读取时(或系统库换了之后)从系统库加载
         /// </summary>
-        public static List<TablesRemark> TableCatch
+        public static List<TablesRemark> TableCache
         {
             get
             {
-                if (_tableCatch == null || _catchSource != SysDBHelper.DbHelper)
+                if (_tableCache == null || _cacheSource != SysDBHelper.DbHelper)
                 {
-                    _tableCatch = Load(SysDBHelper.DbHelper.ExecuteDatatable("select * from tablesremark"),
+                    _tableCache = Load(SysDBHelper.DbHelper.ExecuteDatatable("select * from tablesremark"),
                                        SysDBHelper.DbHelper.ExecuteDatatable("select * from colsremark order by tablename, sortindex"));
-                    _catchSource = SysDBHelper.DbHelper;
+                    _cacheSource = SysDBHelper.DbHelper;
                 }
-                return _tableCatch;
+                return _tableCache;
             }
         }
 
@@ -44,7 +44,7 @@ namespace Sky.Tax.SysPermHelper
         /// </summary>
         public static TablesRemark GetTableRemark(string tableName)
         {
-            return TableCatch.Find(t => string.Equals(t.Name, tableName, StringComparison.OrdinalIgnoreCase));
+            return TableCache.Find(t => string.Equals(t.Name, tableName, StringComparison.OrdinalIgnoreCase));
         }
 
         /// <summary>
