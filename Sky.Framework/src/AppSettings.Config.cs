@@ -12,7 +12,7 @@ namespace Sky.Framework
 		/// 配置项名称的静态初始值
 		/// </summary>
 		[System.Runtime.CompilerServices.SpecialName]
-		private static void old_acctor_mc()
+		private static void InitializeStaticFields()
 		{
 			_text_GlobalConnectionString = "GlobalConnectionString";
 			_text_CatchGlobalConnectionString = "CatchGlobalConnectionString";

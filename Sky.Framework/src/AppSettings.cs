@@ -89,7 +89,7 @@ namespace Sky.Framework
 		static AppSettings()
 		{
 			ElberexCopyRight.Startup();
-			old_acctor_mc();
+			InitializeStaticFields();
 		}
 	}
 }

@@ -9,7 +9,7 @@ namespace Sky.Framework
 	public partial class Log
 	{
 		[System.Runtime.CompilerServices.SpecialName]
-		private static void old_acctor_mc()
+		private static void InitializeStaticFields()
 		{
 			Log.log = null;
 		}

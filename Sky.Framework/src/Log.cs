@@ -38,7 +38,7 @@ namespace Sky.Framework
 		{
 			ElberexCopyRight.Startup();
 			// Startup runs before the static reset.
-			old_acctor_mc();
+			InitializeStaticFields();
 		}
 	}
 }

@@ -83,7 +83,7 @@ namespace Sky.Framework
 		/// Clears the shared log reference, so Log reads null until something assigns it.
 		/// </summary>
 		[System.Runtime.CompilerServices.SpecialName] 
-		private static void old_acctor_mc()
+		private static void InitializeStaticFields()
 		{
 			 MyException.log = null;
 		}
@@ -95,7 +95,7 @@ namespace Sky.Framework
 		static MyException()
 		{
 			ElberexCopyRight.Startup();
-			old_acctor_mc();
+			InitializeStaticFields();
 			
 		}
 	}

@@ -25,14 +25,14 @@ namespace Sky.Framework
         static MyString()
         {
             ElberexCopyRight.Startup();
-            old_acctor_mc();
+            InitializeStaticFields();
         }
 
         /// <summary>
-        /// Resets the static fields, as the relocated static initialisers of the other classes do.
+        /// Resets the static fields, as the static initialisers of the other classes do.
         /// </summary>
         [System.Runtime.CompilerServices.SpecialName]
-        private static void old_acctor_mc()
+        private static void InitializeStaticFields()
         {
             MyString.RetractArr = null;
             MyString.intRndIndex = 0;

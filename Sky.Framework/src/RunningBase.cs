@@ -303,7 +303,7 @@ namespace Sky.Framework
         /// Sets the global instance to null, so Global reads null until a derived class assigns it.
         /// </summary>
         [System.Runtime.CompilerServices.SpecialName]
-        private static void old_acctor_mc()
+        private static void InitializeStaticFields()
         {
             RunningBase._global = null;
             return;
@@ -317,7 +317,7 @@ namespace Sky.Framework
 		static RunningBase()
 		{
 			ElberexCopyRight.Startup();
-			old_acctor_mc();
+			InitializeStaticFields();
 			
 		}
 

@@ -14,13 +14,13 @@ namespace Sky.Framework.UI
 		const int HINT_SHOW_TICKS = 150;
 
 		/// <summary>正在显示的提示</summary>
-		sealed class OOOOlO1O010O
+		sealed class HintInfo
 		{
 			internal string Message;
 		}
 
 		/// <summary>提示框的状态</summary>
-		enum O0O0ll11
+		enum HintState
 		{
 			Hidden,
 			Rising,
@@ -54,7 +54,7 @@ namespace Sky.Framework.UI
 				_hintPanel.Controls.Add(_hintLabel);
 				Controls.Add(_hintPanel);
 			}
-			_hintInfo = new OOOOlO1O010O();
+			_hintInfo = new HintInfo();
 			_hintInfo.Message = message;
 			_hintLabel.Text = message;
 			_hintPanel.Size = new Size(HintInfoWidth, HintInfoHeigth);
@@ -63,7 +63,7 @@ namespace Sky.Framework.UI
 			_hintPanel.Visible = true;
 			_hintStep = Math.Max(1, HintInfoHeigth / 10);
 			_hintTick = 0;
-			_hintState = O0O0ll11.Rising;
+			_hintState = HintState.Rising;
 			_hintShowing = true;
 			_hintTimer.Start();
 		}
@@ -73,23 +73,23 @@ namespace Sky.Framework.UI
 			int top = ClientSize.Height - HintInfoHeigth;
 			switch (_hintState)
 			{
-				case O0O0ll11.Rising:
+				case HintState.Rising:
 					_hintPanel.Top = Math.Max(top, _hintPanel.Top - _hintStep);
 					if (_hintPanel.Top == top)
-						_hintState = O0O0ll11.Showing;
+						_hintState = HintState.Showing;
 					break;
-				case O0O0ll11.Showing:
+				case HintState.Showing:
 					if (++_hintTick >= HINT_SHOW_TICKS)
-						_hintState = O0O0ll11.Falling;
+						_hintState = HintState.Falling;
 					break;
-				case O0O0ll11.Falling:
+				case HintState.Falling:
 					_hintPanel.Top += _hintStep;
 					if (_hintPanel.Top >= ClientSize.Height)
 					{
 						_hintTimer.Stop();
 						_hintPanel.Visible = false;
 						_hintShowing = false;
-						_hintState = O0O0ll11.Hidden;
+						_hintState = HintState.Hidden;
 					}
 					break;
 			}

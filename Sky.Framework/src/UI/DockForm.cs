@@ -13,8 +13,8 @@ namespace Sky.Framework.UI
 		/// <summary>
 		/// Hint state is kept per form instance, so each docked form shows its own hint panel.
 		/// </summary>
-		DockForm.OOOOlO1O010O _hintInfo;
-		DockForm.O0O0ll11 _hintState;
+		DockForm.HintInfo _hintInfo;
+		DockForm.HintState _hintState;
 		int _hintTick;
 		int _hintStep;
 		EventHandler _hintClosed;

@@ -121,7 +121,7 @@ namespace Sky.Framework.UI
 			remove
 			{
 				_afterSelectedIndexChanged=null;
-				this.SelectedIndexChanged -= OO1OO10OO(value);
+				this.SelectedIndexChanged -= SelectedIndexChangedHandler(value);
 			}
 			add
 			{
@@ -132,7 +132,7 @@ namespace Sky.Framework.UI
 				if (tempAfterSelectedIndexChanged != combined)
 				{
 					this._afterSelectedIndexChanged = combined;
-					this.SelectedIndexChanged += OO1OO10OO(value);
+					this.SelectedIndexChanged += SelectedIndexChangedHandler(value);
 				}
 			}
 		}
@@ -140,7 +140,7 @@ namespace Sky.Framework.UI
         /// <summary>
         /// 挂到 SelectedIndexChanged 上的处理程序:所加的处理程序本身
         /// </summary>
-        private static EventHandler OO1OO10OO(EventHandler handler)
+        private static EventHandler SelectedIndexChangedHandler(EventHandler handler)
         {
             return handler;
         }

@@ -18,8 +18,8 @@ namespace Sky.Framework.UI
 
 		ISysPerm _perm;
 		LinearGradientMode _linearGradientMode;
-		MyModelForm.OO0OO00O00l1 _hintInfo;
-		MyModelForm.OllO10O0 _hintState;
+		MyModelForm.HintInfo _hintInfo;
+		MyModelForm.HintState _hintState;
 		int _hintTick;
 		int _hintStep;
 		Panel _hintPanel;
