@@ -11,7 +11,6 @@ namespace Sky.Framework
 		/// <summary>
 		/// 配置项名称的静态初始值
 		/// </summary>
-		[System.Runtime.CompilerServices.SpecialName]
 		private static void InitializeStaticFields()
 		{
 			_text_GlobalConnectionString = "GlobalConnectionString";

@@ -8,7 +8,6 @@ namespace Sky.Framework
 	/// </summary>
 	public partial class Log
 	{
-		[System.Runtime.CompilerServices.SpecialName]
 		private static void InitializeStaticFields()
 		{
 			Log.log = null;

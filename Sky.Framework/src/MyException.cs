@@ -82,7 +82,6 @@ namespace Sky.Framework
 		/// <summary>
 		/// Clears the shared log reference, so Log reads null until something assigns it.
 		/// </summary>
-		[System.Runtime.CompilerServices.SpecialName] 
 		private static void InitializeStaticFields()
 		{
 			 MyException.log = null;

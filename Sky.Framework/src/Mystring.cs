@@ -31,7 +31,6 @@ namespace Sky.Framework
         /// <summary>
         /// Resets the static fields, as the static initialisers of the other classes do.
         /// </summary>
-        [System.Runtime.CompilerServices.SpecialName]
         private static void InitializeStaticFields()
         {
             MyString.RetractArr = null;

@@ -302,11 +302,9 @@ namespace Sky.Framework
         /// <summary>
         /// Sets the global instance to null, so Global reads null until a derived class assigns it.
         /// </summary>
-        [System.Runtime.CompilerServices.SpecialName]
         private static void InitializeStaticFields()
         {
             RunningBase._global = null;
-            return;
         }
         
 		
