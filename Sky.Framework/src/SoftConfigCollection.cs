@@ -47,7 +47,7 @@ namespace Sky.Framework
             {
                 // One entry per line, each ending in CRLF. With VersionNO "1.2" the main, client,
                 // log and upgrade lines all read 1.2, because they use the same value.
-                string str1 =
+                return
 VersionAreaNO + "\r\n" +
 "  主程序版本号：" + VersionNO + "\r\n" +
 "  客户端版本号：" + VersionNO + "\r\n" +
@@ -56,8 +56,6 @@ VersionAreaNO + "\r\n" +
 "  客户端日志版本号：" + VersionNO + "\r\n" +
 "  升级程序版本号：" + VersionNO + "\r\n" +
 "  更新日期：" + VersionDate + "\r\n";
-
-                return str1;
             }
         }
 
