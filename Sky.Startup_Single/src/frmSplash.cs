@@ -113,7 +113,7 @@ namespace Sky.Startup_Single {
                 }
                 SqliteHelper sqliteBizHelper = new SqliteHelper(dbBizPath);
                 errMsg = "";
-                sqliteBizHelper.SetP(pwd);
+                sqliteBizHelper.SetPassword(pwd);
                 if (!sqliteBizHelper.TestingConnection(ref errMsg)) {
                     throw new MyException(string.Format("数据库无效:{0}，系统退出。",errMsg));
                 }
@@ -234,7 +234,7 @@ namespace Sky.Startup_Single {
                 }
                 SqliteHelper sqliteBizHelper = new SqliteHelper(dbBizPath);
                 errMsg = "";
-                sqliteBizHelper.SetP(dbBizPwd);
+                sqliteBizHelper.SetPassword(dbBizPwd);
                 if (!sqliteBizHelper.TestingConnection(ref errMsg)) {
                     throw new MyException(string.Format("数据库无效:{0}，系统退出。",errMsg));
                 }

@@ -44,7 +44,7 @@ namespace Sky.Framework.Helper
         /// <summary>
         /// 设置数据库密码，打开连接时交给连接
         /// </summary>
-        public void SetP(string pwd)
+        public void SetPassword(string pwd)
         {
             _password = pwd;
         }

@@ -44,7 +44,7 @@ namespace Sky.UpdateService.DataBase
             _tempDBFile = Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), Guid.NewGuid().ToString() + @"\tempMaster.db");
 
             iHelper = new SqliteHelper(TempDBFile);
-            (iHelper as SqliteHelper).SetP(strPwd);
+            (iHelper as SqliteHelper).SetPassword(strPwd);
         }
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace Sky.UpdateService.DataBase
         {
             string v = "1.0";
             SqliteHelper sHelper = new SqliteHelper(filePath);
-            sHelper.SetP(strPwd);
+            sHelper.SetPassword(strPwd);
             if (sHelper.TestingConnection(ref errInfo))
             {
                 v = sHelper.GetDBVersion();
