@@ -7,7 +7,7 @@ namespace Sky.Tax.Resource
 {
     /// <summary>
     /// The pictures of the default style. The artwork is not part of the repository: every picture
-    /// is a blank placeholder of one plain size, made in code (DESIGN.md, Images).
+    /// is a blank placeholder of one plain size, made in code.
     /// </summary>
     internal static class DefaultStyle
     {
