@@ -566,11 +566,9 @@ namespace Sky.Tax.Resource
                 // images to it.
                 if (imgListAffairIcons == null)
                 {
-                    ImageList imgListAffairIconsTmp = new ImageList();
+                    imgListAffairIcons = new ImageList();
                     // White is the transparent colour here, matching PermIcons.
-                    imgListAffairIconsTmp.TransparentColor = Color.FromArgb(255, 255, 255);
-
-                    imgListAffairIcons = imgListAffairIconsTmp;
+                    imgListAffairIcons.TransparentColor = Color.FromArgb(255, 255, 255);
                 }
                 return imgListAffairIcons;
             }
@@ -833,7 +831,7 @@ namespace Sky.Tax.Resource
         /// Loads an image from a path and never returns null, so a missing or unreadable file gives
         /// a placeholder instead of an exception.
         /// </summary>
-        public static Image FromatFile(string filename)
+        public static Image FromFile(string filename)
         {
             try
             {
