@@ -17,11 +17,11 @@ namespace Sky.Tax.Extend.Client
             // Startup must run before the mapping setup that follows, because static constructor
             // statements run in order.
             ElberexCopyRight.Startup();
-            old_acctor_mc();
+            InitializeStaticFields();
         }
 
         /// <summary>海关代码表所在的分类:计量单位(JLDW)与币制(BZ),读自系统库的类别值</summary>
-        private static void old_acctor_mc()
+        private static void InitializeStaticFields()
         {
             CategoryValueCollections = new Dictionary<string, IDictionary<string, CategoryValue>>();
             foreach (string id in new string[] { "JLDW", "BZ" })
