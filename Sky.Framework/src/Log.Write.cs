@@ -8,8 +8,7 @@ namespace Sky.Framework
 	/// </summary>
 	public partial class Log
 	{
-		[System.Runtime.CompilerServices.SpecialName]
-		private static void old_acctor_mc()
+		private static void InitializeStaticFields()
 		{
 			Log.log = null;
 		}
