@@ -16,7 +16,7 @@ using static Sky.Tests.SystemMaintenanceTests;
 
 namespace Sky.Tests
 {
-    /// <summary>The collection screens of issue 10 (SJCJ bases, frmRDXX, two-view toolbars) and the code lookups they use.</summary>
+    /// <summary>The collection screens (SJCJ bases, frmRDXX, two-view toolbars) and the code lookups they use.</summary>
     public class CollectionScreensTests
     {
         static readonly string[] Sql = { "Sky.Tax.Client/db/SJCJ_More.SysPerm.sql", "Sky.Tax.Client/db/SJCJ_More.TaxMaster.sql" };

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Sky.Tests
 {
-    /// <summary>Declaration data tools (issue 9): move to another batch, change lists, confirm captured data, old-version import.</summary>
+    /// <summary>Declaration data tools: move to another batch, change lists, confirm captured data, old-version import.</summary>
     public class DataToolsTests
     {
         /// <summary>The databases as the client's build makes them, with this area's SQL files.</summary>

@@ -22,13 +22,13 @@ namespace Sky.Tests
         internal static SqliteHelper Start(string customsUrl = null)
         {
             SysDBHelper.SetDbHelper(DataViewTests.Db("Sky.Startup_Single/db/SysPerm.sql", "Sky.Tax.Client/db/DataView.SysPerm.sql",
-                "Sky.Tax.Extend.Client/db/Extend.SysPerm.sql", "Sky.Tax.Extend.Client/db/Extend2.SysPerm.sql"));
+                "Sky.Tax.Extend.Client/db/Extend.SysPerm.sql", "Sky.Tax.Extend.Client/db/ExtendTools.SysPerm.sql"));
             if (customsUrl != null)
                 SysDBHelper.DbHelper.ExecuteNonQuery("update categoryvalue set itemvalue = '" + customsUrl + "' where itemkey = 'URL_HGSJ'");
             TaxRunning.Initial(0, null, VersionType.和畅证券版系统);
             string path = DataViewTests.NewDb();
             SqliteHelper biz = new SqliteHelper(path);
-            foreach (string f in new[] { "Sky.Startup_Single/db/TaxMaster.sql", "Sky.Tax.Client/db/DataView.TaxMaster.sql", "Sky.Tax.Client/db/SJCJ_More.TaxMaster.sql", "Sky.Tax.Extend.Client/db/Extend.TaxMaster.sql", "Sky.Tax.Extend.Client/db/Extend2.TaxMaster.sql" })
+            foreach (string f in new[] { "Sky.Startup_Single/db/TaxMaster.sql", "Sky.Tax.Client/db/DataView.TaxMaster.sql", "Sky.Tax.Client/db/SJCJ_More.TaxMaster.sql", "Sky.Tax.Extend.Client/db/Extend.TaxMaster.sql", "Sky.Tax.Extend.Client/db/ExtendTools.TaxMaster.sql" })
                 biz.ExecuteNonQuery(File.ReadAllText(Path.Combine(DataViewTests.Root, f)));
             TaxRunning.Global.SetBizSqlHelper(biz);
             TaxRunning.Global.SetGlobalConnectionString(path);

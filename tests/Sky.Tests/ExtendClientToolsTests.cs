@@ -13,8 +13,8 @@ using static Sky.Tests.ExtendClientTests;
 
 namespace Sky.Tests
 {
-    /// <summary>The extend client's (005) screens of issue 13, opened from their menu rows.</summary>
-    public class ExtendClientPart2Tests
+    /// <summary>The extend client's (005) tidying, invoice, data-management and helper tools, opened from their menu rows.</summary>
+    public class ExtendClientToolsTests
     {
         /// <summary>Export declarations (glh, spdm, US$ FOB, purchase amount) and purchases (glh, spdm, taxable amount) of January, batch 1.</summary>
         static void Declarations(SqliteHelper biz)
