@@ -500,7 +500,7 @@ namespace Sky.DataMove.Component
         protected int ImportByAdapter(IDatabaseAccess iDatabaseAccess, string tableName, DataTable sourceData, int maxCount)
         {
             int result = 0;
-            int num = 0;
+            int rowCount = 0;
             System.Data.Common.DbDataAdapter adapter = iDatabaseAccess.CreateDataAdapter();
             adapter.SelectCommand.CommandText = "select * from " + tableName;
             iDatabaseAccess.CreateDbCommandBuilder(adapter);
@@ -511,12 +511,12 @@ namespace Sky.DataMove.Component
             {
                 sourceRow.SetAdded();
                 resultData.ImportRow(sourceRow);
-                num++;
-                if (num % maxCount == 0)
+                rowCount++;
+                if (rowCount % maxCount == 0)
                 {
                     result += adapter.Update(resultData);
                     resultData.Clear();
-                    progress.Progress = num * 100 / sourceData.Rows.Count;
+                    progress.Progress = rowCount * 100 / sourceData.Rows.Count;
                     this.OnImportProgress(progress);
                 }
             }
@@ -544,18 +544,18 @@ namespace Sky.DataMove.Component
         protected int ImportByInsertMulitiSql(IDatabaseAccess iDatabaseAccess, TableMapping tableMapping, string tableName, DataTable sourceData, int maxCount)
         {
             int result = 0;
-            int num = 0;
+            int rowCount = 0;
             StringBuilder sb = new StringBuilder();
             ImportProgressEventArgs progress = new ImportProgressEventArgs(tableName, 0);
             this.OnImportProgress(progress);
             foreach (DataRow sourceRow in sourceData.Rows)
             {
                 sb.AppendLine(MakeInsertSql(tableMapping, sourceRow, tableName));
-                num++;
-                if (num % maxCount == 0)
+                rowCount++;
+                if (rowCount % maxCount == 0)
                 {
                     result += iDatabaseAccess.ExcuteNonQueryByTrans(sb.ToString());
-                    progress.Progress = num * 100 / sourceData.Rows.Count;
+                    progress.Progress = rowCount * 100 / sourceData.Rows.Count;
                     this.OnImportProgress(progress);
                     sb.Remove(0, sb.Length);
                 }
@@ -572,18 +572,18 @@ namespace Sky.DataMove.Component
         protected int ImportByInsertSingleSql(IDatabaseAccess iDatabaseAccess, TableMapping tableMapping, string tableName, DataTable sourceData, int maxCount)
         {
             int result = 0;
-            int num = 0;
+            int rowCount = 0;
             List<string> sqlList = new List<string>();
             ImportProgressEventArgs progress = new ImportProgressEventArgs(tableName, 0);
             this.OnImportProgress(progress);
             foreach (DataRow sourceRow in sourceData.Rows)
             {
                 sqlList.Add(MakeInsertSql(tableMapping, sourceRow, tableName));
-                num++;
-                if (num % maxCount == 0)
+                rowCount++;
+                if (rowCount % maxCount == 0)
                 {
                     result += iDatabaseAccess.ExcuteNonQueryByTrans(sqlList);
-                    progress.Progress = num * 100 / sourceData.Rows.Count;
+                    progress.Progress = rowCount * 100 / sourceData.Rows.Count;
                     this.OnImportProgress(progress);
                     sqlList.Clear();
                 }

@@ -107,7 +107,7 @@ namespace Sky.Tax.UIControls
             this.curdBar.AfterEndEdit += delegate(object sender, EventArgs e) { if (CURDBarEndEdit != null) CURDBarEndEdit(this, e); };
 
             this.lblMessage.Dock = DockStyle.Bottom;
-            this.lblMessage.Name = "label1";
+            this.lblMessage.Name = "lblMessage";
             this.lblMessage.Height = 22;
             this.lblMessage.TextAlign = ContentAlignment.MiddleLeft;
 

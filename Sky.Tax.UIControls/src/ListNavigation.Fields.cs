@@ -265,22 +265,22 @@ namespace Sky.Tax.UIControls
                 this._summaryColValue = value;
                 if (this._showAlsoSummaryCol)
                 {
-                    int num = -1;
+                    int index = -1;
                     // A null or empty value skips the search and is handled like a value that was
-                    // not found, with num staying -1.
+                    // not found, with index staying -1.
                     if (!string.IsNullOrEmpty(value))
                     {
-                        num = this.cboSummaryCol.FindStringExact(value);
+                        index = this.cboSummaryCol.FindStringExact(value);
                     }
-                    if (num < 0)
+                    if (index < 0)
                     {
                         this._summaryLastSelectedColValue = "未填写编号";
                     }
-                    else if (num >= this.cboSummaryCol.Items.Count)
+                    else if (index >= this.cboSummaryCol.Items.Count)
                     {
                         this._summaryLastSelectedColValue = "未填写编号";
                     }
-                    if (num < 0)
+                    if (index < 0)
                     {
                         // The "NoThisTag" tag marks this change as programmatic while the
                         // placeholder is added once and selected.
@@ -294,7 +294,7 @@ namespace Sky.Tax.UIControls
                     else
                     {
                         // A found value is selected and remembered as the last selected value.
-                        this.cboSummaryCol.SelectedIndex = num;
+                        this.cboSummaryCol.SelectedIndex = index;
                         this._summaryLastSelectedColValue = this.cboSummaryCol.Text;
                     }
                     this._navigationHelper.SummaryColValue = value;

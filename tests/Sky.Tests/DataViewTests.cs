@@ -120,7 +120,7 @@ namespace Sky.Tests
 
         static string Status(Control form)
         {
-            return Find<Label>(form, "label1").Text;
+            return Find<Label>(form, "lblMessage").Text;
         }
 
         [Fact]
