@@ -605,7 +605,6 @@ namespace Sky.DataMove.Component
             StringBuilder sbValues = new StringBuilder();
             string fieldName = string.Empty;
             string fieldValue = string.Empty;
-            string result = "";
             switch (this.TargetDBType)
             {
                 case DatabaseType.VFP:
@@ -629,8 +628,7 @@ namespace Sky.DataMove.Component
             }
             sbFields = sbFields.Remove(0, 1);
             sbValues = sbValues.Remove(0, 1);
-            result = string.Format(insertSqlFormat, targetTableName, sbFields.ToString(), sbValues.ToString());
-            return result;
+            return string.Format(insertSqlFormat, targetTableName, sbFields.ToString(), sbValues.ToString());
         }
 
         private string TransformOnDefault(DataRow sourceRow, DataColumn col)
