@@ -1,4 +1,4 @@
--- 数据录入窗体(FrmDataView 的各子窗体)的表说明、列说明与菜单权限;由 017 的构建在 SysPerm.sql 之后执行。
+-- 数据录入窗体(FrmDataView 的各子窗体)的表说明、列说明与菜单权限;由 Sky.Startup_Single 的构建在 SysPerm.sql 之后执行。
 -- 列为代码中 ctr_表名__列名 控件所称的列,加各申报表共有的 sbny、pc、sbxh、hgqydm 与状态列 delstatus、datastatus;
 -- 标题取代码中的标签与注释,没有时为列名。
 

@@ -1,4 +1,4 @@
--- 数据录入窗体的业务表;由 017 的构建在 TaxMaster.sql 之后执行。日期与年月以文本存放。
+-- 数据录入窗体的业务表;由 Sky.Startup_Single 的构建在 TaxMaster.sql 之后执行。日期与年月以文本存放。
 
 create table bd_zzsnssb_sub (
     sbny varchar(6),

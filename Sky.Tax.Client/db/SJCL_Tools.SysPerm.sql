@@ -1,4 +1,4 @@
--- 数据处理各窗体的菜单权限与代码表;由 017 的构建在 DataView.SysPerm.sql 之后执行。
+-- 数据处理各窗体的菜单权限与代码表;由 Sky.Startup_Single 的构建在 DataView.SysPerm.sql 之后执行。
 
 -- 异动代码(SysBaseCodeEngineUtils.GetCollection<Dm_tssh_yd>,frmShowYDDM 与 frmYDLB 读取);代码由使用者维护
 create table dm_tssh_yd (

@@ -1,6 +1,6 @@
--- 数据处理各窗体所用的表;由 017 的构建在 DataView.TaxMaster.sql 之后执行。
+-- 数据处理各窗体所用的表;由 Sky.Startup_Single 的构建在 DataView.TaxMaster.sql 之后执行。
 
--- 异动(007 Tssh_yd):某申报表(tablename)中一条申报数据(sbny、pc、sbxh、hgqydm)某列(colname)的异动代码(yddm)
+-- 异动(Sky.Tax.SBSJSH 的 Tssh_yd):某申报表(tablename)中一条申报数据(sbny、pc、sbxh、hgqydm)某列(colname)的异动代码(yddm)
 create table tssh_yd (
     sbny varchar(6),
     pc varchar(10),

@@ -1,6 +1,6 @@
--- 数据处理:申报上传、反馈下载与申报数据打印的菜单权限,及申报服务器的地址;由 017 的构建在 DataView.*.sql 之后执行。
+-- 数据处理:申报上传、反馈下载与申报数据打印的菜单权限,及申报服务器的地址;由 Sky.Startup_Single 的构建在 DataView.*.sql 之后执行。
 
--- 申报服务器(001 的 TaxSBCS 经 003 的 WebClientControl 上传申报包、下载反馈文件):主机:端口,
+-- 申报服务器(Sky.Tax.SJSBHandler 的 TaxSBCS 经 Sky.Framework 的 WebClientControl 上传申报包、下载反馈文件):主机:端口,
 -- 本仓库中指向 127.0.0.1 上的替身 stubs/declaration_server.py
 insert into categoryvalue values ('400', 'SoftConfig', null, 'URL_Host', '申报服务器地址', '127.0.0.1:8091', 400, '400', null);
 

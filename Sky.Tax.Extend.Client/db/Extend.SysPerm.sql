@@ -1,4 +1,4 @@
--- 扩展客户端(005)的菜单权限、设置与表说明;由 017 的构建在 DataView.SysPerm.sql 之后执行。
+-- 扩展客户端(Sky.Tax.Extend.Client)的菜单权限、设置与表说明;由 Sky.Startup_Single 的构建在 DataView.SysPerm.sql 之后执行。
 -- 菜单 id 800-899。导入窗体的参数为其导入的表。
 
 insert into sysperm values ('800', 'Extend', '', '扩展功能', -1, 6, '', '', '', 6, '08', 1, 1, null);

@@ -1,4 +1,4 @@
--- 扩展客户端(005)的业务表;由 017 的构建在 DataView.TaxMaster.sql 之后执行。
+-- 扩展客户端(Sky.Tax.Extend.Client)的业务表;由 Sky.Startup_Single 的构建在 DataView.TaxMaster.sql 之后执行。
 
 -- 供货单位(FrmGHDWConfig、frmGhdwItemConfig;列为其输入框 txt_<列>)
 create table xt_ghdw (
@@ -13,7 +13,7 @@ create table xt_ghdw (
     kzyh_en varchar(200)
 );
 
--- 海关商品代码(011 HGSPDM,frmSPGZPZ)
+-- 海关商品代码(Sky.Tax.Extend.Model 的 HGSPDM,frmSPGZPZ)
 create table fl_hgspdm (
     id varchar(40) primary key,
     spdm varchar(20),

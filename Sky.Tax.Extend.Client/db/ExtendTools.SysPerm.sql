@@ -1,4 +1,4 @@
--- 扩展客户端(005)数据整理、票据工具、数据管理与辅助工具的菜单权限;由 017 的构建在 DataView.SysPerm.sql 之后执行。
+-- 扩展客户端(Sky.Tax.Extend.Client)数据整理、票据工具、数据管理与辅助工具的菜单权限;由 Sky.Startup_Single 的构建在 DataView.SysPerm.sql 之后执行。
 -- 菜单 id 900-999,挂在 Extend.SysPerm.sql 的"扩展功能"(Extend)下。
 
 insert into sysperm values ('900', 'Extend_SJZL', 'Extend', '数据整理', -1, 6, '', '', '', 6, '0804', 1, 1, null);

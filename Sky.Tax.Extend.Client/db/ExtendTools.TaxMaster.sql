@@ -1,4 +1,4 @@
--- 扩展客户端(005)数据整理、票据工具、数据管理与辅助工具的业务表;由 017 的构建在 DataView.TaxMaster.sql 之后执行。
+-- 扩展客户端(Sky.Tax.Extend.Client)数据整理、票据工具、数据管理与辅助工具的业务表;由 Sky.Startup_Single 的构建在 DataView.TaxMaster.sql 之后执行。
 
 -- 开票金额审核规则(frmKPJESS;列为其表格各列)
 create table kp_jess (

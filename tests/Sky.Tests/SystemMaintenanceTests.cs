@@ -22,7 +22,7 @@ namespace Sky.Tests
     /// <summary>System maintenance (系统维护): configuration, backup, operation log, initialisation, code tables, merchandise codes, SQL console, online help.</summary>
     public class SystemMaintenanceTests
     {
-        /// <summary>The databases as the client's build makes them with an area's own rows (008/db/&lt;area&gt;.SysPerm.sql, and its .TaxMaster.sql where there is one), and the running environment as the splash and login leave it.</summary>
+        /// <summary>The databases as the client's build makes them with an area's own rows (Sky.Tax.Client/db/&lt;area&gt;.SysPerm.sql, and its .TaxMaster.sql where there is one), and the running environment as the splash and login leave it.</summary>
         internal static SqliteHelper Start(string area = "SysConfigs")
         {
             SqliteHelper biz = DataViewTests.Start();
