@@ -14,7 +14,7 @@ namespace Sky.Tax.UIControls
         private bool _readOnly = false;
         private string _notDisplayMember;
         private ComboBox_CKSPDMShowAndHidden _comboCKSPDMShowAndHidden;
-        private Sky.Tax.Merchandise.Dm_spdm _Dm_cspdmcx = new Sky.Tax.Merchandise.Dm_spdm();
+        private Sky.Tax.Merchandise.Dm_spdm _dm_spdm = new Sky.Tax.Merchandise.Dm_spdm();
         private string _dependentValue = string.Empty;
 
         static ComboBox_CKSPDM()
@@ -57,9 +57,9 @@ namespace Sky.Tax.UIControls
 
         public Sky.Tax.Merchandise.Dm_spdm Object
         {
-            get { return this._Dm_cspdmcx; }
+            get { return this._dm_spdm; }
             // Only this control replaces the goods object.
-            private set { this._Dm_cspdmcx = value; }
+            private set { this._dm_spdm = value; }
         }
 
         /// <summary>
