@@ -26,7 +26,7 @@ namespace Sky.Tax.UIControls
         #region ISkyInput 成员
 
         /// <summary>
-        /// 获取或设置控件输入严谨性
+        /// 获取或设置最大长度
         /// </summary>
         int ISkyInput.MaxLength
         {

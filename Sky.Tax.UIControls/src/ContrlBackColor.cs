@@ -141,7 +141,7 @@ namespace Sky.Tax.UIControls
         /// </summary>
         public static Color InputControl
         {
-            // InputControl and InputControlEnabled are both White; the setters above use
+            // InputControl and InputControlEnabled are both White; the input controls' setters use
             // InputControl.
             get
             {

@@ -143,7 +143,7 @@ namespace Sky.Tax.UIControls
 
         // Methods
         /// <summary>
-        /// 保存当前编辑数据
+        /// 引发修改之前的 BeforeUpdateData 事件
         /// </summary>
         /// <param name="e"></param>
         protected void OnBeforeModifyData(DataRowEventArgs e)
