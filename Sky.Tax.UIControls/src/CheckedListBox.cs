@@ -76,7 +76,6 @@ namespace Sky.Tax.UIControls
                 if (this.SelectedItem is DataRowView)
                 {
                     DataRowView currentItem= (DataRowView)SelectedItem;
-                    DataTable currentTable = currentItem.Row.Table;
                     // A new ListBoxItem is built on each read from the display and value members.
                     // Changing it does not change the list.
                     ListBoxItem item = new ListBoxItem();
