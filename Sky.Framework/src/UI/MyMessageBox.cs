@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace Sky.Framework.UI
 {
     /// <summary>
-    /// Runs once, before the first MyMessageBox is created or any of its static members is used.
+    /// 消息框
     /// </summary>
     public class MyMessageBox
     {
@@ -15,6 +15,9 @@ namespace Sky.Framework.UI
             MessageBox.Show(message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
+        /// <summary>
+        /// Runs once, before the first MyMessageBox is created or any of its static members is used.
+        /// </summary>
         static MyMessageBox()
         {
             ElberexCopyRight.Startup();
