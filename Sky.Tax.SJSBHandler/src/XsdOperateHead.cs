@@ -6,7 +6,7 @@ using System.IO;
 namespace Sky.Tax.SJSBHandler
 {
     /// <summary>
-    /// Both members stay null until something assigns them; callers should check before use.
+    /// The constructor loads head.xsd and fills both members from it.
     /// </summary>
     internal class XsdOperateHead
     {
