@@ -207,8 +207,7 @@ namespace Sky.DataMove.Component
             {
                 throw new Exception("TableMapping对象为Null！");
             }
-            string sql = string.Empty;
-            sql = "Create Table " + GetFileName(tableMapping.TargetTableName) + " (";
+            string sql = "Create Table " + GetFileName(tableMapping.TargetTableName) + " (";
             foreach (ColumnRelation tableField in tableMapping.ColumnRelationCollection)
             {
                 sql += tableField.TargetColumnName + " " + tableField.TargetColumnType + "(" + tableField.TargetColumnLength;
@@ -311,7 +310,6 @@ namespace Sky.DataMove.Component
         /// <returns></returns>
         public DataTable ReadData(TableMapping tableMapping, string where)
         {
-            string conn = this.SourceConnString;
             IDatabaseAccess databaseAccess = null;
             DataTable result = null;
             try
@@ -454,8 +452,6 @@ namespace Sky.DataMove.Component
         public bool Import(IDatabaseAccess iDatabaseAccess, ImportType type, string delWhere, TableMapping tableMapping, DataTable sourceData, int maxCount)
         {
             int resultCount = 0;
-            DataSet ds = new DataSet();
-            DateTime Import_StartTime = DateTime.Now;
             //在导入数据前预留一个可以修改的赶上休
             string tableName = GetFileName(tableMapping.TargetTableName);
             sourceData.TableName = tableName;
