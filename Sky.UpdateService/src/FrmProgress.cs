@@ -119,7 +119,7 @@ namespace Sky.UpdateService
 		private void exe_obj_DownLoading(object sender, DownloadingEventArgs e)
 		{		
 			// Bytes to MB with two decimals, e.g. 1572864 / 1024 / 1024 = 1.5 MB.
-			this.Lbl_1_Msg=string.Format("{0} MB",Math.Round(e.CompletedSize/1024.0/1024.0,2));
+			this.Lbl_1_Msg=string.Format("{0} MB",Math.Round(e.TotalSize/1024.0/1024.0,2));
 			this.Lbl_2_Msg=string.Format("{0} MB",Math.Round(e.DownloadedSize/1024.0/1024.0,2));
 			this.Progress=e.Progress;
 		}

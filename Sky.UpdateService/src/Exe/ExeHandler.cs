@@ -91,14 +91,14 @@ namespace Sky.UpdateService.Exe
                 using (FileStream output = File.Create(tempFile))
                 {
                     DownloadingEventArgs e = new DownloadingEventArgs();
-                    e.CompletedSize = response.ContentLength;
+                    e.TotalSize = response.ContentLength;
                     byte[] buffer = new byte[8192];
                     int size;
                     while ((size = input.Read(buffer, 0, buffer.Length)) > 0)
                     {
                         output.Write(buffer, 0, size);
                         e.DownloadedSize += size;
-                        e.Progress = e.CompletedSize > 0 ? (int)(e.DownloadedSize * 100 / e.CompletedSize) : 0;
+                        e.Progress = e.TotalSize > 0 ? (int)(e.DownloadedSize * 100 / e.TotalSize) : 0;
                         if (DownLoading != null)
                         {
                             DownLoading(this, e);

@@ -3,15 +3,15 @@ using System;
 namespace Sky.UpdateService.Util
 {
     /// <summary>
-    /// 下载进度：CompletedSize 为文件总字节数，DownloadedSize 为已下载字节数，Progress 为百分比 0-100。
+    /// 下载进度：TotalSize 为文件总字节数，DownloadedSize 为已下载字节数，Progress 为百分比 0-100。
     /// </summary>
     public class DownloadingEventArgs : EventArgs
     {
-        private long completedSize = 0;
-        public long CompletedSize
+        private long totalSize = 0;
+        public long TotalSize
         {
-            get { return completedSize; }
-            set { completedSize = value; }
+            get { return totalSize; }
+            set { totalSize = value; }
         }
 
         private long downloadedSize = 0;
