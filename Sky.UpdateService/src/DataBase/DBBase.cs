@@ -214,8 +214,7 @@ namespace Sky.UpdateService.DataBase
         /// <returns></returns>
         public virtual int UpdateDBVersion(string v, int productId)
         {
-            string strSql = "";
-            strSql = string.Format("select {0} from {1} where 1<>1",
+            string strSql = string.Format("select {0} from {1} where 1<>1",
                                    "dbv", "dbversion");
             try
             {

@@ -31,10 +31,9 @@ namespace Sky.UpdateService.Util
 
         public string FormatUriStr(string str)
         {
-            string Uri = "";
             // "#AND#" must be replaced before "#". In the other order, "a=1#AND#b=2" would become
             // "a=1'AND'b=2".
-            Uri = str.Replace("#AND#", "&").Replace("#", "'");
+            string Uri = str.Replace("#AND#", "&").Replace("#", "'");
             ReplaceVariableValue(ref Uri);
             Uri = Uri.Replace("（", "(").Replace("）", ")");
 
