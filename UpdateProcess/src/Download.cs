@@ -247,8 +247,7 @@ namespace UpdateProcess
             string oldVersion = string.Empty;
             try
             {
-                string reqUrl = string.Empty;
-                reqUrl = MyFormatUrl.Obj.FormatUriStr(url);
+                string reqUrl = MyFormatUrl.Obj.FormatUriStr(url);
                 HttpWebRequest oReq = (HttpWebRequest)WebRequest.Create(reqUrl);
                 oReq.Timeout = 5000;
                 using (HttpWebResponse hrs = (HttpWebResponse)oReq.GetResponse())//响应

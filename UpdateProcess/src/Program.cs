@@ -33,7 +33,6 @@ namespace UpdateProcess
             Application.SetCompatibleTextRenderingDefault(false);
 
             DataTable dtDownload = new DataTable();
-            DataTable dtLocal = new DataTable();
             string pathNew = args[0];
             string pathOld = args[1];
             try

@@ -55,17 +55,17 @@ namespace UpdateProcess
             colId.DataPropertyName = "ProductVersionID";
             dgv.Columns.Add(colId);
 
-            DataGridViewTextBoxColumn colName = new DataGridViewTextBoxColumn();
-            colName.Name = "UpdateInfo";
-            colName.HeaderText = "升级说明";
-            colName.Width = 270;
-            colName.ValueType = typeof(String);
-            colName.Visible = true;
-            colName.ReadOnly = false;
-            colName.SortMode = DataGridViewColumnSortMode.NotSortable;
-            colName.DataPropertyName = "UpdateInfo";
-            colName.DefaultCellStyle.WrapMode = DataGridViewTriState.True;//自动换行 
-            dgv.Columns.Add(colName);
+            DataGridViewTextBoxColumn colUpdateInfo = new DataGridViewTextBoxColumn();
+            colUpdateInfo.Name = "UpdateInfo";
+            colUpdateInfo.HeaderText = "升级说明";
+            colUpdateInfo.Width = 270;
+            colUpdateInfo.ValueType = typeof(String);
+            colUpdateInfo.Visible = true;
+            colUpdateInfo.ReadOnly = false;
+            colUpdateInfo.SortMode = DataGridViewColumnSortMode.NotSortable;
+            colUpdateInfo.DataPropertyName = "UpdateInfo";
+            colUpdateInfo.DefaultCellStyle.WrapMode = DataGridViewTriState.True;//自动换行 
+            dgv.Columns.Add(colUpdateInfo);
         }
     }
 }

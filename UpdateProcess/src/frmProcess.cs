@@ -180,24 +180,24 @@ namespace UpdateProcess
 
 
 
-                        string str = item["FileAddress"].ToString() + item["FileName"].ToString();
+                        string relativePath = item["FileAddress"].ToString() + item["FileName"].ToString();
                         try
                         {
 
 
                             //备份原来文件
-                            if (File.Exists(pathOld + str))
+                            if (File.Exists(pathOld + relativePath))
                             {
-                                FileInfo fileInfoBak = new FileInfo(pathOld + str);
+                                FileInfo fileInfoBak = new FileInfo(pathOld + relativePath);
                                 string bakFile = fileInfoBak.FullName.Substring(0, fileInfoBak.FullName.Length - fileInfoBak.Extension.Length) + "_bak" + fileInfoBak.Extension;
                                 if (File.Exists(bakFile))
                                 {
                                     File.Delete(bakFile);
                                 }
-                                File.Move(pathOld + str, bakFile);
+                                File.Move(pathOld + relativePath, bakFile);
                             }
 
-                            string parentPath = pathOld + str.Substring(0, str.Length - item["FileName"].ToString().Length - 1);  //第一个斜杠
+                            string parentPath = pathOld + relativePath.Substring(0, relativePath.Length - item["FileName"].ToString().Length - 1);  //第一个斜杠
                             try
                             {
                                 if (!Directory.Exists(parentPath))
@@ -213,12 +213,12 @@ namespace UpdateProcess
                             }
                             try
                             {
-                                if (dl.IsFileInUse(temp + str))
+                                if (dl.IsFileInUse(temp + relativePath))
                                 {
                                     MessageBox.Show("正在占用");
                                 }
                                 //剪切文件到指定文件
-                                File.Move(temp + str, pathOld + str);
+                                File.Move(temp + relativePath, pathOld + relativePath);
                                 dtSuccess.Rows.Add(item.ItemArray);
                             }
                             catch (Exception e)
