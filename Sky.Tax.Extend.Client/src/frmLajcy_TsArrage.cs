@@ -6,7 +6,7 @@ using Sky.Tax.RunTime;
 
 namespace Sky.Tax.Extend.Client {
 	/// <summary>
-	/// Record arrangement form that holds only the designer container.
+	/// Record arrangement form: a LajcyArrange over table laj_cyyysb_wmts fills it.
 	/// </summary>
 	public class frmLajcy_TsArrage : MyForm {
 		private System.ComponentModel.IContainer components;

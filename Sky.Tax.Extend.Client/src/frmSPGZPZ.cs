@@ -136,7 +136,7 @@ namespace Sky.Tax.Extend.Client
         }
 
         /// <summary>
-        /// 商品代码须为 10 位数字且不重复;合格时写入新增、修改的行并删去删除的行
+        /// 商品代码须为 10 位数字;合格时写入新增、修改的行并删去删除的行
         /// </summary>
         private void toolStripButtonSave_Click(object sender, System.EventArgs e)
         {

@@ -10,7 +10,7 @@ using WeifenLuo.WinFormsUI.Docking;
 namespace Sky.Tax.Extend.Client
 {
     /// <summary>
-    /// 未刮销刮销处理
+    /// 取消刮销处理
     /// </summary>
     public class frmScratchedTicketProcess_Unscratch : frmScratchedTicketProcess
     {

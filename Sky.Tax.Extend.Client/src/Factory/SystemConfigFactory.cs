@@ -26,7 +26,7 @@ namespace Sky.Tax.Extend.Factory
             return new ObjectModel(SysDBHelper.DbHelper, "OtherBasicSetting");
         }
 
-        /// <summary>汇率设置中的税款数据结果、价格类型与核定税率</summary>
+        /// <summary>月度税率设置中的税款数据结果、价格类型与核定税率</summary>
         public static ObjectModel LoadRateCfg()
         {
             return new ObjectModel(SysDBHelper.DbHelper, "RateSetting");

@@ -487,7 +487,7 @@ namespace Sky.Tax.Extend.Client.PJDY
                 dgv_datalist.CurrentCell = dgv_datalist.Rows[index].Cells[0];
         }
 
-        /// <summary>查到的发票(或所选发票的明细)导出为 Excel</summary>
+        /// <summary>查到的发票导出为 Excel</summary>
         private void button4_Click(object sender, System.EventArgs e)
         {
             if (HeadData == null || HeadData.Rows.Count == 0)

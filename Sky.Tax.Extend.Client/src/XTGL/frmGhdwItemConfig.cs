@@ -6,7 +6,7 @@ using Sky.Tax.ExtFactory;
 
 namespace Sky.Tax.Extend.Client.XTGL {
 	/// <summary>
-	/// Buyer details editor. f_id holds the record's id for derived forms.
+	/// Supplier (供货单位) details editor. f_id holds the record's id for derived forms.
 	/// </summary>
 	public class frmGhdwItemConfig : MyModelForm {
 		protected string f_id;
