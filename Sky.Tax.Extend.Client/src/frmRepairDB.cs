@@ -12,13 +12,13 @@ namespace Sky.Tax.Extend.Client
 	{
 		#region 常量
 
-		private readonly string REPAIRDB_REINDEX;
+		private readonly string REPAIRDB_AS_SC;
 
 		#endregion
 
 		#region 变量
 
-		private string repairStatement;
+		private string cmbRepairMode_SelectedValue;
 		#endregion
 
 		private System.ComponentModel.IContainer components = null;
@@ -41,8 +41,8 @@ namespace Sky.Tax.Extend.Client
 
 		public frmRepairDB()
 		{
-			REPAIRDB_REINDEX = "reindex";
-			repairStatement = REPAIRDB_REINDEX;
+			REPAIRDB_AS_SC = "reindex";
+			cmbRepairMode_SelectedValue = REPAIRDB_AS_SC;
 			InitializeComponent();
 		}
 
@@ -121,7 +121,7 @@ namespace Sky.Tax.Extend.Client
 			{
 				SqliteHelper db = new SqliteHelper(file);
 				string check = db.ExecuteScalarString("pragma integrity_check");
-				db.ExecuteNonQuery(repairStatement);
+				db.ExecuteNonQuery(cmbRepairMode_SelectedValue);
 				db.ExecuteNonQuery("vacuum");
 				ShowMessage("修复完成，完整性检查：" + check);
 			}
