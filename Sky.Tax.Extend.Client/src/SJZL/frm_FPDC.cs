@@ -22,8 +22,8 @@ namespace Sky.Tax.Extend.Client.SJZL
 		private System.Windows.Forms.Label label3;
 		private System.Windows.Forms.Button btnImport;
 		/// <summary>
-		/// Begin and end masked boxes bound the range. The second pair does the same for declaration
-		/// numbers.
+		/// Begin and end masked boxes bound the range. The second pair does the same for invoice
+		/// codes.
 		/// </summary>
 		private System.Windows.Forms.MaskedTextBox txtBegin;
 		private System.Windows.Forms.MaskedTextBox txtEnd;
@@ -33,8 +33,8 @@ namespace Sky.Tax.Extend.Client.SJZL
 		private System.Windows.Forms.CheckBox chkAutoFix;
 		private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.DataGridView dataGridView1;
-		private System.Windows.Forms.MaskedTextBox txtBgdhEnd;
-		private System.Windows.Forms.MaskedTextBox txtBgdhBegin;
+		private System.Windows.Forms.MaskedTextBox txtFpdmEnd;
+		private System.Windows.Forms.MaskedTextBox txtFpdmBegin;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.ProgressBar progressBar1;
@@ -51,10 +51,10 @@ namespace Sky.Tax.Extend.Client.SJZL
         protected IDatabaseAccess sqlHelper;
         private IDatabaseAccess m_TaxDbAccess;
         /// <summary>
-        /// m_ExcelFile is the file exported to or imported from; m_TableName is the table.
-        /// m_ImportTable is held separately from m_TableName.
+        /// m_DbFile and m_TableName describe the source. m_ImportTable is held separately from
+        /// m_TableName.
         /// </summary>
-        private string m_ExcelFile;
+        private string m_DbFile;
         private string m_TableName;
         private DataImporter dataImporter;
         private Sky.Tax.SysPermHelper.TablesRemark tablesRemark;
@@ -93,9 +93,9 @@ namespace Sky.Tax.Extend.Client.SJZL
             this.label8 = new System.Windows.Forms.Label();
             this.txtEnd = new System.Windows.Forms.MaskedTextBox();
             this.label4 = new System.Windows.Forms.Label();
-            this.txtBgdhBegin = new System.Windows.Forms.MaskedTextBox();
+            this.txtFpdmBegin = new System.Windows.Forms.MaskedTextBox();
             this.label5 = new System.Windows.Forms.Label();
-            this.txtBgdhEnd = new System.Windows.Forms.MaskedTextBox();
+            this.txtFpdmEnd = new System.Windows.Forms.MaskedTextBox();
             this.chkAutoFix = new System.Windows.Forms.CheckBox();
             this.checkBox1 = new System.Windows.Forms.CheckBox();
             this.btnImport = new System.Windows.Forms.Button();
@@ -110,7 +110,7 @@ namespace Sky.Tax.Extend.Client.SJZL
             // panel1
             // 
             this.panel1.Controls.AddRange(new System.Windows.Forms.Control[] { this.label1, this.dpID, this.btnAddTaxFile, this.label3, this.label7, this.txtBegin, this.label8, this.txtEnd,
-                this.label4, this.txtBgdhBegin, this.label5, this.txtBgdhEnd, this.chkAutoFix, this.checkBox1, this.btnImport, this.btnExit, this.progressBar1 });
+                this.label4, this.txtFpdmBegin, this.label5, this.txtFpdmEnd, this.chkAutoFix, this.checkBox1, this.btnImport, this.btnExit, this.progressBar1 });
             this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel1.Height = 100;
             this.panel1.Name = "panel1";
@@ -149,16 +149,16 @@ namespace Sky.Tax.Extend.Client.SJZL
             this.label4.Location = new System.Drawing.Point(310, 42);
             this.label4.Name = "label4";
             this.label4.Text = "报关单号从";
-            this.txtBgdhBegin.Location = new System.Drawing.Point(380, 38);
-            this.txtBgdhBegin.Name = "txtBgdhBegin";
-            this.txtBgdhBegin.Size = new System.Drawing.Size(130, 21);
+            this.txtFpdmBegin.Location = new System.Drawing.Point(380, 38);
+            this.txtFpdmBegin.Name = "txtFpdmBegin";
+            this.txtFpdmBegin.Size = new System.Drawing.Size(130, 21);
             this.label5.AutoSize = true;
             this.label5.Location = new System.Drawing.Point(515, 42);
             this.label5.Name = "label5";
             this.label5.Text = "至";
-            this.txtBgdhEnd.Location = new System.Drawing.Point(535, 38);
-            this.txtBgdhEnd.Name = "txtBgdhEnd";
-            this.txtBgdhEnd.Size = new System.Drawing.Size(130, 21);
+            this.txtFpdmEnd.Location = new System.Drawing.Point(535, 38);
+            this.txtFpdmEnd.Name = "txtFpdmEnd";
+            this.txtFpdmEnd.Size = new System.Drawing.Size(130, 21);
             this.chkAutoFix.AutoSize = true;
             this.chkAutoFix.Location = new System.Drawing.Point(10, 70);
             this.chkAutoFix.Name = "chkAutoFix";
@@ -227,8 +227,8 @@ namespace Sky.Tax.Extend.Client.SJZL
 
         private void SetFile(string fileName)
         {
-            m_ExcelFile = fileName;
-            label3.Text = m_ExcelFile;
+            m_DbFile = fileName;
+            label3.Text = m_DbFile;
         }
 
         /// <summary>
@@ -237,7 +237,7 @@ namespace Sky.Tax.Extend.Client.SJZL
         /// </summary>
         private void btnImport_Click(object sender, System.EventArgs e)
         {
-            string fpb = txtBegin.Text.Trim(), fpe = txtEnd.Text.Trim(), bgb = txtBgdhBegin.Text.Trim(), bge = txtBgdhEnd.Text.Trim();
+            string fpb = txtBegin.Text.Trim(), fpe = txtEnd.Text.Trim(), bgb = txtFpdmBegin.Text.Trim(), bge = txtFpdmEnd.Text.Trim();
             if (fpe.Length == 0)
                 fpe = fpb;
             if (bge.Length == 0)
@@ -247,7 +247,7 @@ namespace Sky.Tax.Extend.Client.SJZL
                 ShowMessage("请填写发票号范围，且起始号不能大于截止号");
                 return;
             }
-            if (string.IsNullOrEmpty(m_ExcelFile))
+            if (string.IsNullOrEmpty(m_DbFile))
             {
                 ShowMessage("请先选择文件");
                 return;
@@ -267,13 +267,13 @@ namespace Sky.Tax.Extend.Client.SJZL
                     if (dt.Columns.Contains(col.Name))
                         dt.Columns[col.Name].Caption = col.Alias;
                 }
-                new ExcelHelper_NPOI().ExportDataTableToExcel(dt, m_ExcelFile);
+                new ExcelHelper_NPOI().ExportDataTableToExcel(dt, m_DbFile);
                 dataGridView1.DataSource = dt;
                 progressBar1.Value = progressBar1.Maximum;
-                ShowMessage("已导出 " + dt.Rows.Count + " 行到 " + m_ExcelFile);
+                ShowMessage("已导出 " + dt.Rows.Count + " 行到 " + m_DbFile);
                 return;
             }
-            DataTable source = ExcelHelper_NPOI.ImportExceltoDt(m_ExcelFile);
+            DataTable source = ExcelHelper_NPOI.ImportExceltoDt(m_DbFile);
             string fph = tablesRemark.Cols["ckfph"].Alias, bgdh = tablesRemark.Cols["bgdh"].Alias, spdm = tablesRemark.Cols["spdm"].Alias;
             if (!source.Columns.Contains(fph))
             {
