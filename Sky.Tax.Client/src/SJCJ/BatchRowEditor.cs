@@ -76,7 +76,7 @@ namespace Sky.Tax.Client.SJCJ
             cancel.Text = "取消";
             exit.DialogResult = DialogResult.Cancel;
             exit.Location = new System.Drawing.Point(472, 8);
-            exit.Name = "skybtn_exist";
+            exit.Name = "skybtn_exit";
             exit.Size = new System.Drawing.Size(70, 26);
             exit.Text = "退出";
             bottom.Controls.AddRange(new Control[] { msg, save, cancel, exit });

@@ -21,7 +21,7 @@ namespace Sky.Tax.Client.SJCJ
         private System.Windows.Forms.GroupBox skyGroupBox1;
         private MyTextBox ctr_sc_tssb_hzbfb__sqjz_bydkdje;
         private System.Windows.Forms.Label lab_sc_tssb_hzbfb__sqjz_bydkdje;
-        private System.Windows.Forms.Button skybtn_exist;
+        private System.Windows.Forms.Button skybtn_exit;
         private MyTextBox ctr_sc_tssb_hzb__blzd3;
         private MyTextBox ctr_sc_tssb_hzb__blzd2;
         private MyTextBox ctr_sc_tssb_hzb__blzd1;
@@ -188,7 +188,7 @@ namespace Sky.Tax.Client.SJCJ
             this.skyGroupBox1.Controls.Add(this.panel2);
             this.skyGroupBox1.Controls.Add(this.panel1);
             BatchRowEditor.LayFrame(this, this.skyGroupBox1, out this.gbCondition, out this.lblCurrentSbny, out this.txtCurrentSbny, out this.lblCurrentPc, out this.combCurrentPc,
-                out this.pnlSplit0, out this.skyPanel1, out this.skyLabel_msg, out this.skybtn_save, out this.skybtn_cancel, out this.skybtn_exist);
+                out this.pnlSplit0, out this.skyPanel1, out this.skyLabel_msg, out this.skybtn_save, out this.skybtn_cancel, out this.skybtn_exit);
             System.EventHandler reload = delegate { BatchRowEditor.Load(SqlHelper, this, txtCurrentSbny.Text, CurrentPC, -1); skyLabel_msg.Text = ""; };
             this.combCurrentPc.SelectedIndexChanged += reload;
             this.skybtn_cancel.Click += reload;
@@ -242,7 +242,7 @@ namespace Sky.Tax.Client.SJCJ
         private MyTextBox txtCurrentSbny;
         private System.Windows.Forms.ComboBox combCurrentPc;
         private System.Windows.Forms.GroupBox skyGroupBox1;
-        private System.Windows.Forms.Button skybtn_exist;
+        private System.Windows.Forms.Button skybtn_exit;
         private MyTextBox ctr_wm_tssb_hzb__blzd2;
         private MyTextBox ctr_wm_tssb_hzb__bz;
         private MyTextBox ctr_wm_tssb_hzb__ckqtpzzs;
@@ -309,7 +309,7 @@ namespace Sky.Tax.Client.SJCJ
                 this.skyLabel7, this.ctr_wm_tssb_hzb__blzd1, this.skyLabel8, this.ctr_wm_tssb_hzb__blzd2,
                 this.skyLabel9, this.ctr_wm_tssb_hzb__blzd3, this.skyLabel10, this.ctr_wm_tssb_hzb__blzd4);
             BatchRowEditor.LayFrame(this, this.skyGroupBox1, out this.gbCondition, out this.lblCurrentSbny, out this.txtCurrentSbny, out this.lblCurrentPc, out this.combCurrentPc,
-                out this.pnlSplit0, out this.skyPanel1, out this.skyLabel_msg, out this.skybtn_save, out this.skybtn_cancel, out this.skybtn_exist);
+                out this.pnlSplit0, out this.skyPanel1, out this.skyLabel_msg, out this.skybtn_save, out this.skybtn_cancel, out this.skybtn_exit);
             System.EventHandler reload = delegate { BatchRowEditor.Load(SqlHelper, this, _sbny, CurrentPC, scale); skyLabel_msg.Text = ""; };
             this.combCurrentPc.SelectedIndexChanged += reload;
             this.skybtn_cancel.Click += reload;

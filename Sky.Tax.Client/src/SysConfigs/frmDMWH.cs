@@ -35,9 +35,9 @@ namespace Sky.Tax.Client.SysConfigs
         private CategoryValue CurrentCategoryValue;
 
         /// <summary>
-        /// Row selected before the current one, kept so the selection can go back there.
+        /// Index of the row last entered (the current row), whose cells 保存修改 reads back.
         /// </summary>
-        private int oldRowIndex;
+        private int currentRowIndex;
 
         /// <summary>
         /// Handler attached to the closing event; it does nothing here.
@@ -222,7 +222,7 @@ namespace Sky.Tax.Client.SysConfigs
 
         private void dataGridView_CategoryValue_RowEnter(object sender, DataGridViewCellEventArgs e)
         {
-            oldRowIndex = e.RowIndex;
+            currentRowIndex = e.RowIndex;
             CurrentCategoryValue = (CategoryValue)dataGridView_CategoryValue.Rows[e.RowIndex].Tag;
         }
 
@@ -252,7 +252,7 @@ namespace Sky.Tax.Client.SysConfigs
         {
             if (CurrentCategoryValue == null) return;
             dataGridView_CategoryValue.EndEdit();
-            DataGridViewRow row = dataGridView_CategoryValue.Rows[oldRowIndex];
+            DataGridViewRow row = dataGridView_CategoryValue.Rows[currentRowIndex];
             string itemKey = Convert.ToString(row.Cells["ItemKey"].Value).Trim();
             int indexId;
             if (itemKey.Length == 0)

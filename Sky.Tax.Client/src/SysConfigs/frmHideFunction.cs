@@ -137,12 +137,12 @@ namespace Sky.Tax.Client.SysConfigs
                     cmd.CommandText = commandText;
                     using (DbDataReader reader = cmd.ExecuteReader())
                     {
-                        bool hasRows = reader.FieldCount > 0;
-                        if (hasRows)
+                        bool hasResultSet = reader.FieldCount > 0;
+                        if (hasResultSet)
                         {
                             result.Load(reader);
                         }
-                        affected = hasRows ? -1 : reader.RecordsAffected;
+                        affected = hasResultSet ? -1 : reader.RecordsAffected;
                     }
                 }
             }

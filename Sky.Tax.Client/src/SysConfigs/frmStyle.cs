@@ -59,7 +59,7 @@ namespace Sky.Tax.Client.SysConfigs
         /// <summary>
         /// 文本框内文字颜色
         /// </summary>
-        private const string STR_TEXT_BACKCOLOR = "text";
+        private const string STR_TEXT_COLOR = "text";
         /// <summary>
         /// 不可控制背景色
         /// </summary>
@@ -452,7 +452,7 @@ namespace Sky.Tax.Client.SysConfigs
             ShowColor(skyTextBox_Textbox_Modify, row[STR_MODIFY_BACKCOLOR].ToString());
             ShowColor(skyTextBox_Textbox_MustInput, row[STR_MUSTINPUT_BACKCOLOR].ToString());
             ShowColor(skyTextBox_Textbox_Focus, row[STR_FOCUS_BACKCOLOR].ToString());
-            ShowColor(skyTextBox_Textbox_TextColor, row[STR_TEXT_BACKCOLOR].ToString());
+            ShowColor(skyTextBox_Textbox_TextColor, row[STR_TEXT_COLOR].ToString());
             ShowColor(skyTextBox_Textbox_Disabled, row[STR_DISABLED_BACKCOLOR].ToString());
             ShowColor(skyTextBox_Form_BackColor, row["form_" + STR_BACKCOLOR].ToString());
             skyComboBox_ImageLayout.SelectedItem = row[STR_IMAGELAYOUT].ToString();
@@ -548,7 +548,7 @@ namespace Sky.Tax.Client.SysConfigs
             row[STR_MODIFY_BACKCOLOR] = skyTextBox_Textbox_Modify.Text;
             row[STR_MUSTINPUT_BACKCOLOR] = skyTextBox_Textbox_MustInput.Text;
             row[STR_FOCUS_BACKCOLOR] = skyTextBox_Textbox_Focus.Text;
-            row[STR_TEXT_BACKCOLOR] = skyTextBox_Textbox_TextColor.Text;
+            row[STR_TEXT_COLOR] = skyTextBox_Textbox_TextColor.Text;
             row[STR_DISABLED_BACKCOLOR] = skyTextBox_Textbox_Disabled.Text;
             row["form_" + STR_BACKCOLOR] = skyTextBox_Form_BackColor.Text;
             foreach (DataRow style in dsStyle.Tables["style"].Rows)
@@ -600,7 +600,7 @@ namespace Sky.Tax.Client.SysConfigs
             ds.Tables.Add("style").Columns.AddRange(new DataColumn[] {
                 new DataColumn(STR_STYLEID), new DataColumn(STR_DEFAULT), new DataColumn(STR_BACKCOLOR), new DataColumn(STR_BACKIMAGE),
                 new DataColumn(STR_IMAGELAYOUT), new DataColumn(STR_IMAGRNAME), new DataColumn(STR_MODIFY_BACKCOLOR), new DataColumn(STR_MUSTINPUT_BACKCOLOR),
-                new DataColumn(STR_FOCUS_BACKCOLOR), new DataColumn(STR_TEXT_BACKCOLOR), new DataColumn(STR_DISABLED_BACKCOLOR),
+                new DataColumn(STR_FOCUS_BACKCOLOR), new DataColumn(STR_TEXT_COLOR), new DataColumn(STR_DISABLED_BACKCOLOR),
                 new DataColumn("form_" + STR_BACKCOLOR), new DataColumn("form_" + STR_BACKIMAGE) });
             ds.Tables.Add("image").Columns.AddRange(new DataColumn[] { new DataColumn(STR_IMAGRNAME), new DataColumn(STR_BACKIMAGE) });
             string file = TaxRunning.Global.GetFullPath(STR_SETTINGFILE_PATH);
@@ -632,7 +632,7 @@ namespace Sky.Tax.Client.SysConfigs
         {
             ContrlBackColor.SetInputColors(ColorTranslator.FromHtml(row[STR_MODIFY_BACKCOLOR].ToString()),
                 ColorTranslator.FromHtml(row[STR_MUSTINPUT_BACKCOLOR].ToString()), ColorTranslator.FromHtml(row[STR_FOCUS_BACKCOLOR].ToString()),
-                ColorTranslator.FromHtml(row[STR_TEXT_BACKCOLOR].ToString()), ColorTranslator.FromHtml(row[STR_DISABLED_BACKCOLOR].ToString()));
+                ColorTranslator.FromHtml(row[STR_TEXT_COLOR].ToString()), ColorTranslator.FromHtml(row[STR_DISABLED_BACKCOLOR].ToString()));
             if (mainForm == null)
                 return;
             foreach (Control control in mainForm.Controls)
