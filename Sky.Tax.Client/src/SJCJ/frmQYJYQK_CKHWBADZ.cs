@@ -8,8 +8,8 @@ using Sky.Tax.UIControls;
 namespace Sky.Tax.Client.SJCJ
 {
     /// <summary>
-    /// Data view form. Its Load handler keeps the older "LR" name, so the designer wiring must use
-    /// that name.
+    /// Data view form. Its Load handler keeps the older "LR" name; nothing wires it to the form's
+    /// Load event.
     /// </summary>
     public class frmQYJYQK_CKHWBADZ : FrmDataView
     {

@@ -8,8 +8,8 @@ using Sky.Tax.UIControls;
 namespace Sky.Tax.Client.SJCJ
 {
     /// <summary>
-    /// Data view form. Its Load handler is named with an "LR" suffix, and the designer wiring must
-    /// match it.
+    /// Data view form. Its Load handler is named with an "LR" suffix; nothing wires it to the
+    /// form's Load event.
     /// </summary>
     public class frmQYJYQK_SDCKTSK : FrmDataView
     {

@@ -8,8 +8,8 @@ using Sky.Tax.Client;
 namespace Sky.Tax.Client.SJCJ
 {
     /// <summary>
-    /// Data view form. Its Load handler is named after an older form name, and the designer wiring
-    /// must match that name.
+    /// Data view form. Its Load handler is named after the form frmWM_DZ_CKJYMSHX; nothing wires
+    /// it to this form's Load event.
     /// </summary>
     public class frmWM_DZ_CKJY_YMS : FrmDataView
     {

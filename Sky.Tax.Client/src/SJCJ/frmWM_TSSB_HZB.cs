@@ -16,8 +16,8 @@ namespace Sky.Tax.Client.SJCJ
     {
         
         /// <summary>
-        /// Shared helper taken from SqlHelper.Instance() rather than created per form. Its lifetime
-        /// is not owned by this form.
+        /// Helper taken from SqlHelper.Instance(), which makes a new one for each call, so each form
+        /// has its own.
         /// </summary>
         SqlHelper SqlHelper;
         public frmWM_TSSB_HZB()

@@ -40,7 +40,7 @@ namespace Sky.Tax.Client.SJCL
         private CheckBox checkBox_FOB;
         #endregion
         /// <summary>
-        /// Button declared outside the designer region, so it is wired up separately.
+        /// 分摊运保佣 button, declared outside the designer region; InitializeComponent wires it like the rest.
         /// </summary>
         private Button btn_ftyby;
         /// <summary>

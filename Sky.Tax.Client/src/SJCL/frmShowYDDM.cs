@@ -23,7 +23,7 @@ namespace Sky.Tax.Client.SJCL
         }
 
         /// <summary>
-        /// Builds only the designer controls. Any data must be supplied by the caller.
+        /// Builds only the designer controls; Load fills the grid with the change codes.
         /// </summary>
         public frmShowYDDM()
         {

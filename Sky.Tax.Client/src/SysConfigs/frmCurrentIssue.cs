@@ -36,7 +36,7 @@ namespace Sky.Tax.Client.SysConfigs
         /// </summary>
         private BackgroundWorker worker_spdm;
         /// <summary>
-        /// Flag that the rest of the form uses to change its flow.
+        /// Flag the form declares but does not read.
         /// </summary>
         private bool _xxbq;
         private string _sql;
