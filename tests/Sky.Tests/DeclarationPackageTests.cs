@@ -164,7 +164,7 @@ namespace Sky.Tests
             try
             {
                 Assert.Equal("1", Find<ComboBox>(form, "skyComboBox_PC").Text);
-                Find<Button>(form, "skyButton_Clean").PerformClick();
+                Find<Button>(form, "skyButton_SH").PerformClick();
                 Assert.Equal("0|1", biz.ExecuteScalarString("select (select count(*) from sc_mdsb_mx) || '|' || (select count(*) from sc_tssb_mx)"));
                 Assert.Equal("2", Find<ComboBox>(form, "skyComboBox_PC").Text);
             }

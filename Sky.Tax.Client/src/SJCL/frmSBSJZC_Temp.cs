@@ -31,7 +31,7 @@ namespace Sky.Tax.Client.SJCL
         private ParameterString ParamStr;
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Label Label_msg;
-        private System.Windows.Forms.Button skyButton_Clean;
+        private System.Windows.Forms.Button skyButton_SH;
         private System.Windows.Forms.GroupBox skyGroupBox_Paras;
         private System.Windows.Forms.Label Label_SBNY;
         private System.Windows.Forms.Label Label_PC;
@@ -71,7 +71,7 @@ namespace Sky.Tax.Client.SJCL
             this.panel1 = new System.Windows.Forms.Panel();
             this.label_p = new System.Windows.Forms.Label();
             this.Label_msg = new System.Windows.Forms.Label();
-            this.skyButton_Clean = new System.Windows.Forms.Button();
+            this.skyButton_SH = new System.Windows.Forms.Button();
             this.skyButton_cancel = new System.Windows.Forms.Button();
             this.skyGroupBox_Paras.SuspendLayout();
             this.panel1.SuspendLayout();
@@ -160,13 +160,13 @@ namespace Sky.Tax.Client.SJCL
             this.Label_msg.Name = "Label_msg";
             this.Label_msg.Size = new System.Drawing.Size(400, 21);
             // 
-            // skyButton_Clean
+            // skyButton_SH
             // 
-            this.skyButton_Clean.Location = new System.Drawing.Point(430, 14);
-            this.skyButton_Clean.Name = "skyButton_Clean";
-            this.skyButton_Clean.Size = new System.Drawing.Size(75, 25);
-            this.skyButton_Clean.Text = "清理";
-            this.skyButton_Clean.Click += new System.EventHandler(this.skyButton_SH_Click);
+            this.skyButton_SH.Location = new System.Drawing.Point(430, 14);
+            this.skyButton_SH.Name = "skyButton_SH";
+            this.skyButton_SH.Size = new System.Drawing.Size(75, 25);
+            this.skyButton_SH.Text = "清理";
+            this.skyButton_SH.Click += new System.EventHandler(this.skyButton_SH_Click);
             // 
             // skyButton_cancel
             // 
@@ -180,7 +180,7 @@ namespace Sky.Tax.Client.SJCL
             // 
             this.panel1.Controls.Add(this.label_p);
             this.panel1.Controls.Add(this.Label_msg);
-            this.panel1.Controls.Add(this.skyButton_Clean);
+            this.panel1.Controls.Add(this.skyButton_SH);
             this.panel1.Controls.Add(this.skyButton_cancel);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panel1.Name = "panel1";

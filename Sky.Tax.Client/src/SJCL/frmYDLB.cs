@@ -49,7 +49,7 @@ namespace Sky.Tax.Client.SJCL
         private System.Windows.Forms.Label Label_NY;
         private Sky.Tax.UIControls.DataGridView skyDataGridView_YD;
         private System.Windows.Forms.Label Label_msg;
-        private System.Windows.Forms.Button skyButton_Export;
+        private System.Windows.Forms.Button skyButton_Print;
 
         /// <summary>
         /// Order matters: AddValueItem can already fill the grid before dm_yd_Collnection is
@@ -103,7 +103,7 @@ namespace Sky.Tax.Client.SJCL
             this.Label_PC = new System.Windows.Forms.Label();
             this.skyComboBox_PC = new System.Windows.Forms.ComboBox();
             this.skyButton_Clear = new System.Windows.Forms.Button();
-            this.skyButton_Export = new System.Windows.Forms.Button();
+            this.skyButton_Print = new System.Windows.Forms.Button();
             this.skyDataGridView_YD = new Sky.Tax.UIControls.DataGridView();
             this.skyGroupBox_info = new System.Windows.Forms.GroupBox();
             this.skyTextBox_YDMS = new Sky.Tax.UIControls.MyTextBox();
@@ -155,14 +155,14 @@ namespace Sky.Tax.Client.SJCL
             this.skyButton_Clear.Text = "清除异动";
             this.skyButton_Clear.Click += new System.EventHandler(this.skyButton_Clear_Click);
             // 
-            // skyButton_Export
+            // skyButton_Print
             // 
-            this.skyButton_Export.Location = new System.Drawing.Point(436, 19);
-            this.skyButton_Export.Name = "skyButton_Export";
-            this.skyButton_Export.Size = new System.Drawing.Size(80, 26);
-            this.skyButton_Export.TabIndex = 2;
-            this.skyButton_Export.Text = "输出";
-            this.skyButton_Export.Click += new System.EventHandler(this.skyButton_Export_Click);
+            this.skyButton_Print.Location = new System.Drawing.Point(436, 19);
+            this.skyButton_Print.Name = "skyButton_Print";
+            this.skyButton_Print.Size = new System.Drawing.Size(80, 26);
+            this.skyButton_Print.TabIndex = 2;
+            this.skyButton_Print.Text = "输出";
+            this.skyButton_Print.Click += new System.EventHandler(this.skyButton_Print_Click);
             // 
             // skyGroupBox_Paras
             // 
@@ -171,7 +171,7 @@ namespace Sky.Tax.Client.SJCL
             this.skyGroupBox_Paras.Controls.Add(this.Label_PC);
             this.skyGroupBox_Paras.Controls.Add(this.skyComboBox_PC);
             this.skyGroupBox_Paras.Controls.Add(this.skyButton_Clear);
-            this.skyGroupBox_Paras.Controls.Add(this.skyButton_Export);
+            this.skyGroupBox_Paras.Controls.Add(this.skyButton_Print);
             this.skyGroupBox_Paras.Dock = System.Windows.Forms.DockStyle.Top;
             this.skyGroupBox_Paras.Name = "skyGroupBox_Paras";
             this.skyGroupBox_Paras.Size = new System.Drawing.Size(760, 56);
@@ -304,7 +304,7 @@ namespace Sky.Tax.Client.SJCL
         /// <summary>
         /// 把列表输出为文本文件(各列以制表符分隔)
         /// </summary>
-        private void skyButton_Export_Click(object sender, EventArgs e)
+        private void skyButton_Print_Click(object sender, EventArgs e)
         {
             DataTable dt = skyDataGridView_YD.DataSource as DataTable;
             if (dt == null || sfg.ShowDialog(this) != DialogResult.OK)
