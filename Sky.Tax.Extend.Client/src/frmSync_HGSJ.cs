@@ -26,7 +26,7 @@ namespace Sky.Tax.Extend.Client {
         private readonly string sqlInsertKh;
         private readonly string sqlReplaceKhCs;
         private bool IsDocking;
-        private string _searchedType;
+        private string _JKBGD_ts;
         private string postUrl;
         private string webServerPath;
 		/// <summary>
@@ -222,8 +222,8 @@ namespace Sky.Tax.Extend.Client {
 			foreach (System.Data.DataRow row in dt.Rows)
 				row["选择"] = true;
 			dataGridView1.DataSource = dt;
-			_searchedType = cmbType.Text;
-			label5.Text = _searchedType + "：" + dt.Rows.Count + " 项商品";
+			_JKBGD_ts = cmbType.Text;
+			label5.Text = _JKBGD_ts + "：" + dt.Rows.Count + " 项商品";
 			ShowMessage("查到 " + dt.Rows.Count + " 项商品");
 		}
 
@@ -244,7 +244,7 @@ namespace Sky.Tax.Extend.Client {
 				ShowMessage("请先查询并选择要同步的报关单");
 				return;
 			}
-			m_Count = (_searchedType == "进口报关单" ? factJkbgd : factCkbgd).Save(rows);
+			m_Count = (_JKBGD_ts == "进口报关单" ? factJkbgd : factCkbgd).Save(rows);
 			ShowMessage("已同步 " + m_Count + " 项，" + (rows.Length - m_Count) + " 项已存在");
 		}
 	}
